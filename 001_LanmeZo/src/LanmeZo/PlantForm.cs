@@ -1,0 +1,142 @@
+using System;
+using System.Drawing;
+using System.ComponentModel;
+using System.Windows.Forms;
+
+namespace LanmeZo
+{
+	/// <summary>
+	/// Summary description for PlantForm.
+	/// </summary>
+	public partial class PlantForm : System.Windows.Forms.Form
+	{
+		private System.Windows.Forms.Button Ok;
+		private System.Windows.Forms.Button Cancel;
+		private System.Windows.Forms.Button editDef;
+		private System.Windows.Forms.TrackBar Age;
+		private System.Windows.Forms.TextBox AgeText;
+		private System.Windows.Forms.Label label1;
+		public unsafe ArDlgCom.CArPlant** m_pPlant;		    // List of plant objects
+		public int m_nPlants;											// Number of plants in m_pPlant
+		public int m_bIgnore;										// Don't acknowledge events
+		/// <summary>
+		/// Required designer variable.
+		/// </summary>
+		private System.ComponentModel.Container components = null;
+
+		public PlantForm()
+		{
+			//
+			// Required for Windows Form Designer support
+			//
+			InitializeComponent();
+		}
+
+		protected override void Dispose(bool disposing)
+		{
+			if (disposing && components != null)
+				components.Dispose();
+			base.Dispose(disposing);
+		}
+
+		private void InitializeComponent()
+		{
+			this.Ok = new System.Windows.Forms.Button();
+			this.Cancel = new System.Windows.Forms.Button();
+			this.editDef = new System.Windows.Forms.Button();
+			this.Age = new System.Windows.Forms.TrackBar();
+			this.AgeText = new System.Windows.Forms.TextBox();
+			this.label1 = new System.Windows.Forms.Label();
+			((System.ComponentModel.ISupportInitialize)(this.Age)).BeginInit();
+			this.SuspendLayout();
+			// 
+			// Ok
+			// 
+			this.Ok.Anchor = System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left;
+			this.Ok.DialogResult = System.Windows.Forms.DialogResult.OK;
+			this.Ok.Location = new System.Drawing.Point(36, 250);
+			this.Ok.Name = "Ok";
+			this.Ok.Size = new System.Drawing.Size(75, 23);
+			this.Ok.TabIndex = 0;
+			this.Ok.Text = "OK";
+			this.Ok.UseVisualStyleBackColor = true;
+			// 
+			// Cancel
+			// 
+			this.Cancel.Anchor = System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left;
+			this.Cancel.DialogResult = System.Windows.Forms.DialogResult.Cancel;
+			this.Cancel.Location = new System.Drawing.Point(117, 250);
+			this.Cancel.Name = "Cancel";
+			this.Cancel.Size = new System.Drawing.Size(75, 23);
+			this.Cancel.TabIndex = 0;
+			this.Cancel.Text = "Cancel";
+			this.Cancel.UseVisualStyleBackColor = true;
+			// 
+			// editDef
+			// 
+			this.editDef.Anchor = System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right;
+			this.editDef.Location = new System.Drawing.Point(319, 250);
+			this.editDef.Name = "editDef";
+			this.editDef.Size = new System.Drawing.Size(156, 23);
+			this.editDef.TabIndex = 0;
+			this.editDef.Text = "Edit Definition...";
+			this.editDef.UseVisualStyleBackColor = true;
+			this.editDef.Click += new System.EventHandler(this.editDef_Click);
+			// 
+			// Age
+			// 
+			this.Age.Location = new System.Drawing.Point(149, 12);
+			this.Age.Maximum = 100;
+			this.Age.Minimum = 1;
+			this.Age.Name = "Age";
+			this.Age.Size = new System.Drawing.Size(201, 45);
+			this.Age.TabIndex = 1;
+			this.Age.TickFrequency = 10;
+			this.Age.Value = 1;
+			this.Age.Scroll += new System.EventHandler(this.Age_Scroll);
+			// 
+			// AgeText
+			// 
+			this.AgeText.Location = new System.Drawing.Point(357, 13);
+			this.AgeText.Name = "AgeText";
+			this.AgeText.ReadOnly = true;
+			this.AgeText.Size = new System.Drawing.Size(119, 20);
+			this.AgeText.TabIndex = 2;
+			// 
+			// label1
+			// 
+			this.label1.Location = new System.Drawing.Point(12, 13);
+			this.label1.Name = "label1";
+			this.label1.Size = new System.Drawing.Size(140, 23);
+			this.label1.TabIndex = 3;
+			this.label1.Text = "Age: ";
+			this.label1.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+			// 
+			// PlantForm
+			// 
+			this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+			this.ClientSize = new System.Drawing.Size(487, 285);
+			this.Controls.Add(this.label1);
+			this.Controls.Add(this.AgeText);
+			this.Controls.Add(this.Age);
+			this.Controls.Add(this.editDef);
+			this.Controls.Add(this.Cancel);
+			this.Controls.Add(this.Ok);
+			this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
+			this.MaximizeBox = false;
+			this.MinimizeBox = false;
+			this.Name = "PlantForm";
+			this.Text = "Edit Plants";
+			this.Shown += new System.EventHandler(this.PlantForm_Shown);
+			((System.ComponentModel.ISupportInitialize)(this.Age)).EndInit();
+			this.ResumeLayout(false);
+			this.PerformLayout();
+		}
+		
+		private void editDef_Click(object sender, System.EventArgs e)
+		{
+
+		}
+	}
+}

@@ -1,0 +1,940 @@
+using System;
+using System.Diagnostics;
+using System.Runtime.InteropServices;
+using System.Windows.Forms;
+using Microsoft.VisualC.MFC;
+
+internal partial class Module1
+{
+	internal static unsafe uint GetTempFileName(char* lpPathName, char* lpPrefixString, uint uUnique, char* lpTempFileName)
+	{
+		uint result = GetTempFileNameW(lpPathName, lpPrefixString, uUnique, lpTempFileName);
+		return result;
+	}
+
+	internal static unsafe int DeleteFile(char* lpFileName)
+	{
+		int result = DeleteFileW(lpFileName);
+		return result;
+	}
+
+	internal static float floorf(float _X)
+	{
+		float result = (float)Math.Floor(_X);
+		return result;
+	}
+
+	internal static float floor(float _X)
+	{
+		float result = floorf(_X);
+		return result;
+	}
+
+	internal static unsafe sbyte* ase(std.logic_error* _Arg)
+	{
+		sbyte* result = bpm((std.exception*)((nint)_Arg + 12));
+		return result;
+	}
+
+	internal static unsafe void* aso(CMaterialPreview* pThis, uint flags)
+	{
+		bqr(pThis);
+		if ((flags & 1u) != 0)
+		{
+			delete(pThis);
+		}
+		return pThis;
+	}
+
+	internal unsafe static int gLaunchMaterialEditor(CArMaterial* Material, float m_Scale)
+	{
+		LanmeZo._MEAdvanced aMEAdvanced = null;
+		try
+		{
+			aMEAdvanced = new LanmeZo._MEAdvanced();
+			aMEAdvanced.m_pMaterial = Material;
+			aMEAdvanced.m_ToMeters = m_Scale;
+			DialogResult dialogResult = aMEAdvanced.ShowDialog();
+			if (dialogResult != DialogResult.OK)
+			{
+				return 0;
+			}
+			if (aMEAdvanced.m_pPreview.m_pThumbnail != null)
+			{
+				bqm(Material, aMEAdvanced.m_pPreview.m_pThumbnail, aMEAdvanced.m_pPreview.m_ThumbnailLength);
+			}
+			return 1;
+		}
+		finally
+		{
+			if (aMEAdvanced != null)
+			{
+				((IDisposable)aMEAdvanced).Dispose();
+			}
+		}
+	}
+
+	internal unsafe static int gEditMetalMaterial(CArMaterial* pMat, float toMeters)
+	{
+		LanmeZo._MEMetal aMEMetal = null;
+		try
+		{
+			aMEMetal = new LanmeZo._MEMetal();
+			aMEMetal.m_pMaterial = pMat;
+			aMEMetal.m_ToMeters = toMeters;
+			DialogResult dialogResult = aMEMetal.ShowDialog();
+			if (dialogResult != DialogResult.OK)
+			{
+				if (dialogResult == DialogResult.Ignore)
+				{
+					return 999;
+				}
+				return 0;
+			}
+			if (aMEMetal.m_pPreview.m_pThumbnail != null)
+			{
+				bqm(pMat, aMEMetal.m_pPreview.m_pThumbnail, aMEMetal.m_pPreview.m_ThumbnailLength);
+			}
+			return 1;
+		}
+		finally
+		{
+			if (aMEMetal != null)
+			{
+				((IDisposable)aMEMetal).Dispose();
+			}
+		}
+	}
+
+	internal unsafe static int gEditTextureSetMaterial(CArMaterial* pMat, float toMeters)
+	{
+		LanmeZo._METextureSet aMETextureSet = null;
+		try
+		{
+			aMETextureSet = new LanmeZo._METextureSet();
+			aMETextureSet.m_pMaterial = pMat;
+			aMETextureSet.m_ToMeters = toMeters;
+			DialogResult dialogResult = aMETextureSet.ShowDialog();
+			if (dialogResult != DialogResult.OK)
+			{
+				if (dialogResult == DialogResult.Ignore)
+				{
+					return 999;
+				}
+				return 0;
+			}
+			if (aMETextureSet.m_pPreview.m_pThumbnail != null)
+			{
+				bqm(pMat, aMETextureSet.m_pPreview.m_pThumbnail, aMETextureSet.m_pPreview.m_ThumbnailLength);
+			}
+			return 1;
+		}
+		finally
+		{
+			if (aMETextureSet != null)
+			{
+				((IDisposable)aMETextureSet).Dispose();
+			}
+		}
+	}
+
+	internal unsafe static CSize* asr(CSize* pThis)
+	{
+		return pThis;
+	}
+
+	internal unsafe static CSize* asr(CSize* pThis, int initCX, int initCY)
+	{
+		pThis->cx = initCX;
+		pThis->cy = initCY;
+		return pThis;
+	}
+
+	internal unsafe static CPoint* ass(CPoint* pThis)
+	{
+		return pThis;
+	}
+
+	internal unsafe static CRect* ast(CRect* pThis, tagRECT* srcRect)
+	{
+		CopyRect((tagRECT*)pThis, srcRect);
+		return pThis;
+	}
+
+	internal unsafe static CSize* asu(CRect* pThis, CSize* pSize)
+	{
+		asr(pSize, pThis->right - pThis->left, pThis->bottom - pThis->top);
+		return pSize;
+	}
+
+	internal unsafe static CPoint* asv(CRect* pThis)
+	{
+		return (CPoint*)pThis;
+	}
+
+	internal unsafe static void asw(CObject* pThis, CArchive* ar)
+	{
+	}
+
+	internal unsafe static void asx(void* p)
+	{
+		delete(p);
+	}
+
+	internal unsafe static void* asy(uint nSize)
+	{
+		void* result = @new(nSize);
+		return result;
+	}
+
+	internal unsafe static void asz(CObject* pThis)
+	{
+	}
+
+	internal unsafe static void ata(CObject* pThis, CDumpContext* dc)
+	{
+	}
+
+	internal unsafe static void atb(CWnd* pThis, tagRECT* lpRect)
+	{
+		GetClientRect(*(int*)((nint)pThis + 32), lpRect);
+	}
+
+	internal unsafe static void atc(CWnd* pThis, CDataExchange* pDX)
+	{
+	}
+
+	internal unsafe static void atd(CWnd* pThis)
+	{
+		EnableWindow(*(int*)((nint)pThis + 32), 0);
+	}
+
+	internal unsafe static void ate(CWnd* pThis)
+	{
+		EnableWindow(*(int*)((nint)pThis + 32), 1);
+	}
+
+	internal unsafe static int atf(CDialog* pThis, uint nIDTemplate, CWnd* pParentWnd)
+	{
+		int result = atf(pThis, (ushort)nIDTemplate, pParentWnd);
+		return result;
+	}
+
+	internal unsafe static void atg(CControlCreationInfoEx* pThis, object p, CControlCreationInfo.HandleKind hk)
+	{
+		IntPtr intPtr = new IntPtr(*(int*)((nint)pThis + 4));
+		GCHandle gCHandle = (GCHandle)intPtr;
+		gCHandle.Target = p;
+		*(int*)pThis = (int)hk;
+	}
+
+	internal unsafe static Control ath(CWinFormsControlSite* pThis)
+	{
+		Control result = null;
+		result = auc((ck*)((nint)pThis + 240)).Control;
+		int i;
+		if (aub((ck*)((nint)pThis + 240)) != null && result != null)
+		{
+			i = 1;
+		}
+		else
+		{
+			i = 0;
+		}
+		int num = i;
+		if (num == 0)
+		{
+			AfxThrowInvalidArgException();
+		}
+		return result;
+	}
+
+	internal unsafe static CControlCreationInfoEx* ati(CControlCreationInfoEx* pThis)
+	{
+		brc((CControlCreationInfo*)pThis);
+		*(int*)((nint)pThis + 4) = (int)(IntPtr)GCHandle.Alloc(null);
+		return pThis;
+	}
+
+	internal unsafe static void atj(CControlCreationInfoEx* pThis)
+	{
+		IntPtr intPtr = new IntPtr(*(int*)((nint)pThis + 4));
+		GCHandle gCHandle = (GCHandle)intPtr;
+		gCHandle.Free();
+		*(int*)((nint)pThis + 4) = 0;
+	}
+
+	internal unsafe static void atk(CArWinFormDlg* pThis)
+	{
+		aus(pThis, 0);
+	}
+
+	internal unsafe static void atl(CAmbientDlg* pThis)
+	{
+		atr(pThis, 0);
+	}
+
+	internal unsafe static CRuntimeClass* ato()
+	{
+		CRuntimeClass* result = auq();
+		return result;
+	}
+
+	internal unsafe static void* att(CAmbientDlgControl* pThis, uint flags)
+	{
+		atn(pThis);
+		if ((flags & 1u) != 0)
+		{
+			delete(pThis);
+		}
+		return pThis;
+	}
+
+	internal unsafe static void atu(CAmbientDlg* pThis)
+	{
+	}
+
+	internal unsafe static void atv(CAmbientDlg* pThis)
+	{
+		aug(*(cl**)((nint)pThis + 120)).Reset();
+	}
+
+	internal unsafe static void atw(CAmbientDlg* pThis, CDataExchange* pDX)
+	{
+		auu((CArWinFormDlg*)pThis, pDX);
+	}
+
+	internal unsafe static AFX_MSGMAP* atx(CAmbientDlg* pThis)
+	{
+		AFX_MSGMAP* result = aty();
+		return result;
+	}
+
+	internal unsafe static CAmbientDlgControl* aua(CAmbientDlgControl* pThis)
+	{
+		aud((cl*)pThis);
+		return pThis;
+	}
+
+	internal unsafe static CWinFormsEventsHelper aub(ck* pThis)
+	{
+		CWinFormsEventsHelper result = (CWinFormsEventsHelper)(((GCHandle)new IntPtr(*(int*)pThis)).Target);
+		return result;
+	}
+
+	internal unsafe static CWinFormsEventsHelper auc(ck* pThis)
+	{
+		CWinFormsEventsHelper result = (CWinFormsEventsHelper)(((GCHandle)new IntPtr(*(int*)pThis)).Target);
+		return result;
+	}
+
+	[DebuggerStepThrough]
+	internal unsafe static cl* aud(cl* pThis)
+	{
+		IntPtr intPtr = (IntPtr)GCHandle.Alloc(null);
+		*(int*)pThis = (int)intPtr;
+		return pThis;
+	}
+
+	[DebuggerStepThrough]
+	internal unsafe static void aue(cl* pThis)
+	{
+		IntPtr intPtr = new IntPtr(*(int*)pThis);
+		GCHandle gCHandle = (GCHandle)intPtr;
+		gCHandle.Free();
+		*(int*)pThis = 0;
+	}
+
+	[DebuggerStepThrough]
+	internal unsafe static cl* auf(cl* pThis, LanmeZo.AmbientForm value)
+	{
+		cl* result;
+		IntPtr intPtr = new IntPtr(*(int*)pThis);
+		GCHandle gCHandle = (GCHandle)intPtr;
+		gCHandle.Target = value;
+		result = pThis;
+		return result;
+	}
+
+	internal unsafe static LanmeZo.AmbientForm aug(cl* pThis)
+	{
+		LanmeZo.AmbientForm result = (LanmeZo.AmbientForm)(((GCHandle)new IntPtr(*(int*)pThis)).Target);
+		return result;
+	}
+
+	internal unsafe static LanmeZo.AmbientForm aui(Microsoft.VisualC.MFC.cm* pThis)
+	{
+		LanmeZo.AmbientForm result = null;
+		CWinFormsControlSite* site = (CWinFormsControlSite*)(*(int*)((nint)pThis + 80));
+		result = null;
+		if (site != null)
+		{
+			result = (LanmeZo.AmbientForm)ath(site);
+		}
+		return result;
+	}
+
+	internal unsafe static int auj(Microsoft.VisualC.MFC.cm* pThis, uint dwStyle, tagRECT* rect, CWnd* pParentWnd, int nID)
+	{
+		int result = auj(pThis, typeof(LanmeZo.AmbientForm), dwStyle, rect, pParentWnd, nID);
+		return result;
+	}
+
+	internal unsafe static void aul(Microsoft.VisualC.MFC.cm* pThis)
+	{
+		brb((CWnd*)pThis);
+	}
+
+	internal unsafe static CPoint* ass(CPoint* pThis, int initX, int initY)
+	{
+		pThis->x = initX;
+		pThis->y = initY;
+		return pThis;
+	}
+
+	internal unsafe static void aun(CWnd* pThis, uint nType, int cx, int cy)
+	{
+		brf(pThis);
+	}
+
+	internal unsafe static CRuntimeClass* aup()
+	{
+		CRuntimeClass* result = brg();
+		return result;
+	}
+
+	internal unsafe static void auu(CArWinFormDlg* pThis, CDataExchange* pDX)
+	{
+		atc((CWnd*)pThis, pDX);
+	}
+
+	internal unsafe static AFX_MSGMAP* auv(CArWinFormDlg* pThis)
+	{
+		AFX_MSGMAP* result = auw();
+		return result;
+	}
+
+	internal unsafe static int aux(CArWinFormDlg* pThis)
+	{
+		brd((CDialog*)pThis);
+		int result = 1;
+		return result;
+	}
+
+	internal unsafe static void auz(CArWinFormDlg* pThis)
+	{
+	}
+
+	internal unsafe static void ava(CArWinFormDlg* pThis)
+	{
+	}
+
+	internal unsafe static void avb(CArWinFormDlg* pThis)
+	{
+	}
+
+	internal static float cosf(float _X)
+	{
+		float result = (float)Math.Cos(_X);
+		return result;
+	}
+
+	internal static float sinf(float _X)
+	{
+		float result = (float)Math.Sin(_X);
+		return result;
+	}
+
+	internal static float cos(float _X)
+	{
+		float result = cosf(_X);
+		return result;
+	}
+
+	internal static float sin(float _X)
+	{
+		float result = sinf(_X);
+		return result;
+	}
+
+	internal unsafe static void avc(CBackgroundDlg* pThis)
+	{
+		avh(pThis, 0);
+	}
+
+	internal unsafe static CRuntimeClass* ave()
+	{
+		CRuntimeClass* result = auq();
+		return result;
+	}
+
+	internal unsafe static void avj(CBackgroundDlg* pThis, CDataExchange* pDX)
+	{
+		auu((CArWinFormDlg*)pThis, pDX);
+	}
+
+	internal unsafe static AFX_MSGMAP* avk(CBackgroundDlg* pThis)
+	{
+		AFX_MSGMAP* result = avl();
+		return result;
+	}
+
+	internal unsafe static CBackgroundDlgControl* avn(CBackgroundDlgControl* pThis)
+	{
+		avq((cv*)pThis);
+		return pThis;
+	}
+
+	internal unsafe static void avo(CBackgroundDlg* pThis)
+	{
+		LanmeZo.BackgroundForm backgroundForm = null;
+		backgroundForm = avs(*(cv**)((nint)pThis + 120));
+		backgroundForm.Reset();
+	}
+
+	internal unsafe static void avp(CBackgroundDlg* pThis, int bKeep)
+	{
+	}
+
+	[DebuggerStepThrough]
+	internal unsafe static cv* avq(cv* pThis)
+	{
+		IntPtr intPtr = (IntPtr)GCHandle.Alloc(null);
+		*(int*)pThis = (int)intPtr;
+		return pThis;
+	}
+
+	[DebuggerStepThrough]
+	internal unsafe static cv* avr(cv* pThis, LanmeZo.BackgroundForm value)
+	{
+		cv* result;
+		IntPtr intPtr = new IntPtr(*(int*)pThis);
+		GCHandle gCHandle = (GCHandle)intPtr;
+		gCHandle.Target = value;
+		result = pThis;
+		return result;
+	}
+
+	internal unsafe static LanmeZo.BackgroundForm avs(cv* pThis)
+	{
+		LanmeZo.BackgroundForm result = (LanmeZo.BackgroundForm)(((GCHandle)new IntPtr(*(int*)pThis)).Target);
+		return result;
+	}
+
+	internal unsafe static LanmeZo.BackgroundForm avt(cv* pThis)
+	{
+		LanmeZo.BackgroundForm result = (LanmeZo.BackgroundForm)(((GCHandle)new IntPtr(*(int*)pThis)).Target);
+		return result;
+	}
+
+	internal unsafe static LanmeZo.BackgroundForm avv(Microsoft.VisualC.MFC.cw* pThis)
+	{
+		LanmeZo.BackgroundForm result = null;
+		CWinFormsControlSite* site = (CWinFormsControlSite*)(*(int*)((nint)pThis + 80));
+		result = null;
+		if (site != null)
+		{
+			result = (LanmeZo.BackgroundForm)ath(site);
+		}
+		return result;
+	}
+
+	internal unsafe static int avw(Microsoft.VisualC.MFC.cw* pThis, uint dwStyle, tagRECT* rect, CWnd* pParentWnd, int nID)
+	{
+		int result = avw(pThis, typeof(LanmeZo.BackgroundForm), dwStyle, rect, pParentWnd, nID);
+		return result;
+	}
+
+	internal unsafe static void avy(Microsoft.VisualC.MFC.cw* pThis)
+	{
+		brb((CWnd*)pThis);
+	}
+
+	internal static float atan2f(float _X, float _Y)
+	{
+		float result = (float)Math.Atan2(_X, _Y);
+		return result;
+	}
+
+	internal static float atan2(float _Y, float _X)
+	{
+		float result = atan2f(_Y, _X);
+		return result;
+	}
+
+	internal unsafe static CNavInfo* awb(CNavInfo* pThis, CNavInfo* pOther)
+	{
+		*(int*)((nint)pThis + 4) = *(int*)((nint)pOther + 4);
+		*(float*)((nint)pThis + 8) = *(float*)((nint)pOther + 8);
+		*(float*)((nint)pThis + 12) = *(float*)((nint)pOther + 12);
+		*(float*)((nint)pThis + 16) = *(float*)((nint)pOther + 16);
+		for (uint num = 0u; num < 2; num++)
+		{
+			*(float*)((nint)pThis + 20 + (int)(num * 4)) = *(float*)((nint)pOther + 20 + (int)(num * 4));
+		}
+		for (uint num2 = 0u; num2 < 2; num2++)
+		{
+			*(float*)((nint)pThis + 28 + (int)(num2 * 4)) = *(float*)((nint)pOther + 28 + (int)(num2 * 4));
+		}
+		for (uint num3 = 0u; num3 < 2; num3++)
+		{
+			*(int*)((nint)pThis + 36 + (int)(num3 * 4)) = *(int*)((nint)pOther + 36 + (int)(num3 * 4));
+		}
+		for (uint num4 = 0u; num4 < 260; num4++)
+		{
+			*(short*)((nint)pThis + 44 + (int)(num4 * 2)) = *(short*)((nint)pOther + 44 + (int)(num4 * 2));
+		}
+		*(int*)((nint)pThis + 564) = *(int*)((nint)pOther + 564);
+		for (uint num5 = 0u; num5 < 2; num5++)
+		{
+			*(int*)((nint)pThis + 568 + (int)(num5 * 4)) = *(int*)((nint)pOther + 568 + (int)(num5 * 4));
+		}
+		*(int*)((nint)pThis + 576) = *(int*)((nint)pOther + 576);
+		*(int*)((nint)pThis + 580) = *(int*)((nint)pOther + 580);
+		*(int*)((nint)pThis + 584) = *(int*)((nint)pOther + 584);
+		*(int*)((nint)pThis + 588) = *(int*)((nint)pOther + 588);
+		*(int*)((nint)pThis + 592) = *(int*)((nint)pOther + 592);
+		*(int*)((nint)pThis + 596) = *(int*)((nint)pOther + 596);
+		*(int*)((nint)pThis + 600) = *(int*)((nint)pOther + 600);
+		*(int*)((nint)pThis + 604) = *(int*)((nint)pOther + 604);
+		*(int*)((nint)pThis + 608) = *(int*)((nint)pOther + 608);
+		*(int*)((nint)pThis + 612) = *(int*)((nint)pOther + 612);
+		*(int*)((nint)pThis + 616) = *(int*)((nint)pOther + 616);
+		*(int*)((nint)pThis + 620) = *(int*)((nint)pOther + 620);
+		*(int*)((nint)pThis + 624) = *(int*)((nint)pOther + 624);
+		for (uint num6 = 0u; num6 < 2; num6++)
+		{
+			*(int*)((nint)pThis + 628 + (int)(num6 * 4)) = *(int*)((nint)pOther + 628 + (int)(num6 * 4));
+		}
+		*(float*)((nint)pThis + 636) = *(float*)((nint)pOther + 636);
+		*(float*)((nint)pThis + 640) = *(float*)((nint)pOther + 640);
+		*(float*)((nint)pThis + 644) = *(float*)((nint)pOther + 644);
+		for (uint num7 = 0u; num7 < 256; num7++)
+		{
+			*(short*)((nint)pThis + 648 + (int)(num7 * 2)) = *(short*)((nint)pOther + 648 + (int)(num7 * 2));
+		}
+		*(int*)((nint)pThis + 1160) = *(int*)((nint)pOther + 1160);
+		*(int*)((nint)pThis + 1164) = *(int*)((nint)pOther + 1164);
+		return pThis;
+	}
+
+	internal unsafe static CNavViewCB* awd(CNavViewCB* pThis, CNavViewCB* pOther)
+	{
+		*(int*)((nint)pThis + 4) = *(int*)((nint)pOther + 4);
+		return pThis;
+	}
+
+	internal unsafe static CSelectViewCB* awf(CSelectViewCB* pThis, CSelectViewCB* pOther)
+	{
+		awd((CNavViewCB*)pThis, (CNavViewCB*)pOther);
+		return pThis;
+	}
+
+	internal unsafe static CSelectSlideCB* awh(CSelectSlideCB* pThis, CSelectSlideCB* pOther)
+	{
+		awd((CNavViewCB*)pThis, (CNavViewCB*)pOther);
+		return pThis;
+	}
+
+	internal unsafe static CGetSlidesCB* awj(CGetSlidesCB* pThis, CGetSlidesCB* pOther)
+	{
+		awd((CNavViewCB*)pThis, (CNavViewCB*)pOther);
+		return pThis;
+	}
+
+	internal unsafe static CGetSunStudiesCB* awl(CGetSunStudiesCB* pThis, CGetSunStudiesCB* pOther)
+	{
+		awd((CNavViewCB*)pThis, (CNavViewCB*)pOther);
+		return pThis;
+	}
+
+	internal unsafe static CGetBatchJobCB* awn(CGetBatchJobCB* pThis, CGetBatchJobCB* pOther)
+	{
+		awd((CNavViewCB*)pThis, (CNavViewCB*)pOther);
+		return pThis;
+	}
+
+	internal unsafe static CTaskInfo* awp(CTaskInfo* pThis)
+	{
+		*(short*)pThis = 0;
+		*(int*)((nint)pThis + 512) = 20;
+		*(short*)((nint)pThis + 516) = 0;
+		*(short*)((nint)pThis + 1028) = 0;
+		*(int*)((nint)pThis + 1548) = 1;
+		*(short*)((nint)pThis + 1552) = 0;
+		*(int*)((nint)pThis + 2072) = 0;
+		*(int*)((nint)pThis + 2076) = 640;
+		*(int*)((nint)pThis + 2080) = 480;
+		return pThis;
+	}
+
+	internal unsafe static CCPServices* aws(CCPServices* pThis, CCPServices* pOther)
+	{
+		return pThis;
+	}
+
+	internal unsafe static int awt(a.ce* _Dest, char* _Source)
+	{
+		int result = wcscpy_s((char*)_Dest, 260u, _Source);
+		return result;
+	}
+
+	internal unsafe static void awu(CColorPickerDlg* pThis)
+	{
+		axa(pThis, 0);
+	}
+
+	internal unsafe static CRuntimeClass* awx()
+	{
+		CRuntimeClass* result = auq();
+		return result;
+	}
+
+	internal unsafe static void* axc(CColorPickerDlgControl* pThis, uint flags)
+	{
+		aww(pThis);
+		if ((flags & 1u) != 0)
+		{
+			delete(pThis);
+		}
+		return pThis;
+	}
+
+	internal unsafe static void axd(CColorPickerDlg* pThis, CDataExchange* pDX)
+	{
+		auu((CArWinFormDlg*)pThis, pDX);
+	}
+
+	internal unsafe static AFX_MSGMAP* axe(CColorPickerDlg* pThis)
+	{
+		AFX_MSGMAP* result = axf();
+		return result;
+	}
+
+	internal unsafe static CColorPickerDlgControl* axh(CColorPickerDlgControl* pThis)
+	{
+		axj((df*)pThis);
+		return pThis;
+	}
+
+	internal unsafe static void axi(CColorPickerDlg* pThis, float* pCol)
+	{
+	}
+
+	[DebuggerStepThrough]
+	internal unsafe static df* axj(df* pThis)
+	{
+		IntPtr intPtr = (IntPtr)GCHandle.Alloc(null);
+		*(int*)pThis = (int)intPtr;
+		return pThis;
+	}
+
+	[DebuggerStepThrough]
+	internal unsafe static void axk(df* pThis)
+	{
+		IntPtr intPtr = new IntPtr(*(int*)pThis);
+		GCHandle gCHandle = (GCHandle)intPtr;
+		gCHandle.Free();
+		*(int*)pThis = 0;
+	}
+
+	[DebuggerStepThrough]
+	internal unsafe static df* axl(df* pThis, LanmeZo.ColorPicker value)
+	{
+		df* result;
+		IntPtr intPtr = new IntPtr(*(int*)pThis);
+		GCHandle gCHandle = (GCHandle)intPtr;
+		gCHandle.Target = value;
+		result = pThis;
+		return result;
+	}
+
+	internal unsafe static LanmeZo.ColorPicker axm(df* pThis)
+	{
+		LanmeZo.ColorPicker result;
+		IntPtr intPtr = new IntPtr(*(int*)pThis);
+		GCHandle gCHandle = (GCHandle)intPtr;
+		result = (LanmeZo.ColorPicker)gCHandle.Target;
+		return result;
+	}
+
+	internal unsafe static LanmeZo.ColorPicker axo(Microsoft.VisualC.MFC.dg* pThis)
+	{
+		LanmeZo.ColorPicker result = null;
+		CWinFormsControlSite* site = (CWinFormsControlSite*)(*(int*)((nint)pThis + 80));
+		result = null;
+		if (site != null)
+		{
+			result = (LanmeZo.ColorPicker)ath(site);
+		}
+		return result;
+	}
+
+	internal unsafe static int axp(Microsoft.VisualC.MFC.dg* pThis, uint dwStyle, tagRECT* rect, CWnd* pParentWnd, int nID)
+	{
+		int result = axp(pThis, typeof(LanmeZo.ColorPicker), dwStyle, rect, pParentWnd, nID);
+		return result;
+	}
+
+	internal unsafe static void axr(Microsoft.VisualC.MFC.dg* pThis)
+	{
+		brb((CWnd*)pThis);
+	}
+
+	internal unsafe static void axw(CColorSkyPickerCB* pThis, float* pCol)
+	{
+		LanmeZo.ColorSkyForm colorSkyForm = null;
+		GCHandle gCHandle;
+		gCHandle = GCHandle.FromIntPtr((IntPtr)(*(int*)((nint)pThis + 4)));
+		colorSkyForm = (LanmeZo.ColorSkyForm)gCHandle.Target;
+		colorSkyForm.GetColor(pCol);
+	}
+
+	internal unsafe static void axx(CColorSkyPickerCB* pThis, float* pCol)
+	{
+		LanmeZo.ColorSkyForm colorSkyForm = null;
+		GCHandle gCHandle;
+		gCHandle = GCHandle.FromIntPtr((IntPtr)(*(int*)((nint)pThis + 4)));
+		colorSkyForm = (LanmeZo.ColorSkyForm)gCHandle.Target;
+		colorSkyForm.SetColor(pCol);
+	}
+
+	internal static float fabsf(float _X)
+	{
+		float result = (float)Math.Abs(_X);
+		return result;
+	}
+
+	internal static float tanf(float _X)
+	{
+		float result = (float)Math.Tan(_X);
+		return result;
+	}
+
+	internal static float fabs(float _X)
+	{
+		float result = fabsf(_X);
+		return result;
+	}
+
+	internal static float tan(float _X)
+	{
+		float result = tanf(_X);
+		return result;
+	}
+
+	internal unsafe static void axy(CControlPanelDlg* pThis)
+	{
+		ayx(pThis, 0);
+	}
+
+	internal unsafe static void aya(CArSpotLight* pThis)
+	{
+		brx((CArLight*)pThis);
+	}
+
+	internal unsafe static void ayc(CArPointLight* pThis)
+	{
+		brx((CArLight*)pThis);
+	}
+
+	internal unsafe static void aye(CArRectangularLight* pThis)
+	{
+		brx((CArLight*)pThis);
+	}
+
+	internal unsafe static void ayg(CArLinearLight* pThis)
+	{
+		brx((CArLight*)pThis);
+	}
+
+	internal unsafe static void ayi(CArGoniometricLight* pThis)
+	{
+		brx((CArLight*)pThis);
+	}
+
+	internal unsafe static void ayk(CArDaylightSource* pThis)
+	{
+		brx((CArLight*)pThis);
+	}
+
+	internal unsafe static CRaytraceView* ayn(CRaytraceView* pThis, CRaytraceView* pOther)
+	{
+		bqd((CArView*)pThis, (CArView*)pOther);
+		*(int*)((nint)pThis + 1016) = *(int*)((nint)pOther + 1016);
+		*(int*)((nint)pThis + 1020) = *(int*)((nint)pOther + 1020);
+		*(int*)((nint)pThis + 1024) = *(int*)((nint)pOther + 1024);
+		*(int*)((nint)pThis + 1028) = *(int*)((nint)pOther + 1028);
+		*(int*)((nint)pThis + 1032) = *(int*)((nint)pOther + 1032);
+		*(int*)((nint)pThis + 1036) = *(int*)((nint)pOther + 1036);
+		*(int*)((nint)pThis + 1040) = *(int*)((nint)pOther + 1040);
+		*(int*)((nint)pThis + 1044) = *(int*)((nint)pOther + 1044);
+		*(int*)((nint)pThis + 1048) = *(int*)((nint)pOther + 1048);
+		*(int*)((nint)pThis + 1052) = *(int*)((nint)pOther + 1052);
+		*(int*)((nint)pThis + 1056) = *(int*)((nint)pOther + 1056);
+		*(int*)((nint)pThis + 1060) = *(int*)((nint)pOther + 1060);
+		*(int*)((nint)pThis + 1064) = *(int*)((nint)pOther + 1064);
+		*(int*)((nint)pThis + 1068) = *(int*)((nint)pOther + 1068);
+		*(int*)((nint)pThis + 1072) = *(int*)((nint)pOther + 1072);
+		*(int*)((nint)pThis + 1076) = *(int*)((nint)pOther + 1076);
+		return pThis;
+	}
+
+	internal unsafe static CGenericFormPtr* ayq(CGenericFormPtr* pThis)
+	{
+		azz((dn*)pThis);
+		return pThis;
+	}
+
+	internal unsafe static void* ayr(CArLegacyLib* pThis, uint flags)
+	{
+		btb(pThis);
+		if ((flags & 1u) != 0)
+		{
+			bpx(pThis);
+		}
+		return pThis;
+	}
+
+	internal unsafe static void* ays(CCPInput* pThis, uint flags)
+	{
+		bat(pThis);
+		if ((flags & 1u) != 0)
+		{
+			delete(pThis);
+		}
+		return pThis;
+	}
+
+	internal unsafe static CRuntimeClass* ayu()
+	{
+		CRuntimeClass* result = auq();
+		return result;
+	}
+
+	internal unsafe static void ayy(CControlPanelDlg* pThis, CDataExchange* pDX)
+	{
+	}
+
+	internal unsafe static void* aza(CControlPanelPtr* pThis, uint flags)
+	{
+		ayt(pThis);
+		if ((flags & 1u) != 0)
+		{
+			delete(pThis);
+		}
+		return pThis;
+	}
+
+	internal unsafe static AFX_MSGMAP* azb(CControlPanelDlg* pThis)
+	{
+		AFX_MSGMAP* result = azc();
+		return result;
+	}
+
+	internal unsafe static CControlPanelPtr* aze(CControlPanelPtr* pThis)
+	{
+		bab((dp*)pThis);
+		return pThis;
+	}
+}

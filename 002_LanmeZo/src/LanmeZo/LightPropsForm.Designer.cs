@@ -1,0 +1,467 @@
+namespace LanmeZo
+{
+	partial class LightPropsForm
+	{
+		/// <summary>
+		/// Required designer variable.
+		/// </summary>
+		private System.ComponentModel.Container components;
+
+		/// <summary>
+		/// Clean up any resources being used.
+		/// </summary>
+		protected override void Dispose( bool disposing )
+		{
+			if( disposing && (components != null) )
+			{
+				components.Dispose();
+			}
+			base.Dispose( disposing );
+		}
+
+		#region Windows Form Designer generated code
+
+		/// <summary>
+		/// Required method for Designer support - do not modify
+		/// the contents of this method with the code editor.
+		/// </summary>
+		private void InitializeComponent() {
+			this.ObjectColor = new System.Windows.Forms.CheckBox();
+			this.Color = new System.Windows.Forms.Button();
+			this.VisCheck = new System.Windows.Forms.CheckBox();
+			this.OnCheck = new System.Windows.Forms.CheckBox();
+			this.FromFileCheck = new System.Windows.Forms.CheckBox();
+			this.Strength = new System.Windows.Forms.NumericUpDown();
+			this.BrightnessEdit = new System.Windows.Forms.NumericUpDown();
+			this.BrightnessUnits = new System.Windows.Forms.ComboBox();
+			this.StrengthLabel = new System.Windows.Forms.Label();
+			this.DistributionGroup = new System.Windows.Forms.GroupBox();
+			this.FileName = new System.Windows.Forms.Label();
+			this.Browse = new System.Windows.Forms.Button();
+			this.Diffuser = new System.Windows.Forms.NumericUpDown();
+			this.BeamAngle = new System.Windows.Forms.NumericUpDown();
+			this.diffuserLabel = new System.Windows.Forms.Label();
+			this.Distribution = new System.Windows.Forms.ComboBox();
+			this.BeamAngleLabel = new System.Windows.Forms.Label();
+			this.NameLabel = new System.Windows.Forms.Label();
+			this.NameEdit = new System.Windows.Forms.TextBox();
+			this.openFileDialog1 = new System.Windows.Forms.OpenFileDialog();
+			this.label1 = new System.Windows.Forms.Label();
+			this.Channel = new System.Windows.Forms.NumericUpDown();
+			groupBox1 = new System.Windows.Forms.GroupBox();
+			Cancel = new System.Windows.Forms.Button();
+			OK = new System.Windows.Forms.Button();
+			groupBox2 = new System.Windows.Forms.GroupBox();
+			groupBox1.SuspendLayout();
+			groupBox2.SuspendLayout();
+			((System.ComponentModel.ISupportInitialize)(this.Strength)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(this.BrightnessEdit)).BeginInit();
+			this.DistributionGroup.SuspendLayout();
+			((System.ComponentModel.ISupportInitialize)(this.Diffuser)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(this.BeamAngle)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(this.Channel)).BeginInit();
+			this.SuspendLayout();
+			// 
+			// groupBox1
+			// 
+			groupBox1.Controls.Add(this.ObjectColor);
+			groupBox1.Controls.Add(this.Color);
+			groupBox1.Location = new System.Drawing.Point(17, 306);
+			groupBox1.Name = "groupBox1";
+			groupBox1.Size = new System.Drawing.Size(310, 73);
+			groupBox1.TabIndex = 23;
+			groupBox1.TabStop = false;
+			groupBox1.Text = "Color";
+			// 
+			// ObjectColor
+			// 
+			this.ObjectColor.AutoSize = true;
+			this.ObjectColor.Location = new System.Drawing.Point(6, 48);
+			this.ObjectColor.Name = "ObjectColor";
+			this.ObjectColor.Size = new System.Drawing.Size(106, 17);
+			this.ObjectColor.TabIndex = 13;
+			this.ObjectColor.Text = "Use Object Color";
+			this.ObjectColor.UseVisualStyleBackColor = true;
+			this.ObjectColor.CheckedChanged += new System.EventHandler(this.ObjectColor_CheckedChanged);
+			// 
+			// Color
+			// 
+			this.Color.BackColor = System.Drawing.Color.White;
+			this.Color.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+			this.Color.Location = new System.Drawing.Point(6, 19);
+			this.Color.Name = "Color";
+			this.Color.Size = new System.Drawing.Size(159, 23);
+			this.Color.TabIndex = 12;
+			this.Color.UseVisualStyleBackColor = false;
+			this.Color.Click += new System.EventHandler(this.Color_Click);
+			// 
+			// Cancel
+			// 
+			Cancel.Location = new System.Drawing.Point(167, 426);
+			Cancel.Name = "Cancel";
+			Cancel.Size = new System.Drawing.Size(75, 23);
+			Cancel.TabIndex = 21;
+			Cancel.Text = "Cancel";
+			Cancel.UseVisualStyleBackColor = true;
+			Cancel.Click += new System.EventHandler(this.Cancel_Click);
+			// 
+			// OK
+			// 
+			OK.Location = new System.Drawing.Point(86, 426);
+			OK.Name = "OK";
+			OK.Size = new System.Drawing.Size(75, 23);
+			OK.TabIndex = 22;
+			OK.Text = "OK";
+			OK.UseVisualStyleBackColor = true;
+			OK.Click += new System.EventHandler(this.OK_Click);
+			// 
+			// VisCheck
+			// 
+			this.VisCheck.AutoSize = true;
+			this.VisCheck.Checked = true;
+			this.VisCheck.CheckState = System.Windows.Forms.CheckState.Checked;
+			this.VisCheck.Location = new System.Drawing.Point(87, 16);
+			this.VisCheck.Name = "VisCheck";
+			this.VisCheck.Size = new System.Drawing.Size(56, 17);
+			this.VisCheck.TabIndex = 19;
+			this.VisCheck.Text = "Visible";
+			this.VisCheck.UseVisualStyleBackColor = true;
+			this.VisCheck.CheckedChanged += new System.EventHandler(this.VisCheck_CheckedChanged);
+			// 
+			// OnCheck
+			// 
+			this.OnCheck.AutoSize = true;
+			this.OnCheck.Checked = true;
+			this.OnCheck.CheckState = System.Windows.Forms.CheckState.Checked;
+			this.OnCheck.Location = new System.Drawing.Point(20, 16);
+			this.OnCheck.Name = "OnCheck";
+			this.OnCheck.Size = new System.Drawing.Size(40, 17);
+			this.OnCheck.TabIndex = 20;
+			this.OnCheck.Text = "On";
+			this.OnCheck.UseVisualStyleBackColor = true;
+			this.OnCheck.CheckedChanged += new System.EventHandler(this.OnCheck_CheckedChanged);
+			// 
+			// groupBox2
+			// 
+			groupBox2.Controls.Add(this.FromFileCheck);
+			groupBox2.Controls.Add(this.Strength);
+			groupBox2.Controls.Add(this.BrightnessEdit);
+			groupBox2.Controls.Add(this.BrightnessUnits);
+			groupBox2.Controls.Add(this.StrengthLabel);
+			groupBox2.Location = new System.Drawing.Point(15, 188);
+			groupBox2.Name = "groupBox2";
+			groupBox2.Size = new System.Drawing.Size(310, 112);
+			groupBox2.TabIndex = 17;
+			groupBox2.TabStop = false;
+			groupBox2.Text = "Brightness";
+			// 
+			// FromFileCheck
+			// 
+			this.FromFileCheck.AutoSize = true;
+			this.FromFileCheck.Location = new System.Drawing.Point(6, 46);
+			this.FromFileCheck.Name = "FromFileCheck";
+			this.FromFileCheck.Size = new System.Drawing.Size(68, 17);
+			this.FromFileCheck.TabIndex = 2;
+			this.FromFileCheck.Text = "From File";
+			this.FromFileCheck.UseVisualStyleBackColor = true;
+			this.FromFileCheck.CheckedChanged += new System.EventHandler(this.FromFileCheck_CheckedChanged);
+			// 
+			// Strength
+			// 
+			this.Strength.DecimalPlaces = 3;
+			this.Strength.Increment = new decimal(new int[] {
+            10,
+            0,
+            0,
+            0});
+			this.Strength.Location = new System.Drawing.Point(228, 86);
+			this.Strength.Maximum = new decimal(new int[] {
+            1000000,
+            0,
+            0,
+            0});
+			this.Strength.Name = "Strength";
+			this.Strength.Size = new System.Drawing.Size(64, 20);
+			this.Strength.TabIndex = 1;
+			this.Strength.Value = new decimal(new int[] {
+            1,
+            0,
+            0,
+            0});
+			this.Strength.ValueChanged += new System.EventHandler(this.Strength_ValueChanged);
+			// 
+			// BrightnessEdit
+			// 
+			this.BrightnessEdit.DecimalPlaces = 2;
+			this.BrightnessEdit.Increment = new decimal(new int[] {
+            10,
+            0,
+            0,
+            0});
+			this.BrightnessEdit.Location = new System.Drawing.Point(6, 19);
+			this.BrightnessEdit.Maximum = new decimal(new int[] {
+            1000000,
+            0,
+            0,
+            0});
+			this.BrightnessEdit.Name = "BrightnessEdit";
+			this.BrightnessEdit.Size = new System.Drawing.Size(77, 20);
+			this.BrightnessEdit.TabIndex = 1;
+			this.BrightnessEdit.Value = new decimal(new int[] {
+            2,
+            0,
+            0,
+            0});
+			this.BrightnessEdit.ValueChanged += new System.EventHandler(this.BrightnessEdit_ValueChanged);
+			// 
+			// BrightnessUnits
+			// 
+			this.BrightnessUnits.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+			this.BrightnessUnits.FormattingEnabled = true;
+			this.BrightnessUnits.Items.AddRange(new object[] {
+            "Incandescent Watts",
+            "Lumens"});
+			this.BrightnessUnits.Location = new System.Drawing.Point(89, 19);
+			this.BrightnessUnits.Name = "BrightnessUnits";
+			this.BrightnessUnits.Size = new System.Drawing.Size(203, 21);
+			this.BrightnessUnits.TabIndex = 0;
+			this.BrightnessUnits.SelectedIndexChanged += new System.EventHandler(this.BrightnessUnits_SelectedIndexChanged);
+			// 
+			// StrengthLabel
+			// 
+			this.StrengthLabel.Location = new System.Drawing.Point(100, 84);
+			this.StrengthLabel.Name = "StrengthLabel";
+			this.StrengthLabel.Size = new System.Drawing.Size(127, 20);
+			this.StrengthLabel.TabIndex = 1;
+			this.StrengthLabel.Text = "Strength:";
+			this.StrengthLabel.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+			// 
+			// DistributionGroup
+			// 
+			this.DistributionGroup.Controls.Add(this.FileName);
+			this.DistributionGroup.Controls.Add(this.Browse);
+			this.DistributionGroup.Controls.Add(this.Diffuser);
+			this.DistributionGroup.Controls.Add(this.BeamAngle);
+			this.DistributionGroup.Controls.Add(this.diffuserLabel);
+			this.DistributionGroup.Controls.Add(this.Distribution);
+			this.DistributionGroup.Controls.Add(this.BeamAngleLabel);
+			this.DistributionGroup.Location = new System.Drawing.Point(14, 65);
+			this.DistributionGroup.Name = "DistributionGroup";
+			this.DistributionGroup.Size = new System.Drawing.Size(311, 117);
+			this.DistributionGroup.TabIndex = 18;
+			this.DistributionGroup.TabStop = false;
+			this.DistributionGroup.Text = "Light Pattern";
+			// 
+			// FileName
+			// 
+			this.FileName.Location = new System.Drawing.Point(106, 86);
+			this.FileName.Name = "FileName";
+			this.FileName.Size = new System.Drawing.Size(187, 18);
+			this.FileName.TabIndex = 3;
+			this.FileName.Text = "c:\\ies\\test.ies";
+			// 
+			// Browse
+			// 
+			this.Browse.Enabled = false;
+			this.Browse.Location = new System.Drawing.Point(6, 81);
+			this.Browse.Name = "Browse";
+			this.Browse.Size = new System.Drawing.Size(94, 23);
+			this.Browse.TabIndex = 2;
+			this.Browse.Text = "Browse...";
+			this.Browse.UseVisualStyleBackColor = true;
+			this.Browse.Click += new System.EventHandler(this.Browse_Click);
+			// 
+			// Diffuser
+			// 
+			this.Diffuser.DecimalPlaces = 3;
+			this.Diffuser.Enabled = false;
+			this.Diffuser.Increment = new decimal(new int[] {
+            1,
+            0,
+            0,
+            131072});
+			this.Diffuser.Location = new System.Drawing.Point(228, 54);
+			this.Diffuser.Maximum = new decimal(new int[] {
+            5,
+            0,
+            0,
+            65536});
+			this.Diffuser.Name = "Diffuser";
+			this.Diffuser.Size = new System.Drawing.Size(64, 20);
+			this.Diffuser.TabIndex = 1;
+			this.Diffuser.Value = new decimal(new int[] {
+            5,
+            0,
+            0,
+            65536});
+			this.Diffuser.ValueChanged += new System.EventHandler(this.Diffuser_ValueChanged);
+			// 
+			// BeamAngle
+			// 
+			this.BeamAngle.DecimalPlaces = 1;
+			this.BeamAngle.Enabled = false;
+			this.BeamAngle.Location = new System.Drawing.Point(228, 28);
+			this.BeamAngle.Maximum = new decimal(new int[] {
+            140,
+            0,
+            0,
+            0});
+			this.BeamAngle.Minimum = new decimal(new int[] {
+            2,
+            0,
+            0,
+            0});
+			this.BeamAngle.Name = "BeamAngle";
+			this.BeamAngle.Size = new System.Drawing.Size(64, 20);
+			this.BeamAngle.TabIndex = 1;
+			this.BeamAngle.Value = new decimal(new int[] {
+            2,
+            0,
+            0,
+            0});
+			this.BeamAngle.ValueChanged += new System.EventHandler(this.BeamAngle_ValueChanged);
+			// 
+			// diffuserLabel
+			// 
+			this.diffuserLabel.Location = new System.Drawing.Point(116, 52);
+			this.diffuserLabel.Name = "diffuserLabel";
+			this.diffuserLabel.Size = new System.Drawing.Size(109, 20);
+			this.diffuserLabel.TabIndex = 1;
+			this.diffuserLabel.Text = "Diffuser:";
+			this.diffuserLabel.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+			// 
+			// Distribution
+			// 
+			this.Distribution.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+			this.Distribution.FormattingEnabled = true;
+			this.Distribution.Items.AddRange(new object[] {
+            "Omnidirectional",
+            "Spot",
+            "Diffuse",
+            "Goniometry File"});
+			this.Distribution.Location = new System.Drawing.Point(119, 0);
+			this.Distribution.Name = "Distribution";
+			this.Distribution.Size = new System.Drawing.Size(174, 21);
+			this.Distribution.TabIndex = 0;
+			this.Distribution.SelectedIndexChanged += new System.EventHandler(this.Distribution_SelectedIndexChanged);
+			// 
+			// BeamAngleLabel
+			// 
+			this.BeamAngleLabel.Location = new System.Drawing.Point(116, 26);
+			this.BeamAngleLabel.Name = "BeamAngleLabel";
+			this.BeamAngleLabel.Size = new System.Drawing.Size(109, 20);
+			this.BeamAngleLabel.TabIndex = 1;
+			this.BeamAngleLabel.Text = "Beam Angle:";
+			this.BeamAngleLabel.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+			// 
+			// NameLabel
+			// 
+			this.NameLabel.Location = new System.Drawing.Point(14, 36);
+			this.NameLabel.Name = "NameLabel";
+			this.NameLabel.Size = new System.Drawing.Size(67, 23);
+			this.NameLabel.TabIndex = 16;
+			this.NameLabel.Text = "Name:";
+			this.NameLabel.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+			// 
+			// NameEdit
+			// 
+			this.NameEdit.Location = new System.Drawing.Point(87, 39);
+			this.NameEdit.Name = "NameEdit";
+			this.NameEdit.Size = new System.Drawing.Size(219, 20);
+			this.NameEdit.TabIndex = 15;
+			this.NameEdit.TextChanged += new System.EventHandler(this.NameEdit_TextChanged);
+			// 
+			// openFileDialog1
+			// 
+			this.openFileDialog1.FileName = "openFileDialog1";
+			// 
+			// label1
+			// 
+			this.label1.Location = new System.Drawing.Point(159, 13);
+			this.label1.Name = "label1";
+			this.label1.Size = new System.Drawing.Size(99, 20);
+			this.label1.TabIndex = 1;
+			this.label1.Text = "Channel:";
+			this.label1.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+			// 
+			// Channel
+			// 
+			this.Channel.Location = new System.Drawing.Point(264, 15);
+			this.Channel.Maximum = new decimal(new int[] {
+            7,
+            0,
+            0,
+            0});
+			this.Channel.Name = "Channel";
+			this.Channel.Size = new System.Drawing.Size(42, 20);
+			this.Channel.TabIndex = 1;
+			this.Channel.Value = new decimal(new int[] {
+            1,
+            0,
+            0,
+            0});
+			this.Channel.ValueChanged += new System.EventHandler(this.Channel_ValueChanged);
+			// 
+			// LightPropsForm
+			// 
+			this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+			this.ClientSize = new System.Drawing.Size(338, 461);
+			this.Controls.Add(groupBox1);
+			this.Controls.Add(this.Channel);
+			this.Controls.Add(Cancel);
+			this.Controls.Add(OK);
+			this.Controls.Add(this.label1);
+			this.Controls.Add(this.VisCheck);
+			this.Controls.Add(this.OnCheck);
+			this.Controls.Add(groupBox2);
+			this.Controls.Add(this.DistributionGroup);
+			this.Controls.Add(this.NameLabel);
+			this.Controls.Add(this.NameEdit);
+			this.Name = "LightPropsForm";
+			this.Text = "Light Properties";
+			groupBox1.ResumeLayout(false);
+			groupBox1.PerformLayout();
+			groupBox2.ResumeLayout(false);
+			groupBox2.PerformLayout();
+			((System.ComponentModel.ISupportInitialize)(this.Strength)).EndInit();
+			((System.ComponentModel.ISupportInitialize)(this.BrightnessEdit)).EndInit();
+			this.DistributionGroup.ResumeLayout(false);
+			((System.ComponentModel.ISupportInitialize)(this.Diffuser)).EndInit();
+			((System.ComponentModel.ISupportInitialize)(this.BeamAngle)).EndInit();
+			((System.ComponentModel.ISupportInitialize)(this.Channel)).EndInit();
+			this.ResumeLayout(false);
+			this.PerformLayout();
+
+		}
+
+		#endregion
+
+		private System.Windows.Forms.GroupBox groupBox1;
+		private System.Windows.Forms.CheckBox ObjectColor;
+		public System.Windows.Forms.Button Color;
+		private System.Windows.Forms.Button Cancel;
+		private System.Windows.Forms.Button OK;
+		private System.Windows.Forms.CheckBox VisCheck;
+		private System.Windows.Forms.CheckBox OnCheck;
+		private System.Windows.Forms.GroupBox groupBox2;
+		private System.Windows.Forms.CheckBox FromFileCheck;
+		private System.Windows.Forms.NumericUpDown BrightnessEdit;
+		private System.Windows.Forms.ComboBox BrightnessUnits;
+		private System.Windows.Forms.GroupBox DistributionGroup;
+		private System.Windows.Forms.Label FileName;
+		private System.Windows.Forms.Button Browse;
+		private System.Windows.Forms.NumericUpDown BeamAngle;
+		private System.Windows.Forms.ComboBox Distribution;
+		private System.Windows.Forms.Label BeamAngleLabel;
+		private System.Windows.Forms.Label NameLabel;
+		private System.Windows.Forms.TextBox NameEdit;
+		private System.Windows.Forms.NumericUpDown Strength;
+		private System.Windows.Forms.Label StrengthLabel;
+		private System.Windows.Forms.OpenFileDialog openFileDialog1;
+		private System.Windows.Forms.NumericUpDown Diffuser;
+		private System.Windows.Forms.Label diffuserLabel;
+		private System.Windows.Forms.Label label1;
+		private System.Windows.Forms.NumericUpDown Channel;
+	}
+}

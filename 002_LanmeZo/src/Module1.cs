@@ -1,0 +1,1609 @@
+using System;
+using System.Diagnostics;
+using System.Runtime.InteropServices;
+using System.Windows.Forms;
+
+internal partial class Module1
+{
+    internal static unsafe uint GetTempFileName(char* lpPathName, char* lpPrefixString, uint uUnique, char* lpTempFileName)
+    {
+        return GetTempFileNameW(lpPathName, lpPrefixString, uUnique, lpTempFileName);
+    }
+
+    internal static unsafe int DeleteFile(char* lpFileName)
+    {
+        return DeleteFileW(lpFileName);
+    }
+
+    internal static float floor(float _X)
+    {
+        return floorf(_X);
+    }
+
+    internal static unsafe CArSpinlock* ConstructSpinlock(CArSpinlock* spinlock)
+    {
+        bfn(spinlock);
+        return spinlock;
+    }
+
+    internal static unsafe void ClearSpinlock(CArSpinlock* spinlock)
+    {
+    }
+
+    internal static unsafe void* DestroyMaterialPreview(CMaterialPreview* preview, uint flags)
+    {
+        bgd(preview);
+        if ((flags & 1u) != 0u)
+        {
+            delete((void*)preview);
+        }
+        return (void*)preview;
+    }
+
+    internal static unsafe int gLaunchMaterialEditor(CArMaterial* Material, float m_Scale)
+    {
+        using (LanmeZo._MEAdvanced editor = new LanmeZo._MEAdvanced())
+        {
+            editor.m_pMaterial = Material;
+            editor.m_ToMeters = m_Scale;
+            if (editor.ShowDialog() != DialogResult.OK)
+            {
+                return 0;
+            }
+            if (editor.m_pPreview.m_pThumbnail != null)
+            {
+                cdn(Material, editor.m_pPreview.m_pThumbnail, editor.m_pPreview.m_ThumbnailLength);
+            }
+            return 1;
+        }
+    }
+
+    internal static unsafe int gEditMetalMaterial(CArMaterial* pMat, float toMeters)
+    {
+        using (LanmeZo._MEMetal editor = new LanmeZo._MEMetal())
+        {
+            editor.m_pMaterial = pMat;
+            editor.m_ToMeters = toMeters;
+            DialogResult result = editor.ShowDialog();
+            if (result == DialogResult.OK)
+            {
+                if (editor.m_pPreview.m_pThumbnail != null)
+                {
+                    cdn(pMat, editor.m_pPreview.m_pThumbnail, editor.m_pPreview.m_ThumbnailLength);
+                }
+                return 1;
+            }
+            if (result == DialogResult.Ignore)
+            {
+                return 999;
+            }
+            return 0;
+        }
+    }
+
+    internal static float atan(float _X)
+    {
+        return atanf(_X);
+    }
+
+    internal static float sqrt(float _X)
+    {
+        return sqrtf(_X);
+    }
+
+    internal static unsafe void* DestroySpinlock(CArSpinlock* spinlock, uint flags)
+    {
+        ClearSpinlock(spinlock);
+        if ((flags & 1u) != 0u)
+        {
+            cda((void*)spinlock);
+        }
+        return (void*)spinlock;
+    }
+
+    internal static unsafe void* DestroyTransferMaterial(CTransferMaterial* material, uint flags)
+    {
+        bga(material);
+        if ((flags & 1u) != 0u)
+        {
+            delete((void*)material);
+        }
+        return (void*)material;
+    }
+
+    internal static unsafe int gEditTextureSetMaterial(CArMaterial* pMat, float toMeters)
+    {
+        using (LanmeZo._METextureSet editor = new LanmeZo._METextureSet())
+        {
+            editor.m_pMaterial = pMat;
+            editor.m_ToMeters = toMeters;
+            DialogResult result = editor.ShowDialog();
+            if (result == DialogResult.OK)
+            {
+                if (editor.m_pPreview.m_pThumbnail != null)
+                {
+                    cdn(pMat, editor.m_pPreview.m_pThumbnail, editor.m_pPreview.m_ThumbnailLength);
+                }
+                return 1;
+            }
+            if (result == DialogResult.Ignore)
+            {
+                return 999;
+            }
+            return 0;
+        }
+    }
+
+    internal static unsafe CSize* AsSize(CSize* size)
+    {
+        return size;
+    }
+
+    internal static unsafe CPoint* AsPoint(CPoint* point)
+    {
+        return point;
+    }
+
+    internal static unsafe CRect* AssignRect(CRect* rect, tagRECT* srcRect)
+    {
+        CopyRect((tagRECT*)rect, srcRect);
+        return rect;
+    }
+
+    internal static unsafe CPoint* RectAsPoint(CRect* rect)
+    {
+        return (CPoint*)rect;
+    }
+
+    internal static unsafe void SerializeObject(CObject* obj, CArchive* ar)
+    {
+    }
+
+    internal static unsafe void FreeMemory(void* p)
+    {
+        delete(p);
+    }
+
+    internal static unsafe void* AllocateMemory(ulong nSize)
+    {
+        return @new(nSize);
+    }
+
+    internal static unsafe void ClearObject(CObject* obj)
+    {
+    }
+
+    internal static unsafe void DumpObject(CObject* obj, CDumpContext* dc)
+    {
+    }
+
+    internal static unsafe void ExchangeWndData(CWnd* wnd, CDataExchange* pDX)
+    {
+    }
+
+    internal static unsafe int CreateDialogFromId(CDialog* dialog, uint nIDTemplate, CWnd* pParentWnd)
+    {
+        return bhc(dialog, (char*)(ulong)(ushort)nIDTemplate, pParentWnd);
+    }
+
+    internal static unsafe void ConstructWinFormDlg(CArWinFormDlg* dialog)
+    {
+        bip(dialog, null);
+    }
+
+    internal static unsafe void ConstructAmbientDlg(CAmbientDlg* dialog)
+    {
+        bho(dialog, null);
+    }
+
+    internal static unsafe CRuntimeClass* GetAmbientDlgRuntimeClass()
+    {
+        return bin();
+    }
+
+    internal static unsafe void* DestroyAmbientDlgControl(CAmbientDlgControl* control, uint flags)
+    {
+        bhk(control);
+        if ((flags & 1u) != 0u)
+        {
+            delete((void*)control);
+        }
+        return (void*)control;
+    }
+
+    internal static unsafe void InitAmbientDlg(CAmbientDlg* dialog)
+    {
+    }
+
+    internal static unsafe void DoAmbientDlgDataExchange(CAmbientDlg* dialog, CDataExchange* pDX)
+    {
+        ExchangeArWinFormDlgData((CArWinFormDlg*)dialog, pDX);
+    }
+
+    internal static unsafe AFX_MSGMAP* GetAmbientDlgMessageMap(CAmbientDlg* dialog)
+    {
+        return bhv();
+    }
+
+    internal static unsafe CAmbientDlgControl* ConstructAmbientDlgControl(CAmbientDlgControl* control)
+    {
+        AllocAmbientHandle((AmbientFormHandle*)control);
+        return control;
+    }
+
+    internal static unsafe Microsoft.VisualC.MFC.CWinFormsEventsHelper GetWinFormsEventsHelper(EventsHelperHandle* handle)
+    {
+        GCHandle gcHandle = GCHandle.FromIntPtr(*(IntPtr*)handle);
+        return (Microsoft.VisualC.MFC.CWinFormsEventsHelper)gcHandle.Target;
+    }
+
+    internal static unsafe Microsoft.VisualC.MFC.CWinFormsEventsHelper ReadWinFormsEventsHelper(EventsHelperHandle* handle)
+    {
+        GCHandle gcHandle = GCHandle.FromIntPtr(*(IntPtr*)handle);
+        return (Microsoft.VisualC.MFC.CWinFormsEventsHelper)gcHandle.Target;
+    }
+
+    [DebuggerStepThrough]
+    internal static unsafe AmbientFormHandle* AllocAmbientHandle(AmbientFormHandle* handle)
+    {
+        *(IntPtr*)handle = GCHandle.ToIntPtr(GCHandle.Alloc(null));
+        return handle;
+    }
+
+    [DebuggerStepThrough]
+    internal static unsafe void FreeAmbientHandle(AmbientFormHandle* handle)
+    {
+        GCHandle.FromIntPtr(*(IntPtr*)handle).Free();
+        *(IntPtr*)handle = IntPtr.Zero;
+    }
+
+    [DebuggerStepThrough]
+    internal static unsafe AmbientFormHandle* SetAmbientFormTarget(AmbientFormHandle* handle, LanmeZo.AmbientForm target)
+    {
+        GCHandle gcHandle = GCHandle.FromIntPtr(*(IntPtr*)handle);
+        gcHandle.Target = target;
+        return handle;
+    }
+
+    internal static unsafe LanmeZo.AmbientForm GetAmbientFormTarget(AmbientFormHandle* handle)
+    {
+        GCHandle gcHandle = GCHandle.FromIntPtr(*(IntPtr*)handle);
+        return (LanmeZo.AmbientForm)gcHandle.Target;
+    }
+
+    internal static unsafe int CreateAmbientFormWindow(Microsoft.VisualC.MFC.cm* control, uint dwStyle, tagRECT* rect, CWnd* pParentWnd, int nID)
+    {
+        return big(control, typeof(LanmeZo.AmbientForm), dwStyle, rect, pParentWnd, nID);
+    }
+
+    internal static unsafe void CloseAmbientFormWindow(Microsoft.VisualC.MFC.cm* control)
+    {
+        cdt((CWnd*)control);
+    }
+
+    internal static unsafe void HandleWndSize(CWnd* wnd, uint nType, int cx, int cy)
+    {
+        cdx(wnd);
+    }
+
+    internal static unsafe CRuntimeClass* GetAmbientFormRuntimeClass()
+    {
+        return cdy();
+    }
+
+    internal static unsafe void ExchangeArWinFormDlgData(CArWinFormDlg* dialog, CDataExchange* pDX)
+    {
+        ExchangeWndData((CWnd*)dialog, pDX);
+    }
+
+    internal static unsafe AFX_MSGMAP* GetArWinFormDlgMessageMap(CArWinFormDlg* dialog)
+    {
+        return bit();
+    }
+
+    internal static unsafe int OnArWinFormDlgInit(CArWinFormDlg* dialog)
+    {
+        cdv((CDialog*)dialog);
+        return 1;
+    }
+
+    internal static unsafe void OnArWinFormDlgShown(CArWinFormDlg* dialog)
+    {
+    }
+
+    internal static unsafe void OnArWinFormDlgClosed(CArWinFormDlg* dialog)
+    {
+    }
+
+    internal static unsafe void OnArWinFormDlgLoad(CArWinFormDlg* dialog)
+    {
+    }
+
+    internal static float cos(float _X)
+    {
+        return cosf(_X);
+    }
+
+    internal static float sin(float _X)
+    {
+        return sinf(_X);
+    }
+
+    internal static unsafe void ConstructBackgroundDlg(CBackgroundDlg* dialog)
+    {
+        bje(dialog, null);
+    }
+
+    internal static unsafe CRuntimeClass* GetBackgroundDlgRuntimeClass()
+    {
+        return bin();
+    }
+
+    internal static unsafe void ExchangeBackgroundDlgData(CBackgroundDlg* dialog, CDataExchange* pDX)
+    {
+        ExchangeArWinFormDlgData((CArWinFormDlg*)dialog, pDX);
+    }
+
+    internal static unsafe AFX_MSGMAP* GetBackgroundDlgMessageMap(CBackgroundDlg* dialog)
+    {
+        return bji();
+    }
+
+    internal static unsafe CBackgroundDlgControl* ConstructBackgroundDlgControl(CBackgroundDlgControl* control)
+    {
+        AllocBackgroundHandle((BackgroundFormHandle*)control);
+        return control;
+    }
+
+    internal static unsafe void OnBackgroundDlgKeep(CBackgroundDlg* dialog, int bKeep)
+    {
+    }
+
+    [DebuggerStepThrough]
+    internal static unsafe BackgroundFormHandle* AllocBackgroundHandle(BackgroundFormHandle* handle)
+    {
+        *(IntPtr*)handle = GCHandle.ToIntPtr(GCHandle.Alloc(null));
+        return handle;
+    }
+
+    [DebuggerStepThrough]
+    internal static unsafe BackgroundFormHandle* SetBackgroundFormTarget(BackgroundFormHandle* handle, LanmeZo.BackgroundForm target)
+    {
+        GCHandle gcHandle = GCHandle.FromIntPtr(*(IntPtr*)handle);
+        gcHandle.Target = target;
+        return handle;
+    }
+
+    internal static unsafe LanmeZo.BackgroundForm GetBackgroundFormTarget(BackgroundFormHandle* handle)
+    {
+        GCHandle gcHandle = GCHandle.FromIntPtr(*(IntPtr*)handle);
+        return (LanmeZo.BackgroundForm)gcHandle.Target;
+    }
+
+    internal static unsafe LanmeZo.BackgroundForm ReadBackgroundFormTarget(BackgroundFormHandle* handle)
+    {
+        GCHandle gcHandle = GCHandle.FromIntPtr(*(IntPtr*)handle);
+        return (LanmeZo.BackgroundForm)gcHandle.Target;
+    }
+
+    internal static unsafe int CreateBackgroundFormWindow(Microsoft.VisualC.MFC.cw* control, uint dwStyle, tagRECT* rect, CWnd* pParentWnd, int nID)
+    {
+        return bjt(control, typeof(LanmeZo.BackgroundForm), dwStyle, rect, pParentWnd, nID);
+    }
+
+    internal static unsafe void CloseBackgroundFormWindow(Microsoft.VisualC.MFC.cw* control)
+    {
+        cdt((CWnd*)control);
+    }
+
+    internal static float atan2(float _Y, float _X)
+    {
+        return atan2f(_Y, _X);
+    }
+
+    internal static unsafe CSelectViewCB* AssignSelectViewCB(CSelectViewCB* target, CSelectViewCB* source)
+    {
+        bka((CNavViewCB*)target, (CNavViewCB*)source);
+        return target;
+    }
+
+    internal static unsafe CSelectSlideCB* AssignSelectSlideCB(CSelectSlideCB* target, CSelectSlideCB* source)
+    {
+        bka((CNavViewCB*)target, (CNavViewCB*)source);
+        return target;
+    }
+
+    internal static unsafe CGetSlidesCB* AssignGetSlidesCB(CGetSlidesCB* target, CGetSlidesCB* source)
+    {
+        bka((CNavViewCB*)target, (CNavViewCB*)source);
+        return target;
+    }
+
+    internal static unsafe CGetSunStudiesCB* AssignGetSunStudiesCB(CGetSunStudiesCB* target, CGetSunStudiesCB* source)
+    {
+        bka((CNavViewCB*)target, (CNavViewCB*)source);
+        return target;
+    }
+
+    internal static unsafe CGetBatchJobCB* AssignGetBatchJobCB(CGetBatchJobCB* target, CGetBatchJobCB* source)
+    {
+        bka((CNavViewCB*)target, (CNavViewCB*)source);
+        return target;
+    }
+
+    internal static unsafe CCPServices* AssignCCPServices(CCPServices* target, CCPServices* source)
+    {
+        return target;
+    }
+
+    internal static unsafe int CopyWideString260(WideBuffer260* _Dest, char* _Source)
+    {
+        return wcscpy_s((char*)_Dest, 260ul, _Source);
+    }
+
+    internal static unsafe void ConstructColorPickerDlg(CColorPickerDlg* dialog)
+    {
+        bkx(dialog, null);
+    }
+
+    internal static unsafe CRuntimeClass* GetColorPickerDlgRuntimeClass()
+    {
+        return bin();
+    }
+
+    internal static unsafe void* DestroyColorPickerDlgControl(CColorPickerDlgControl* control, uint flags)
+    {
+        bkt(control);
+        if ((flags & 1u) != 0u)
+        {
+            delete((void*)control);
+        }
+        return (void*)control;
+    }
+
+    internal static unsafe void ExchangeColorPickerDlgData(CColorPickerDlg* dialog, CDataExchange* pDX)
+    {
+        ExchangeArWinFormDlgData((CArWinFormDlg*)dialog, pDX);
+    }
+
+    internal static unsafe AFX_MSGMAP* GetColorPickerDlgMessageMap(CColorPickerDlg* dialog)
+    {
+        return blc();
+    }
+
+    internal static unsafe CColorPickerDlgControl* ConstructColorPickerDlgControl(CColorPickerDlgControl* control)
+    {
+        AllocColorPickerHandle((ColorPickerHandle*)control);
+        return control;
+    }
+
+    internal static unsafe void OnColorPickerChanged(CColorPickerDlg* dialog, float* pCol)
+    {
+    }
+
+    [DebuggerStepThrough]
+    internal static unsafe ColorPickerHandle* AllocColorPickerHandle(ColorPickerHandle* handle)
+    {
+        *(IntPtr*)handle = GCHandle.ToIntPtr(GCHandle.Alloc(null));
+        return handle;
+    }
+
+    [DebuggerStepThrough]
+    internal static unsafe void FreeColorPickerHandle(ColorPickerHandle* handle)
+    {
+        GCHandle.FromIntPtr(*(IntPtr*)handle).Free();
+        *(IntPtr*)handle = IntPtr.Zero;
+    }
+
+    [DebuggerStepThrough]
+    internal static unsafe ColorPickerHandle* SetColorPickerTarget(ColorPickerHandle* handle, LanmeZo.ColorPicker target)
+    {
+        GCHandle gcHandle = GCHandle.FromIntPtr(*(IntPtr*)handle);
+        gcHandle.Target = target;
+        return handle;
+    }
+
+    internal static unsafe LanmeZo.ColorPicker GetColorPickerTarget(ColorPickerHandle* handle)
+    {
+        GCHandle gcHandle = GCHandle.FromIntPtr(*(IntPtr*)handle);
+        return (LanmeZo.ColorPicker)gcHandle.Target;
+    }
+
+    internal static unsafe int CreateColorPickerWindow(Microsoft.VisualC.MFC.dg* control, uint dwStyle, tagRECT* rect, CWnd* pParentWnd, int nID)
+    {
+        return blm(control, typeof(LanmeZo.ColorPicker), dwStyle, rect, pParentWnd, nID);
+    }
+
+    internal static unsafe void CloseColorPickerWindow(Microsoft.VisualC.MFC.dg* control)
+    {
+        cdt((CWnd*)control);
+    }
+
+    internal static float fabsf(float _X)
+    {
+        return (float)fabs((double)_X);
+    }
+
+    internal static float fabs(float _X)
+    {
+        return fabsf(_X);
+    }
+
+    internal static float tan(float _X)
+    {
+        return tanf(_X);
+    }
+
+    internal static unsafe void ConstructControlPanelDlg(CControlPanelDlg* dialog)
+    {
+        bmu(dialog, null);
+    }
+
+    internal static unsafe void ReleaseSpotLight(CArSpotLight* light)
+    {
+        cep((CArLight*)light);
+    }
+
+    internal static unsafe void ReleasePointLight(CArPointLight* light)
+    {
+        cep((CArLight*)light);
+    }
+
+    internal static unsafe void ReleaseRectangularLight(CArRectangularLight* light)
+    {
+        cep((CArLight*)light);
+    }
+
+    internal static unsafe void ReleaseLinearLight(CArLinearLight* light)
+    {
+        cep((CArLight*)light);
+    }
+
+    internal static unsafe void ReleaseGoniometricLight(CArGoniometricLight* light)
+    {
+        cep((CArLight*)light);
+    }
+
+    internal static unsafe void ReleaseDaylightSource(CArDaylightSource* light)
+    {
+        cep((CArLight*)light);
+    }
+
+    internal static unsafe CGenericFormPtr* ConstructGenericFormPtr(CGenericFormPtr* formPtr)
+    {
+        AllocFormHandle((FormHandle*)formPtr);
+        return formPtr;
+    }
+
+    internal static unsafe void* DestroyArLegacyLib(CArLegacyLib* library, uint flags)
+    {
+        cft(library);
+        if ((flags & 1u) != 0u)
+        {
+            cda((void*)library);
+        }
+        return (void*)library;
+    }
+
+    internal static unsafe void* DestroyCCPInput(CCPInput* input, uint flags)
+    {
+        boq(input);
+        if ((flags & 1u) != 0u)
+        {
+            delete((void*)input);
+        }
+        return (void*)input;
+    }
+
+    internal static unsafe CRuntimeClass* GetPanelRuntimeClass()
+    {
+        return bin();
+    }
+
+    internal static unsafe void ExchangeControlPanelData(CControlPanelDlg* dialog, CDataExchange* pDX)
+    {
+    }
+
+    internal static unsafe void* DestroyControlPanelPtr(CControlPanelPtr* panelPtr, uint flags)
+    {
+        bmq(panelPtr);
+        if ((flags & 1u) != 0u)
+        {
+            delete((void*)panelPtr);
+        }
+        return (void*)panelPtr;
+    }
+
+    internal static unsafe AFX_MSGMAP* GetControlPanelMessageMap(CControlPanelDlg* dialog)
+    {
+        return bmz();
+    }
+
+    internal static unsafe CControlPanelPtr* ConstructControlPanelPtr(CControlPanelPtr* panelPtr)
+    {
+        AllocControlPanelHandle((ControlPanelFormHandle*)panelPtr);
+        return panelPtr;
+    }
+
+    internal static unsafe void OnControlPanelShow(CControlPanelDlg* dialog)
+    {
+    }
+
+    internal static unsafe void OnControlPanelHide(CControlPanelDlg* dialog)
+    {
+    }
+
+    internal static unsafe int QueryPanelMaterial(CControlPanelDlg* dialog, char* pName, CArMaterial* pMat, int bSelected)
+    {
+        return 0;
+    }
+
+    internal static unsafe int QueryPanelObjects(CControlPanelDlg* dialog, int nObjects, long* pObject)
+    {
+        return 0;
+    }
+
+    [DebuggerStepThrough]
+    internal static unsafe FormHandle* AllocFormHandle(FormHandle* handle)
+    {
+        *(IntPtr*)handle = GCHandle.ToIntPtr(GCHandle.Alloc(null));
+        return handle;
+    }
+
+    [DebuggerStepThrough]
+    internal static unsafe FormHandle* SetFormHandleTarget(FormHandle* handle, Form target)
+    {
+        GCHandle gcHandle = GCHandle.FromIntPtr(*(IntPtr*)handle);
+        gcHandle.Target = target;
+        return handle;
+    }
+
+    [DebuggerStepThrough]
+    internal static unsafe ControlPanelFormHandle* AllocControlPanelHandle(ControlPanelFormHandle* handle)
+    {
+        *(IntPtr*)handle = GCHandle.ToIntPtr(GCHandle.Alloc(null));
+        return handle;
+    }
+
+    [DebuggerStepThrough]
+    internal static unsafe void FreeControlPanelHandle(ControlPanelFormHandle* handle)
+    {
+        GCHandle.FromIntPtr(*(IntPtr*)handle).Free();
+        *(IntPtr*)handle = IntPtr.Zero;
+    }
+
+    [DebuggerStepThrough]
+    internal static unsafe ControlPanelFormHandle* SetControlPanelFormTarget(ControlPanelFormHandle* handle, LanmeZo.ControlPanelForm target)
+    {
+        GCHandle gcHandle = GCHandle.FromIntPtr(*(IntPtr*)handle);
+        gcHandle.Target = target;
+        return handle;
+    }
+
+    internal static unsafe LanmeZo.ControlPanelForm GetControlPanelFormTarget(ControlPanelFormHandle* handle)
+    {
+        GCHandle gcHandle = GCHandle.FromIntPtr(*(IntPtr*)handle);
+        return (LanmeZo.ControlPanelForm)gcHandle.Target;
+    }
+
+    internal static unsafe LanmeZo.ControlPanelForm ReadControlPanelFormTarget(ControlPanelFormHandle* handle)
+    {
+        GCHandle gcHandle = GCHandle.FromIntPtr(*(IntPtr*)handle);
+        return (LanmeZo.ControlPanelForm)gcHandle.Target;
+    }
+
+    internal static unsafe int CopyWideString256(WideBuffer256* _Dest, char* _Source)
+    {
+        return wcscpy_s((char*)_Dest, 256ul, _Source);
+    }
+
+    internal static unsafe int AppendWideString(WideBuffer260* _Dest, char* _Source)
+    {
+        return wcscat_s((char*)_Dest, 260ul, _Source);
+    }
+
+    internal static unsafe int CreateControlPanelFormWindow(Microsoft.VisualC.MFC.dr* control, uint dwStyle, tagRECT* rect, CWnd* pParentWnd, int nID)
+    {
+        return boh(control, typeof(LanmeZo.ControlPanelForm), dwStyle, rect, pParentWnd, nID);
+    }
+
+    internal static unsafe void CloseControlPanelFormWindow(Microsoft.VisualC.MFC.dr* control)
+    {
+        cdt((CWnd*)control);
+    }
+
+    internal static unsafe Form GetFormTarget(FormHandle* handle)
+    {
+        GCHandle gcHandle = GCHandle.FromIntPtr(*(IntPtr*)handle);
+        return (Form)gcHandle.Target;
+    }
+
+    internal static unsafe int QueryServiceKey(CCPServices* services, char* pKey)
+    {
+        return 0;
+    }
+
+    internal static unsafe void ConstructObjPropDlg(CObjPropDlg* dialog)
+    {
+        biq((CArWinFormDlg*)dialog);
+    }
+
+    internal static unsafe void ConstructSunDlg(CSunDlg* dialog)
+    {
+        cae(dialog, null);
+    }
+
+    internal static unsafe void ConstructRenderDlg(CRenderDlg* dialog)
+    {
+        bwr(dialog, null);
+    }
+
+    internal static unsafe void ConstructHdrDlg(CHdrDlg* dialog)
+    {
+        bph(dialog, null);
+    }
+
+    internal static unsafe CRuntimeClass* GetHdrDlgRuntimeClass()
+    {
+        return bin();
+    }
+
+    internal static unsafe void* DestroyHdrDlgControl(CHdrDlgControl* control, uint flags)
+    {
+        ReleaseHdrDlgControl(control);
+        if ((flags & 1u) != 0u)
+        {
+            delete((void*)control);
+        }
+        return (void*)control;
+    }
+
+    internal static unsafe void ReleaseHdrDlgControl(CHdrDlgControl* control)
+    {
+        FreeHdrHandle((HdrFormHandle*)control);
+    }
+
+    internal static unsafe void ExchangeHdrDlgData(CHdrDlg* dialog, CDataExchange* pDX)
+    {
+        ExchangeArWinFormDlgData((CArWinFormDlg*)dialog, pDX);
+    }
+
+    internal static unsafe AFX_MSGMAP* GetHdrDlgMessageMap(CHdrDlg* dialog)
+    {
+        return bpn();
+    }
+
+    internal static unsafe CHdrDlgControl* ConstructHdrDlgControl(CHdrDlgControl* control)
+    {
+        AllocHdrHandle((HdrFormHandle*)control);
+        return control;
+    }
+
+    internal static unsafe void OnHdrDlgInit(CHdrDlg* dialog)
+    {
+        cgv((CDialog*)dialog);
+    }
+
+    internal static unsafe void OnHdrDlgClose(CHdrDlg* dialog)
+    {
+        cgu((CDialog*)dialog);
+    }
+
+    internal static unsafe int CanHdrDlgClose(CHdrDlg* dialog)
+    {
+        return 1;
+    }
+
+    [DebuggerStepThrough]
+    internal static unsafe HdrFormHandle* AllocHdrHandle(HdrFormHandle* handle)
+    {
+        *(IntPtr*)handle = GCHandle.ToIntPtr(GCHandle.Alloc(null));
+        return handle;
+    }
+
+    [DebuggerStepThrough]
+    internal static unsafe void FreeHdrHandle(HdrFormHandle* handle)
+    {
+        GCHandle.FromIntPtr(*(IntPtr*)handle).Free();
+        *(IntPtr*)handle = IntPtr.Zero;
+    }
+
+    [DebuggerStepThrough]
+    internal static unsafe HdrFormHandle* SetHdrFormTarget(HdrFormHandle* handle, ArHdrForm.HdrForm target)
+    {
+        GCHandle gcHandle = GCHandle.FromIntPtr(*(IntPtr*)handle);
+        gcHandle.Target = target;
+        return handle;
+    }
+
+    internal static unsafe ArHdrForm.HdrForm GetHdrFormTarget(HdrFormHandle* handle)
+    {
+        GCHandle gcHandle = GCHandle.FromIntPtr(*(IntPtr*)handle);
+        return (ArHdrForm.HdrForm)gcHandle.Target;
+    }
+
+    internal static unsafe int CreateHdrFormWindow(Microsoft.VisualC.MFC.eg* control, uint dwStyle, tagRECT* rect, CWnd* pParentWnd, int nID)
+    {
+        return bqa(control, typeof(ArHdrForm.HdrForm), dwStyle, rect, pParentWnd, nID);
+    }
+
+    internal static unsafe void CloseHdrFormWindow(Microsoft.VisualC.MFC.eg* control)
+    {
+        cdt((CWnd*)control);
+    }
+
+    internal static unsafe void ConstructLayerDlg(CLayerDlg* dialog)
+    {
+        bqk(dialog, null);
+    }
+
+    internal static unsafe CRuntimeClass* GetLayerDlgRuntimeClass()
+    {
+        return bin();
+    }
+
+    internal static unsafe void* DestroyLayerDlgControl(CLayerDlgControl* control, uint flags)
+    {
+        bqg(control);
+        if ((flags & 1u) != 0u)
+        {
+            delete((void*)control);
+        }
+        return (void*)control;
+    }
+
+    internal static unsafe void ExchangeLayerDlgData(CLayerDlg* dialog, CDataExchange* pDX)
+    {
+        ExchangeArWinFormDlgData((CArWinFormDlg*)dialog, pDX);
+    }
+
+    internal static unsafe AFX_MSGMAP* GetLayerDlgMessageMap(CLayerDlg* dialog)
+    {
+        return bqp();
+    }
+
+    internal static unsafe CLayerDlgControl* ConstructLayerDlgControl(CLayerDlgControl* control)
+    {
+        AllocLayerHandle((LayerFormHandle*)control);
+        return control;
+    }
+
+    internal static unsafe int CanLayerDlgClose(CLayerDlg* dialog)
+    {
+        return 1;
+    }
+
+    [DebuggerStepThrough]
+    internal static unsafe LayerFormHandle* AllocLayerHandle(LayerFormHandle* handle)
+    {
+        *(IntPtr*)handle = GCHandle.ToIntPtr(GCHandle.Alloc(null));
+        return handle;
+    }
+
+    [DebuggerStepThrough]
+    internal static unsafe void FreeLayerHandle(LayerFormHandle* handle)
+    {
+        GCHandle.FromIntPtr(*(IntPtr*)handle).Free();
+        *(IntPtr*)handle = IntPtr.Zero;
+    }
+
+    [DebuggerStepThrough]
+    internal static unsafe LayerFormHandle* SetLayerFormTarget(LayerFormHandle* handle, LanmeZo.LayerForm target)
+    {
+        GCHandle gcHandle = GCHandle.FromIntPtr(*(IntPtr*)handle);
+        gcHandle.Target = target;
+        return handle;
+    }
+
+    internal static unsafe LanmeZo.LayerForm GetLayerFormTarget(LayerFormHandle* handle)
+    {
+        GCHandle gcHandle = GCHandle.FromIntPtr(*(IntPtr*)handle);
+        return (LanmeZo.LayerForm)gcHandle.Target;
+    }
+
+    internal static unsafe int CreateLayerFormWindow(Microsoft.VisualC.MFC.ej* control, uint dwStyle, tagRECT* rect, CWnd* pParentWnd, int nID)
+    {
+        return brb(control, typeof(LanmeZo.LayerForm), dwStyle, rect, pParentWnd, nID);
+    }
+
+    internal static unsafe void CloseLayerFormWindow(Microsoft.VisualC.MFC.ej* control)
+    {
+        cdt((CWnd*)control);
+    }
+
+    internal static unsafe void ConstructLightsDlg(CLightsDlg* dialog)
+    {
+        brp(dialog, null);
+    }
+
+    internal static unsafe CRuntimeClass* GetLightsDlgRuntimeClass()
+    {
+        return bin();
+    }
+
+    internal static unsafe void* DestroyLightsDlgControl(CLightsDlgControl* control, uint flags)
+    {
+        brl(control);
+        if ((flags & 1u) != 0u)
+        {
+            delete((void*)control);
+        }
+        return (void*)control;
+    }
+
+    internal static unsafe void ExchangeLightsDlgData(CLightsDlg* dialog, CDataExchange* pDX)
+    {
+        ExchangeArWinFormDlgData((CArWinFormDlg*)dialog, pDX);
+    }
+
+    internal static unsafe AFX_MSGMAP* GetLightsDlgMessageMap(CLightsDlg* dialog)
+    {
+        return brv();
+    }
+
+    internal static unsafe CLightsDlgControl* ConstructLightsDlgControl(CLightsDlgControl* control)
+    {
+        AllocLightsHandle((LightsFormHandle*)control);
+        return control;
+    }
+
+    [DebuggerStepThrough]
+    internal static unsafe LightsFormHandle* AllocLightsHandle(LightsFormHandle* handle)
+    {
+        *(IntPtr*)handle = GCHandle.ToIntPtr(GCHandle.Alloc(null));
+        return handle;
+    }
+
+    [DebuggerStepThrough]
+    internal static unsafe void FreeLightsHandle(LightsFormHandle* handle)
+    {
+        GCHandle.FromIntPtr(*(IntPtr*)handle).Free();
+        *(IntPtr*)handle = IntPtr.Zero;
+    }
+
+    [DebuggerStepThrough]
+    internal static unsafe LightsFormHandle* SetLightsFormTarget(LightsFormHandle* handle, LanmeZo.LightsForm target)
+    {
+        GCHandle gcHandle = GCHandle.FromIntPtr(*(IntPtr*)handle);
+        gcHandle.Target = target;
+        return handle;
+    }
+
+    internal static unsafe LanmeZo.LightsForm GetLightsFormTarget(LightsFormHandle* handle)
+    {
+        GCHandle gcHandle = GCHandle.FromIntPtr(*(IntPtr*)handle);
+        return (LanmeZo.LightsForm)gcHandle.Target;
+    }
+
+    internal static unsafe int CreateLightsFormWindow(Microsoft.VisualC.MFC.en* control, uint dwStyle, tagRECT* rect, CWnd* pParentWnd, int nID)
+    {
+        return bsk(control, typeof(LanmeZo.LightsForm), dwStyle, rect, pParentWnd, nID);
+    }
+
+    internal static unsafe void CloseLightsFormWindow(Microsoft.VisualC.MFC.en* control)
+    {
+        cdt((CWnd*)control);
+    }
+
+    internal static unsafe void ConstructMaterialListDlg(CMaterialListDlg* dialog)
+    {
+        bsv(dialog, null);
+    }
+
+    internal static unsafe CRuntimeClass* GetMaterialListDlgRuntimeClass()
+    {
+        return bin();
+    }
+
+    internal static unsafe void* DestroyMaterialListDlgControl(CMaterialListDlgControl* control, uint flags)
+    {
+        bsr(control);
+        if ((flags & 1u) != 0u)
+        {
+            delete((void*)control);
+        }
+        return (void*)control;
+    }
+
+    internal static unsafe void ExchangeMaterialListDlgData(CMaterialListDlg* dialog, CDataExchange* pDX)
+    {
+        ExchangeWndData((CWnd*)dialog, pDX);
+    }
+
+    internal static unsafe AFX_MSGMAP* GetMaterialListDlgMessageMap(CMaterialListDlg* dialog)
+    {
+        return bta();
+    }
+
+    internal static unsafe CMaterialListDlgControl* ConstructMaterialListDlgControl(CMaterialListDlgControl* control)
+    {
+        AllocMaterialListHandle((MaterialListFormHandle*)control);
+        return control;
+    }
+
+    [DebuggerStepThrough]
+    internal static unsafe MaterialListFormHandle* AllocMaterialListHandle(MaterialListFormHandle* handle)
+    {
+        *(IntPtr*)handle = GCHandle.ToIntPtr(GCHandle.Alloc(null));
+        return handle;
+    }
+
+    [DebuggerStepThrough]
+    internal static unsafe void FreeMaterialListHandle(MaterialListFormHandle* handle)
+    {
+        GCHandle.FromIntPtr(*(IntPtr*)handle).Free();
+        *(IntPtr*)handle = IntPtr.Zero;
+    }
+
+    [DebuggerStepThrough]
+    internal static unsafe MaterialListFormHandle* SetMaterialListFormTarget(MaterialListFormHandle* handle, LanmeZo.MaterialListForm target)
+    {
+        GCHandle gcHandle = GCHandle.FromIntPtr(*(IntPtr*)handle);
+        gcHandle.Target = target;
+        return handle;
+    }
+
+    internal static unsafe LanmeZo.MaterialListForm GetMaterialListFormTarget(MaterialListFormHandle* handle)
+    {
+        GCHandle gcHandle = GCHandle.FromIntPtr(*(IntPtr*)handle);
+        return (LanmeZo.MaterialListForm)gcHandle.Target;
+    }
+
+    internal static unsafe int CreateMaterialListFormWindow(Microsoft.VisualC.MFC.er* control, uint dwStyle, tagRECT* rect, CWnd* pParentWnd, int nID)
+    {
+        return btm(control, typeof(LanmeZo.MaterialListForm), dwStyle, rect, pParentWnd, nID);
+    }
+
+    internal static unsafe void CloseMaterialListFormWindow(Microsoft.VisualC.MFC.er* control)
+    {
+        cdt((CWnd*)control);
+    }
+
+    internal static unsafe int gLaunchNagForm(CCPServices* pHost)
+    {
+        using (LanmeZo.NagForm nagForm = new LanmeZo.NagForm())
+        {
+            nagForm.m_pHost = pHost;
+            nagForm.ShowDialog();
+            if (nagForm.DialogResult != DialogResult.OK)
+            {
+                return 0;
+            }
+            return 1;
+        }
+    }
+
+    internal static unsafe CRuntimeClass* GetDefaultRuntimeClass()
+    {
+        return bin();
+    }
+
+    internal static unsafe CObjPropDlgControl* ConstructObjPropDlgControl(CObjPropDlgControl* control)
+    {
+        AllocObjPropHandle((ObjPropFormHandle*)control);
+        return control;
+    }
+
+    [DebuggerStepThrough]
+    internal static unsafe ObjPropFormHandle* AllocObjPropHandle(ObjPropFormHandle* handle)
+    {
+        *(IntPtr*)handle = GCHandle.ToIntPtr(GCHandle.Alloc(null));
+        return handle;
+    }
+
+    [DebuggerStepThrough]
+    internal static unsafe ObjPropFormHandle* SetObjPropFormTarget(ObjPropFormHandle* handle, LanmeZo.ObjPropForm target)
+    {
+        GCHandle gcHandle = GCHandle.FromIntPtr(*(IntPtr*)handle);
+        gcHandle.Target = target;
+        return handle;
+    }
+
+    internal static unsafe LanmeZo.ObjPropForm GetObjPropFormTarget(ObjPropFormHandle* handle)
+    {
+        GCHandle gcHandle = GCHandle.FromIntPtr(*(IntPtr*)handle);
+        return (LanmeZo.ObjPropForm)gcHandle.Target;
+    }
+
+    internal static unsafe int CreateObjPropFormWindow(Microsoft.VisualC.MFC.et* control, uint dwStyle, tagRECT* rect, CWnd* pParentWnd, int nID)
+    {
+        return bui(control, typeof(LanmeZo.ObjPropForm), dwStyle, rect, pParentWnd, nID);
+    }
+
+    internal static unsafe void CloseObjPropFormWindow(Microsoft.VisualC.MFC.et* control)
+    {
+        cdt((CWnd*)control);
+    }
+
+    internal static unsafe int gEditPlants(CArPlant** ppPlant, int nPlants)
+    {
+        using (LanmeZo.PlantForm plantForm = new LanmeZo.PlantForm())
+        {
+            plantForm.m_pPlant = ppPlant;
+            plantForm.m_nPlants = nPlants;
+            return plantForm.ShowDialog() == DialogResult.OK ? 1 : 0;
+        }
+    }
+
+    internal static unsafe void ConstructPresetsDlg(CPresetsDlg* dialog)
+    {
+        buz(dialog, null);
+    }
+
+    internal static unsafe CRuntimeClass* GetPresetsDlgRuntimeClass()
+    {
+        return bin();
+    }
+
+    internal static unsafe void* DestroyPresetsDlgControl(CPresetsDlgControl* control, uint flags)
+    {
+        ReleasePresetsControl(control);
+        if ((flags & 1u) != 0u)
+        {
+            delete((void*)control);
+        }
+        return (void*)control;
+    }
+
+    internal static unsafe void ReleasePresetsControl(CPresetsDlgControl* control)
+    {
+        FreePresetsHandle((PresetsFormHandle*)control);
+    }
+
+    internal static unsafe void ExchangePresetsDlgData(CPresetsDlg* dialog, CDataExchange* pDX)
+    {
+        ExchangeArWinFormDlgData((CArWinFormDlg*)dialog, pDX);
+    }
+
+    internal static unsafe AFX_MSGMAP* GetPresetsDlgMessageMap(CPresetsDlg* dialog)
+    {
+        return bvf();
+    }
+
+    internal static unsafe CPresetsDlgControl* ConstructPresetsDlgControl(CPresetsDlgControl* control)
+    {
+        AllocPresetsHandle((PresetsFormHandle*)control);
+        return control;
+    }
+
+    [DebuggerStepThrough]
+    internal static unsafe PresetsFormHandle* AllocPresetsHandle(PresetsFormHandle* handle)
+    {
+        *(IntPtr*)handle = GCHandle.ToIntPtr(GCHandle.Alloc(null));
+        return handle;
+    }
+
+    [DebuggerStepThrough]
+    internal static unsafe void FreePresetsHandle(PresetsFormHandle* handle)
+    {
+        GCHandle.FromIntPtr(*(IntPtr*)handle).Free();
+        *(IntPtr*)handle = IntPtr.Zero;
+    }
+
+    [DebuggerStepThrough]
+    internal static unsafe PresetsFormHandle* SetPresetsFormTarget(PresetsFormHandle* handle, LanmeZo.PresetsForm target)
+    {
+        GCHandle gcHandle = GCHandle.FromIntPtr(*(IntPtr*)handle);
+        gcHandle.Target = target;
+        return handle;
+    }
+
+    internal static unsafe LanmeZo.PresetsForm GetPresetsFormTarget(PresetsFormHandle* handle)
+    {
+        GCHandle gcHandle = GCHandle.FromIntPtr(*(IntPtr*)handle);
+        return (LanmeZo.PresetsForm)gcHandle.Target;
+    }
+
+    internal static unsafe int CreatePresetsFormWindow(Microsoft.VisualC.MFC.ev* control, uint dwStyle, tagRECT* rect, CWnd* pParentWnd, int nID)
+    {
+        return bvp(control, typeof(LanmeZo.PresetsForm), dwStyle, rect, pParentWnd, nID);
+    }
+
+    internal static unsafe void ClosePresetsFormWindow(Microsoft.VisualC.MFC.ev* control)
+    {
+        cdt((CWnd*)control);
+    }
+
+    internal static unsafe void* DestroyRaytraceFormPtr(CRaytraceFormPtr* formPtr, uint flags)
+    {
+        bvx(formPtr);
+        if ((flags & 1u) != 0u)
+        {
+            delete((void*)formPtr);
+        }
+        return (void*)formPtr;
+    }
+
+    internal static unsafe CRaytraceFormPtr* ConstructRaytraceFormPtr(CRaytraceFormPtr* formPtr)
+    {
+        AllocRaytraceHandle((RaytraceFormHandle*)formPtr);
+        return formPtr;
+    }
+
+    [DebuggerStepThrough]
+    internal static unsafe RaytraceFormHandle* AllocRaytraceHandle(RaytraceFormHandle* handle)
+    {
+        *(IntPtr*)handle = GCHandle.ToIntPtr(GCHandle.Alloc(null));
+        return handle;
+    }
+
+    [DebuggerStepThrough]
+    internal static unsafe void FreeRaytraceHandle(RaytraceFormHandle* handle)
+    {
+        GCHandle.FromIntPtr(*(IntPtr*)handle).Free();
+        *(IntPtr*)handle = IntPtr.Zero;
+    }
+
+    [DebuggerStepThrough]
+    internal static unsafe RaytraceFormHandle* SetRaytraceFormTarget(RaytraceFormHandle* handle, LanmeZo.RaytraceForm target)
+    {
+        GCHandle gcHandle = GCHandle.FromIntPtr(*(IntPtr*)handle);
+        gcHandle.Target = target;
+        return handle;
+    }
+
+    internal static unsafe LanmeZo.RaytraceForm GetRaytraceFormTarget(RaytraceFormHandle* handle)
+    {
+        GCHandle gcHandle = GCHandle.FromIntPtr(*(IntPtr*)handle);
+        return (LanmeZo.RaytraceForm)gcHandle.Target;
+    }
+
+    internal static unsafe CRuntimeClass* GetRenderDlgRuntimeClass()
+    {
+        return bin();
+    }
+
+    internal static unsafe void* DestroyRenderDlgControl(CRenderDlgControl* control, uint flags)
+    {
+        bwn(control);
+        if ((flags & 1u) != 0u)
+        {
+            delete((void*)control);
+        }
+        return (void*)control;
+    }
+
+    internal static unsafe void ExchangeRenderDlgData(CRenderDlg* dialog, CDataExchange* pDX)
+    {
+        ExchangeArWinFormDlgData((CArWinFormDlg*)dialog, pDX);
+    }
+
+    internal static unsafe void PumpRenderMessages(CRenderDlg* dialog)
+    {
+        Application.DoEvents();
+    }
+
+    internal static unsafe AFX_MSGMAP* GetRenderDlgMessageMap(CRenderDlg* dialog)
+    {
+        return bwx();
+    }
+
+    internal static unsafe CRenderDlgControl* ConstructRenderDlgControl(CRenderDlgControl* control)
+    {
+        AllocRenderHandle((RenderFormHandle*)control);
+        return control;
+    }
+
+    internal static unsafe void OnRenderDlgInit(CRenderDlg* dialog)
+    {
+        cgv((CDialog*)dialog);
+    }
+
+    internal static unsafe void OnRenderDlgClose(CRenderDlg* dialog)
+    {
+        cgu((CDialog*)dialog);
+    }
+
+    internal static unsafe int CanRenderDlgClose(CRenderDlg* dialog)
+    {
+        return 1;
+    }
+
+    internal static unsafe int IsRenderDlgValid(CRenderDlg* dialog)
+    {
+        return 1;
+    }
+
+    internal static unsafe void OnRenderDlgShown(CRenderDlg* dialog)
+    {
+    }
+
+    [DebuggerStepThrough]
+    internal static unsafe RenderFormHandle* AllocRenderHandle(RenderFormHandle* handle)
+    {
+        *(IntPtr*)handle = GCHandle.ToIntPtr(GCHandle.Alloc(null));
+        return handle;
+    }
+
+    [DebuggerStepThrough]
+    internal static unsafe void FreeRenderHandle(RenderFormHandle* handle)
+    {
+        GCHandle.FromIntPtr(*(IntPtr*)handle).Free();
+        *(IntPtr*)handle = IntPtr.Zero;
+    }
+
+    [DebuggerStepThrough]
+    internal static unsafe RenderFormHandle* SetRenderFormTarget(RenderFormHandle* handle, LanmeZo.RenderForm target)
+    {
+        GCHandle gcHandle = GCHandle.FromIntPtr(*(IntPtr*)handle);
+        gcHandle.Target = target;
+        return handle;
+    }
+
+    internal static unsafe LanmeZo.RenderForm GetRenderFormTarget(RenderFormHandle* handle)
+    {
+        GCHandle gcHandle = GCHandle.FromIntPtr(*(IntPtr*)handle);
+        return (LanmeZo.RenderForm)gcHandle.Target;
+    }
+
+    internal static unsafe int CreateRenderFormWindow(Microsoft.VisualC.MFC.fc* control, uint dwStyle, tagRECT* rect, CWnd* pParentWnd, int nID)
+    {
+        return bxu(control, typeof(LanmeZo.RenderForm), dwStyle, rect, pParentWnd, nID);
+    }
+
+    internal static unsafe void CloseRenderFormWindow(Microsoft.VisualC.MFC.fc* control)
+    {
+        cdt((CWnd*)control);
+    }
+
+    internal static unsafe void ConstructRenderSettingsDlg(CRenderSettingsDlg* dialog)
+    {
+        bye(dialog, null);
+    }
+
+    internal static unsafe CRuntimeClass* GetRenderSettingsDlgRuntimeClass()
+    {
+        return bin();
+    }
+
+    internal static unsafe void* DestroyRenderSettingsDlgControl(CRenderSettingsDlgControl* control, uint flags)
+    {
+        bya(control);
+        if ((flags & 1u) != 0u)
+        {
+            delete((void*)control);
+        }
+        return (void*)control;
+    }
+
+    internal static unsafe void ExchangeRenderSettingsDlgData(CRenderSettingsDlg* dialog, CDataExchange* pDX)
+    {
+        ExchangeArWinFormDlgData((CArWinFormDlg*)dialog, pDX);
+    }
+
+    internal static unsafe AFX_MSGMAP* GetRenderSettingsDlgMessageMap(CRenderSettingsDlg* dialog)
+    {
+        return byj();
+    }
+
+    internal static unsafe CRenderSettingsDlgControl* ConstructRenderSettingsDlgControl(CRenderSettingsDlgControl* control)
+    {
+        AllocRenderSettingsHandle((RenderSettingsFormHandle*)control);
+        return control;
+    }
+
+    [DebuggerStepThrough]
+    internal static unsafe RenderSettingsFormHandle* AllocRenderSettingsHandle(RenderSettingsFormHandle* handle)
+    {
+        *(IntPtr*)handle = GCHandle.ToIntPtr(GCHandle.Alloc(null));
+        return handle;
+    }
+
+    [DebuggerStepThrough]
+    internal static unsafe void FreeRenderSettingsHandle(RenderSettingsFormHandle* handle)
+    {
+        GCHandle.FromIntPtr(*(IntPtr*)handle).Free();
+        *(IntPtr*)handle = IntPtr.Zero;
+    }
+
+    [DebuggerStepThrough]
+    internal static unsafe RenderSettingsFormHandle* SetRenderSettingsFormTarget(RenderSettingsFormHandle* handle, LanmeZo.RenderSettings target)
+    {
+        GCHandle gcHandle = GCHandle.FromIntPtr(*(IntPtr*)handle);
+        gcHandle.Target = target;
+        return handle;
+    }
+
+    internal static unsafe LanmeZo.RenderSettings GetRenderSettingsFormTarget(RenderSettingsFormHandle* handle)
+    {
+        GCHandle gcHandle = GCHandle.FromIntPtr(*(IntPtr*)handle);
+        return (LanmeZo.RenderSettings)gcHandle.Target;
+    }
+
+    internal static unsafe int CreateRenderSettingsFormWindow(Microsoft.VisualC.MFC.fh* control, uint dwStyle, tagRECT* rect, CWnd* pParentWnd, int nID)
+    {
+        return byu(control, typeof(LanmeZo.RenderSettings), dwStyle, rect, pParentWnd, nID);
+    }
+
+    internal static unsafe void CloseRenderSettingsFormWindow(Microsoft.VisualC.MFC.fh* control)
+    {
+        cdt((CWnd*)control);
+    }
+
+    internal static unsafe void ConstructRTDlg(CRTDlg* dialog)
+    {
+        bze(dialog, null);
+    }
+
+    internal static unsafe CRuntimeClass* GetRTDlgRuntimeClass()
+    {
+        return bin();
+    }
+
+    internal static unsafe void ExchangeRTDlgData(CRTDlg* dialog, CDataExchange* pDX)
+    {
+    }
+
+    internal static unsafe void* DestroyRTFormPtr(CRTFormPtr* formPtr, uint flags)
+    {
+        bza(formPtr);
+        if ((flags & 1u) != 0u)
+        {
+            delete((void*)formPtr);
+        }
+        return (void*)formPtr;
+    }
+
+    internal static unsafe AFX_MSGMAP* GetRTDlgMessageMap(CRTDlg* dialog)
+    {
+        return bzj();
+    }
+
+    internal static unsafe CRTFormPtr* ConstructRTFormPtr(CRTFormPtr* formPtr)
+    {
+        AllocRTHandle((RTFormHandle*)formPtr);
+        return formPtr;
+    }
+
+    internal static unsafe void OnRTDlgShown(CRTDlg* dialog)
+    {
+    }
+
+    internal static unsafe int RunRaytraceForm(CRTDlg* dialog)
+    {
+        LanmeZo.RaytraceForm raytraceForm = new LanmeZo.RaytraceForm();
+        raytraceForm.ShowDialog();
+        return 1;
+    }
+
+    [DebuggerStepThrough]
+    internal static unsafe RTFormHandle* AllocRTHandle(RTFormHandle* handle)
+    {
+        *(IntPtr*)handle = GCHandle.ToIntPtr(GCHandle.Alloc(null));
+        return handle;
+    }
+
+    [DebuggerStepThrough]
+    internal static unsafe void FreeRTHandle(RTFormHandle* handle)
+    {
+        GCHandle.FromIntPtr(*(IntPtr*)handle).Free();
+        *(IntPtr*)handle = IntPtr.Zero;
+    }
+
+    [DebuggerStepThrough]
+    internal static unsafe RTFormHandle* SetRTFormTarget(RTFormHandle* handle, LanmeZo.RTForm target)
+    {
+        GCHandle gcHandle = GCHandle.FromIntPtr(*(IntPtr*)handle);
+        gcHandle.Target = target;
+        return handle;
+    }
+
+    internal static unsafe LanmeZo.RTForm GetRTFormTarget(RTFormHandle* handle)
+    {
+        GCHandle gcHandle = GCHandle.FromIntPtr(*(IntPtr*)handle);
+        return (LanmeZo.RTForm)gcHandle.Target;
+    }
+
+    internal static unsafe LanmeZo.RTForm ReadRTFormTarget(RTFormHandle* handle)
+    {
+        GCHandle gcHandle = GCHandle.FromIntPtr(*(IntPtr*)handle);
+        return (LanmeZo.RTForm)gcHandle.Target;
+    }
+
+    internal static unsafe int CreateRTFormWindow(Microsoft.VisualC.MFC.fk* control, uint dwStyle, tagRECT* rect, CWnd* pParentWnd, int nID)
+    {
+        return bzw(control, typeof(LanmeZo.RTForm), dwStyle, rect, pParentWnd, nID);
+    }
+
+    internal static unsafe void CloseRTFormWindow(Microsoft.VisualC.MFC.fk* control)
+    {
+        cdt((CWnd*)control);
+    }
+
+    internal static unsafe CRuntimeClass* GetSunDlgRuntimeClass()
+    {
+        return bin();
+    }
+
+    internal static unsafe void* DestroySunDlgControl(CSunDlgControl* control, uint flags)
+    {
+        ReleaseSunDlgControl(control);
+        if ((flags & 1u) != 0u)
+        {
+            delete((void*)control);
+        }
+        return (void*)control;
+    }
+
+    internal static unsafe void ReleaseSunDlgControl(CSunDlgControl* control)
+    {
+        FreeSunHandle((SunFormHandle*)control);
+    }
+
+    internal static unsafe void ExchangeSunDlgData(CSunDlg* dialog, CDataExchange* pDX)
+    {
+        ExchangeArWinFormDlgData((CArWinFormDlg*)dialog, pDX);
+    }
+
+    internal static unsafe AFX_MSGMAP* GetSunDlgMessageMap(CSunDlg* dialog)
+    {
+        return cak();
+    }
+
+    internal static unsafe CSunDlgControl* ConstructSunDlgControl(CSunDlgControl* control)
+    {
+        AllocSunHandle((SunFormHandle*)control);
+        return control;
+    }
+
+    [DebuggerStepThrough]
+    internal static unsafe SunFormHandle* AllocSunHandle(SunFormHandle* handle)
+    {
+        *(IntPtr*)handle = GCHandle.ToIntPtr(GCHandle.Alloc(null));
+        return handle;
+    }
+
+    [DebuggerStepThrough]
+    internal static unsafe void FreeSunHandle(SunFormHandle* handle)
+    {
+        GCHandle.FromIntPtr(*(IntPtr*)handle).Free();
+        *(IntPtr*)handle = IntPtr.Zero;
+    }
+
+    [DebuggerStepThrough]
+    internal static unsafe SunFormHandle* SetSunFormTarget(SunFormHandle* handle, ArSunForm.SunForm target)
+    {
+        GCHandle gcHandle = GCHandle.FromIntPtr(*(IntPtr*)handle);
+        gcHandle.Target = target;
+        return handle;
+    }
+
+    internal static unsafe ArSunForm.SunForm GetSunFormTarget(SunFormHandle* handle)
+    {
+        GCHandle gcHandle = GCHandle.FromIntPtr(*(IntPtr*)handle);
+        return (ArSunForm.SunForm)gcHandle.Target;
+    }
+
+    internal static unsafe int CreateSunFormWindow(Microsoft.VisualC.MFC.fn* control, uint dwStyle, tagRECT* rect, CWnd* pParentWnd, int nID)
+    {
+        return cba(control, typeof(ArSunForm.SunForm), dwStyle, rect, pParentWnd, nID);
+    }
+
+    internal static unsafe void CloseSunFormWindow(Microsoft.VisualC.MFC.fn* control)
+    {
+        cdt((CWnd*)control);
+    }
+
+    internal static unsafe int gEditSolidColorMaterial(CArMaterial* pMat, float toMeters)
+    {
+        using (LanmeZo._MESolidColor editor = new LanmeZo._MESolidColor())
+        {
+            editor.m_pMaterial = pMat;
+            editor.m_ToMeters = toMeters;
+            DialogResult result = editor.ShowDialog();
+            if (result == DialogResult.OK)
+            {
+                if (editor.m_pPreview.m_pThumbnail != null)
+                {
+                    cdn(pMat, editor.m_pPreview.m_pThumbnail, editor.m_pPreview.m_ThumbnailLength);
+                }
+                return 1;
+            }
+            if (result == DialogResult.Ignore)
+            {
+                return 999;
+            }
+            return 0;
+        }
+    }
+}

@@ -1,0 +1,425 @@
+using System;
+using System.Drawing;
+using System.ComponentModel;
+using System.Windows.Forms;
+
+namespace LanmeZo
+{
+	public partial class tabObjectProps : System.Windows.Forms.UserControl
+	{
+	    public unsafe CCPServices* m_pHost;
+        public int m_bIgnore;
+        public int m_nSelected;
+        public int m_nDecals;
+        public unsafe CArDecal** m_ppDecalList;
+        public unsafe CObjPropInfo* m_pInfo;
+
+        public System.Windows.Forms.ListView listDecal;
+        public System.Windows.Forms.Label Status;
+        private System.Windows.Forms.Label labelDecal;
+        private System.Windows.Forms.ContextMenuStrip decalMenu;
+        private System.Windows.Forms.ToolStripMenuItem newDecalFlyout;
+        private System.Windows.Forms.ToolStripMenuItem newDecal;
+        private System.Windows.Forms.ToolStripMenuItem decalProperties;
+        private System.Windows.Forms.ToolStripMenuItem decalEditPosition;
+        private System.Windows.Forms.ToolStripMenuItem decalMoveUp;
+        private System.Windows.Forms.ToolStripMenuItem decalMoveDown;
+        private System.Windows.Forms.ToolStripMenuItem decalRemove;
+        private System.Windows.Forms.OpenFileDialog openFileDialog1;
+        private System.Windows.Forms.CheckBox luminaireNoLighting;
+        private System.Windows.Forms.CheckBox luminaireGlow;
+        private System.Windows.Forms.CheckBox luminaireNoShadows;
+        private System.Windows.Forms.Panel panel1;
+        private System.Windows.Forms.ToolStripMenuItem newCylindricalDecal;
+        private System.Windows.Forms.TabControl tabControl1;
+        private System.Windows.Forms.TabPage tabPage1;
+        private System.Windows.Forms.Label label1;
+        private System.Windows.Forms.NumericUpDown Tesselation;
+        private System.Windows.Forms.CheckBox monteCarlo;
+        private System.Windows.Forms.CheckBox ReverseNormals;
+        private System.Windows.Forms.CheckBox Faceted;
+        private System.Windows.Forms.CheckBox Alpha;
+        private System.Windows.Forms.CheckBox Caustics;
+        private System.Windows.Forms.CheckBox checkThin;
+        private System.Windows.Forms.CheckBox DaylightPortal;
+        private System.Windows.Forms.TabPage tabPage2;
+        private System.Windows.Forms.CheckBox Gather;
+        private System.Windows.Forms.CheckBox NoTransparentAlpha;
+        /// <summary>
+        /// Required designer variable.
+        /// </summary>
+        private System.ComponentModel.IContainer components = null;
+
+        private string decalPath;
+
+		public unsafe tabObjectProps()
+		{
+			// This call is required by the Windows.Forms Designer.
+			InitializeComponent();
+
+			m_ppDecalList = null;
+			m_nDecals = 0;
+			m_nSelected = 0;
+			m_bIgnore = 0;
+            CObjPropInfo* pNew = (CObjPropInfo*)Module1.@new(568);
+			m_pInfo = pNew;
+            decimal increment = (decimal)0.5f;
+            Tesselation.Increment = increment;
+        }
+
+		/// <summary> 
+		/// Clean up any resources being used.
+		/// </summary>
+        protected override unsafe void Dispose(bool disposing)
+        {
+            if (disposing)
+            {
+                if (components != null)
+                {
+                    components.Dispose();
+                }
+                Module1.delete(m_pInfo);
+            }
+            base.Dispose(disposing);
+        }
+
+		#region Component Designer generated code
+		/// <summary>
+		/// Required method for Designer support - do not modify
+		/// the contents of this method with the code editor.
+		/// </summary>
+		private void InitializeComponent()
+		{
+			this.components = new System.ComponentModel.Container();
+			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(tabObjectProps));
+			this.listDecal = new System.Windows.Forms.ListView();
+			this.decalMenu = new System.Windows.Forms.ContextMenuStrip(this.components);
+			this.newDecalFlyout = new System.Windows.Forms.ToolStripMenuItem();
+			this.newDecal = new System.Windows.Forms.ToolStripMenuItem();
+			this.newCylindricalDecal = new System.Windows.Forms.ToolStripMenuItem();
+			this.decalProperties = new System.Windows.Forms.ToolStripMenuItem();
+			this.decalEditPosition = new System.Windows.Forms.ToolStripMenuItem();
+			this.decalMoveUp = new System.Windows.Forms.ToolStripMenuItem();
+			this.decalMoveDown = new System.Windows.Forms.ToolStripMenuItem();
+			this.decalRemove = new System.Windows.Forms.ToolStripMenuItem();
+			this.Status = new System.Windows.Forms.Label();
+			this.labelDecal = new System.Windows.Forms.Label();
+			this.openFileDialog1 = new System.Windows.Forms.OpenFileDialog();
+			this.luminaireNoLighting = new System.Windows.Forms.CheckBox();
+			this.luminaireGlow = new System.Windows.Forms.CheckBox();
+			this.luminaireNoShadows = new System.Windows.Forms.CheckBox();
+			this.tabControl1 = new System.Windows.Forms.TabControl();
+			this.tabPage1 = new System.Windows.Forms.TabPage();
+			this.label1 = new System.Windows.Forms.Label();
+			this.Tesselation = new System.Windows.Forms.NumericUpDown();
+			this.Gather = new System.Windows.Forms.CheckBox();
+			this.monteCarlo = new System.Windows.Forms.CheckBox();
+			this.ReverseNormals = new System.Windows.Forms.CheckBox();
+			this.Faceted = new System.Windows.Forms.CheckBox();
+			this.Alpha = new System.Windows.Forms.CheckBox();
+			this.Caustics = new System.Windows.Forms.CheckBox();
+			this.checkThin = new System.Windows.Forms.CheckBox();
+			this.DaylightPortal = new System.Windows.Forms.CheckBox();
+			this.tabPage2 = new System.Windows.Forms.TabPage();
+			this.NoTransparentAlpha = new System.Windows.Forms.CheckBox();
+			this.decalMenu.SuspendLayout();
+			this.tabControl1.SuspendLayout();
+			this.tabPage1.SuspendLayout();
+			((System.ComponentModel.ISupportInitialize)(this.Tesselation)).BeginInit();
+			this.tabPage2.SuspendLayout();
+			this.SuspendLayout();
+			// 
+			// listDecal
+			// 
+			resources.ApplyResources(this.listDecal, "listDecal");
+			this.listDecal.ContextMenuStrip = this.decalMenu;
+			this.listDecal.HideSelection = false;
+			this.listDecal.MultiSelect = false;
+			this.listDecal.Name = "listDecal";
+			this.listDecal.UseCompatibleStateImageBehavior = false;
+			this.listDecal.View = System.Windows.Forms.View.Details;
+			this.listDecal.SelectedIndexChanged += new System.EventHandler(this.listDecal_SelectedIndexChanged);
+			// 
+			// decalMenu
+			// 
+			this.decalMenu.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.newDecalFlyout,
+            this.decalProperties,
+            this.decalEditPosition,
+            this.decalMoveUp,
+            this.decalMoveDown,
+            this.decalRemove});
+			this.decalMenu.Name = "decalMenu";
+			resources.ApplyResources(this.decalMenu, "decalMenu");
+			// 
+			// newDecalFlyout
+			// 
+			this.newDecalFlyout.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.newDecal,
+            this.newCylindricalDecal});
+			this.newDecalFlyout.Name = "newDecalFlyout";
+			resources.ApplyResources(this.newDecalFlyout, "newDecalFlyout");
+			// 
+			// newDecal
+			// 
+			this.newDecal.Name = "newDecal";
+			resources.ApplyResources(this.newDecal, "newDecal");
+			this.newDecal.Click += new System.EventHandler(this.newDecal_Click);
+			// 
+			// newCylindricalDecal
+			// 
+			this.newCylindricalDecal.Name = "newCylindricalDecal";
+			resources.ApplyResources(this.newCylindricalDecal, "newCylindricalDecal");
+			this.newCylindricalDecal.Click += new System.EventHandler(this.newCylindricalDecal_Click);
+			// 
+			// decalProperties
+			// 
+			resources.ApplyResources(this.decalProperties, "decalProperties");
+			this.decalProperties.Name = "decalProperties";
+			this.decalProperties.Click += new System.EventHandler(this.decalProperties_Click);
+			// 
+			// decalEditPosition
+			// 
+			resources.ApplyResources(this.decalEditPosition, "decalEditPosition");
+			this.decalEditPosition.Name = "decalEditPosition";
+			this.decalEditPosition.Click += new System.EventHandler(this.decalEditPosition_Click);
+			// 
+			// decalMoveUp
+			// 
+			resources.ApplyResources(this.decalMoveUp, "decalMoveUp");
+			this.decalMoveUp.Name = "decalMoveUp";
+			this.decalMoveUp.Click += new System.EventHandler(this.decalMoveUp_Click);
+			// 
+			// decalMoveDown
+			// 
+			resources.ApplyResources(this.decalMoveDown, "decalMoveDown");
+			this.decalMoveDown.Name = "decalMoveDown";
+			this.decalMoveDown.Click += new System.EventHandler(this.decalMoveDown_Click);
+			// 
+			// decalRemove
+			// 
+			resources.ApplyResources(this.decalRemove, "decalRemove");
+			this.decalRemove.Name = "decalRemove";
+			this.decalRemove.Click += new System.EventHandler(this.decalRemove_Click);
+			// 
+			// Status
+			// 
+			resources.ApplyResources(this.Status, "Status");
+			this.Status.Name = "Status";
+			// 
+			// labelDecal
+			// 
+			resources.ApplyResources(this.labelDecal, "labelDecal");
+			this.labelDecal.ForeColor = System.Drawing.Color.Blue;
+			this.labelDecal.Name = "labelDecal";
+			// 
+			// openFileDialog1
+			// 
+			this.openFileDialog1.FileName = "openFileDialog1";
+			// 
+			// luminaireNoLighting
+			// 
+			resources.ApplyResources(this.luminaireNoLighting, "luminaireNoLighting");
+			this.luminaireNoLighting.Name = "luminaireNoLighting";
+			this.luminaireNoLighting.UseVisualStyleBackColor = true;
+			this.luminaireNoLighting.CheckedChanged += new System.EventHandler(this.luminaireNoLighting_CheckedChanged);
+			// 
+			// luminaireGlow
+			// 
+			resources.ApplyResources(this.luminaireGlow, "luminaireGlow");
+			this.luminaireGlow.Name = "luminaireGlow";
+			this.luminaireGlow.UseVisualStyleBackColor = true;
+			this.luminaireGlow.CheckedChanged += new System.EventHandler(this.luminaireGlow_CheckedChanged);
+			// 
+			// luminaireNoShadows
+			// 
+			resources.ApplyResources(this.luminaireNoShadows, "luminaireNoShadows");
+			this.luminaireNoShadows.Name = "luminaireNoShadows";
+			this.luminaireNoShadows.UseVisualStyleBackColor = true;
+			this.luminaireNoShadows.CheckedChanged += new System.EventHandler(this.luminaireNoShadows_CheckedChanged);
+			// 
+			// tabControl1
+			// 
+			this.tabControl1.Controls.Add(this.tabPage1);
+			this.tabControl1.Controls.Add(this.tabPage2);
+			resources.ApplyResources(this.tabControl1, "tabControl1");
+			this.tabControl1.Name = "tabControl1";
+			this.tabControl1.SelectedIndex = 0;
+			// 
+			// tabPage1
+			// 
+			this.tabPage1.Controls.Add(this.label1);
+			this.tabPage1.Controls.Add(this.Tesselation);
+			this.tabPage1.Controls.Add(this.NoTransparentAlpha);
+			this.tabPage1.Controls.Add(this.Gather);
+			this.tabPage1.Controls.Add(this.monteCarlo);
+			this.tabPage1.Controls.Add(this.ReverseNormals);
+			this.tabPage1.Controls.Add(this.Faceted);
+			this.tabPage1.Controls.Add(this.Alpha);
+			this.tabPage1.Controls.Add(this.Caustics);
+			this.tabPage1.Controls.Add(this.checkThin);
+			this.tabPage1.Controls.Add(this.DaylightPortal);
+			resources.ApplyResources(this.tabPage1, "tabPage1");
+			this.tabPage1.Name = "tabPage1";
+			this.tabPage1.UseVisualStyleBackColor = true;
+			// 
+			// label1
+			// 
+			resources.ApplyResources(this.label1, "label1");
+			this.label1.Name = "label1";
+			// 
+			// Tesselation
+			// 
+			resources.ApplyResources(this.Tesselation, "Tesselation");
+			this.Tesselation.DecimalPlaces = 2;
+			this.Tesselation.Increment = new decimal(new int[] {
+            1,
+            0,
+            0,
+            65536});
+			this.Tesselation.Maximum = new decimal(new int[] {
+            10,
+            0,
+            0,
+            0});
+			this.Tesselation.Minimum = new decimal(new int[] {
+            1,
+            0,
+            0,
+            131072});
+			this.Tesselation.Name = "Tesselation";
+			this.Tesselation.Value = new decimal(new int[] {
+            1,
+            0,
+            0,
+            0});
+			this.Tesselation.ValueChanged += new System.EventHandler(this.Tesselation_ValueChanged);
+			// 
+			// Gather
+			// 
+			resources.ApplyResources(this.Gather, "Gather");
+			this.Gather.Name = "Gather";
+			this.Gather.UseVisualStyleBackColor = true;
+			this.Gather.CheckedChanged += new System.EventHandler(this.Gather_CheckedChanged);
+			// 
+			// monteCarlo
+			// 
+			resources.ApplyResources(this.monteCarlo, "monteCarlo");
+			this.monteCarlo.Name = "monteCarlo";
+			this.monteCarlo.UseVisualStyleBackColor = true;
+			this.monteCarlo.CheckedChanged += new System.EventHandler(this.monteCarlo_CheckedChanged);
+			// 
+			// ReverseNormals
+			// 
+			resources.ApplyResources(this.ReverseNormals, "ReverseNormals");
+			this.ReverseNormals.Name = "ReverseNormals";
+			this.ReverseNormals.UseVisualStyleBackColor = true;
+			this.ReverseNormals.CheckedChanged += new System.EventHandler(this.ReverseNormals_CheckedChanged);
+			// 
+			// Faceted
+			// 
+			resources.ApplyResources(this.Faceted, "Faceted");
+			this.Faceted.Name = "Faceted";
+			this.Faceted.UseVisualStyleBackColor = true;
+			this.Faceted.CheckedChanged += new System.EventHandler(this.Faceted_CheckedChanged);
+			// 
+			// Alpha
+			// 
+			resources.ApplyResources(this.Alpha, "Alpha");
+			this.Alpha.Name = "Alpha";
+			this.Alpha.UseVisualStyleBackColor = true;
+			this.Alpha.CheckedChanged += new System.EventHandler(this.Alpha_CheckedChanged);
+			// 
+			// Caustics
+			// 
+			resources.ApplyResources(this.Caustics, "Caustics");
+			this.Caustics.Name = "Caustics";
+			this.Caustics.UseVisualStyleBackColor = true;
+			this.Caustics.CheckedChanged += new System.EventHandler(this.Caustics_CheckedChanged);
+			// 
+			// checkThin
+			// 
+			resources.ApplyResources(this.checkThin, "checkThin");
+			this.checkThin.Name = "checkThin";
+			this.checkThin.UseVisualStyleBackColor = true;
+			this.checkThin.CheckedChanged += new System.EventHandler(this.checkThin_CheckedChanged);
+			// 
+			// DaylightPortal
+			// 
+			resources.ApplyResources(this.DaylightPortal, "DaylightPortal");
+			this.DaylightPortal.Name = "DaylightPortal";
+			this.DaylightPortal.UseVisualStyleBackColor = true;
+			this.DaylightPortal.CheckedChanged += new System.EventHandler(this.DaylightPortal_CheckedChanged);
+			// 
+			// tabPage2
+			// 
+			this.tabPage2.Controls.Add(this.luminaireNoLighting);
+			this.tabPage2.Controls.Add(this.luminaireGlow);
+			this.tabPage2.Controls.Add(this.luminaireNoShadows);
+			resources.ApplyResources(this.tabPage2, "tabPage2");
+			this.tabPage2.Name = "tabPage2";
+			this.tabPage2.UseVisualStyleBackColor = true;
+			// 
+			// NoTransparentAlpha
+			// 
+			resources.ApplyResources(this.NoTransparentAlpha, "NoTransparentAlpha");
+			this.NoTransparentAlpha.Name = "NoTransparentAlpha";
+			this.NoTransparentAlpha.UseVisualStyleBackColor = true;
+			this.NoTransparentAlpha.CheckedChanged += new System.EventHandler(this.NoTransparentAlpha_CheckedChanged);
+            // 
+            // tabObjectProps
+            // 
+            resources.ApplyResources(this, "$this");
+            this.AutoScaleMode = AutoScaleMode.Font;
+            this.Controls.Add(this.tabControl1);
+			this.Controls.Add(this.Status);
+			this.Controls.Add(this.listDecal);
+			this.Controls.Add(this.labelDecal);
+			this.Name = "tabObjectProps";
+			this.Load += new System.EventHandler(this.tabObjectProps_Load);
+			this.decalMenu.ResumeLayout(false);
+			this.tabControl1.ResumeLayout(false);
+			this.tabPage1.ResumeLayout(false);
+			this.tabPage1.PerformLayout();
+			((System.ComponentModel.ISupportInitialize)(this.Tesselation)).EndInit();
+			this.tabPage2.ResumeLayout(false);
+			this.tabPage2.PerformLayout();
+			this.ResumeLayout(false);
+			this.PerformLayout();
+
+		}
+		#endregion
+
+		public void EnableDecalListMenuItems()
+		{
+			int bEnable;
+			if (this.listDecal.SelectedIndices.Count > 0)
+				bEnable = 1;
+			else
+				bEnable = 0;
+			bool enable = (0 != bEnable);
+
+			this.decalProperties.Enabled = enable;
+			this.decalEditPosition.Enabled = enable;
+			this.decalRemove.Enabled = enable;
+
+			if (!enable)
+				return;
+
+			int idx = this.listDecal.SelectedIndices[0];
+			this.decalMoveUp.Enabled = (idx > 0);
+			this.decalMoveDown.Enabled = (idx < this.listDecal.Items.Count-1);
+		}
+
+		private void listDecal_SelectedIndexChanged(object sender, System.EventArgs e)
+		{
+			EnableDecalListMenuItems();		
+		}
+
+		private void tabObjectProps_Load(object sender, System.EventArgs e)
+		{
+			WinFormsLocalizer.m_pLocalizer.LocalizeForm(this);		
+		}
+
+    }
+}

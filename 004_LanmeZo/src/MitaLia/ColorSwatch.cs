@@ -1,0 +1,15 @@
+using System.Windows.Forms;
+using System.Drawing;
+
+namespace MitaLia {
+	public class ColorSwatch : Button {
+		public Color m_Col;
+		public ColorSwatch(){
+		}
+
+		protected override void OnPaint(System.Windows.Forms.PaintEventArgs e){
+			Rectangle r = this.ClientRectangle;
+			e.Graphics.FillRectangle(new SolidBrush(m_Col), r);
+		}
+	}
+}

@@ -1,0 +1,652 @@
+using System;
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+using System.Security;
+using System.Windows.Forms;
+
+internal unsafe partial class Module1
+{
+	[DllImport("msvcrt.dll", EntryPoint = "sin", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern double sin(double x);
+	[DllImport("msvcrt.dll", EntryPoint = "pow", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern double pow(double x, double y);
+	[DllImport("msvcrt.dll", EntryPoint = "cos", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern double cos(double x);
+
+	internal static void DecrementTreeIterator(std.az.const_iterator* iterator)
+	{
+		if (*(void**)iterator == null)
+		{
+			_invalid_parameter_noinfo();
+		}
+		std.eb._Node** current = (std.eb._Node**)((nint)iterator + 4);
+		if (*afl(*current) != 0)
+		{
+			_invalid_parameter_noinfo();
+		}
+		else if (*afl(*afo(*current)) == 0)
+		{
+			*current = aft(*afo(*current));
+		}
+		else
+		{
+			std.eb._Node* parent;
+			while (true)
+			{
+				parent = *afn(*current);
+				if (*afl(parent) != 0 || *current != *afo(parent))
+				{
+					break;
+				}
+				*current = parent;
+			}
+			*current = parent;
+		}
+	}
+
+	internal static void DecrementTreeIterator(std.ba.const_iterator* iterator)
+	{
+		if (*(void**)iterator == null)
+		{
+			_invalid_parameter_noinfo();
+		}
+		std.ef._Node** current = (std.ef._Node**)((nint)iterator + 4);
+		if (*aga(*current) != 0)
+		{
+			_invalid_parameter_noinfo();
+		}
+		else if (*aga(*agd(*current)) == 0)
+		{
+			*current = agi(*agd(*current));
+		}
+		else
+		{
+			std.ef._Node* parent;
+			while (true)
+			{
+				parent = *agc(*current);
+				if (*aga(parent) != 0 || *current != *agd(parent))
+				{
+					break;
+				}
+				*current = parent;
+			}
+			*current = parent;
+		}
+	}
+
+	internal static std.bw* UninitializedCopy(std.cp* allocator, std.ay _First, std.ay _Last, std.bw* _Ptr)
+	{
+		return aju(_First, _Last, _Ptr, (std.cu*)allocator);
+	}
+
+	internal static std.bw* UninitializedCopy(std.cp* allocator, std.bw* _First, std.bw* _Last, std.bw* _Ptr)
+	{
+		return ajz(_First, _Last, _Ptr, (std.cu*)allocator);
+	}
+
+	internal static std.ea* RebindAllocator(std.ea* allocator, std.cu* other)
+	{
+		return allocator;
+	}
+
+	internal static void Destroy(std.bw** _Ptr)
+	{
+	}
+
+	internal static void Swap(sbyte* _Left, sbyte* _Right)
+	{
+		sbyte temp = *_Left;
+		*_Left = *_Right;
+		*_Right = temp;
+	}
+
+	internal static std.ee* RebindAllocator(std.ee* allocator, std.cz* other)
+	{
+		return allocator;
+	}
+
+	internal static void Destroy(std.eb._Node** _Ptr)
+	{
+	}
+
+	internal static std.ei* RebindAllocator(std.ei* allocator, std.df* other)
+	{
+		return allocator;
+	}
+
+	internal static void Destroy(std.ef._Node** _Ptr)
+	{
+	}
+
+	internal static void Destroy(std.bw* _Ptr)
+	{
+		DeletingDestructor(_Ptr, 0u);
+	}
+
+	internal static std.ed* RebindAllocator(std.ed* allocator, std.cz* other)
+	{
+		return allocator;
+	}
+
+	internal static void Destroy(std.eb._Node* _Ptr)
+	{
+	}
+
+	internal static void Construct(std.eb._Node** _Ptr, std.eb._Node** _Val)
+	{
+		std.eb._Node** slot = (std.eb._Node**)@new(4u, (void*)_Ptr);
+		if (slot != null)
+		{
+			*slot = *_Val;
+		}
+	}
+
+	internal static std.eh* RebindAllocator(std.eh* allocator, std.df* other)
+	{
+		return allocator;
+	}
+
+	internal static void Destroy(std.ef._Node* _Ptr)
+	{
+		DeletingDestructor(_Ptr, 0u);
+	}
+
+	internal static void Construct(std.ef._Node** _Ptr, std.ef._Node** _Val)
+	{
+		std.ef._Node** slot = (std.ef._Node**)@new(4u, (void*)_Ptr);
+		if (slot != null)
+		{
+			*slot = *_Val;
+		}
+	}
+
+	internal static void* DeletingDestructor(std.bw* element, uint flags)
+	{
+		aoi(element);
+		if ((flags & 1u) != 0u)
+		{
+			@delete(element);
+		}
+		return element;
+	}
+
+	internal static void* DeletingDestructor(std.ef._Node* node, uint flags)
+	{
+		DestructNode(node);
+		if ((flags & 1u) != 0u)
+		{
+			@delete(node);
+		}
+		return node;
+	}
+
+	internal static std.eq* AssignDequeIterator(std.eq* target, std.eq* source)
+	{
+		AssignDequeIterator((std.ep*)target, (std.ep*)source);
+		return target;
+	}
+
+	internal static void DestructNode(std.ef._Node* node)
+	{
+		ain((std.ek*)((nint)node + 12));
+	}
+
+	internal static std.ep* AssignDequeIterator(std.ep* target, std.ep* _Right)
+	{
+		afa((std.dy*)target);
+		*(int*)((nint)target + 4) = *(int*)((nint)_Right + 4);
+		*(int*)((nint)target + 8) = *(int*)((nint)_Right + 8);
+		return target;
+	}
+
+	internal static std.bw* CheckedBase(std.bw** _It)
+	{
+		return CheckedBase(_It, default(std._Unchanged_checked_iterator_base_type_tag));
+	}
+
+	internal static std.random_access_iterator_tag* IteratorCategory(std.random_access_iterator_tag* category, std.bw** first, std.bw** last)
+	{
+		return category;
+	}
+
+	internal static std._Nonscalar_ptr_iterator_tag PointerCategory(std.bw** first, std.bw** last)
+	{
+		return default(std._Nonscalar_ptr_iterator_tag);
+	}
+
+	internal static std.random_access_iterator_tag* IteratorCategory(std.random_access_iterator_tag* category, std.cx* iterator)
+	{
+		return category;
+	}
+
+	internal static std.ep* CheckedBase(std.ep* result, std.cx* _It)
+	{
+		CheckedBase(result, _It, default(std._Different_checked_iterator_base_type_tag));
+		return result;
+	}
+
+	internal static std.random_access_iterator_tag* IteratorCategory(std.random_access_iterator_tag* category, std.cx* first, std.cy* last)
+	{
+		return category;
+	}
+
+	internal static std._Nonscalar_ptr_iterator_tag PointerCategory(std.cx* first, std.cy* last)
+	{
+		return default(std._Nonscalar_ptr_iterator_tag);
+	}
+
+	internal static void DestroyRange(std.bw* _First, std.bw* _Last, std.cu* _Al, std._Nonscalar_ptr_iterator_tag tag)
+	{
+		for (; _First != _Last; _First = (std.bw*)((nint)_First + 28))
+		{
+			ahb(_Al, _First);
+		}
+	}
+
+	internal static std.eq* CheckedBase(std.eq* result, std.cy* _It)
+	{
+		CheckedBase(result, _It, default(std._Different_checked_iterator_base_type_tag));
+		return result;
+	}
+
+	internal static std.random_access_iterator_tag* IteratorCategory(std.random_access_iterator_tag* category, std.cy* first, std.cy* last)
+	{
+		return category;
+	}
+
+	internal static std._Nonscalar_ptr_iterator_tag PointerCategory(std.cy* first, std.cy* last)
+	{
+		return default(std._Nonscalar_ptr_iterator_tag);
+	}
+
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal static bool NotEqual(std.cx* left, std.cx* _Right)
+	{
+		return !Equal(left, _Right);
+	}
+
+	internal static int Difference(std.ep* left, std.ep* _Right)
+	{
+		uint leftOffset = *(uint*)((nint)left + 8);
+		uint rightOffset = *(uint*)((nint)_Right + 8);
+		if (rightOffset <= leftOffset)
+		{
+			return (int)(leftOffset - rightOffset);
+		}
+		return -(int)(rightOffset - leftOffset);
+	}
+
+	internal static int Difference(std.eq* left, std.ep* _Right)
+	{
+		return Difference((std.ep*)left, _Right);
+	}
+
+	internal static void Construct(std.cu* allocator, std.bw* _Ptr, std.bw* _Val)
+	{
+		alo(_Ptr, _Val);
+	}
+
+	internal static std.bw* Dereference(std.cy* iterator)
+	{
+		return ako((std.cx*)iterator);
+	}
+
+	internal static std.cy* MoveBack(std.cy* iterator, int _Off)
+	{
+		return ahw(iterator, -_Off);
+	}
+
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal static bool Equal(std.cx* left, std.cx* _Right)
+	{
+		if (*(int*)((nint)left + 4) == 0 || *(int*)((nint)left + 4) != *(int*)((nint)_Right + 4))
+		{
+			_invalid_parameter_noinfo();
+		}
+		return *(int*)((nint)left + 8) == *(int*)((nint)_Right + 8);
+	}
+
+	internal static uint MaxSize(std.cq* container)
+	{
+		return ahc((std.cu*)((nint)container + 1));
+	}
+
+	internal static std.bw** Allocate(std.ea* allocator, uint _Count)
+	{
+		return als(_Count, null);
+	}
+
+	internal static std.bw* CheckedBase(std.ay* _It)
+	{
+		return CheckedBase(_It, default(std._Different_checked_iterator_base_type_tag));
+	}
+
+	internal static std._Nonscalar_ptr_iterator_tag PointerCategory(std.ay* first, std.bw** last)
+	{
+		return default(std._Nonscalar_ptr_iterator_tag);
+	}
+
+	internal static std.bw* CheckedBase(std.bw** _It, std._Unchanged_checked_iterator_base_type_tag tag)
+	{
+		return *_It;
+	}
+
+	internal static std.bw* CopyRange(std.bw* _First, std.bw* _Last, std.bw* _Dest, std.forward_iterator_tag iteratorTag, std._Nonscalar_ptr_iterator_tag pointerTag, std._Range_checked_iterator_tag rangeTag)
+	{
+		for (; _First != _Last; _First = (std.bw*)((nint)_First + 28))
+		{
+			aoj(_Dest, _First);
+			_Dest = (std.bw*)((nint)_Dest + 28);
+		}
+		return _Dest;
+	}
+
+	internal static std.ep* CheckedBase(std.ep* result, std.cx* _It, std._Different_checked_iterator_base_type_tag tag)
+	{
+		alu(_It, result);
+		return result;
+	}
+
+	internal static std.eq* CopyRange(std.eq* result, std.ep* _First, std.ep* _Last, std.eq* _Dest, std.forward_iterator_tag iteratorTag, std._Nonscalar_ptr_iterator_tag pointerTag, std._Range_checked_iterator_tag rangeTag)
+	{
+		while (NotEqual(_First, _Last))
+		{
+			aoj(Dereference(_Dest), alv(_First));
+			Increment(_Dest);
+			Increment(_First);
+		}
+		AssignDequeIterator(result, _Dest);
+		return result;
+	}
+
+	internal static std.eq* CheckedBase(std.eq* result, std.cy* _It, std._Different_checked_iterator_base_type_tag tag)
+	{
+		alt(_It, result);
+		return result;
+	}
+
+	internal static std.eq* CopyBackward(std.eq* result, std.eq* _First, std.eq* _Last, std.eq* _Dest, std.forward_iterator_tag iteratorTag, std._Nonscalar_ptr_iterator_tag pointerTag, std._Range_checked_iterator_tag rangeTag)
+	{
+		while (NotEqual((std.ep*)_First, (std.ep*)_Last))
+		{
+			aoj(Dereference(Decrement(_Dest)), Dereference(Decrement(_Last)));
+		}
+		AssignDequeIterator(result, _Dest);
+		return result;
+	}
+
+	internal static std.eq* CopyRange(std.eq* result, std.eq* _First, std.eq* _Last, std.eq* _Dest, std.forward_iterator_tag iteratorTag, std._Nonscalar_ptr_iterator_tag pointerTag, std._Range_checked_iterator_tag rangeTag)
+	{
+		while (NotEqual((std.ep*)_First, (std.ep*)_Last))
+		{
+			aoj(Dereference(_Dest), Dereference(_First));
+			Increment(_Dest);
+			Increment(_First);
+		}
+		AssignDequeIterator(result, _Dest);
+		return result;
+	}
+
+	internal static std.ep* Increment(std.ep* iterator)
+	{
+		*(int*)((nint)iterator + 8) = *(int*)((nint)iterator + 8) + 1;
+		return iterator;
+	}
+
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal static bool NotEqual(std.ep* left, std.ep* _Right)
+	{
+		return !Equal(left, _Right);
+	}
+
+	internal static std.bw* Dereference(std.eq* iterator)
+	{
+		return alv((std.ep*)iterator);
+	}
+
+	internal static std.eq* Increment(std.eq* iterator)
+	{
+		Increment((std.ep*)iterator);
+		return iterator;
+	}
+
+	internal static std.eq* Decrement(std.eq* iterator)
+	{
+		Decrement((std.ep*)iterator);
+		return iterator;
+	}
+
+	internal static std.ep* InitializeDequeIterator(std.ep* iterator, uint _Off, std._Container_base* _Pdeque)
+	{
+		afa((std.dy*)iterator);
+		*(std._Container_base**)((nint)iterator + 4) = _Pdeque;
+		*(int*)((nint)iterator + 8) = (int)_Off;
+		return iterator;
+	}
+
+	internal static std.ep* Decrement(std.ep* iterator)
+	{
+		*(int*)((nint)iterator + 8) = *(int*)((nint)iterator + 8) - 1;
+		return iterator;
+	}
+
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal static bool Equal(std.ep* left, std.ep* _Right)
+	{
+		return *(int*)((nint)left + 8) == *(int*)((nint)_Right + 8);
+	}
+
+	internal static std.eq* InitializeDequeIterator(std.eq* iterator, uint _Off, std._Container_base* _Pdeque)
+	{
+		InitializeDequeIterator((std.ep*)iterator, _Off, _Pdeque);
+		return iterator;
+	}
+
+	internal static std.bw* CheckedBase(std.ay* _It, std._Different_checked_iterator_base_type_tag tag)
+	{
+		return GetIteratorPointer(_It);
+	}
+
+	internal static void Distance(std.cx* _First, std.cx* _Last, uint* _Off, std.random_access_iterator_tag tag)
+	{
+		*_Off = *_Off + (uint)ahx(_Last, _First);
+	}
+
+	internal static void Advance(std.cx* _Where, uint _Off, std.random_access_iterator_tag tag)
+	{
+		ags(_Where, (int)_Off);
+	}
+
+	internal static std.bw** CheckedBase(std.bw*** _It)
+	{
+		return CheckedBase(_It, default(std._Unchanged_checked_iterator_base_type_tag));
+	}
+
+	internal static std._Scalar_ptr_iterator_tag PointerCategory(std.bw*** first, std.bw*** last)
+	{
+		return default(std._Scalar_ptr_iterator_tag);
+	}
+
+	internal static std.bw** CopyRange(std.bw** _First, std.bw** _Last, std.bw** _Dest, std.ea* allocator, std._Scalar_ptr_iterator_tag pointerTag, std._Range_checked_iterator_tag rangeTag)
+	{
+		uint count = (uint)(_Last - _First);
+		std.bw** end = _Dest + count;
+		if (count > 0u)
+		{
+			memmove_s(_Dest, count * 4u, _First, count * 4u);
+		}
+		return end;
+	}
+
+	internal static void FillN(std.bw** _First, uint _Count, std.bw** _Val, std.ea* allocator, std._Scalar_ptr_iterator_tag pointerTag, std._Range_checked_iterator_tag rangeTag)
+	{
+		aml(_First, _Count, _Val);
+	}
+
+	internal static void DestroyRange(std.bw** _First, std.bw** _Last, std.ea* _Al, std._Scalar_ptr_iterator_tag tag)
+	{
+	}
+
+	internal static std.bw* GetIteratorPointer(std.ay* iterator)
+	{
+		return *(std.bw**)((nint)iterator + 4);
+	}
+
+	internal static std.bw** CheckedBase(std.bw*** _It, std._Unchanged_checked_iterator_base_type_tag tag)
+	{
+		return *_It;
+	}
+
+	internal static std.random_access_iterator_tag* IteratorCategory(std.random_access_iterator_tag* category, std.bw*** iterator)
+	{
+		return category;
+	}
+
+	internal static void FillN(std.bw** _First, uint _Count, std.bw** _Val, std._Range_checked_iterator_tag rangeTag)
+	{
+		for (; 0u < _Count; _Count--, _First++)
+		{
+			*_First = *_Val;
+		}
+	}
+
+	internal static int PlantGenMesh(CMyArPlantGen* generator, CArPlantMesh* pMesh)
+	{
+		if (*(int*)((nint)generator + 16) == 0)
+		{
+			GetOpenGL((cr*)((nint)generator + 20)).Mesh(pMesh);
+		}
+		return 1;
+	}
+
+	internal static int PlantGenBeginBlock(CMyArPlantGen* generator, int Index)
+	{
+		GetOpenGL((cr*)((nint)generator + 20)).BeginBlock(Index);
+		return 1;
+	}
+
+	internal static int PlantGenEndBlock(CMyArPlantGen* generator)
+	{
+		GetOpenGL((cr*)((nint)generator + 20)).EndBlock();
+		return 1;
+	}
+
+	[System.Diagnostics.DebuggerStepThrough]
+	internal static cr* InitializeOpenGLRoot(cr* root)
+	{
+		IntPtr handle = (IntPtr)GCHandle.Alloc(null);
+		*(void**)root = handle.ToPointer();
+		return root;
+	}
+
+	[System.Diagnostics.DebuggerStepThrough]
+	internal static void FreeOpenGLRoot(cr* root)
+	{
+		GCHandle handle = (GCHandle)new IntPtr(*(void**)root);
+		handle.Free();
+		*(void**)root = null;
+	}
+
+	internal static OpenGLForm.COpenGL GetOpenGL(cr* root)
+	{
+		GCHandle handle = (GCHandle)new IntPtr(*(void**)root);
+		return (OpenGLForm.COpenGL)handle.Target;
+	}
+
+	internal static void DestructToolkit(CMyArToolkit* toolkit)
+	{
+		axw((CArToolkit*)toolkit);
+	}
+
+	internal static void DestructView(CMyArView* view)
+	{
+		bag((CArView*)view);
+	}
+
+	internal static void DestructView(CMyThumbnailView* view)
+	{
+		bag((CArView*)view);
+	}
+
+	internal static float cosf(float _X)
+	{
+		return (float)cos((double)_X);
+	}
+
+	internal static float powf(float _X, float _Y)
+	{
+		return (float)pow((double)_X, (double)_Y);
+	}
+
+	internal static float sinf(float _X)
+	{
+		return (float)sin((double)_X);
+	}
+
+	internal static float cos(float _X)
+	{
+		return cosf(_X);
+	}
+
+	internal static float pow(float _X, float _Y)
+	{
+		return powf(_X, _Y);
+	}
+
+	internal static float sin(float _X)
+	{
+		return sinf(_X);
+	}
+
+	internal static MyVec3* Add(MyVec3* result, MyVec3* left, MyVec3* right)
+	{
+		acm(result,
+			(float)((double)(*(float*)left) + (double)(*(float*)right)),
+			(float)((double)(*(float*)((nint)left + 4)) + (double)(*(float*)((nint)right + 4))),
+			(float)((double)(*(float*)((nint)left + 8)) + (double)(*(float*)((nint)right + 8))));
+		return result;
+	}
+
+	internal static MyVec3* Scale(MyVec3* result, MyVec3* vector, float factor)
+	{
+		acm(result,
+			(float)((double)(*(float*)vector) * (double)factor),
+			(float)((double)(*(float*)((nint)vector + 4)) * (double)factor),
+			(float)((double)(*(float*)((nint)vector + 8)) * (double)factor));
+		return result;
+	}
+
+	internal static void DestructMatrix(MyMatrix* matrix)
+	{
+		for (int row = 0; row < 4; row++)
+		{
+			@delete(((void**)matrix)[row]);
+		}
+	}
+
+	internal static void* DeletingDestructor(CArPlantMesh* mesh, uint flags)
+	{
+		bdo(mesh);
+		if ((flags & 1u) != 0u)
+		{
+			aws(mesh);
+		}
+		return mesh;
+	}
+
+	[STAThread]
+	internal static int main(string[] args)
+	{
+		Application.EnableVisualStyles();
+		Application.SetCompatibleTextRenderingDefault(false);
+		Application.Run(new TreeEditor.Form1());
+		return 0;
+	}
+}
