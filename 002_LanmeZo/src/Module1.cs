@@ -5,21 +5,6 @@ using System.Windows.Forms;
 
 internal partial class Module1
 {
-    internal static unsafe uint GetTempFileName(char* lpPathName, char* lpPrefixString, uint uUnique, char* lpTempFileName)
-    {
-        return GetTempFileNameW(lpPathName, lpPrefixString, uUnique, lpTempFileName);
-    }
-
-    internal static unsafe int DeleteFile(char* lpFileName)
-    {
-        return DeleteFileW(lpFileName);
-    }
-
-    internal static float floor(float _X)
-    {
-        return floorf(_X);
-    }
-
     internal static unsafe CArSpinlock* ConstructSpinlock(CArSpinlock* spinlock)
     {
         bfn(spinlock);
@@ -40,55 +25,9 @@ internal partial class Module1
         return (void*)preview;
     }
 
-    internal static unsafe int gLaunchMaterialEditor(CArMaterial* Material, float m_Scale)
-    {
-        using (LanmeZo._MEAdvanced editor = new LanmeZo._MEAdvanced())
-        {
-            editor.m_pMaterial = Material;
-            editor.m_ToMeters = m_Scale;
-            if (editor.ShowDialog() != DialogResult.OK)
-            {
-                return 0;
-            }
-            if (editor.m_pPreview.m_pThumbnail != null)
-            {
-                cdn(Material, editor.m_pPreview.m_pThumbnail, editor.m_pPreview.m_ThumbnailLength);
-            }
-            return 1;
-        }
-    }
-
-    internal static unsafe int gEditMetalMaterial(CArMaterial* pMat, float toMeters)
-    {
-        using (LanmeZo._MEMetal editor = new LanmeZo._MEMetal())
-        {
-            editor.m_pMaterial = pMat;
-            editor.m_ToMeters = toMeters;
-            DialogResult result = editor.ShowDialog();
-            if (result == DialogResult.OK)
-            {
-                if (editor.m_pPreview.m_pThumbnail != null)
-                {
-                    cdn(pMat, editor.m_pPreview.m_pThumbnail, editor.m_pPreview.m_ThumbnailLength);
-                }
-                return 1;
-            }
-            if (result == DialogResult.Ignore)
-            {
-                return 999;
-            }
-            return 0;
-        }
-    }
-
     internal static float atan(float _X)
     {
         return atanf(_X);
-    }
-
-    internal static float sqrt(float _X)
-    {
-        return sqrtf(_X);
     }
 
     internal static unsafe void* DestroySpinlock(CArSpinlock* spinlock, uint flags)
@@ -109,29 +48,6 @@ internal partial class Module1
             delete((void*)material);
         }
         return (void*)material;
-    }
-
-    internal static unsafe int gEditTextureSetMaterial(CArMaterial* pMat, float toMeters)
-    {
-        using (LanmeZo._METextureSet editor = new LanmeZo._METextureSet())
-        {
-            editor.m_pMaterial = pMat;
-            editor.m_ToMeters = toMeters;
-            DialogResult result = editor.ShowDialog();
-            if (result == DialogResult.OK)
-            {
-                if (editor.m_pPreview.m_pThumbnail != null)
-                {
-                    cdn(pMat, editor.m_pPreview.m_pThumbnail, editor.m_pPreview.m_ThumbnailLength);
-                }
-                return 1;
-            }
-            if (result == DialogResult.Ignore)
-            {
-                return 999;
-            }
-            return 0;
-        }
     }
 
     internal static unsafe CSize* AsSize(CSize* size)
@@ -319,16 +235,6 @@ internal partial class Module1
     {
     }
 
-    internal static float cos(float _X)
-    {
-        return cosf(_X);
-    }
-
-    internal static float sin(float _X)
-    {
-        return sinf(_X);
-    }
-
     internal static unsafe void ConstructBackgroundDlg(CBackgroundDlg* dialog)
     {
         bje(dialog, null);
@@ -394,11 +300,6 @@ internal partial class Module1
     internal static unsafe void CloseBackgroundFormWindow(Microsoft.VisualC.MFC.cw* control)
     {
         cdt((CWnd*)control);
-    }
-
-    internal static float atan2(float _Y, float _X)
-    {
-        return atan2f(_Y, _X);
     }
 
     internal static unsafe CSelectViewCB* AssignSelectViewCB(CSelectViewCB* target, CSelectViewCB* source)
@@ -517,21 +418,6 @@ internal partial class Module1
     internal static unsafe void CloseColorPickerWindow(Microsoft.VisualC.MFC.dg* control)
     {
         cdt((CWnd*)control);
-    }
-
-    internal static float fabsf(float _X)
-    {
-        return (float)fabs((double)_X);
-    }
-
-    internal static float fabs(float _X)
-    {
-        return fabsf(_X);
-    }
-
-    internal static float tan(float _X)
-    {
-        return tanf(_X);
     }
 
     internal static unsafe void ConstructControlPanelDlg(CControlPanelDlg* dialog)
@@ -1059,20 +945,6 @@ internal partial class Module1
         cdt((CWnd*)control);
     }
 
-    internal static unsafe int gLaunchNagForm(CCPServices* pHost)
-    {
-        using (LanmeZo.NagForm nagForm = new LanmeZo.NagForm())
-        {
-            nagForm.m_pHost = pHost;
-            nagForm.ShowDialog();
-            if (nagForm.DialogResult != DialogResult.OK)
-            {
-                return 0;
-            }
-            return 1;
-        }
-    }
-
     internal static unsafe CRuntimeClass* GetDefaultRuntimeClass()
     {
         return bin();
@@ -1115,16 +987,6 @@ internal partial class Module1
         cdt((CWnd*)control);
     }
 
-    internal static unsafe int gEditPlants(CArPlant** ppPlant, int nPlants)
-    {
-        using (LanmeZo.PlantForm plantForm = new LanmeZo.PlantForm())
-        {
-            plantForm.m_pPlant = ppPlant;
-            plantForm.m_nPlants = nPlants;
-            return plantForm.ShowDialog() == DialogResult.OK ? 1 : 0;
-        }
-    }
-
     internal static unsafe void ConstructPresetsDlg(CPresetsDlg* dialog)
     {
         buz(dialog, null);
@@ -1158,12 +1020,6 @@ internal partial class Module1
     internal static unsafe AFX_MSGMAP* GetPresetsDlgMessageMap(CPresetsDlg* dialog)
     {
         return bvf();
-    }
-
-    internal static unsafe CPresetsDlgControl* ConstructPresetsDlgControl(CPresetsDlgControl* control)
-    {
-        AllocPresetsHandle((PresetsFormHandle*)control);
-        return control;
     }
 
     [DebuggerStepThrough]
@@ -1212,12 +1068,6 @@ internal partial class Module1
             delete((void*)formPtr);
         }
         return (void*)formPtr;
-    }
-
-    internal static unsafe CRaytraceFormPtr* ConstructRaytraceFormPtr(CRaytraceFormPtr* formPtr)
-    {
-        AllocRaytraceHandle((RaytraceFormHandle*)formPtr);
-        return formPtr;
     }
 
     [DebuggerStepThrough]
@@ -1276,12 +1126,6 @@ internal partial class Module1
     internal static unsafe AFX_MSGMAP* GetRenderDlgMessageMap(CRenderDlg* dialog)
     {
         return bwx();
-    }
-
-    internal static unsafe CRenderDlgControl* ConstructRenderDlgControl(CRenderDlgControl* control)
-    {
-        AllocRenderHandle((RenderFormHandle*)control);
-        return control;
     }
 
     internal static unsafe void OnRenderDlgInit(CRenderDlg* dialog)
@@ -1376,12 +1220,6 @@ internal partial class Module1
         return byj();
     }
 
-    internal static unsafe CRenderSettingsDlgControl* ConstructRenderSettingsDlgControl(CRenderSettingsDlgControl* control)
-    {
-        AllocRenderSettingsHandle((RenderSettingsFormHandle*)control);
-        return control;
-    }
-
     [DebuggerStepThrough]
     internal static unsafe RenderSettingsFormHandle* AllocRenderSettingsHandle(RenderSettingsFormHandle* handle)
     {
@@ -1447,12 +1285,6 @@ internal partial class Module1
     internal static unsafe AFX_MSGMAP* GetRTDlgMessageMap(CRTDlg* dialog)
     {
         return bzj();
-    }
-
-    internal static unsafe CRTFormPtr* ConstructRTFormPtr(CRTFormPtr* formPtr)
-    {
-        AllocRTHandle((RTFormHandle*)formPtr);
-        return formPtr;
     }
 
     internal static unsafe void OnRTDlgShown(CRTDlg* dialog)
@@ -1540,12 +1372,6 @@ internal partial class Module1
         return cak();
     }
 
-    internal static unsafe CSunDlgControl* ConstructSunDlgControl(CSunDlgControl* control)
-    {
-        AllocSunHandle((SunFormHandle*)control);
-        return control;
-    }
-
     [DebuggerStepThrough]
     internal static unsafe SunFormHandle* AllocSunHandle(SunFormHandle* handle)
     {
@@ -1584,26 +1410,4 @@ internal partial class Module1
         cdt((CWnd*)control);
     }
 
-    internal static unsafe int gEditSolidColorMaterial(CArMaterial* pMat, float toMeters)
-    {
-        using (LanmeZo._MESolidColor editor = new LanmeZo._MESolidColor())
-        {
-            editor.m_pMaterial = pMat;
-            editor.m_ToMeters = toMeters;
-            DialogResult result = editor.ShowDialog();
-            if (result == DialogResult.OK)
-            {
-                if (editor.m_pPreview.m_pThumbnail != null)
-                {
-                    cdn(pMat, editor.m_pPreview.m_pThumbnail, editor.m_pPreview.m_ThumbnailLength);
-                }
-                return 1;
-            }
-            if (result == DialogResult.Ignore)
-            {
-                return 999;
-            }
-            return 0;
-        }
-    }
 }

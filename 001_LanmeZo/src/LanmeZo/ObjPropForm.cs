@@ -9,10 +9,10 @@ namespace LanmeZo
 	/// </summary>
 	public partial class ObjPropForm : UserControl
 	{	
-		public unsafe ArDlgCom.CObjPropDlg* m_pObjPropDlg;      // Pointer to C++ CObjPropDlg object
+		public unsafe CObjPropDlg* m_pObjPropDlg;      // Pointer to C++ CObjPropDlg object
 		
 		// Decals list
-		public unsafe ArDlgCom.CArDecal** m_ppDecalList;
+		public unsafe CArDecal** m_ppDecalList;
 		public int m_nDecals;
 		public Label Status;
 		private CheckBox checkThin;
@@ -280,7 +280,7 @@ namespace LanmeZo
 			this.PerformLayout();
 		}
 		
-		public unsafe void Init( ArDlgCom.CObjPropDlg *pObjPropDlg )
+		public unsafe void Init( CObjPropDlg *pObjPropDlg )
 		{
 		    // Init member vars
 		    m_ppDecalList = null;

@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using ArAzDisplay;
-using RMA;
 
 
 namespace LanmeZo

@@ -1,5 +1,4 @@
 using System.Windows.Forms;
-using RMA;
 
 namespace LanmeZo {
     public partial class BackgroundForm : UserControl {

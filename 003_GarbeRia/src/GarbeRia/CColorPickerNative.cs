@@ -2,7 +2,7 @@
  * The declared size reserves 96 bytes per value, so one long field does not set its size, and
  * managed code cannot read the contents.
  */
-namespace GarbeRia
+namespace MitaLia
 {
     using System.Runtime.InteropServices;
     using System.Runtime.CompilerServices;

@@ -11,13 +11,6 @@ using System.Windows.Forms;
 
 using LanmeZo;
 
-using CCfits;
-using ArGorgon;
-using ArControls;
-using ArFitimage;
-using ArSupport2;
-using ArTransform;
-using ArWin32;
 
 namespace LanmeZo
 {

@@ -11,7 +11,6 @@ using System;
 using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
-using ArLookClasses;
 using System.Text;
 using System.Runtime.ExceptionServices;
 using System.Security;

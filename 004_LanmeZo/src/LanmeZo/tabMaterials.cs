@@ -2,7 +2,6 @@
 #pragma warning disable 1570
 using System;
 using System.Windows.Forms;
-using Accurender;
 using System.Drawing;
 using Microsoft.Win32;
 using System.IO.MemoryMappedFiles;

@@ -1,0 +1,12 @@
+/*
+ * CGetBatchJobCB: native batch job callback of the plug-in, used here only behind pointers, so it is declared as a
+ * sized native struct.
+ */
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+using Microsoft.VisualC;
+
+[StructLayout(LayoutKind.Sequential, Size = 8), NativeCppClass, MiscellaneousBits(64), DebugInfoInPDB]
+public struct CGetBatchJobCB
+{
+}

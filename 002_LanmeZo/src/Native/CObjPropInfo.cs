@@ -1,0 +1,12 @@
+/*
+ * CObjPropInfo: native object properties record of the plug-in, used here only behind pointers, so it is declared as a
+ * sized native struct.
+ */
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+using Microsoft.VisualC;
+
+[StructLayout(LayoutKind.Sequential, Size = 568), NativeCppClass, MiscellaneousBits(64), DebugInfoInPDB]
+public struct CObjPropInfo
+{
+}

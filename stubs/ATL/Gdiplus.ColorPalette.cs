@@ -1,0 +1,17 @@
+/*
+ * Stand-in for the GDI+ palette (flags, count, first entry): ColorPalette belongs to outside code
+ * that is not here. Only pointers to it pass through this code, so it is declared as a sized native
+ * struct.
+ */
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+using Microsoft.VisualC;
+
+namespace Gdiplus
+{
+    [StructLayout(LayoutKind.Sequential, Size = 12), NativeCppClass, MiscellaneousBits(64), DebugInfoInPDB]
+    internal struct ColorPalette
+    {
+        private long storage;
+    }
+}

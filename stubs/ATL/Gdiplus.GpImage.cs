@@ -1,0 +1,16 @@
+/*
+ * Stand-in for the GDI+ flat API's native image: GpImage belongs to outside code that is not here.
+ * Only pointers to it pass through this code, so it is declared as a sized native struct.
+ */
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+using Microsoft.VisualC;
+
+namespace Gdiplus
+{
+    [StructLayout(LayoutKind.Sequential, Size = 8), NativeCppClass, MiscellaneousBits(64), DebugInfoInPDB]
+    internal struct GpImage
+    {
+        private long storage;
+    }
+}

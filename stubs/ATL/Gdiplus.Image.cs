@@ -1,0 +1,16 @@
+/*
+ * Stand-in for the GDI+ image wrapper: Image belongs to outside code that is not here. The code reads
+ * the native image at offset 4 and stores the last status at offset 8.
+ */
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+using Microsoft.VisualC;
+
+namespace Gdiplus
+{
+    [StructLayout(LayoutKind.Sequential, Size = 12), NativeCppClass, MiscellaneousBits(64), DebugInfoInPDB]
+    internal struct Image
+    {
+        private long storage;
+    }
+}

@@ -1,0 +1,9 @@
+/*
+ * Stand-in for the C++/CLI runtime's class that names this module (CrtImplementationDetails::ThisModule).
+ */
+namespace c
+{
+    internal static class ThisModule
+    {
+    }
+}

@@ -1,0 +1,12 @@
+/*
+ * Stand-in for the Win32 RECT: the code reads left, top, right and bottom at offsets 0, 4, 8 and 12.
+ */
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+using Microsoft.VisualC;
+
+[StructLayout(LayoutKind.Sequential, Size = 16), NativeCppClass, MiscellaneousBits(64), DebugInfoInPDB]
+internal struct tagRECT
+{
+    private long storage;
+}

@@ -1,0 +1,15 @@
+/*
+ * Stand-in for MFC's WinForms control site: CWinFormsControlSite belongs to outside code that is not here. Only pointers to it
+ * pass through this code, so it is declared as a sized native struct.
+ */
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+using Microsoft.VisualC;
+
+namespace Microsoft.VisualC.MFC
+{
+    [StructLayout(LayoutKind.Sequential, Size = 244), NativeCppClass, MiscellaneousBits(64), DebugInfoInPDB]
+    public struct CWinFormsControlSite
+    {
+    }
+}

@@ -1,0 +1,15 @@
+/*
+ * Stand-in for C++ std::logic_error: logic_error belongs to outside code that is not here. Only pointers to it
+ * pass through this code, so it is declared as a sized native struct.
+ */
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+using Microsoft.VisualC;
+
+namespace std
+{
+    [StructLayout(LayoutKind.Sequential, Size = 16), NativeCppClass, MiscellaneousBits(64), DebugInfoInPDB]
+    public struct logic_error
+    {
+    }
+}
