@@ -4,7 +4,7 @@
  * GCHandle holds the message for the current stage, so a failure can be reported with the step
  * that failed. A reference count (hq), one-shot guards and state flags make sure the exit
  * callbacks and final cleanup run only once. The JPEG helpers all work on one shared array of
- * 12-byte section records (xl, with xj entries) and on a shared byte-order flag (xu). Most other
+ * section records (xl, with xj entries) and on a shared byte-order flag (xu). Most other
  * members read or write native objects at fixed byte offsets.
  */
 using System;
@@ -987,15 +987,15 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Scans the xj records of 12 bytes starting at xl and returns the first one whose type at
-    /// offset 4 matches, or null.
+    /// Scans the xj records starting at xl and returns the first one whose type matches, or
+    /// null.
     /// </summary>
     internal unsafe static Section_t* FindSection(int SectionType)
     {
         for (int i = 0; i < xj; i++)
         {
-            Section_t* section = (Section_t*)((nint)xl + i * 12);
-            if (*(int*)((nint)section + 4) == SectionType)
+            Section_t* section = xl + i;
+            if (section->Type == SectionType)
             {
                 return section;
             }
@@ -1004,7 +1004,7 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Removes only the first matching section: it frees that section's data pointer at offset 0,
+    /// Removes only the first matching section: it frees that section's data pointer,
     /// shifts the later records down one slot and decrements xj. The final record is not checked.
     /// Returns 1 if a section was removed.
     /// </summary>
@@ -1013,11 +1013,11 @@ internal partial class Module1
         int last = xj - 1;
         for (int i = 0; i < last; i++)
         {
-            Section_t* section = (Section_t*)((nint)xl + i * 12);
-            if (*(int*)((nint)section + 4) == SectionType)
+            Section_t* section = xl + i;
+            if (section->Type == SectionType)
             {
-                free((void*)(*(int*)section));
-                memmove(section, (void*)((nint)section + 12), (uint)((xj - i) * 12));
+                free(section->Data);
+                memmove(section, section + 1, (uint)((xj - i) * sizeof(Section_t)));
                 xj--;
                 return 1;
             }
@@ -1037,9 +1037,9 @@ internal partial class Module1
         int index = 0;
         while (index < xj - 1)
         {
-            Section_t* section = (Section_t*)((nint)xl + index * 12);
+            Section_t* section = xl + index;
             bool known;
-            switch (*(int*)((nint)section + 4))
+            switch (section->Type)
             {
             case 192:
             case 193:
@@ -1076,8 +1076,8 @@ internal partial class Module1
                 index++;
                 continue;
             }
-            free((void*)(*(int*)section));
-            memmove(section, (void*)((nint)section + 12), (uint)((xj - index) * 12));
+            free(section->Data);
+            memmove(section, section + 1, (uint)((xj - index) * sizeof(Section_t)));
             xj--;
             modified = 1;
         }

@@ -1,12 +1,12 @@
 /*
  * Stand-in for MFC's run-time class record: CRuntimeClass belongs to outside code that is not here.
- * Only pointers to it pass through this code, so it is declared as a sized native struct.
+ * The stand-in fills its class-name pointer and object size.
  */
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using Microsoft.VisualC;
 
-[StructLayout(LayoutKind.Sequential, Size = 8), NativeCppClass, MiscellaneousBits(64), DebugInfoInPDB]
+[StructLayout(LayoutKind.Sequential, Size = 16), NativeCppClass, MiscellaneousBits(64), DebugInfoInPDB]
 internal struct CRuntimeClass
 {
     private long storage;

@@ -1,0 +1,9 @@
+// Stand-in for the renderer's light destructor that 005's light destroy functions call: the stand-in
+// light holds no resources, so destroying it clears its storage.
+internal unsafe partial class Module1
+{
+    internal static void cam(CArLight* light)
+    {
+        for (int i = 0; i < sizeof(CArLight); i++) ((byte*)light)[i] = 0;
+    }
+}

@@ -1,0 +1,93 @@
+// Stand-in for the C++ standard library of the tree editor's native half: the containers, iterators
+// and tags behind the pointers of 008's Module1 plumbing, and the short-named template functions it
+// calls. Layouts follow the offsets Module1 reads (iterator: proxy +0, container or element +4,
+// offset +8; deque element stride 28, one element a block).
+using System.Runtime.InteropServices;
+using System.Runtime.CompilerServices;
+
+namespace std
+{
+	[StructLayout(LayoutKind.Sequential, Size = 28), NativeCppClass] internal struct bw { private long storage; }
+	[StructLayout(LayoutKind.Sequential, Size = 4), NativeCppClass] internal struct ek { private int storage; }
+	[StructLayout(LayoutKind.Sequential, Size = 12), NativeCppClass] internal struct ay { private long storage; }
+	[StructLayout(LayoutKind.Sequential, Size = 12), NativeCppClass] internal struct cx { private long storage; }
+	[StructLayout(LayoutKind.Sequential, Size = 12), NativeCppClass] internal struct cy { private long storage; }
+	[StructLayout(LayoutKind.Sequential, Size = 12), NativeCppClass] internal struct ep { private long storage; }
+	[StructLayout(LayoutKind.Sequential, Size = 12), NativeCppClass] internal struct eq { private long storage; }
+	internal struct dy { public int _Mycont; }
+	internal struct _Container_base { }
+	internal unsafe struct cq { public _Container_base _Base; public cu _Alval; public bw** _Map; public uint _Mapsize, _Myoff, _Mysize; }
+	// allocators
+	internal struct cp { } internal struct cu { } internal struct cz { } internal struct df { }
+	internal struct ea { } internal struct ed { } internal struct ee { } internal struct eh { } internal struct ei { }
+	// red-black trees
+	internal struct az { [StructLayout(LayoutKind.Sequential, Size = 12), NativeCppClass] internal struct const_iterator { private long storage; } }
+	internal struct ba { [StructLayout(LayoutKind.Sequential, Size = 12), NativeCppClass] internal struct const_iterator { private long storage; } }
+	internal struct eb { internal unsafe struct _Node { public _Node* _Left, _Parent, _Right; public sbyte _Color, _Isnil; } }
+	internal struct ef { internal unsafe struct _Node { public _Node* _Left, _Parent, _Right; public ek _Myval; public sbyte _Color, _Isnil; } }
+	// tags
+	internal struct _Different_checked_iterator_base_type_tag { }
+	internal struct _Unchanged_checked_iterator_base_type_tag { }
+	internal struct _Nonscalar_ptr_iterator_tag { }
+	internal struct _Scalar_ptr_iterator_tag { }
+	internal struct _Range_checked_iterator_tag { }
+	internal struct forward_iterator_tag { }
+	internal struct random_access_iterator_tag { }
+}
+
+internal unsafe partial class Module1
+{
+	// tree nodes: _Isnil, _Left, _Max, _Parent
+	internal static sbyte* afl(std.eb._Node* node) { return &node->_Isnil; }
+	internal static std.eb._Node** afo(std.eb._Node* node) { return &node->_Left; }
+	internal static std.eb._Node** afn(std.eb._Node* node) { return &node->_Parent; }
+	internal static std.eb._Node* aft(std.eb._Node* node)
+	{
+		while (node->_Right->_Isnil == 0) node = node->_Right;
+		return node;
+	}
+	internal static sbyte* aga(std.ef._Node* node) { return &node->_Isnil; }
+	internal static std.ef._Node** agd(std.ef._Node* node) { return &node->_Left; }
+	internal static std.ef._Node** agc(std.ef._Node* node) { return &node->_Parent; }
+	internal static std.ef._Node* agi(std.ef._Node* node)
+	{
+		while (node->_Right->_Isnil == 0) node = node->_Right;
+		return node;
+	}
+	internal static void ain(std.ek* value) { *value = default(std.ek); }
+
+	// 28-byte records: copy-construct, assign, destroy; uninitialized copies; allocator
+	internal static std.bw* alo(std.bw* _Ptr, std.bw* _Val) { *_Ptr = *_Val; return _Ptr; }
+	internal static std.bw* aoj(std.bw* _Left, std.bw* _Right) { *_Left = *_Right; return _Left; }
+	internal static void aoi(std.bw* _Ptr) { *_Ptr = default(std.bw); }
+	internal static std.bw* ajz(std.bw* _First, std.bw* _Last, std.bw* _Dest, std.cu* _Al)
+	{
+		for (; _First != _Last; _First = (std.bw*)((nint)_First + 28), _Dest = (std.bw*)((nint)_Dest + 28))
+		{
+			Construct(_Al, _Dest, _First);
+		}
+		return _Dest;
+	}
+	internal static std.bw* aju(std.ay _First, std.ay _Last, std.bw* _Dest, std.cu* _Al)
+	{
+		return ajz(GetIteratorPointer(&_First), GetIteratorPointer(&_Last), _Dest, _Al);
+	}
+	internal static void ahb(std.cu* _Al, std.bw* _Ptr) { Destroy(_Ptr); }
+	internal static uint ahc(std.cu* _Al) { return uint.MaxValue / 28u; }
+	internal static std.bw** als(uint _Count, std.bw** _Type) { return (std.bw**)malloc((nuint)_Count * (nuint)sizeof(std.bw*)); }
+	internal static void aml(std.bw** _First, uint _Count, std.bw** _Val) { FillN(_First, _Count, _Val, default(std._Range_checked_iterator_tag)); }
+
+	// deque iterators
+	internal static std.dy* afa(std.dy* iterator) { iterator->_Mycont = 0; return iterator; }
+	internal static std.bw* alv(std.ep* iterator)
+	{
+		std.cq* deque = *(std.cq**)((nint)iterator + 4);
+		return deque->_Map[*(uint*)((nint)iterator + 8) % deque->_Mapsize];
+	}
+	internal static std.bw* ako(std.cx* iterator) { return alv((std.ep*)iterator); }
+	internal static std.ep* alu(std.cx* iterator, std.ep* result) { *result = *(std.ep*)iterator; return result; }
+	internal static std.eq* alt(std.cy* iterator, std.eq* result) { *result = *(std.eq*)iterator; return result; }
+	internal static std.cx* ags(std.cx* iterator, int _Off) { *(int*)((nint)iterator + 8) += _Off; return iterator; }
+	internal static std.cy* ahw(std.cy* iterator, int _Off) { *(int*)((nint)iterator + 8) += _Off; return iterator; }
+	internal static int ahx(std.cx* _Last, std.cx* _First) { return Difference((std.ep*)_Last, (std.ep*)_First); }
+}
