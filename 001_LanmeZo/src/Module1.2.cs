@@ -197,7 +197,7 @@ internal partial class Module1
 
 	internal unsafe static void atb(CWnd* pThis, tagRECT* lpRect)
 	{
-		GetClientRect(*(int*)((nint)pThis + 32), lpRect);
+		GetClientRect(*(HWND__**)((nint)pThis + 32), lpRect);
 	}
 
 	internal unsafe static void atc(CWnd* pThis, CDataExchange* pDX)
@@ -206,12 +206,12 @@ internal partial class Module1
 
 	internal unsafe static void atd(CWnd* pThis)
 	{
-		EnableWindow(*(int*)((nint)pThis + 32), 0);
+		EnableWindow(*(HWND__**)((nint)pThis + 32), 0);
 	}
 
 	internal unsafe static void ate(CWnd* pThis)
 	{
-		EnableWindow(*(int*)((nint)pThis + 32), 1);
+		EnableWindow(*(HWND__**)((nint)pThis + 32), 1);
 	}
 
 	internal unsafe static int atf(CDialog* pThis, uint nIDTemplate, CWnd* pParentWnd)
@@ -365,7 +365,7 @@ internal partial class Module1
 	internal unsafe static LanmeZo.AmbientForm aui(Microsoft.VisualC.MFC.cm* pThis)
 	{
 		LanmeZo.AmbientForm result = null;
-		CWinFormsControlSite* site = (CWinFormsControlSite*)(*(int*)((nint)pThis + 80));
+		CWinFormsControlSite* site = *(CWinFormsControlSite**)((nint)pThis + 80);
 		result = null;
 		if (site != null)
 		{
@@ -530,7 +530,7 @@ internal partial class Module1
 	internal unsafe static LanmeZo.BackgroundForm avv(Microsoft.VisualC.MFC.cw* pThis)
 	{
 		LanmeZo.BackgroundForm result = null;
-		CWinFormsControlSite* site = (CWinFormsControlSite*)(*(int*)((nint)pThis + 80));
+		CWinFormsControlSite* site = *(CWinFormsControlSite**)((nint)pThis + 80);
 		result = null;
 		if (site != null)
 		{
@@ -761,7 +761,7 @@ internal partial class Module1
 	internal unsafe static LanmeZo.ColorPicker axo(Microsoft.VisualC.MFC.dg* pThis)
 	{
 		LanmeZo.ColorPicker result = null;
-		CWinFormsControlSite* site = (CWinFormsControlSite*)(*(int*)((nint)pThis + 80));
+		CWinFormsControlSite* site = *(CWinFormsControlSite**)((nint)pThis + 80);
 		result = null;
 		if (site != null)
 		{

@@ -11,7 +11,7 @@ internal unsafe partial class Module1
   internal static unsafe void azf(CControlPanelDlg* e, uint nType, int cx, int cy)
   {
     aun((CWnd*)e, nType, cx, cy);
-    if (*(int*)((nint)e + 116) != 0 && bae((dp*)((nint)e + 116)) != null && IsWindow(*(int*)((nint)e + 32)) != 0)
+    if (*(int*)((nint)e + 116) != 0 && bae((dp*)((nint)e + 116)) != null && IsWindow(*(HWND__**)((nint)e + 32)) != 0)
     {
       System.Drawing.Point k = new System.Drawing.Point(0, 0);
       baf((dp*)((nint)e + 116)).Location = k;
@@ -170,11 +170,11 @@ internal unsafe partial class Module1
   internal static unsafe ControlPanelForm baj(Microsoft.VisualC.MFC.dr* e)
   {
     ControlPanelForm controlPanelForm = (ControlPanelForm)null;
-    Microsoft.VisualC.MFC.CWinFormsControlSite* controlSite = (Microsoft.VisualC.MFC.CWinFormsControlSite*)*(int*)((nint)e + 80);
+    Microsoft.VisualC.MFC.CWinFormsControlSite* controlSite = *(Microsoft.VisualC.MFC.CWinFormsControlSite**)((nint)e + 80);
     controlPanelForm = (ControlPanelForm)null;
     if (controlSite != null)
     {
-      controlPanelForm = ath(controlSite);
+      controlPanelForm = (ControlPanelForm)ath(controlSite);
     }
     return controlPanelForm;
   }
@@ -339,33 +339,33 @@ internal unsafe partial class Module1
   }
 
   [DebuggerStepThrough]
-  internal static unsafe ef* bbz(ef* e, ArHdrForm.HdrForm t)
+  internal static unsafe ef* bbz(ef* e, HdrSkyForm t)
   {
     GCHandle handle = GCHandle.FromIntPtr(new System.IntPtr(*(int*)e));
     handle.Target = (object)t;
     return e;
   }
 
-  internal static unsafe ArHdrForm.HdrForm bca(ef* e)
+  internal static unsafe HdrSkyForm bca(ef* e)
   {
-    return (ArHdrForm.HdrForm)GCHandle.FromIntPtr(new System.IntPtr(*(int*)e)).Target;
+    return (HdrSkyForm)GCHandle.FromIntPtr(new System.IntPtr(*(int*)e)).Target;
   }
 
-  internal static unsafe ArHdrForm.HdrForm bcc(Microsoft.VisualC.MFC.eg* e)
+  internal static unsafe HdrSkyForm bcc(Microsoft.VisualC.MFC.eg* e)
   {
-    ArHdrForm.HdrForm hdrForm = (ArHdrForm.HdrForm)null;
-    Microsoft.VisualC.MFC.CWinFormsControlSite* controlSite = (Microsoft.VisualC.MFC.CWinFormsControlSite*)*(int*)((nint)e + 80);
-    hdrForm = (ArHdrForm.HdrForm)null;
+    HdrSkyForm hdrForm = (HdrSkyForm)null;
+    Microsoft.VisualC.MFC.CWinFormsControlSite* controlSite = *(Microsoft.VisualC.MFC.CWinFormsControlSite**)((nint)e + 80);
+    hdrForm = (HdrSkyForm)null;
     if (controlSite != null)
     {
-      hdrForm = ath(controlSite);
+      hdrForm = (HdrSkyForm)ath(controlSite);
     }
     return hdrForm;
   }
 
   internal static unsafe int bcd(Microsoft.VisualC.MFC.eg* e, uint dwStyle, tagRECT* rect, CWnd* pParentWnd, int nID)
   {
-    return bcd(e, typeof (ArHdrForm.HdrForm), dwStyle, rect, pParentWnd, nID);
+    return bcd(e, typeof (HdrSkyForm), dwStyle, rect, pParentWnd, nID);
   }
 
   internal static unsafe void bcf(Microsoft.VisualC.MFC.eg* e)
@@ -416,9 +416,7 @@ internal unsafe partial class Module1
 
   internal static unsafe void bcw(CLayerDlg* e, char* pLayer, char* pMaterial)
   {
-    System.Windows.Forms.ListViewItem listViewItem = (System.Windows.Forms.ListViewItem)null;
-    listViewItem = bdb((ei*)((nint)e + 120)).listView1.Items.Add(new string(pLayer));
-    listViewItem.SubItems.Add(new string(pMaterial));
+    bdb((ei*)((nint)e + 120)).AddLayer(pLayer, pMaterial);
   }
 
   [DebuggerStepThrough]
@@ -437,33 +435,33 @@ internal unsafe partial class Module1
   }
 
   [DebuggerStepThrough]
-  internal static unsafe ei* bda(ei* e, LayerForm t)
+  internal static unsafe ei* bda(ei* e, tabMaterials t)
   {
     GCHandle handle = GCHandle.FromIntPtr(new System.IntPtr(*(int*)e));
     handle.Target = (object)t;
     return e;
   }
 
-  internal static unsafe LayerForm bdb(ei* e)
+  internal static unsafe tabMaterials bdb(ei* e)
   {
-    return (LayerForm)GCHandle.FromIntPtr(new System.IntPtr(*(int*)e)).Target;
+    return (tabMaterials)GCHandle.FromIntPtr(new System.IntPtr(*(int*)e)).Target;
   }
 
-  internal static unsafe LayerForm bdd(Microsoft.VisualC.MFC.ej* e)
+  internal static unsafe tabMaterials bdd(Microsoft.VisualC.MFC.ej* e)
   {
-    LayerForm layerForm = (LayerForm)null;
-    Microsoft.VisualC.MFC.CWinFormsControlSite* controlSite = (Microsoft.VisualC.MFC.CWinFormsControlSite*)*(int*)((nint)e + 80);
-    layerForm = (LayerForm)null;
+    tabMaterials layerForm = (tabMaterials)null;
+    Microsoft.VisualC.MFC.CWinFormsControlSite* controlSite = *(Microsoft.VisualC.MFC.CWinFormsControlSite**)((nint)e + 80);
+    layerForm = (tabMaterials)null;
     if (controlSite != null)
     {
-      layerForm = ath(controlSite);
+      layerForm = (tabMaterials)ath(controlSite);
     }
     return layerForm;
   }
 
   internal static unsafe int bde(Microsoft.VisualC.MFC.ej* e, uint dwStyle, tagRECT* rect, CWnd* pParentWnd, int nID)
   {
-    return bde(e, typeof (LayerForm), dwStyle, rect, pParentWnd, nID);
+    return bde(e, typeof (tabMaterials), dwStyle, rect, pParentWnd, nID);
   }
 
   internal static unsafe void bdg(Microsoft.VisualC.MFC.ej* e)
@@ -607,11 +605,11 @@ internal unsafe partial class Module1
   internal static unsafe LightsForm bem(Microsoft.VisualC.MFC.en* e)
   {
     LightsForm lightsForm = (LightsForm)null;
-    Microsoft.VisualC.MFC.CWinFormsControlSite* controlSite = (Microsoft.VisualC.MFC.CWinFormsControlSite*)*(int*)((nint)e + 80);
+    Microsoft.VisualC.MFC.CWinFormsControlSite* controlSite = *(Microsoft.VisualC.MFC.CWinFormsControlSite**)((nint)e + 80);
     lightsForm = (LightsForm)null;
     if (controlSite != null)
     {
-      lightsForm = ath(controlSite);
+      lightsForm = (LightsForm)ath(controlSite);
     }
     return lightsForm;
   }
@@ -628,7 +626,7 @@ internal unsafe partial class Module1
 
   internal static unsafe void ber(CWnd* e, tagPOINT* lpPoint)
   {
-    ScreenToClient(*(int*)((nint)e + 32), lpPoint);
+    ScreenToClient(*(HWND__**)((nint)e + 32), lpPoint);
   }
 
   internal static unsafe void bes(CMaterialListDlg* e)
@@ -672,7 +670,7 @@ internal unsafe partial class Module1
     System.Windows.Forms.ListView listView = (System.Windows.Forms.ListView)null;
     System.Windows.Forms.ListViewItem listViewItem = (System.Windows.Forms.ListViewItem)null;
     System.Drawing.Image image = (System.Drawing.Image)null;
-    listView = bfm((eq*)((nint)e + 120)).listView1;
+    listView = bfm((eq*)((nint)e + 120)).materialList;
     listViewItem = listView.Items.Add(new string(pName));
     int num;
     if (bSelected != 0)
@@ -686,7 +684,7 @@ internal unsafe partial class Module1
     }
     else
     {
-      image = bfm((eq*)((nint)e + 120)).GetGraphic((CArMaterial*)pMat);
+      image = bfm((eq*)((nint)e + 120)).GetMaterialThumbnail((CArMaterial*)pMat);
       if (image != null)
       {
         listView.LargeImageList.Images.Add(image);
@@ -700,12 +698,12 @@ internal unsafe partial class Module1
   internal static unsafe void bfi(CMaterialListDlg* e)
   {
     System.Drawing.Size size;
-    bfm((eq*)((nint)e + 120)).listView1.Clear();
-    bfm((eq*)((nint)e + 120)).listView1.LargeImageList = (System.Windows.Forms.ImageList)null;
-    bfm((eq*)((nint)e + 120)).listView1.LargeImageList = new System.Windows.Forms.ImageList();
+    bfm((eq*)((nint)e + 120)).materialList.Clear();
+    bfm((eq*)((nint)e + 120)).materialList.LargeImageList = (System.Windows.Forms.ImageList)null;
+    bfm((eq*)((nint)e + 120)).materialList.LargeImageList = new System.Windows.Forms.ImageList();
     size = new System.Drawing.Size(50, 50);
-    bfm((eq*)((nint)e + 120)).listView1.LargeImageList.ImageSize = size;
-    bfm((eq*)((nint)e + 120)).listView1.LargeImageList.ColorDepth = System.Windows.Forms.ColorDepth.Depth24Bit;
+    bfm((eq*)((nint)e + 120)).materialList.LargeImageList.ImageSize = size;
+    bfm((eq*)((nint)e + 120)).materialList.LargeImageList.ColorDepth = System.Windows.Forms.ColorDepth.Depth24Bit;
   }
 
   [DebuggerStepThrough]
@@ -724,33 +722,33 @@ internal unsafe partial class Module1
   }
 
   [DebuggerStepThrough]
-  internal static unsafe eq* bfl(eq* e, MaterialListForm t)
+  internal static unsafe eq* bfl(eq* e, tabMaterials t)
   {
     GCHandle handle = GCHandle.FromIntPtr(new System.IntPtr(*(int*)e));
     handle.Target = (object)t;
     return e;
   }
 
-  internal static unsafe MaterialListForm bfm(eq* e)
+  internal static unsafe tabMaterials bfm(eq* e)
   {
-    return (MaterialListForm)GCHandle.FromIntPtr(new System.IntPtr(*(int*)e)).Target;
+    return (tabMaterials)GCHandle.FromIntPtr(new System.IntPtr(*(int*)e)).Target;
   }
 
-  internal static unsafe MaterialListForm bfo(Microsoft.VisualC.MFC.er* e)
+  internal static unsafe tabMaterials bfo(Microsoft.VisualC.MFC.er* e)
   {
-    MaterialListForm materialListForm = (MaterialListForm)null;
-    Microsoft.VisualC.MFC.CWinFormsControlSite* controlSite = (Microsoft.VisualC.MFC.CWinFormsControlSite*)*(int*)((nint)e + 80);
-    materialListForm = (MaterialListForm)null;
+    tabMaterials materialListForm = (tabMaterials)null;
+    Microsoft.VisualC.MFC.CWinFormsControlSite* controlSite = *(Microsoft.VisualC.MFC.CWinFormsControlSite**)((nint)e + 80);
+    materialListForm = (tabMaterials)null;
     if (controlSite != null)
     {
-      materialListForm = ath(controlSite);
+      materialListForm = (tabMaterials)ath(controlSite);
     }
     return materialListForm;
   }
 
   internal static unsafe int bfp(Microsoft.VisualC.MFC.er* e, uint dwStyle, tagRECT* rect, CWnd* pParentWnd, int nID)
   {
-    return bfp(e, typeof (MaterialListForm), dwStyle, rect, pParentWnd, nID);
+    return bfp(e, typeof (tabMaterials), dwStyle, rect, pParentWnd, nID);
   }
 
   internal static unsafe void bfr(Microsoft.VisualC.MFC.er* e)

@@ -173,12 +173,12 @@ internal unsafe partial class Module1
     }
     internal static int ProgressFunction(CWriteNativeFileProgress* pThis, int Action, float Complete)
     {
-        ProgressForm form;
+        Progress form;
         int return_type;
         Application.DoEvents();
         GCHandle target;
         target = GCHandle.FromIntPtr(new IntPtr(*(int*)((byte*)pThis + 4)));
-        form = (ProgressForm)target.Target;
+        form = (Progress)target.Target;
         if (Action == 3 || Action == 4)
         {
             form.Close();

@@ -158,6 +158,7 @@ partial class Module1
     [SuppressUnmanagedCodeSecurity]
     public static extern unsafe sbyte* StdAoText(std.ao* p0);
 
+    [DllImport("msvcrt.dll", EntryPoint = "malloc", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     public static extern unsafe void* @new(uint p0);
@@ -213,9 +214,8 @@ partial class Module1
     /// "data" (4 characters) needs p1 of at least 5. The routine returns 0 on success and a nonzero
     /// error code when the source does not fit.
     /// </summary>
-    [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe int wcscpy_s(char* p0, uint p1, char* p2);
+    public static unsafe int wcscpy_s(char* p0, uint p1, char* p2) { return Crt.wcscpy_s(p0, p1, p2); }
 
     /// <summary>
     /// Moves the stream by p1 bytes from origin p2, which is 0 for the start, 1 for the current
@@ -260,6 +260,7 @@ partial class Module1
     [SuppressUnmanagedCodeSecurity]
     public static extern unsafe void __CxxUnregisterExceptionObject(void* p0, int p1);
 
+    [DllImport("msvcrt.dll", EntryPoint = "free", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     public static extern unsafe void delete(void* p0);
@@ -344,6 +345,7 @@ partial class Module1
     /// Returns p0 uninitialised bytes, or null when memory runs out. free accepts null and does
     /// nothing, and each block may be freed only once.
     /// </summary>
+    [DllImport("msvcrt.dll", EntryPoint = "malloc", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     public static extern unsafe void* malloc(uint p0);
@@ -364,6 +366,7 @@ partial class Module1
     [SuppressUnmanagedCodeSecurity]
     public static extern unsafe CArView* ViewAssign(CArView* p0, CArView* p1);
 
+    [DllImport("msvcrt.dll", EntryPoint = "free", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     public static extern unsafe void free(void* p0);
@@ -413,9 +416,8 @@ partial class Module1
     /// Passes a raw block p1 together with an int p2. Nothing checks p1 against p2, so the two have
     /// to agree on whatever the native side expects.
     /// </summary>
-    [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe void MaterialSetData(CArMaterial* p0, void* p1, int p2);
+    public static unsafe void MaterialSetData(CArMaterial* p0, void* p1, int p2) { NativeObject.Get<HostMaterial>(p0).SetData(p1, p2); }
 
     /// <summary>
     /// There are two overloads: one takes two uint values, the other a CArMaterial.PtrPos passed by
@@ -454,41 +456,32 @@ partial class Module1
     /// p0, and MaterialPreviewDestroy ends its use. These are the only members here that accept
     /// CMaterialPreview*, so the preview is driven entirely through this set.
     /// </summary>
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe CMaterialPreview* MaterialPreviewCreate(CMaterialPreview* p0);
+    public static unsafe CMaterialPreview* MaterialPreviewCreate(CMaterialPreview* p0) { return HostMaterialPreview.Create(p0); }
 
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe void MaterialPreviewDestroy(CMaterialPreview* p0);
+    public static unsafe void MaterialPreviewDestroy(CMaterialPreview* p0) { HostMaterialPreview.From(p0).Destroy(); }
 
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe int MaterialPreviewInitialize(CMaterialPreview* p0);
+    public static unsafe int MaterialPreviewInitialize(CMaterialPreview* p0) { return HostMaterialPreview.From(p0).Window != null ? 1 : 0; }
 
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe void MaterialPreviewRender(CMaterialPreview* p0);
+    public static unsafe void MaterialPreviewRender(CMaterialPreview* p0) { HostMaterialPreview pv = HostMaterialPreview.From(p0); pv.Running = true; pv.Render(); }
 
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe void MaterialPreviewSetMaterial(CMaterialPreview* p0, CArMaterial* p1);
+    public static unsafe void MaterialPreviewSetMaterial(CMaterialPreview* p0, CArMaterial* p1) { HostMaterialPreview pv = HostMaterialPreview.From(p0); pv.Material = NativeObject.Get<HostMaterial>(p1); if (pv.Running) pv.Render(); }
 
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe CArMaterial* MaterialPreviewGetMaterial(CMaterialPreview* p0, int p1);
+    public static unsafe CArMaterial* MaterialPreviewGetMaterial(CMaterialPreview* p0, int p1) { HostMaterial m = HostMaterialPreview.From(p0).Material; return m == null ? null : m.Native; }
 
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe void MaterialPreviewStop(CMaterialPreview* p0);
+    public static unsafe void MaterialPreviewStop(CMaterialPreview* p0) { HostMaterialPreview.From(p0).Running = false; }
 
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe void MaterialPreviewSetMode(CMaterialPreview* p0, int p1);
+    public static unsafe void MaterialPreviewSetMode(CMaterialPreview* p0, int p1) { HostMaterialPreview.From(p0).Geometry = p1; }
 
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe void MaterialPreviewSetWindow(CMaterialPreview* p0, HWND__* p1);
+    public static unsafe void MaterialPreviewSetWindow(CMaterialPreview* p0, HWND__* p1) { HostMaterialPreview.From(p0).Window = HostWindows.FromHandle(p1); }
 
     /// <summary>
     /// Opens the UTF-16 path p1 with the UTF-16 mode string p2 (such as "rb" or "wb") and stores
@@ -508,6 +501,7 @@ partial class Module1
     /// Returns p0 × p1 zeroed bytes, so calloc(100, 4) yields 400 zero bytes. When the product
     /// overflows, it returns null rather than a smaller block.
     /// </summary>
+    [DllImport("msvcrt.dll", EntryPoint = "calloc", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     public static extern unsafe void* calloc(uint p0, uint p1);
@@ -539,17 +533,14 @@ partial class Module1
     /// The rectangle is in client coordinates, so left and top are always 0 and right and bottom
     /// give the size. A client area 300 wide and 200 high yields {0, 0, 300, 200}.
     /// </summary>
-    [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe int GetClientRect(HWND__* p0, tagRECT* p1);
+    public static unsafe int GetClientRect(HWND__* p0, tagRECT* p1) { return HostWindows.GetClientRect(p0, p1); }
 
-    [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe int DialogCreateWindow(CDialog* p0, char* p1, CWnd* p2);
+    public static unsafe int DialogCreateWindow(CDialog* p0, char* p1, CWnd* p2) { return HostWindows.CreateDialogWindow(p0, p2); }
 
-    [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe int DialogInitialize(CDialog* p0);
+    public static unsafe int DialogInitialize(CDialog* p0) { return HostWindows.InitDialog(p0); }
 
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
@@ -559,9 +550,8 @@ partial class Module1
     /// The return value is the window's earlier state, not a success flag: nonzero means the window
     /// was disabled before the call.
     /// </summary>
-    [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe int EnableWindow(HWND__* p0, int p1);
+    public static unsafe int EnableWindow(HWND__* p0, int p1) { return HostWindows.EnableWindow(p0, p1); }
 
     /// <summary>
     /// The destination comes first and the source second, so CopyRect(a, b) overwrites a with b.
@@ -578,29 +568,25 @@ partial class Module1
     [SuppressUnmanagedCodeSecurity]
     public static extern unsafe int WndGetState(CWnd* p0);
 
-    [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe CRuntimeClass* DialogRuntimeClass();
+    public static unsafe CRuntimeClass* DialogRuntimeClass() { return HostWindows.RuntimeClass("CDialog", HostWindows.RuntimeClass("CWnd")); }
 
     /// <summary>
     /// DialogConstruct has two overloads. This one takes a uint and a parent CWnd*, and the one
     /// further down takes only p0. The argument count chooses between them.
     /// </summary>
-    [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe CDialog* DialogConstruct(CDialog* p0, uint p1, CWnd* p2);
+    public static unsafe CDialog* DialogConstruct(CDialog* p0, uint p1, CWnd* p2) { return HostWindows.ConstructDialog(p0, p1, p2); }
 
-    [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe void DialogDestroy(CDialog* p0);
+    public static unsafe void DialogDestroy(CDialog* p0) { HostWindows.DestroyDialog(p0); }
 
     /// <summary>
     /// Returns nonzero only while the handle names an existing window. A handle can be reused after
     /// its window is destroyed, so a nonzero result does not prove it is the same window.
     /// </summary>
-    [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe int IsWindow(HWND__* p0);
+    public static unsafe int IsWindow(HWND__* p0) { return HostWindows.IsWindow(p0); }
 
     /// <summary>
     /// Enables MFC's hosting of ActiveX controls through the manager p0. It has to run before any
@@ -654,6 +640,7 @@ partial class Module1
     /// Takes y first and x second and returns an angle in radians from -π to π, chosen by the signs
     /// of both. For example, atan2(1, -1) ≈ 2.356 (3π/4), while atan(1 / -1) would give -0.785.
     /// </summary>
+    [DllImport("msvcrt.dll", EntryPoint = "atan2", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     public static extern double atan2(double p0, double p1);
@@ -662,9 +649,8 @@ partial class Module1
     [SuppressUnmanagedCodeSecurity]
     public static extern unsafe void* AllocateMemory(uint p0);
 
-    [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe void DialogEnd(CDialog* p0, int p1);
+    public static unsafe void DialogEnd(CDialog* p0, int p1) { HostWindows.EndDialog(p0, p1); }
 
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
@@ -828,6 +814,7 @@ partial class Module1
     /// allocated and unchanged, so the result belongs in a separate variable until it is checked.
     /// realloc(null, n) behaves like malloc(n).
     /// </summary>
+    [DllImport("msvcrt.dll", EntryPoint = "realloc", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     public static extern unsafe void* realloc(void* p0, uint p1);
@@ -876,9 +863,8 @@ partial class Module1
     /// p1 is the total size of p0 in characters, not the space left. A 10-character buffer holding
     /// "temp" (4 characters plus terminator) can take at most 5 more characters.
     /// </summary>
-    [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe int wcscat_s(char* p0, uint p1, char* p2);
+    public static unsafe int wcscat_s(char* p0, uint p1, char* p2) { return Crt.wcscat_s(p0, p1, p2); }
 
     /// <summary>
     /// Writes p2 items of p1 bytes from p0 and returns the number of complete items written. A
@@ -995,9 +981,8 @@ partial class Module1
     /// Takes a UTF-16 path, two ints and a CConvertMaterialLibNotify pointer p4, which must stay
     /// valid for the whole call, and returns an int.
     /// </summary>
-    [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe int ToolkitConvertMaterialLib(CArToolkit* p0, char* p1, int p2, int p3, CConvertMaterialLibNotify* p4);
+    public static unsafe int ToolkitConvertMaterialLib(CArToolkit* p0, char* p1, int p2, int p3, CConvertMaterialLibNotify* p4) { nint n = (nint)p4; return HostToolkit.ConvertMaterialLib(new string(p1), p2 != 0, p3 != 0, (a, c, t) => bar((CMyConvertLibNotify*)n, a, c, t)); }
 
     /// <summary>
     /// DecalCreate has two-pointer and one-pointer overloads chosen by argument count. DecalAssign
@@ -1073,13 +1058,11 @@ partial class Module1
     [SuppressUnmanagedCodeSecurity]
     public static extern unsafe float DecalGetFactor2(CArDecal* p0);
 
-    [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe void DialogOnOK(CDialog* p0);
+    public static unsafe void DialogOnOK(CDialog* p0) { HostWindows.EndDialog(p0, 1); }
 
-    [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe void DialogOnCancel(CDialog* p0);
+    public static unsafe void DialogOnCancel(CDialog* p0) { HostWindows.EndDialog(p0, 2); }
 
     /// <summary>
     /// Each plant kind has a Destroy routine typed to its own pointer, so C# only lets a
@@ -1090,9 +1073,8 @@ partial class Module1
     [SuppressUnmanagedCodeSecurity]
     public static extern unsafe void PlantDestroy(CArPlant* p0);
 
-    [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe int ScreenToClient(HWND__* p0, tagPOINT* p1);
+    public static unsafe int ScreenToClient(HWND__* p0, tagPOINT* p1) { return HostWindows.ScreenToClient(p0, p1); }
 
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
@@ -1130,9 +1112,8 @@ partial class Module1
     [SuppressUnmanagedCodeSecurity]
     public static extern unsafe void SunDestroy(CArSun* p0);
 
-    [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe void NativeImageFileDestroy(CArNativeImageFile* p0);
+    public static unsafe void NativeImageFileDestroy(CArNativeImageFile* p0) { CArNativeImageFile.Destroy(p0); }
 
     /// <summary>
     /// p1 chooses what happens when the window is on no monitor: 0 returns null, 1 returns the
@@ -1163,13 +1144,11 @@ partial class Module1
     /// UpdateWindow then sends the paint message at once if anything is invalid, so calling the two
     /// in that order repaints before UpdateWindow returns.
     /// </summary>
-    [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe int InvalidateRect(HWND__* p0, tagRECT* p1, int p2);
+    public static unsafe int InvalidateRect(HWND__* p0, tagRECT* p1, int p2) { return HostWindows.InvalidateRect(p0, p1, p2); }
 
-    [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe int UpdateWindow(HWND__* p0);
+    public static unsafe int UpdateWindow(HWND__* p0) { return HostWindows.UpdateWindow(p0); }
 
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]

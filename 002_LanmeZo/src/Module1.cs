@@ -82,7 +82,7 @@ internal partial class Module1
 
     internal static unsafe void* AllocateMemory(ulong nSize)
     {
-        return @new(nSize);
+        return @new((uint)nSize);
     }
 
     internal static unsafe void ClearObject(CObject* obj)
@@ -339,7 +339,7 @@ internal partial class Module1
 
     internal static unsafe int CopyWideString260(WideBuffer260* _Dest, char* _Source)
     {
-        return wcscpy_s((char*)_Dest, 260ul, _Source);
+        return wcscpy_s((char*)_Dest, 260u, _Source);
     }
 
     internal static unsafe void ConstructColorPickerDlg(CColorPickerDlg* dialog)
@@ -580,12 +580,12 @@ internal partial class Module1
 
     internal static unsafe int CopyWideString256(WideBuffer256* _Dest, char* _Source)
     {
-        return wcscpy_s((char*)_Dest, 256ul, _Source);
+        return wcscpy_s((char*)_Dest, 256u, _Source);
     }
 
     internal static unsafe int AppendWideString(WideBuffer260* _Dest, char* _Source)
     {
-        return wcscat_s((char*)_Dest, 260ul, _Source);
+        return wcscat_s((char*)_Dest, 260u, _Source);
     }
 
     internal static unsafe int CreateControlPanelFormWindow(Microsoft.VisualC.MFC.dr* control, uint dwStyle, tagRECT* rect, CWnd* pParentWnd, int nID)
@@ -695,22 +695,22 @@ internal partial class Module1
     }
 
     [DebuggerStepThrough]
-    internal static unsafe HdrFormHandle* SetHdrFormTarget(HdrFormHandle* handle, ArHdrForm.HdrForm target)
+    internal static unsafe HdrFormHandle* SetHdrFormTarget(HdrFormHandle* handle, LanmeZo.HdrSkyForm target)
     {
         GCHandle gcHandle = GCHandle.FromIntPtr(*(IntPtr*)handle);
         gcHandle.Target = target;
         return handle;
     }
 
-    internal static unsafe ArHdrForm.HdrForm GetHdrFormTarget(HdrFormHandle* handle)
+    internal static unsafe LanmeZo.HdrSkyForm GetHdrFormTarget(HdrFormHandle* handle)
     {
         GCHandle gcHandle = GCHandle.FromIntPtr(*(IntPtr*)handle);
-        return (ArHdrForm.HdrForm)gcHandle.Target;
+        return (LanmeZo.HdrSkyForm)gcHandle.Target;
     }
 
     internal static unsafe int CreateHdrFormWindow(Microsoft.VisualC.MFC.eg* control, uint dwStyle, tagRECT* rect, CWnd* pParentWnd, int nID)
     {
-        return bqa(control, typeof(ArHdrForm.HdrForm), dwStyle, rect, pParentWnd, nID);
+        return bqa(control, typeof(LanmeZo.HdrSkyForm), dwStyle, rect, pParentWnd, nID);
     }
 
     internal static unsafe void CloseHdrFormWindow(Microsoft.VisualC.MFC.eg* control)
@@ -774,22 +774,22 @@ internal partial class Module1
     }
 
     [DebuggerStepThrough]
-    internal static unsafe LayerFormHandle* SetLayerFormTarget(LayerFormHandle* handle, LanmeZo.LayerForm target)
+    internal static unsafe LayerFormHandle* SetLayerFormTarget(LayerFormHandle* handle, LanmeZo.tabMaterials target)
     {
         GCHandle gcHandle = GCHandle.FromIntPtr(*(IntPtr*)handle);
         gcHandle.Target = target;
         return handle;
     }
 
-    internal static unsafe LanmeZo.LayerForm GetLayerFormTarget(LayerFormHandle* handle)
+    internal static unsafe LanmeZo.tabMaterials GetLayerFormTarget(LayerFormHandle* handle)
     {
         GCHandle gcHandle = GCHandle.FromIntPtr(*(IntPtr*)handle);
-        return (LanmeZo.LayerForm)gcHandle.Target;
+        return (LanmeZo.tabMaterials)gcHandle.Target;
     }
 
     internal static unsafe int CreateLayerFormWindow(Microsoft.VisualC.MFC.ej* control, uint dwStyle, tagRECT* rect, CWnd* pParentWnd, int nID)
     {
-        return brb(control, typeof(LanmeZo.LayerForm), dwStyle, rect, pParentWnd, nID);
+        return brb(control, typeof(LanmeZo.tabMaterials), dwStyle, rect, pParentWnd, nID);
     }
 
     internal static unsafe void CloseLayerFormWindow(Microsoft.VisualC.MFC.ej* control)
@@ -922,22 +922,22 @@ internal partial class Module1
     }
 
     [DebuggerStepThrough]
-    internal static unsafe MaterialListFormHandle* SetMaterialListFormTarget(MaterialListFormHandle* handle, LanmeZo.MaterialListForm target)
+    internal static unsafe MaterialListFormHandle* SetMaterialListFormTarget(MaterialListFormHandle* handle, LanmeZo.tabMaterials target)
     {
         GCHandle gcHandle = GCHandle.FromIntPtr(*(IntPtr*)handle);
         gcHandle.Target = target;
         return handle;
     }
 
-    internal static unsafe LanmeZo.MaterialListForm GetMaterialListFormTarget(MaterialListFormHandle* handle)
+    internal static unsafe LanmeZo.tabMaterials GetMaterialListFormTarget(MaterialListFormHandle* handle)
     {
         GCHandle gcHandle = GCHandle.FromIntPtr(*(IntPtr*)handle);
-        return (LanmeZo.MaterialListForm)gcHandle.Target;
+        return (LanmeZo.tabMaterials)gcHandle.Target;
     }
 
     internal static unsafe int CreateMaterialListFormWindow(Microsoft.VisualC.MFC.er* control, uint dwStyle, tagRECT* rect, CWnd* pParentWnd, int nID)
     {
-        return btm(control, typeof(LanmeZo.MaterialListForm), dwStyle, rect, pParentWnd, nID);
+        return btm(control, typeof(LanmeZo.tabMaterials), dwStyle, rect, pParentWnd, nID);
     }
 
     internal static unsafe void CloseMaterialListFormWindow(Microsoft.VisualC.MFC.er* control)

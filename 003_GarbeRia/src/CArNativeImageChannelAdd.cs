@@ -6,7 +6,7 @@ using System.Runtime.CompilerServices;
 using Microsoft.VisualC;
 
 [StructLayout(LayoutKind.Sequential, Size=8), MiscellaneousBits(0x40), NativeCppClass, DebugInfoInPDB]
-internal struct CArNativeImageChannelAdd
+internal partial struct CArNativeImageChannelAdd
 {
     private long storage;
 }

@@ -6,7 +6,7 @@ using System.Runtime.InteropServices;
 using Microsoft.VisualC;
 
 [MiscellaneousBits(0x40), StructLayout(LayoutKind.Sequential, Size=0x3c8), DebugInfoInPDB, UnsafeValueType, NativeCppClass]
-public struct MyCArNativeImage
+public partial struct MyCArNativeImage
 {
     private long storage;
 }

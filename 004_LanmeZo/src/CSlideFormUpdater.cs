@@ -21,5 +21,6 @@ public class CSunStudyFormUpdater : CSlideFormUpdater
     {
         LanmeZo.SunStudy pForm;
         pForm = (LanmeZo.SunStudy)m_pForm;
+        pForm.SunStudyList.SelectedIndex = -1;
     }
 }

@@ -12,12 +12,12 @@ internal partial class Module1
 {
     internal static unsafe int OnFileProgress(CMyNativeFileProgress * e, int Action, float Complete)
     {
-        GarbeRia.ProgressForm1 h = null;
+        GarbeRia.ProgressForm2 h = null;
         System.Windows.Forms.Application.DoEvents();
         // Reads an int at byte offset 4 and treats it as a GCHandle to the dialog.
         GCHandle t = GCHandle.FromIntPtr((IntPtr)(*(int*)((byte*)e
         + (4))));
-        h = (GarbeRia.ProgressForm1)t.Target;
+        h = (GarbeRia.ProgressForm2)t.Target;
         if (((Action == 3) || (Action == 4)))
         {
             h.Close();

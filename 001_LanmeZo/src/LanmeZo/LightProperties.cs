@@ -42,21 +42,21 @@ namespace LanmeZo
 
             // Offset 120 holds a null-terminated UTF-16 string; a zero first character gives an
             // empty name.
-            if (*(ushort*)(((int)m_pLightsDlg) + 120) != 0)
+            if (*(ushort*)(((nint)m_pLightsDlg) + 120) != 0)
             {
-                NameEdit.Text = new string((char*)(((int)m_pLightsDlg) + 120));
+                NameEdit.Text = new string((char*)(((nint)m_pLightsDlg) + 120));
             }
             else
             {
                 NameEdit.Text = "";
             }
 
-            OnCheck.Checked = *(int*)(((int)m_pLightsDlg) + 652) != 0;
-            VisCheck.Checked = *(int*)(((int)m_pLightsDlg) + 656) != 0;
+            OnCheck.Checked = *(int*)(((nint)m_pLightsDlg) + 652) != 0;
+            VisCheck.Checked = *(int*)(((nint)m_pLightsDlg) + 656) != 0;
             bool allOptions = true;
             // A nonzero flag at 660 hides the pattern, colour, units and visibility controls,
             // leaving name, On and brightness.
-            if (*(int*)(((int)m_pLightsDlg) + 660) != 0)
+            if (*(int*)(((nint)m_pLightsDlg) + 660) != 0)
                 allOptions = false;
             BrightnessUnits.Visible = allOptions;
             BeamAngleLabel.Visible = allOptions;
@@ -68,14 +68,14 @@ namespace LanmeZo
             DistributionGroup.Visible = allOptions;
             VisCheck.Visible = allOptions;
 
-            if (*(int*)(((int)m_pLightsDlg) + 660) == 0)
+            if (*(int*)(((nint)m_pLightsDlg) + 660) == 0)
             {
                 // In watts mode the stored value is divided by 17 for display, so a stored 1700
                 // shows as 100.00.
-                if (*(int*)(((int)m_pLightsDlg) + 648) != 0)
-                    BrightnessEdit.Value = new decimal( (float)(*(float*)(((int)m_pLightsDlg) + 644) / 17.0f) );
+                if (*(int*)(((nint)m_pLightsDlg) + 648) != 0)
+                    BrightnessEdit.Value = new decimal( (float)(*(float*)(((nint)m_pLightsDlg) + 644) / 17.0f) );
                 else
-                    BrightnessEdit.Value = new decimal(*(float*)(((int)m_pLightsDlg) + 644));
+                    BrightnessEdit.Value = new decimal(*(float*)(((nint)m_pLightsDlg) + 644));
                 BrightnessEdit.Increment = new decimal(10.0f);
                 BrightnessEdit.DecimalPlaces = 2;
             }
@@ -83,11 +83,11 @@ namespace LanmeZo
             {
                 // In the reduced layout the stored value is shown unconverted, with a 0.1 step and
                 // three decimals.
-                BrightnessEdit.Value = new decimal(*(float*)(((int)m_pLightsDlg) + 644));
+                BrightnessEdit.Value = new decimal(*(float*)(((nint)m_pLightsDlg) + 644));
                 BrightnessEdit.Increment = new decimal(0.1f);
                 BrightnessEdit.DecimalPlaces = 3;
             }
-            if (*(int*)(((int)m_pLightsDlg) + 648) != 0)
+            if (*(int*)(((nint)m_pLightsDlg) + 648) != 0)
                 BrightnessUnits.SelectedIndex = 0;
             else
                 BrightnessUnits.SelectedIndex = 1;
@@ -95,21 +95,21 @@ namespace LanmeZo
 
             // The stored index maps straight to the combo order: 0 All Directions, 1 Spot, 2
             // Single Sided, 3 From File. Beam angle applies only to Spot.
-            Distribution.SelectedIndex = *(int*)(((int)m_pLightsDlg)+664);
-            FromFileCheck.Enabled = *(int*)(((int)m_pLightsDlg)+664) == 3;
+            Distribution.SelectedIndex = *(int*)(((nint)m_pLightsDlg)+664);
+            FromFileCheck.Enabled = *(int*)(((nint)m_pLightsDlg)+664) == 3;
             BeamAngleLabel.Enabled = Distribution.SelectedIndex == 1;
             BeamAngle.Enabled = Distribution.SelectedIndex == 1;
             Aim.Enabled = Distribution.SelectedIndex != 0;
 
-            ObjectColor.Checked = *(int *)(((int)m_pLightsDlg)+668) == 1;
+            ObjectColor.Checked = *(int *)(((nint)m_pLightsDlg)+668) == 1;
 
             float angle;
             // The clamp keeps the value within BeamAngle's Maximum of 170, since NumericUpDown
             // throws when Value exceeds it.
-            if (*(float*)(((int)m_pLightsDlg) + 676) > 170)
+            if (*(float*)(((nint)m_pLightsDlg) + 676) > 170)
                 angle = 170;
             else
-                angle = *(float*)(((int)m_pLightsDlg) + 676);
+                angle = *(float*)(((nint)m_pLightsDlg) + 676);
             BeamAngle.Value = new decimal(angle);
 
             m_bIgnore = 0;
@@ -118,9 +118,9 @@ namespace LanmeZo
         {
             // The floats at 632, 636 and 640 are red, green and blue in 0..1, scaled by 255 and
             // truncated, so 0.5 becomes 127. A channel outside 0..1 makes FromArgb throw.
-            Color clr = System.Drawing.Color.FromArgb(255, (int)(*(float*)(((int)m_pLightsDlg) + 632) * 255.0),
-                (int)(*(float*)(((int)m_pLightsDlg) + 636) * 255.0),
-                (int)(*(float*)(((int)m_pLightsDlg) + 640) * 255.0));
+            Color clr = System.Drawing.Color.FromArgb(255, (int)(*(float*)(((nint)m_pLightsDlg) + 632) * 255.0),
+                (int)(*(float*)(((nint)m_pLightsDlg) + 636) * 255.0),
+                (int)(*(float*)(((nint)m_pLightsDlg) + 640) * 255.0));
             Color.BackColor = clr;
         }
         private void OK_Click(object sender, EventArgs e)
@@ -143,13 +143,13 @@ namespace LanmeZo
         {
             if (m_bIgnore != 0)
                 return;
-            *(float*)(((int)m_pLightsDlg) + 644) = Decimal.ToSingle(BrightnessEdit.Value);
+            *(float*)(((nint)m_pLightsDlg) + 644) = Decimal.ToSingle(BrightnessEdit.Value);
 
-            if (*(int*)(((int)m_pLightsDlg) + 660) == 0)
+            if (*(int*)(((nint)m_pLightsDlg) + 660) == 0)
             {
-                if (*(int*)(((int)m_pLightsDlg) + 648) != 0)
+                if (*(int*)(((nint)m_pLightsDlg) + 648) != 0)
                 {
-                    *(float*)(((int)m_pLightsDlg) + 644) *= 17.0f;
+                    *(float*)(((nint)m_pLightsDlg) + 644) *= 17.0f;
                 }
             }
         }
@@ -158,12 +158,32 @@ namespace LanmeZo
         {
             if (m_bIgnore != 0)
                 return;
-            *(float*)(((int)m_pLightsDlg) + 676) = Decimal.ToSingle(BeamAngle.Value);
+            *(float*)(((nint)m_pLightsDlg) + 676) = Decimal.ToSingle(BeamAngle.Value);
         }
 
         private void Aim_Click(object sender, EventArgs e)
         {
+            Module1.HostOf(m_pLightsDlg).AimLights(new int[] { m_IdSelected });
+        }
 
+        /// <summary>
+        /// The colour picker on the RGB floats at 632; they change only when it returns OK.
+        /// </summary>
+        private void Color_Click(object sender, EventArgs e)
+        {
+            if (Module1.PickColor((float*)(((nint)m_pLightsDlg) + 632), this))
+                SetColor();
+        }
+
+        /// <summary>
+        /// The name goes back to offset 120 as a null-terminated UTF-16 string of at most 255
+        /// characters.
+        /// </summary>
+        private void NameEdit_Leave(object sender, EventArgs e)
+        {
+            if (m_bIgnore != 0)
+                return;
+            Module1.CopyChars(NameEdit.Text, (char*)(((nint)m_pLightsDlg) + 120), 256);
         }
 
         /// <summary>
@@ -175,7 +195,7 @@ namespace LanmeZo
         {
             if (m_bIgnore != 0)
                 return;
-            *(int*)(((int)m_pLightsDlg) + 664) = Distribution.SelectedIndex;
+            *(int*)(((nint)m_pLightsDlg) + 664) = Distribution.SelectedIndex;
             Init();
         }
 
@@ -187,12 +207,12 @@ namespace LanmeZo
         {
             if (m_bIgnore != 0)
                 return;
-            *(int*)(((int)m_pLightsDlg) + 648) = BrightnessUnits.SelectedIndex == 0 ? 1 : 0;           
+            *(int*)(((nint)m_pLightsDlg) + 648) = BrightnessUnits.SelectedIndex == 0 ? 1 : 0;           
             m_bIgnore = 1;
-            if (*(int*)(((int)m_pLightsDlg) + 648) != 0 && *(int*)(((int)m_pLightsDlg) + 660) == 0)
-                BrightnessEdit.Value = new decimal(*(float*)(((int)m_pLightsDlg) + 644) / 17.0f);
+            if (*(int*)(((nint)m_pLightsDlg) + 648) != 0 && *(int*)(((nint)m_pLightsDlg) + 660) == 0)
+                BrightnessEdit.Value = new decimal(*(float*)(((nint)m_pLightsDlg) + 644) / 17.0f);
             else
-                BrightnessEdit.Value = new decimal(*(float*)(((int)m_pLightsDlg) + 644));
+                BrightnessEdit.Value = new decimal(*(float*)(((nint)m_pLightsDlg) + 644));
             m_bIgnore = 0;
         }
 
@@ -203,21 +223,21 @@ namespace LanmeZo
         {
             if (m_bIgnore != 0)
                 return;
-            *(int*)(((int)m_pLightsDlg) + 652) = OnCheck.Checked ? 1 : 0;
+            *(int*)(((nint)m_pLightsDlg) + 652) = OnCheck.Checked ? 1 : 0;
         }
 
         private void VisCheck_CheckedChanged(object sender, EventArgs e)
         {
             if (m_bIgnore != 0)
                 return;
-            *(int*)(((int)m_pLightsDlg) + 656) = VisCheck.Checked ? 1 : 0;
+            *(int*)(((nint)m_pLightsDlg) + 656) = VisCheck.Checked ? 1 : 0;
         }
 
         private void ObjectColor_CheckedChanged(object sender, EventArgs e)
         {
             if (m_bIgnore != 0)
                 return;
-            *(int*)(((int)m_pLightsDlg) + 668) = ObjectColor.Checked ? 1 : 0;
+            *(int*)(((nint)m_pLightsDlg) + 668) = ObjectColor.Checked ? 1 : 0;
         }
     }
 }

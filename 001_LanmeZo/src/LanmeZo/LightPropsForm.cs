@@ -571,6 +571,180 @@ namespace LanmeZo
 			}
 		}
 		
+		/// <summary>
+		/// The controls from the first light; a setting that differs among the lights shows in
+		/// grey (m_Varies counts them) until it is edited, which then sets it on every light.
+		/// </summary>
+		public unsafe void Init()
+		{
+			m_bIgnore = 1;
+			m_Varies = 0;
+			CArLight* p = m_pLight;
+			uint flags = (uint)p->m_Flags;
+			OnCheck.Checked = (flags & (uint)LAR_LIGHTFLAGS.LAR_LIGHTFLAGS_TURNEDON) != 0;
+			VisCheck.Checked = (flags & (uint)LAR_LIGHTFLAGS.LAR_LIGHTFLAGS_VISIBLE) != 0;
+			FromFileCheck.Checked = (flags & (uint)LAR_LIGHTFLAGS.LAR_LIGHTFLAGS_OUTPUTFROMFILE) != 0;
+			ObjectColor.Checked = ((uint)p->m_Flags2 & (uint)LAR_LIGHTFLAGS2.LAR_LIGHTFLAGS2_USEOBJCOLOR) != 0;
+			Strength.Value = Clamp(Strength, p->m_Brightness);
+			BrightnessUnits.SelectedIndex = (flags & (uint)LAR_LIGHTFLAGS.LAR_LIGHTFLAGS_WATTS) != 0 ? 0 : 1;
+			ShowOutput();
+			Distribution.SelectedIndex = Math.Max(0, Math.Min(3, p->m_Distribution));
+			BeamAngle.Value = Clamp(BeamAngle, p->m_BeamAngle);
+			Diffuser.Value = Clamp(Diffuser, p->m_Diffuser);
+			Channel.Value = Clamp(Channel, p->m_Channel);
+			NameEdit.Text = new string(p->m_szName);
+			NameEdit.Enabled = m_nLights == 1;
+			FileName.Text = new string(p->m_szFile);
+			Color.BackColor = System.Drawing.Color.FromArgb(Module1.ColorByte(m_pCol[0]), Module1.ColorByte(m_pCol[1]), Module1.ColorByte(m_pCol[2]));
+			EnablePattern();
+			for (int i = 1; i < m_nLights; i++)
+			{
+				CArLight* q = m_pLight + i;
+				uint diff = (uint)(q->m_Flags ^ p->m_Flags);
+				Varies(OnCheck, (diff & (uint)LAR_LIGHTFLAGS.LAR_LIGHTFLAGS_TURNEDON) != 0);
+				Varies(VisCheck, (diff & (uint)LAR_LIGHTFLAGS.LAR_LIGHTFLAGS_VISIBLE) != 0);
+				Varies(FromFileCheck, (diff & (uint)LAR_LIGHTFLAGS.LAR_LIGHTFLAGS_OUTPUTFROMFILE) != 0);
+				Varies(ObjectColor, q->m_Flags2 != p->m_Flags2);
+				Varies(Strength, q->m_Brightness != p->m_Brightness);
+				Varies(BrightnessEdit, q->m_Output != p->m_Output);
+				Varies(Distribution, q->m_Distribution != p->m_Distribution);
+				Varies(BeamAngle, q->m_BeamAngle != p->m_BeamAngle);
+				Varies(Diffuser, q->m_Diffuser != p->m_Diffuser);
+				Varies(Channel, q->m_Channel != p->m_Channel);
+			}
+			m_bIgnore = 0;
+		}
+
+		private void Varies(Control c, bool differs)
+		{
+			if (!differs || c.ForeColor == System.Drawing.Color.FromKnownColor(KnownColor.GrayText))
+				return;
+			c.ForeColor = System.Drawing.Color.FromKnownColor(KnownColor.GrayText);
+			m_Varies++;
+		}
+
+		private static decimal Clamp(NumericUpDown c, float v)
+		{
+			return Math.Max(c.Minimum, Math.Min(c.Maximum, (decimal)v));
+		}
+
+		// The first light's output in the chosen unit (watts are lumens / 17).
+		private unsafe void ShowOutput()
+		{
+			float output = m_pLight->m_Output;
+			if (BrightnessUnits.SelectedIndex == 0)
+				output /= 17.0f;
+			BrightnessEdit.Value = Clamp(BrightnessEdit, output);
+		}
+
+		private void EnablePattern()
+		{
+			BeamAngle.Enabled = Distribution.SelectedIndex == 1;
+			BeamAngleLabel.Enabled = Distribution.SelectedIndex == 1;
+			Diffuser.Enabled = Distribution.SelectedIndex == 2;
+			Browse.Enabled = Distribution.SelectedIndex == 3;
+			FromFileCheck.Enabled = Distribution.SelectedIndex == 3;
+		}
+
+		private unsafe void SetFlag(CheckBox box, LAR_LIGHTFLAGS flag)
+		{
+			box.ForeColor = System.Drawing.Color.FromKnownColor(KnownColor.WindowText);
+			for (int i = 0; i < m_nLights; i++)
+				m_pLight[i].m_Flags = box.Checked ? (int)((uint)m_pLight[i].m_Flags | (uint)flag) : (int)((uint)m_pLight[i].m_Flags & ~(uint)flag);
+		}
+
+		private unsafe void Color_Click(object sender, EventArgs e)
+		{
+			if (Module1.PickColor(m_pCol, this))
+				Color.BackColor = System.Drawing.Color.FromArgb(Module1.ColorByte(m_pCol[0]), Module1.ColorByte(m_pCol[1]), Module1.ColorByte(m_pCol[2]));
+		}
+
+		private void FromFileCheck_CheckedChanged(object sender, EventArgs e)
+		{
+			if (m_bIgnore != 0)
+				return;
+			SetFlag(FromFileCheck, LAR_LIGHTFLAGS.LAR_LIGHTFLAGS_OUTPUTFROMFILE);
+			BrightnessEdit.Enabled = !FromFileCheck.Checked;
+		}
+
+		private unsafe void BrightnessEdit_ValueChanged(object sender, EventArgs e)
+		{
+			if (m_bIgnore != 0)
+				return;
+			BrightnessEdit.ForeColor = System.Drawing.Color.FromKnownColor(KnownColor.WindowText);
+			float output = decimal.ToSingle(BrightnessEdit.Value) * (BrightnessUnits.SelectedIndex == 0 ? 17.0f : 1.0f);
+			for (int i = 0; i < m_nLights; i++)
+				m_pLight[i].m_Output = output;
+		}
+
+		private unsafe void BrightnessUnits_SelectedIndexChanged(object sender, EventArgs e)
+		{
+			if (m_bIgnore != 0)
+				return;
+			bool watts = BrightnessUnits.SelectedIndex == 0;
+			for (int i = 0; i < m_nLights; i++)
+				m_pLight[i].m_Flags = watts ? (int)((uint)m_pLight[i].m_Flags | (uint)LAR_LIGHTFLAGS.LAR_LIGHTFLAGS_WATTS)
+					: (int)((uint)m_pLight[i].m_Flags & ~(uint)LAR_LIGHTFLAGS.LAR_LIGHTFLAGS_WATTS);
+			m_bIgnore = 1;
+			ShowOutput();
+			m_bIgnore = 0;
+		}
+
+		private unsafe void Browse_Click(object sender, EventArgs e)
+		{
+			openFileDialog1.Filter = "Photometric Files (*.ies)|*.ies|All Files (*.*)|*.*";
+			openFileDialog1.FileName = FileName.Text;
+			if (openFileDialog1.ShowDialog(this) != DialogResult.OK)
+				return;
+			FileName.Text = openFileDialog1.FileName;
+			for (int i = 0; i < m_nLights; i++)
+				Module1.CopyChars(openFileDialog1.FileName, m_pLight[i].m_szFile, 260);
+		}
+
+		private unsafe void Diffuser_ValueChanged(object sender, EventArgs e)
+		{
+			if (m_bIgnore != 0)
+				return;
+			Diffuser.ForeColor = System.Drawing.Color.FromKnownColor(KnownColor.WindowText);
+			for (int i = 0; i < m_nLights; i++)
+				m_pLight[i].m_Diffuser = decimal.ToSingle(Diffuser.Value);
+		}
+
+		private unsafe void BeamAngle_ValueChanged(object sender, EventArgs e)
+		{
+			if (m_bIgnore != 0)
+				return;
+			BeamAngle.ForeColor = System.Drawing.Color.FromKnownColor(KnownColor.WindowText);
+			for (int i = 0; i < m_nLights; i++)
+				m_pLight[i].m_BeamAngle = decimal.ToSingle(BeamAngle.Value);
+		}
+
+		private unsafe void Distribution_SelectedIndexChanged(object sender, EventArgs e)
+		{
+			if (m_bIgnore != 0)
+				return;
+			Distribution.ForeColor = System.Drawing.Color.FromKnownColor(KnownColor.WindowText);
+			for (int i = 0; i < m_nLights; i++)
+				m_pLight[i].m_Distribution = Distribution.SelectedIndex;
+			EnablePattern();
+		}
+
+		private unsafe void NameEdit_TextChanged(object sender, EventArgs e)
+		{
+			if (m_bIgnore != 0 || m_nLights != 1)
+				return;
+			Module1.CopyChars(NameEdit.Text, m_pLight->m_szName, 64);
+		}
+
+		private unsafe void Channel_ValueChanged(object sender, EventArgs e)
+		{
+			if (m_bIgnore != 0)
+				return;
+			Channel.ForeColor = System.Drawing.Color.FromKnownColor(KnownColor.WindowText);
+			for (int i = 0; i < m_nLights; i++)
+				m_pLight[i].m_Channel = (int)Channel.Value;
+		}
+
 		public unsafe void SetColor(float *pCol)
 		{
 			for(int a=0; a < 3; a++)

@@ -11,7 +11,260 @@ namespace LanmeZo
         public LightsForm()
         {
             InitializeComponent();
+            // The list's columns, its menu and the editors that float over a clicked row.
+            columnHeader1.Text = "Output";
+            LightList.Columns.AddRange(new ColumnHeader[] { NameHdr, TypeHdr, columnHeader1 });
+            LightList.ContextMenuStrip = LightListMenu;
+            m_pOutputEdit = new NumericUpDown { Maximum = 1000000 };
+            m_pOutputEdit.ValueChanged += new EventHandler(m_pOutputEdit_ValueChanged);
+            m_pNameEdit = new TextBox();
+            m_pNameEdit.Leave += new EventHandler(m_pNameEdit_Leave);
+            m_pAimButton = new Button { Text = "<" };
+            m_pAimButton.Click += new EventHandler(Aim_Click);
+            m_pAimButton.MouseHover += new EventHandler(m_pAimButton_MouseHover);
+            m_pPropertiesButton = new Button { Text = "..." };
+            m_pPropertiesButton.Click += new EventHandler(morePropertiesToolStripMenuItem_Click);
+            m_pPropertiesButton.MouseHover += new EventHandler(m_pPropertiesButton_MouseHover);
+            foreach (Control c in new Control[] { m_pOutputEdit, m_pNameEdit, m_pAimButton })
+                c.Leave += new EventHandler(m_pFloatingControl_Leave);
         }
+
+        public Point m_LastMouse;
+
+        /// <summary>
+        /// The list again from the document's lights (the host's selection kept), then the
+        /// settings of the selected ones.
+        /// </summary>
+        public unsafe void Reset()
+        {
+            HostDocument doc = Module1.HostOf(m_pLightsDlg);
+            m_bIgnore = 1;
+            LightList.BeginUpdate();
+            LightList.Items.Clear();
+            foreach (HostLight l in doc.Lights)
+                LightList.Items.Add(Module1.LightListItem(l));
+            LightList.EndUpdate();
+            m_bIgnore = 0;
+            ResetLightSettings();
+        }
+
+        /// <summary>
+        /// The selection becomes the host's; the dialog takes the first selected light's settings
+        /// and the controls show them (only a single light can be renamed).
+        /// </summary>
+        public unsafe void ResetLightSettings()
+        {
+            HostDocument doc = Module1.HostOf(m_pLightsDlg);
+            List<int> ids = Module1.SelectedLightIds(LightList);
+            foreach (HostLight l in doc.Lights)
+                l.Selected = ids.Contains(l.Id);
+            m_IdSelected = ids.Count > 0 ? ids[0] : -1;
+            m_GroupSelected = ids.Count > 1 ? 1 : 0;
+            SettingsPanel.Enabled = ids.Count > 0;
+            HostLight light = doc.FindLight(m_IdSelected);
+            if (light == null)
+                return;
+            Module1.LightsDlgLoad(m_pLightsDlg, light);
+            m_bIgnore = 1;
+            NameEdit.Text = new string(m_pLightsDlg->m_szName);
+            NameEdit.Enabled = ids.Count == 1;
+            OnCheck.Checked = m_pLightsDlg->m_bOn != 0;
+            VisCheck.Checked = m_pLightsDlg->m_bVisible != 0;
+            SetColor();
+            BrightnessUnits.SelectedIndex = m_pLightsDlg->m_iOutputUnits != 0 ? 0 : 1;
+            ShowBrightness();
+            Distribution.SelectedIndex = m_pLightsDlg->m_iDistribution;
+            BeamAngle.Value = (decimal)Math.Min(170f, Math.Max(0f, m_pLightsDlg->m_fBeamAngle));
+            EnablePattern();
+            FileName.Text = light.IesFile;
+            m_bIgnore = 0;
+        }
+
+        // The output in the chosen unit: watts are lumens / 17.
+        private unsafe void ShowBrightness()
+        {
+            float output = m_pLightsDlg->m_fOutput;
+            if (m_pLightsDlg->m_iOutputUnits != 0 && m_pLightsDlg->m_iFormat == 0)
+                output /= 17.0f;
+            BrightnessEdit.Value = Math.Min(BrightnessEdit.Maximum, (decimal)output);
+        }
+
+        private unsafe void EnablePattern()
+        {
+            BeamAngleLabel.Enabled = Distribution.SelectedIndex == 1;
+            BeamAngle.Enabled = Distribution.SelectedIndex == 1;
+            FromFileCheck.Enabled = Distribution.SelectedIndex == 3;
+            Browse.Enabled = Distribution.SelectedIndex == 3;
+            Aim.Enabled = m_pLightsDlg->m_CanAim != 0;
+        }
+
+        // The dialog's settings into the selected lights of the document.
+        private unsafe void Apply()
+        {
+            if (m_bIgnore != 0 || m_IdSelected < 0)
+                return;
+            HostDocument doc = Module1.HostOf(m_pLightsDlg);
+            Module1.LightsDlgApply(m_pLightsDlg, doc, Module1.SelectedLightIds(LightList));
+        }
+
+        private unsafe void Color_Click(object sender, EventArgs e)
+        {
+            float* col = stackalloc float[3] { m_pLightsDlg->m_fColor[0], m_pLightsDlg->m_fColor[1], m_pLightsDlg->m_fColor[2] };
+            if (!Module1.PickColor(col, this))
+                return;
+            for (int i = 0; i < 3; i++)
+                m_pLightsDlg->m_fColor[i] = col[i];
+            m_bIgnore = 1;
+            SetColor();
+            m_bIgnore = 0;
+            Apply();
+        }
+
+        private unsafe void VisCheck_CheckedChanged(object sender, EventArgs e)
+        {
+            if (m_bIgnore != 0)
+                return;
+            m_pLightsDlg->m_bVisible = VisCheck.Checked ? 1 : 0;
+            Apply();
+        }
+
+        private unsafe void OnCheck_CheckedChanged(object sender, EventArgs e)
+        {
+            if (m_bIgnore != 0)
+                return;
+            m_pLightsDlg->m_bOn = OnCheck.Checked ? 1 : 0;
+            Apply();
+        }
+
+        private unsafe void BrightnessEdit_ValueChanged(object sender, EventArgs e)
+        {
+            if (m_bIgnore != 0)
+                return;
+            m_pLightsDlg->m_fOutput = decimal.ToSingle(BrightnessEdit.Value);
+            if (m_pLightsDlg->m_iOutputUnits != 0 && m_pLightsDlg->m_iFormat == 0)
+                m_pLightsDlg->m_fOutput *= 17.0f;
+            Apply();
+        }
+
+        private unsafe void BrightnessUnits_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            if (m_bIgnore != 0)
+                return;
+            m_pLightsDlg->m_iOutputUnits = BrightnessUnits.SelectedIndex == 0 ? 1 : 0;
+            m_bIgnore = 1;
+            ShowBrightness();
+            m_bIgnore = 0;
+            Apply();
+        }
+
+        private unsafe void Aim_Click(object sender, EventArgs e)
+        {
+            Module1.HostOf(m_pLightsDlg).AimLights(Module1.SelectedLightIds(LightList));
+        }
+
+        private void MenuAimLight_Click(object sender, EventArgs e)
+        {
+            Aim_Click(sender, e);
+        }
+
+        private unsafe void BeamAngle_ValueChanged(object sender, EventArgs e)
+        {
+            if (m_bIgnore != 0)
+                return;
+            m_pLightsDlg->m_fBeamAngle = decimal.ToSingle(BeamAngle.Value);
+            Apply();
+        }
+
+        private unsafe void Distribution_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            if (m_bIgnore != 0)
+                return;
+            m_pLightsDlg->m_iDistribution = Distribution.SelectedIndex;
+            m_pLightsDlg->m_CanAim = Distribution.SelectedIndex != 0 ? 1 : 0;
+            EnablePattern();
+            Apply();
+        }
+
+        private unsafe void NameEdit_Leave(object sender, EventArgs e)
+        {
+            if (m_bIgnore != 0 || m_GroupSelected != 0)
+                return;
+            Module1.CopyChars(NameEdit.Text, m_pLightsDlg->m_szName, 256);
+            Apply();
+        }
+
+        private void m_pNameEdit_Leave(object sender, EventArgs e)
+        {
+            NameEdit.Text = m_pNameEdit.Text;
+            NameEdit_Leave(sender, e);
+        }
+
+        // Tag the host's selected objects as lights of a kind (or make one), then select them.
+        private unsafe void TagLights(string kind)
+        {
+            HostDocument doc = Module1.HostOf(m_pLightsDlg);
+            List<HostLight> made = Module1.NewLights(doc, kind, null);
+            foreach (HostLight l in doc.Lights)
+                l.Selected = made.Contains(l);
+            Reset();
+        }
+
+        private void Tag_Click(object sender, EventArgs e)
+        {
+            TagLights("Point");
+        }
+
+        private void TagSpotlight_Click(object sender, EventArgs e)
+        {
+            TagLights("Spot");
+        }
+
+        private void TagAreaLight_Click(object sender, EventArgs e)
+        {
+            TagLights("Rectangular");
+        }
+
+        private unsafe void morePropertiesToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            if (m_IdSelected < 0)
+                return;
+            using (LightProperties props = new LightProperties())
+            {
+                props.m_pLightsDlg = m_pLightsDlg;
+                props.m_IdSelected = m_IdSelected;
+                props.Init();
+                props.ShowDialog(this);
+            }
+            Apply();
+            ResetLightSettings();
+        }
+
+        // Dragging the pane's background scrolls it.
+        private void DragScroll(MouseEventArgs e, bool down)
+        {
+            if (down)
+            {
+                m_LastMouse = e.Location;
+                if (e.Button == MouseButtons.Left)
+                    Cursor = Cursors.SizeAll;
+            }
+            else if (e.Button == MouseButtons.Left)
+            {
+                Point p = AutoScrollPosition;
+                AutoScrollPosition = new Point(-p.X - (e.X - m_LastMouse.X), -p.Y - (e.Y - m_LastMouse.Y));
+                m_LastMouse = e.Location;
+            }
+        }
+
+        private void SettingsPanel_MouseMove(object sender, MouseEventArgs e) { DragScroll(e, false); }
+        private void SettingsPanel_MouseDown(object sender, MouseEventArgs e) { DragScroll(e, true); }
+        private void SettingsPanel_MouseUp(object sender, MouseEventArgs e) { Cursor = Cursors.Default; }
+        private void panel1_MouseMove(object sender, MouseEventArgs e) { DragScroll(e, false); }
+        private void panel1_MouseDown(object sender, MouseEventArgs e) { DragScroll(e, true); }
+        private void panel1_MouseUp(object sender, MouseEventArgs e) { Cursor = Cursors.Default; }
+        private void LightsForm_MouseMove(object sender, MouseEventArgs e) { DragScroll(e, false); }
+        private void LightsForm_MouseDown(object sender, MouseEventArgs e) { DragScroll(e, true); }
+        private void LightsForm_MouseUp(object sender, MouseEventArgs e) { Cursor = Cursors.Default; }
 
         public unsafe void SetColor()
         {
@@ -21,6 +274,7 @@ namespace LanmeZo
                 (int)(m_pLightsDlg->m_fColor[2] * 255.0));
             Color.BackColor = c;
         }
+
 
         private void LightList_ItemSelectionChanged(object sender, ListViewItemSelectionChangedEventArgs e)
         {

@@ -293,7 +293,7 @@ namespace LanmeZo
 		    Update();
 		}
 		
-		public unsafe void Update()
+		public new unsafe void Update()
 		{
 		    // Show controls
 		    m_bIgnore = 1;
@@ -302,7 +302,8 @@ namespace LanmeZo
 
 			labelDecal.Visible = m_pObjPropDlg->m_bOnObject == 1;
 		    listDecal.Visible = m_pObjPropDlg->m_bOnObject == 1;
-		    listDecal.Columns.Add("Name", 400);
+		    if (listDecal.Columns.Count == 0)
+		        listDecal.Columns.Add("Name", 400);
 
 		    // Get decals
 		    GetDecals();
@@ -372,6 +373,117 @@ namespace LanmeZo
 		    decalMoveUp.Enabled = nSelected > 0;
 		    decalMoveDown.Enabled = nSelected < listDecal.Items.Count - 1;
 		}
+		private unsafe HostDocument Document
+		{
+		    get { return Module1.HostOf(m_pObjPropDlg); }
+		}
+
+		// The decals of the object the dialog is on.
+		private unsafe void GetDecals()
+		{
+		    HostObject obj = m_pObjPropDlg->m_bOnObject == 1 ? Module1.DecalObject(Document) : null;
+		    m_ppDecalList = Module1.GetDecalList(obj, m_ppDecalList, out m_nDecals);
+		    listDecal.Items.Clear();
+		    for (int i = 0; i < m_nDecals; i++)
+		        listDecal.Items.Add(Module1.DecalOf(m_ppDecalList[i]).Name);
+		}
+
+		// A flag the user changed goes to the selected objects.
+		private unsafe void SetFlag(CheckBox box, HostObjectFlags flag, int* state)
+		{
+		    if (m_bIgnore != 0)
+		        return;
+		    box.ThreeState = false;
+		    *state = box.Checked ? 1 : 0;
+		    Module1.WriteObjPropDlg(m_pObjPropDlg, flag, *state);
+		}
+
+		private unsafe void checkThin_CheckedChanged(object sender, System.EventArgs e)
+		{
+		    SetFlag(checkThin, HostObjectFlags.Thin, &m_pObjPropDlg->m_nThinState);
+		}
+
+		private unsafe void DaylightPortal_CheckedChanged(object sender, System.EventArgs e)
+		{
+		    SetFlag(DaylightPortal, HostObjectFlags.DaylightPortal, &m_pObjPropDlg->m_nDaylightPortalState);
+		}
+
+		private unsafe void Caustics_CheckedChanged(object sender, System.EventArgs e)
+		{
+		    SetFlag(Caustics, HostObjectFlags.Caustics, &m_pObjPropDlg->m_nCausticsState);
+		}
+
+		private unsafe void Alpha_CheckedChanged(object sender, System.EventArgs e)
+		{
+		    SetFlag(Alpha, HostObjectFlags.Alpha, &m_pObjPropDlg->m_nAlphaState);
+		}
+
+		private unsafe void Faceted_CheckedChanged(object sender, System.EventArgs e)
+		{
+		    SetFlag(Faceted, HostObjectFlags.Faceted, &m_pObjPropDlg->m_nFacetedState);
+		}
+
+		private void newDecal_Click(object sender, System.EventArgs e)
+		{
+		    HostDocument doc = Document;
+		    HostObject obj = Module1.DecalObject(doc);
+		    string file = obj == null ? null : GetDecalFile("");
+		    if (file == null)
+		        return;
+		    Module1.NewDecal(doc, obj, file, 0);
+		    Update();
+		}
+
+		private unsafe void decalProperties_Click(object sender, System.EventArgs e)
+		{
+		    if (listDecal.SelectedIndices.Count == 0)
+		        return;
+		    using (DecalPropForm form = new DecalPropForm())
+		    {
+		        form.m_pDecal = m_ppDecalList[listDecal.SelectedIndices[0]];
+		        form.SetControls();
+		        if (form.ShowDialog(this) == DialogResult.OK)
+		            Document.Notify(HostChange.Objects, Module1.DecalObject(Document));
+		    }
+		}
+
+		private unsafe void decalEditPosition_Click(object sender, System.EventArgs e)
+		{
+		    if (listDecal.SelectedIndices.Count == 0)
+		        return;
+		    HostObject obj = Module1.DecalObject(Document);
+		    Module1.PlaceDecal(obj, Module1.DecalOf(m_ppDecalList[listDecal.SelectedIndices[0]]));
+		    Document.Notify(HostChange.Objects, obj);
+		}
+
+		private void MoveSelectedDecal(int delta)
+		{
+		    if (listDecal.SelectedIndices.Count == 0)
+		        return;
+		    int index = listDecal.SelectedIndices[0];
+		    Module1.MoveDecal(Document, Module1.DecalObject(Document), index, index + delta);
+		    Update();
+		    listDecal.Items[index + delta].Selected = true;
+		}
+
+		private void decalMoveUp_Click(object sender, System.EventArgs e)
+		{
+		    MoveSelectedDecal(-1);
+		}
+
+		private void decalMoveDown_Click(object sender, System.EventArgs e)
+		{
+		    MoveSelectedDecal(1);
+		}
+
+		private void decalRemove_Click(object sender, System.EventArgs e)
+		{
+		    if (listDecal.SelectedIndices.Count == 0)
+		        return;
+		    Module1.RemoveDecal(Document, Module1.DecalObject(Document), listDecal.SelectedIndices[0]);
+		    Update();
+		}
+
 		private void decalMenu_Opening(object sender, System.ComponentModel.CancelEventArgs e)
 		{
 

@@ -528,5 +528,187 @@ namespace LanmeZo
             toolTip1.SetToolTip(ReflectedSettings, "Reflected Background Settings.");
             toolTip1.SetToolTip(RefractedSettings, "Refracted Background Settings.");
 		}
+
+		/// <summary>
+		/// The controls from the document's lighting modes and backgrounds, with the settings
+		/// buttons enabled for the sources that are on.
+		/// </summary>
+		public unsafe void Reset()
+		{
+			HostDocument doc = Module1.HostOf(m_pDlg);
+			m_bIgnore = 1;
+			SkyLight.SelectedIndex = doc.Lighting.SkyLight;
+			SunLight.SelectedIndex = doc.Sun.On ? 1 : 0;
+			ArtificialLights.SelectedIndex = doc.Lighting.ArtificialLights;
+			Indirect.SelectedIndex = doc.Lighting.Indirect != 0 ? 1 : 0;
+			Ambient.SelectedIndex = doc.Ambient.Level;
+			Studio.Checked = doc.Lighting.Studio;
+			VisibleSky.SelectedIndex = doc.Background.Kind == "Sky" ? 0 : 1;
+			ReflectedSky.SelectedIndex = doc.Reflected.Kind == "Sky" ? 0 : doc.Reflected.Kind == "Visible" ? 2 : 1;
+			RefractedSky.SelectedIndex = doc.Refracted.Kind == "Visible" ? 0 : 1;
+			VisibleMultiplier.Value = Math.Min(VisibleMultiplier.Maximum, (decimal)doc.Background.Intensity);
+			ReflectedMultiplier.Value = Math.Min(ReflectedMultiplier.Maximum, (decimal)doc.Reflected.Intensity);
+			RefractedMultiplier.Value = Math.Min(RefractedMultiplier.Maximum, (decimal)doc.Refracted.Intensity);
+			EnableSettings();
+			m_bIgnore = 0;
+		}
+
+		private void EnableSettings()
+		{
+			SkySettings.Enabled = SkyLight.SelectedIndex > 0;
+			SunSettings.Enabled = SunLight.SelectedIndex == 1;
+			LightsSettings.Enabled = ArtificialLights.SelectedIndex == 1;
+			IndirectSettings.Enabled = Indirect.SelectedIndex == 1;
+			VisibleSettings.Enabled = VisibleSky.SelectedIndex == 1;
+			ReflectedSettings.Enabled = ReflectedSky.SelectedIndex == 1;
+			RefractedSettings.Enabled = RefractedSky.SelectedIndex == 1;
+		}
+
+		// A mode was changed: into the document, which tells the host and its other dialogs.
+		private unsafe void Changed(HostChange what)
+		{
+			EnableSettings();
+			HostDocument doc = Module1.HostOf(m_pDlg);
+			Module1.LightingChanged(this, doc, what, null);
+		}
+
+		private bool m_bDropped;
+
+		private void SkyLight_DropDown(object sender, EventArgs e)
+		{
+			m_bDropped = true;
+		}
+
+		// The choice made in a dropped list counts once the list closes.
+		private void SkyLight_DropDownClosed(object sender, EventArgs e)
+		{
+			m_bDropped = false;
+			Refresh();
+			if (sender == SkyLight) SkyLight_SelectedIndexChanged(sender, e);
+			else if (sender == SunLight) SunLight_SelectedIndexChanged(sender, e);
+			else if (sender == ArtificialLights) ArtificialLights_SelectedIndexChanged(sender, e);
+			else if (sender == Indirect) Indirect_SelectedIndexChanged(sender, e);
+			else if (sender == Ambient) Ambient_SelectedIndexChanged(sender, e);
+			else if (sender == VisibleSky) VisibleSky_SelectedIndexChanged(sender, e);
+			else if (sender == ReflectedSky) ReflectedSky_SelectedIndexChanged(sender, e);
+			else if (sender == RefractedSky) RefractedSky_SelectedIndexChanged(sender, e);
+		}
+
+		private bool Skip()
+		{
+			return m_bIgnore != 0 || m_bDropped;
+		}
+
+		private unsafe void SkyLight_SelectedIndexChanged(object sender, EventArgs e)
+		{
+			if (Skip() || SkyLight.SelectedIndex < 0) return;
+			Module1.HostOf(m_pDlg).Lighting.SkyLight = SkyLight.SelectedIndex;
+			Changed(HostChange.Presets);
+		}
+
+		private unsafe void SunLight_SelectedIndexChanged(object sender, EventArgs e)
+		{
+			if (Skip()) return;
+			Module1.HostOf(m_pDlg).Sun.On = SunLight.SelectedIndex == 1;
+			Changed(HostChange.Sun);
+		}
+
+		private unsafe void ArtificialLights_SelectedIndexChanged(object sender, EventArgs e)
+		{
+			if (Skip() || ArtificialLights.SelectedIndex < 0) return;
+			Module1.HostOf(m_pDlg).Lighting.ArtificialLights = ArtificialLights.SelectedIndex;
+			Changed(HostChange.Presets);
+		}
+
+		private unsafe void Indirect_SelectedIndexChanged(object sender, EventArgs e)
+		{
+			if (Skip() || Indirect.SelectedIndex < 0) return;
+			Module1.HostOf(m_pDlg).Lighting.Indirect = Indirect.SelectedIndex;
+			Changed(HostChange.Presets);
+		}
+
+		private unsafe void Ambient_SelectedIndexChanged(object sender, EventArgs e)
+		{
+			if (Skip() || Ambient.SelectedIndex < 0) return;
+			Module1.HostOf(m_pDlg).Ambient.Level = Ambient.SelectedIndex;
+			Changed(HostChange.Presets);
+		}
+
+		private unsafe void Studio_CheckedChanged(object sender, EventArgs e)
+		{
+			if (m_bIgnore != 0) return;
+			Module1.HostOf(m_pDlg).Lighting.Studio = Studio.Checked;
+			Changed(HostChange.Presets);
+		}
+
+		// A background channel shows the sky, its own custom background, or the visible one.
+		private unsafe void SetBackground(int channel, string kind)
+		{
+			HostBackground bg = Module1.HostOf(m_pDlg).GetBackground(channel);
+			if (kind != null) bg.Kind = kind;
+			else if (bg.Kind == "Sky" || bg.Kind == "Visible") bg.Kind = "Color";
+			Changed(HostChange.Background);
+		}
+
+		private void VisibleSky_SelectedIndexChanged(object sender, EventArgs e)
+		{
+			if (Skip()) return;
+			SetBackground(0, VisibleSky.SelectedIndex == 0 ? "Sky" : null);
+		}
+
+		private void ReflectedSky_SelectedIndexChanged(object sender, EventArgs e)
+		{
+			if (Skip()) return;
+			SetBackground(1, ReflectedSky.SelectedIndex == 0 ? "Sky" : ReflectedSky.SelectedIndex == 2 ? "Visible" : null);
+		}
+
+		private void RefractedSky_SelectedIndexChanged(object sender, EventArgs e)
+		{
+			if (Skip()) return;
+			SetBackground(2, RefractedSky.SelectedIndex == 0 ? "Visible" : null);
+		}
+
+		private unsafe void Multiplier(int channel, NumericUpDown value)
+		{
+			if (m_bIgnore != 0) return;
+			Module1.HostOf(m_pDlg).GetBackground(channel).Intensity = decimal.ToSingle(value.Value);
+			Changed(HostChange.Background);
+		}
+
+		private void VisibleMultiplier_ValueChanged(object sender, EventArgs e) { Multiplier(0, VisibleMultiplier); }
+		private void ReflectedMultiplier_ValueChanged(object sender, EventArgs e) { Multiplier(1, ReflectedMultiplier); }
+		private void RefractedMultiplier_ValueChanged(object sender, EventArgs e) { Multiplier(2, RefractedMultiplier); }
+
+		// The settings buttons open the host's dialog for that source.
+		private unsafe void SunSettings_Click(object sender, EventArgs e) { Module1.ShowLightingPane("Sun", Module1.HostOf(m_pDlg), 0); }
+		private unsafe void LightsSettings_Click(object sender, EventArgs e) { Module1.ShowLightingPane("Lights", Module1.HostOf(m_pDlg), 0); }
+		private unsafe void AmbientSettings_Click(object sender, EventArgs e) { Module1.ShowLightingPane("Ambient", Module1.HostOf(m_pDlg), 0); }
+
+		private unsafe void SkySettings_Click(object sender, EventArgs e)
+		{
+			HostDocument doc = Module1.HostOf(m_pDlg);
+			if (doc.Lighting.SkyLight == 2) Module1.ShowLightingPane("Hdr", doc, 0);
+			else Module1.ShowLightingPane("Sun", doc, 1);
+		}
+
+		// Indirect light is set on the lighting tab's Advanced page.
+		private unsafe void IndirectSettings_Click(object sender, EventArgs e)
+		{
+			Module1.ShowLightingTab(Module1.HostOf(m_pDlg), 2, this);
+		}
+
+		private unsafe void ShowBackground(int channel)
+		{
+			Module1.PlugInDialog d = Module1.ShowLightingPane("Background", Module1.HostOf(m_pDlg), 0);
+			if (d != null && d.Form is BackgroundForm form)
+			{
+				form.m_Which = channel;
+				form.Reset();
+			}
+		}
+
+		private void VisibleSettings_Click(object sender, EventArgs e) { ShowBackground(0); }
+		private void ReflectedSettings_Click(object sender, EventArgs e) { ShowBackground(1); }
+		private void RefractedSettings_Click(object sender, EventArgs e) { ShowBackground(2); }
 	}
 }

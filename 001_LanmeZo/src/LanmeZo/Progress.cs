@@ -7,7 +7,7 @@ namespace LanmeZo
 {
 	public class Progress : System.Windows.Forms.Form
 	{
-		private System.Windows.Forms.ProgressBar progressBar1;
+		public System.Windows.Forms.ProgressBar progressBar1;
 
 		/// <summary>
 		/// Required designer variable.

@@ -172,7 +172,7 @@ namespace LanmeZo {
             this.label2.Text = "Width:";
             this.label2.TextAlign = ContentAlignment.MiddleRight;
             this.listView1.AllowDrop = true;
-            array = new ColumnHeader[2];
+            array = new ColumnHeader[] { this.columnHeader1, this.columnHeader2 };
             array[0] = this.columnHeader1;
             array[1] = this.columnHeader2;
             this.listView1.Columns.AddRange(array);
@@ -563,6 +563,193 @@ namespace LanmeZo {
             {
                 base.Dispose(false);
             }
+        }
+
+        private static readonly string[] MapNames = { "Color", "Bump", "Normal", "Specular", "Opacity", "Displacement" };
+        private static readonly string[] LinkNames = { "Linked and Embedded", "Linked", "Embedded" };
+
+        // The values each kind of map shows in Prop1..Prop3: label, value name, default.
+        private static readonly string[][] MapProps =
+        {
+            new[] { "Strength:", "Strength", "1" },
+            new[] { "Strength:", "Strength", "1" },
+            new[] { "Strength:", "Strength", "1" },
+            new[] { "Intensity:", "Intensity", "1", "Sharpness:", "Sharpness", "0.5" },
+            new[] { "Strength:", "Strength", "1" },
+            new[] { "Height:", "Height", "0.01" },
+        };
+
+        private unsafe void _METextureSet_Shown(object sender, EventArgs e)
+        {
+            this.m_bIgnore = 1;
+            MaterialEditor.Start(this.m_pMaterial, this.m_pPreview, this.m_ToMeters, this.nameEdit, null, null);
+            this.m_TileX = Module1.MaterialGetFloat(this.m_pMaterial, "TileX", this.m_TileX);
+            this.m_TileY = Module1.MaterialGetFloat(this.m_pMaterial, "TileY", this.m_TileY);
+            this.TileX.Value = Math.Max(this.TileX.Minimum, (decimal)(this.m_TileX / this.m_ToMeters));
+            this.TileY.Value = Math.Max(this.TileY.Minimum, (decimal)(this.m_TileY / this.m_ToMeters));
+            this.Glossy.Checked = Module1.MaterialGetFloat(this.m_pMaterial, "Glossy") != 0f;
+            this.lockButton.BackgroundImage = this.imageList2.Images.Count > this.m_TileLock ? this.imageList2.Images[this.m_TileLock] : null;
+            this.m_bIgnore = 0;
+            this.InitList();
+        }
+
+        // Adds the image files picked as maps; their file names tell their kind.
+        private unsafe int GetMaps()
+        {
+            this.openFileDialog1.Multiselect = true;
+            string[] files = MaterialEditor.PickImages(this.openFileDialog1, ref this.m_pInitialDirectory);
+            if (files == null) return 0;
+            foreach (string file in files)
+            {
+                HostMaterialMap map = Module1.MaterialAddMap(this.m_pMaterial, file, MaterialEditor.RoleOf(file));
+                map.Embed = this.m_AutoEmbed;
+                map.Values["TileX"] = this.m_TileX;
+                map.Values["TileY"] = this.m_TileY;
+            }
+            this.m_Index = Module1.MaterialMapCount(this.m_pMaterial) - 1;
+            return 1;
+        }
+
+        private unsafe void InitList()
+        {
+            this.m_bIgnore = 1;
+            this.listView1.Items.Clear();
+            for (int i = 0; i < Module1.MaterialMapCount(this.m_pMaterial); i++)
+            {
+                HostMaterialMap map = Module1.MaterialMap(this.m_pMaterial, i);
+                ListViewItem item = this.listView1.Items.Add(MapNames[map.Role]);
+                item.SubItems.Add(LinkNames[map.Embed]);
+                item.ToolTipText = map.File;
+            }
+            this.m_bIgnore = 0;
+            if (this.m_Index >= 0 && this.m_Index < this.listView1.Items.Count)
+                this.listView1.Items[this.m_Index].Selected = true;
+            this.ShowProps();
+        }
+
+        private unsafe void SetTileSize()
+        {
+            Module1.MaterialSetFloat(this.m_pMaterial, "TileX", this.m_TileX);
+            Module1.MaterialSetFloat(this.m_pMaterial, "TileY", this.m_TileY);
+            for (int i = 0; i < Module1.MaterialMapCount(this.m_pMaterial); i++)
+            {
+                HostMaterialMap map = Module1.MaterialMap(this.m_pMaterial, i);
+                map.Values["TileX"] = this.m_TileX;
+                map.Values["TileY"] = this.m_TileY;
+            }
+            this.m_pPreview.Change(this.m_pMaterial, 0);
+        }
+
+        private unsafe HostMaterialMap SelectedMap()
+        {
+            return this.listView1.SelectedIndices.Count == 0 ? null : Module1.MaterialMap(this.m_pMaterial, this.listView1.SelectedIndices[0]);
+        }
+
+        // The selected map's values in the property boxes.
+        private void ShowProps()
+        {
+            HostMaterialMap map = this.SelectedMap();
+            string[] props = map == null ? new string[0] : MapProps[map.Role];
+            NumericUpDown[] boxes = { this.Prop1, this.Prop2, this.Prop3 };
+            Label[] labels = { this.Prop1Label, this.Prop2Label, this.Prop3Label };
+            this.m_bIgnore = 1;
+            for (int i = 0; i < 3; i++)
+            {
+                bool on = i * 3 < props.Length;
+                boxes[i].Visible = labels[i].Visible = on;
+                if (!on) continue;
+                labels[i].Text = props[i * 3];
+                decimal v = (decimal)map.Get(props[i * 3 + 1], float.Parse(props[i * 3 + 2], System.Globalization.CultureInfo.InvariantCulture));
+                boxes[i].Value = Math.Max(boxes[i].Minimum, Math.Min(boxes[i].Maximum, v));
+            }
+            this.Glossy.Visible = map != null && map.Role == 3;
+            this.m_bIgnore = 0;
+        }
+
+        private unsafe void PropChanged(int index, NumericUpDown box)
+        {
+            HostMaterialMap map = this.SelectedMap();
+            if (this.m_bIgnore != 0 || map == null) return;
+            map.Values[MapProps[map.Role][index * 3 + 1]] = (float)box.Value;
+            this.m_pPreview.Change(this.m_pMaterial, 0);
+        }
+
+        private void Prop1_ValueChanged(object sender, EventArgs e) { this.PropChanged(0, this.Prop1); }
+        private void Prop2_ValueChanged(object sender, EventArgs e) { this.PropChanged(1, this.Prop2); }
+        private void Prop3_ValueChanged(object sender, EventArgs e) { this.PropChanged(2, this.Prop3); }
+
+        private unsafe void Glossy_CheckedChanged(object sender, EventArgs e)
+        {
+            if (this.m_bIgnore != 0) return;
+            Module1.MaterialSetFloat(this.m_pMaterial, "Glossy", this.Glossy.Checked ? 1f : 0f);
+            this.m_pPreview.Change(this.m_pMaterial, 0);
+        }
+
+        private void listView1_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            if (this.m_bIgnore != 0) return;
+            if (this.listView1.SelectedIndices.Count != 0) this.m_Index = this.listView1.SelectedIndices[0];
+            this.ShowProps();
+        }
+
+        private void contextMenuStrip1_Opening(object sender, CancelEventArgs e)
+        {
+            HostMaterialMap map = this.SelectedMap();
+            ToolStripMenuItem[] links = { this.LinkedAndEmbedded, this.Linked, this.Embedded };
+            ToolStripMenuItem[] roles = { this.colorToolStripMenuItem, this.bumpToolStripMenuItem, this.normalToolStripMenuItem, this.specularToolStripMenuItem, this.opacityToolStripMenuItem, this.displacementToolStripMenuItem };
+            this.RemoveMap.Enabled = map != null;
+            for (int i = 0; i < links.Length; i++) { links[i].Enabled = map != null; links[i].Checked = map != null && map.Embed == i; }
+            for (int i = 0; i < roles.Length; i++) { roles[i].Enabled = map != null; roles[i].Checked = map != null && map.Role == i; }
+        }
+
+        private unsafe void RemoveMap_Click(object sender, EventArgs e)
+        {
+            if (this.listView1.SelectedIndices.Count == 0) return;
+            Module1.MaterialRemoveMap(this.m_pMaterial, this.listView1.SelectedIndices[0]);
+            this.m_Index = Math.Min(this.m_Index, Module1.MaterialMapCount(this.m_pMaterial) - 1);
+            this.InitList();
+            this.m_pPreview.Change(this.m_pMaterial, 0);
+        }
+
+        private void SetEmbed(int embed)
+        {
+            HostMaterialMap map = this.SelectedMap();
+            if (map == null) return;
+            map.Embed = embed;
+            this.m_AutoEmbed = embed;
+            this.InitList();
+        }
+
+        private void LinkedAndEmbedded_Click(object sender, EventArgs e) { this.SetEmbed(0); }
+        private void Linked_Click(object sender, EventArgs e) { this.SetEmbed(1); }
+        private void Embedded_Click(object sender, EventArgs e) { this.SetEmbed(2); }
+
+        private unsafe void SetRole(int role)
+        {
+            HostMaterialMap map = this.SelectedMap();
+            if (map == null) return;
+            map.Role = role;
+            this.InitList();
+            this.m_pPreview.Change(this.m_pMaterial, 0);
+        }
+
+        private void colorToolStripMenuItem_Click(object sender, EventArgs e) { this.SetRole(0); }
+        private void bumpToolStripMenuItem_Click(object sender, EventArgs e) { this.SetRole(1); }
+        private void normalToolStripMenuItem_Click(object sender, EventArgs e) { this.SetRole(2); }
+        private void specularToolStripMenuItem_Click(object sender, EventArgs e) { this.SetRole(3); }
+        private void opacityToolStripMenuItem_Click(object sender, EventArgs e) { this.SetRole(4); }
+        private void displacementToolStripMenuItem_Click(object sender, EventArgs e) { this.SetRole(5); }
+
+        private unsafe void nameEdit_TextChanged(object sender, EventArgs e)
+        {
+            if (this.m_bIgnore == 0) Module1.MaterialSetName(this.m_pMaterial, this.nameEdit.Text);
+        }
+
+        private unsafe void ReleaseResources()
+        {
+            if (this.components != null) this.components.Dispose();
+            if (this.m_ppImage != null) Module1.free(this.m_ppImage);
+            this.m_ppImage = null;
         }
 
         private enum MapType

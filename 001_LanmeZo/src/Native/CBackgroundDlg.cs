@@ -1,12 +1,12 @@
 /*
  * CBackgroundDlg: native dialog of the plug-in, used here only behind pointers, so it is declared as a
- * sized native struct.
+ * sized native struct (128 bytes: the pointer to its form holder at offset 120).
  */
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using Microsoft.VisualC;
 
-[StructLayout(LayoutKind.Sequential, Size = 124), NativeCppClass, MiscellaneousBits(64), DebugInfoInPDB]
+[StructLayout(LayoutKind.Sequential, Size = 128), NativeCppClass, MiscellaneousBits(64), DebugInfoInPDB]
 public struct CBackgroundDlg
 {
 }

@@ -1,12 +1,12 @@
 /*
  * RenderFormControl: native form control host of the plug-in, used here only behind pointers, so it is declared as a
- * sized native struct.
+ * sized native struct (88 bytes: the control site pointer at offset 80).
  */
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using Microsoft.VisualC;
 
-[StructLayout(LayoutKind.Sequential, Size = 84), NativeCppClass, MiscellaneousBits(64), DebugInfoInPDB]
+[StructLayout(LayoutKind.Sequential, Size = 88), NativeCppClass, MiscellaneousBits(64), DebugInfoInPDB]
 public struct RenderFormControl
 {
 }

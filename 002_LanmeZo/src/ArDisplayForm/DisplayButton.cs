@@ -16,7 +16,7 @@ namespace ArDisplayForm
 			try
 			{
 				this.m_pDibBits = null;
-				this.ClientSizeChanged += new EventHandler(this.Resize);
+				this.ClientSizeChanged += new EventHandler(this.ResizeBitmap);
 			}
 			catch
 			{
@@ -27,7 +27,7 @@ namespace ArDisplayForm
 			}
 		}
 
-		private void ReleaseBitmap()
+		private unsafe void ReleaseBitmap()
 		{
 			if (this.m_pBitmap != null)
 			{
@@ -37,6 +37,28 @@ namespace ArDisplayForm
 					disposable.Dispose();
 				}
 			}
+			if (this.m_pDibBits != null)
+			{
+				Marshal.FreeHGlobal((IntPtr)this.m_pDibBits);
+				this.m_pDibBits = null;
+			}
+		}
+
+		// A new image buffer of the client size: 32-bit pixels the renderer writes, shown as the
+		// button's image.
+		private unsafe void ResizeBitmap(object sender, EventArgs e)
+		{
+			int w = Math.Max(1, this.ClientSize.Width), h = Math.Max(1, this.ClientSize.Height);
+			this.Image = null;
+			this.ReleaseBitmap();
+			this.m_SizeX = w;
+			this.m_SizeY = h;
+			this.m_Stride = w * 4;
+			this.m_pDibBits = (void*)Marshal.AllocHGlobal(this.m_Stride * h);
+			for (int i = 0; i < this.m_Stride * h; i++)
+				((byte*)this.m_pDibBits)[i] = 0;
+			this.m_pBitmap = new Bitmap(w, h, this.m_Stride, System.Drawing.Imaging.PixelFormat.Format32bppRgb, (IntPtr)this.m_pDibBits);
+			this.Image = this.m_pBitmap;
 		}
 
 		protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool bDisposing)

@@ -8,8 +8,8 @@ namespace LanmeZo
     public class ConvertLibSettings : Form
     {
         private Button button1;
-        private CheckBox EmbedTextures;
-        private CheckBox GenThumbnails;
+        public CheckBox EmbedTextures;
+        public CheckBox GenThumbnails;
 	private System.ComponentModel.Container components = null;
         public ConvertLibSettings()
         {

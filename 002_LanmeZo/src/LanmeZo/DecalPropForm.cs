@@ -555,6 +555,168 @@ namespace LanmeZo
 			return null;
 		}
 		
+		private unsafe HostDecal Decal
+		{
+			get { return Module1.DecalOf(m_pDecal); }
+		}
+
+		private static decimal Clamp(NumericUpDown box, float value)
+		{
+			return Math.Max(box.Minimum, Math.Min(box.Maximum, (decimal)value));
+		}
+
+		// Shows the decal's settings; the opener calls it before showing the dialog.
+		public unsafe void SetControls()
+		{
+			HostDecal d = Decal;
+			m_bIgnore = 1;
+			m_pFileName = d.File;
+			m_pDropperCursor = Cursors.Cross;
+			ShowImage();
+			colorSpinner.Value = Clamp(colorSpinner, d.ColorStrength);
+			bumpSpinner.Value = Clamp(bumpSpinner, d.BumpStrength);
+			specularSpinner.Value = Clamp(specularSpinner, d.Specular);
+			sharpnessSpinner.Value = Clamp(sharpnessSpinner, d.Sharpness);
+			metallicCheck.Checked = d.Metallic;
+			Glossy.Checked = d.Glossy;
+			maskType.SelectedIndex = d.MaskType;
+			maskColor.BackColor = d.Color;
+			transparentCheck.Checked = d.MaskTransparent;
+			reverseCheck.Checked = d.MaskReverse;
+			Blur.Value = Clamp(Blur, d.MaskBlur);
+			Sensitivity.Value = Clamp(Sensitivity, d.MaskSensitivity);
+			DoubleSided.Checked = (d.Flags & 1) != 0;
+			Mirror.Checked = (d.Flags & 2) != 0;
+			ProjectionDir.SelectedIndex = (d.Flags & 12) == 12 ? 0 : (d.Flags & 8) != 0 ? 1 : 2;
+			Transparency.Value = Clamp(Transparency, d.Transparency);
+			IOR.Value = Clamp(IOR, d.Ior);
+			EnableMaskControls();
+			m_bIgnore = 0;
+		}
+
+		private void ShowImage()
+		{
+			Image old = imageButton.Image;
+			imageButton.Image = null;
+			if (old != null) old.Dispose();
+			if (string.IsNullOrEmpty(m_pFileName) || !System.IO.File.Exists(m_pFileName))
+				return;
+			using (Image image = Image.FromFile(m_pFileName))
+				imageButton.Image = new Bitmap(image, imageButton.Width - 8, imageButton.Height - 8);
+		}
+
+		private void EnableMaskControls()
+		{
+			bool mask = maskType.SelectedIndex > 0;
+			bool color = maskType.SelectedIndex == 1;
+			pickColor.Enabled = maskColor.Enabled = Sensitivity.Enabled = sensitivityLabel.Enabled = color;
+			transparentCheck.Enabled = reverseCheck.Enabled = Blur.Enabled = blurLabel.Enabled = mask;
+		}
+
+		// The mask colour, as the colour picker reads and sets it.
+		public unsafe void GetColor(float* pCol)
+		{
+			Color c = maskColor.BackColor;
+			pCol[0] = c.R / 255f;
+			pCol[1] = c.G / 255f;
+			pCol[2] = c.B / 255f;
+		}
+
+		public unsafe void SetColor(float* pCol)
+		{
+			Color c = Color.FromArgb((int)(Math.Max(0f, Math.Min(1f, pCol[0])) * 255f + 0.5f), (int)(Math.Max(0f, Math.Min(1f, pCol[1])) * 255f + 0.5f), (int)(Math.Max(0f, Math.Min(1f, pCol[2])) * 255f + 0.5f));
+			maskColor.BackColor = c;
+			Decal.Color = c;
+		}
+
+		private void imageButton_Click(object sender, EventArgs e)
+		{
+			if (m_Dropper != 0)
+				return;
+			string file = GetImageFile(m_pFileName);
+			if (file == null)
+				return;
+			m_pFileName = file;
+			ShowImage();
+		}
+
+		// With the dropper on, the pixel clicked becomes the mask colour.
+		private unsafe void imageButton_MouseUp(object sender, MouseEventArgs e)
+		{
+			Bitmap image = imageButton.Image as Bitmap;
+			if (m_Dropper == 0 || image == null)
+				return;
+			int x = e.X - (imageButton.Width - image.Width) / 2, y = e.Y - (imageButton.Height - image.Height) / 2;
+			if (x < 0 || y < 0 || x >= image.Width || y >= image.Height)
+				return;
+			Color c = image.GetPixel(x, y);
+			float* col = stackalloc float[3] { c.R / 255f, c.G / 255f, c.B / 255f };
+			SetColor(col);
+			pickColor_Click(sender, e);
+		}
+
+		private unsafe void maskColor_Click(object sender, EventArgs e)
+		{
+			float* col = stackalloc float[3];
+			GetColor(col);
+			using (ColorPicker1 picker = new ColorPicker1())
+			{
+				picker.SetColor(col);
+				if (picker.ShowDialog(this) != DialogResult.OK)
+					return;
+				picker.GetColor(col);
+			}
+			SetColor(col);
+		}
+
+		private void maskType_SelectedIndexChanged(object sender, EventArgs e)
+		{
+			EnableMaskControls();
+			if (m_bIgnore == 0)
+				Decal.MaskType = maskType.SelectedIndex;
+		}
+
+		private void Blur_ValueChanged(object sender, EventArgs e)
+		{
+			if (m_bIgnore == 0)
+				Decal.MaskBlur = (float)Blur.Value;
+		}
+
+		private void Sensitivity_ValueChanged(object sender, EventArgs e)
+		{
+			if (m_bIgnore == 0)
+				Decal.MaskSensitivity = (float)Sensitivity.Value;
+		}
+
+		private void transparentCheck_CheckedChanged(object sender, EventArgs e)
+		{
+			if (m_bIgnore == 0)
+				Decal.MaskTransparent = transparentCheck.Checked;
+		}
+
+		private void reverseCheck_CheckedChanged(object sender, EventArgs e)
+		{
+			if (m_bIgnore == 0)
+				Decal.MaskReverse = reverseCheck.Checked;
+		}
+
+		// OK keeps the image, strengths, finish, transparency and IOR in the decal.
+		private void okButton_Click(object sender, EventArgs e)
+		{
+			HostDecal d = Decal;
+			d.File = m_pFileName ?? "";
+			d.ColorStrength = (float)colorSpinner.Value;
+			d.BumpStrength = (float)bumpSpinner.Value;
+			d.Specular = (float)specularSpinner.Value;
+			d.Sharpness = (float)sharpnessSpinner.Value;
+			d.Metallic = metallicCheck.Checked;
+			d.Glossy = Glossy.Checked;
+			d.Transparency = (float)Transparency.Value;
+			d.Ior = (float)IOR.Value;
+			DialogResult = DialogResult.OK;
+			Close();
+		}
+
 		private void toolTip1_Popup(object sender, PopupEventArgs e)
 		{
 

@@ -122,6 +122,43 @@ public partial class FarmBatchForm : System.Windows.Forms.Form
 		timer1.Start();
 	}
 
+	private System.Collections.Generic.List<HostBatchTask> m_Tasks;
+	private string m_Folder;
+
+	// Packages the job for the render farm folder, one task a tick: first the job header, then a
+	// file for each batch job (or for the navigation window's camera when there is no batch).
+	private unsafe void timer1_Tick(object sender, EventArgs e)
+	{
+		HostDocument doc = HostDocument.FromServices(m_pHost);
+		if (m_bWorking == 0)
+		{
+			m_bWorking = 1;
+			if (m_pBatchForm != null)
+				m_Tasks = m_pBatchForm.Tasks();
+			else
+			{
+				m_Tasks = new System.Collections.Generic.List<HostBatchTask>();
+				m_Tasks.Add(new HostBatchTask { View = doc.FindView("*Nav*") != null ? "*Nav*" : doc.GetCurrentView().Name, Passes = m_pInfo != null ? m_pInfo->m_Passes : doc.RenderSettings.Passes, OverrideResolution = dWidth > 0, Width = dWidth, Height = dHeight });
+			}
+			string name = m_pFarmJob.textBox1.Text.Trim().Length > 0 ? m_pFarmJob.textBox1.Text.Trim() : doc.Name;
+			m_Folder = System.IO.Path.Combine(doc.FarmFolder, name);
+			Module1.WriteFarmJob(m_Folder, m_pFarmJob, m_Tasks.Count);
+			progressBar1.Maximum = m_Tasks.Count;
+			progressBar1.Value = 0;
+			return;
+		}
+		if (progressBar1.Value < m_Tasks.Count)
+		{
+			Module1.WriteFarmTask(m_Folder, progressBar1.Value, doc, m_Tasks[progressBar1.Value], m_pFarmJob);
+			progressBar1.Value++;
+			return;
+		}
+		timer1.Stop();
+		m_bWorking = 0;
+		DialogResult = DialogResult.OK;
+		Close();
+	}
+
 	#endregion
 }
 }

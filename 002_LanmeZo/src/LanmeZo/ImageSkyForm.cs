@@ -78,5 +78,89 @@ namespace LanmeZo
             this.YOffset.Visible = flag;
             this.YOffsetLbl.Visible = flag;
         }
+    
+        private bool m_bDropped;
+
+        private unsafe HostDocument Doc
+        {
+            get { return Module1.LightingDoc(this.m_pHost); }
+        }
+
+        /// <summary>
+        /// The controls from the image of the sky (m_Which below 0) or of a background channel.
+        /// </summary>
+        public void Reset()
+        {
+            HostBackground bg = this.Doc.SkyOrBackground(this.m_Which);
+            this.m_bIgnore = 1;
+            Module1.ShowImage(this.imageButton, bg.Image);
+            this.Projection.SelectedIndex = bg.Projection;
+            Module1.SetValue(this.ImageAz, bg.Azimuth);
+            Module1.SetValue(this.Top, bg.Top);
+            Module1.SetValue(this.Bottom, bg.Bottom);
+            Module1.SetValue(this.Width, bg.Width);
+            Module1.SetValue(this.XScale, bg.XScale);
+            Module1.SetValue(this.YScale, bg.YScale);
+            Module1.SetValue(this.XOffset, bg.XOffset);
+            Module1.SetValue(this.YOffset, bg.YOffset);
+            this.m_pAzimuthDisplay.m_Azimuth = (float)(bg.Azimuth * Math.PI / 180);
+            this.m_bIgnore = 0;
+            this.SetImageProjectionControls();
+        }
+
+        private void Changed()
+        {
+            if (this.m_bIgnore != 0 || this.m_bDropped)
+                return;
+            HostDocument doc = this.Doc;
+            HostBackground bg = doc.SkyOrBackground(this.m_Which);
+            bg.Projection = Math.Max(0, this.Projection.SelectedIndex);
+            bg.Azimuth = decimal.ToSingle(this.ImageAz.Value);
+            bg.Top = decimal.ToSingle(this.Top.Value);
+            bg.Bottom = decimal.ToSingle(this.Bottom.Value);
+            bg.Width = decimal.ToSingle(this.Width.Value);
+            bg.XScale = decimal.ToSingle(this.XScale.Value);
+            bg.YScale = decimal.ToSingle(this.YScale.Value);
+            bg.XOffset = decimal.ToSingle(this.XOffset.Value);
+            bg.YOffset = decimal.ToSingle(this.YOffset.Value);
+            this.m_pAzimuthDisplay.m_Azimuth = (float)(bg.Azimuth * Math.PI / 180);
+            this.m_pAzimuthDisplay.Invalidate();
+            this.SetImageProjectionControls();
+            Module1.LightingChanged(this, doc, HostChange.Background, bg);
+        }
+
+        private void YOffset_ValueChanged(object sender, EventArgs e) { this.Changed(); }
+        private void XOffset_ValueChanged(object sender, EventArgs e) { this.Changed(); }
+        private void YScale_ValueChanged(object sender, EventArgs e) { this.Changed(); }
+        private void XScale_ValueChanged(object sender, EventArgs e) { this.Changed(); }
+        private void Bottom_ValueChanged(object sender, EventArgs e) { this.Changed(); }
+        private void Top_ValueChanged(object sender, EventArgs e) { this.Changed(); }
+        private void ImageAz_ValueChanged(object sender, EventArgs e) { this.Changed(); }
+        private void Width_ValueChanged(object sender, EventArgs e) { this.Changed(); }
+        private void Projection_SelectedIndexChanged(object sender, EventArgs e) { this.Changed(); }
+
+        private void Projection_DropDown(object sender, EventArgs e)
+        {
+            this.m_bDropped = true;
+        }
+
+        // The projection chosen in the dropped list counts once the list closes.
+        private void Projection_DropDownClosed(object sender, EventArgs e)
+        {
+            this.m_bDropped = false;
+            this.Refresh();
+            this.Changed();
+        }
+
+        private void imageButton_Click(object sender, EventArgs e)
+        {
+            HostBackground bg = this.Doc.SkyOrBackground(this.m_Which);
+            string file = Module1.BrowseFile(this.openFileDialog1, Module1.ImageFilter, bg.Image, this);
+            if (file == null)
+                return;
+            bg.Image = file;
+            Module1.ShowImage(this.imageButton, file);
+            this.Changed();
+        }
     }
 }

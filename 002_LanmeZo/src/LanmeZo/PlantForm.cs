@@ -14,9 +14,30 @@ namespace LanmeZo
 			InitializeComponent();
 		}
 
-		private void editDef_Click(object sender, EventArgs e)
+		// Shows the age of the first plant; the others take the age set here.
+		private unsafe void PlantForm_Shown(object sender, EventArgs e)
 		{
+			m_bIgnore = 1;
+			if (m_nPlants > 0)
+				Age.Value = Math.Max(Age.Minimum, Math.Min(Age.Maximum, Module1.PlantGetAge(m_pPlant[0])));
+			AgeText.Text = Age.Value.ToString();
+			editDef.Enabled = m_nPlants > 0;
+			m_bIgnore = 0;
+		}
 
+		private unsafe void Age_Scroll(object sender, EventArgs e)
+		{
+			AgeText.Text = Age.Value.ToString();
+			if (m_bIgnore != 0)
+				return;
+			for (int i = 0; i < m_nPlants; i++)
+				Module1.PlantSetAge(m_pPlant[i], Age.Value);
+		}
+
+		private unsafe void editDef_Click(object sender, EventArgs e)
+		{
+			if (m_nPlants > 0)
+				Module1.EditPlantDefinition(m_pPlant[0]);
 		}
 	}
 	//partial class

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
@@ -55,7 +56,9 @@ namespace LanmeZo
         {
 			try
             {
+			    m_bIgnore = 1;
 			    InitializeComponent();
+			    m_bIgnore = 0;
             }
             catch
             {
@@ -507,7 +510,7 @@ namespace LanmeZo
             this.FocalDistance.Name = "FocalDistance";
             this.FocalDistance.Size = new System.Drawing.Size(88, 20);
             this.FocalDistance.TabIndex = 10;
-            this.FocalDistance.ValueChanged += new System.EventHandler(this.ReflectiveBounces_ValueChanged);
+            this.FocalDistance.ValueChanged += new System.EventHandler(this.FocalDistance_ValueChanged);
             // 
             // DepthOfField
             // 
@@ -663,6 +666,185 @@ namespace LanmeZo
 			FocalDistanceLabel.Enabled = cond;
 			FocalDistance.Enabled = cond;
 			PickDistance.Enabled = cond;
+		}
+
+		private Point m_DragStart;
+		private bool m_bDragging;
+
+		private HostDocument Doc
+		{
+			get { return HostDocument.Current; }
+		}
+
+		protected override void OnLoad(EventArgs e)
+		{
+			base.OnLoad(e);
+			if (Doc != null)
+				Reset();
+		}
+
+		// Shows the document's render settings.
+		public void Reset()
+		{
+			HostRenderSettings rs = Doc.RenderSettings;
+			m_bIgnore = 1;
+			checkUseObjectColors.Checked = rs.UseObjectColors;
+			checkUseMaterials.Checked = rs.UseMaterials;
+			gpCheck.Checked = Doc.GroundPlane;
+			radioViewport.Checked = rs.SizeMode == 0;
+			radioPixels.Checked = rs.SizeMode == 1;
+			radioPrint.Checked = rs.SizeMode == 2;
+			totalPixels.Value = RenderTabForm.Clamp(totalPixels, rs.TotalPixels);
+			pixelWidth.Value = RenderTabForm.Clamp(pixelWidth, rs.PixelWidth);
+			pixelHeight.Value = RenderTabForm.Clamp(pixelHeight, rs.PixelHeight);
+			ReflectiveBounces.Value = RenderTabForm.Clamp(ReflectiveBounces, rs.ReflectiveBounces);
+			RefractiveBounces.Value = RenderTabForm.Clamp(RefractiveBounces, rs.RefractiveBounces);
+			LightsPerPass.Value = RenderTabForm.Clamp(LightsPerPass, rs.LightsPerPass);
+			checkBlurryReflections.Checked = rs.BlurryReflections;
+			DepthOfField.Value = RenderTabForm.Clamp(DepthOfField, (decimal)rs.DepthOfField);
+			FocalDistance.Value = RenderTabForm.Clamp(FocalDistance, (decimal)rs.FocalDistance);
+			m_bIgnore = 0;
+			EnableSizeControls();
+			EnableDepthOfFieldControls();
+		}
+
+		private void EnableSizeControls()
+		{
+			int mode = Doc.RenderSettings.SizeMode;
+			totalPixels.Enabled = totalPixelsLabel.Enabled = mode == 0;
+			pixelWidth.Enabled = pixelHeight.Enabled = pixelWidthLabel.Enabled = pixelHeightLabel.Enabled = mode == 1;
+			pageWidth.Enabled = pageHeight.Enabled = pageDensity.Enabled = pageUnits.Enabled = mode == 2;
+			pageWidthLabel.Enabled = pageHeightLabel.Enabled = pageDensityLabel.Enabled = pageUnitsLabel.Enabled = mode == 2;
+		}
+
+		private void SetMode(RadioButton radio, int mode)
+		{
+			if (m_bIgnore != 0 || !radio.Checked)
+				return;
+			Doc.RenderSettings.SizeMode = mode;
+			EnableSizeControls();
+		}
+
+		private void radioViewport_CheckedChanged(object sender, EventArgs e) { SetMode(radioViewport, 0); }
+
+		private void radioPixels_CheckedChanged(object sender, EventArgs e) { SetMode(radioPixels, 1); }
+
+		private void radioPrint_CheckedChanged(object sender, EventArgs e) { SetMode(radioPrint, 2); }
+
+		private void totalPixels_ValueChanged(object sender, EventArgs e)
+		{
+			if (m_bIgnore == 0) Doc.RenderSettings.TotalPixels = (int)totalPixels.Value;
+		}
+
+		private void pixelWidth_ValueChanged(object sender, EventArgs e)
+		{
+			if (m_bIgnore == 0) Doc.RenderSettings.PixelWidth = (int)pixelWidth.Value;
+		}
+
+		private void pixelHeight_ValueChanged(object sender, EventArgs e)
+		{
+			if (m_bIgnore == 0) Doc.RenderSettings.PixelHeight = (int)pixelHeight.Value;
+		}
+
+		private void checkUseObjectColors_CheckedChanged(object sender, EventArgs e)
+		{
+			if (m_bIgnore == 0) Doc.RenderSettings.UseObjectColors = checkUseObjectColors.Checked;
+		}
+
+		private void checkUseMaterials_CheckedChanged(object sender, EventArgs e)
+		{
+			if (m_bIgnore == 0) Doc.RenderSettings.UseMaterials = checkUseMaterials.Checked;
+		}
+
+		private void gpCheck_CheckedChanged(object sender, EventArgs e)
+		{
+			if (m_bIgnore != 0) return;
+			Doc.GroundPlane = gpCheck.Checked;
+			Doc.Notify(HostChange.GroundPlane);
+		}
+
+		private void ReflectiveBounces_ValueChanged(object sender, EventArgs e)
+		{
+			if (m_bIgnore == 0) Doc.RenderSettings.ReflectiveBounces = (int)ReflectiveBounces.Value;
+		}
+
+		private void RefractiveBounces_ValueChanged(object sender, EventArgs e)
+		{
+			if (m_bIgnore == 0) Doc.RenderSettings.RefractiveBounces = (int)RefractiveBounces.Value;
+		}
+
+		private void LightsPerPass_ValueChanged(object sender, EventArgs e)
+		{
+			if (m_bIgnore == 0) Doc.RenderSettings.LightsPerPass = (int)LightsPerPass.Value;
+		}
+
+		private void checkBlurryReflections_CheckedChanged(object sender, EventArgs e)
+		{
+			if (m_bIgnore == 0) Doc.RenderSettings.BlurryReflections = checkBlurryReflections.Checked;
+		}
+
+		private void DepthOfField_ValueChanged(object sender, EventArgs e)
+		{
+			EnableDepthOfFieldControls();
+			if (m_bIgnore == 0) Doc.RenderSettings.DepthOfField = (float)DepthOfField.Value;
+		}
+
+		private void FocalDistance_ValueChanged(object sender, EventArgs e)
+		{
+			if (m_bIgnore == 0) Doc.RenderSettings.FocalDistance = (float)FocalDistance.Value;
+		}
+
+		private void PickDistance_Click(object sender, EventArgs e)
+		{
+			FocalDistance.Value = RenderTabForm.Clamp(FocalDistance, (decimal)Module1.PickDistance(Doc, Doc.GetCurrentView()));
+		}
+
+		// Adds a plant from a plant file to each selected object of the document.
+		private void addPlant_Click(object sender, EventArgs e)
+		{
+			List<HostObject> selected = Doc.Objects.FindAll(o => o.Selected);
+			if (selected.Count == 0)
+			{
+				MessageBox.Show(this, "Select the objects to plant first.", "Add a Plant");
+				return;
+			}
+			if (openFileDialog1.ShowDialog(this) != DialogResult.OK)
+				return;
+			foreach (HostObject o in selected)
+				o.Plants.Add(new HostPlant(System.IO.Path.GetFileNameWithoutExtension(openFileDialog1.FileName)));
+			Doc.Notify(HostChange.Objects);
+		}
+
+		// The settings scroll when dragged with the mouse.
+		private void panel1_MouseDown(object sender, MouseEventArgs e)
+		{
+			m_bDragging = e.Button == MouseButtons.Left;
+			m_DragStart = Control.MousePosition;
+			panel1.Focus();
+		}
+
+		private void panel1_MouseMove(object sender, MouseEventArgs e)
+		{
+			if (!m_bDragging)
+				return;
+			Point p = Control.MousePosition;
+			panel1.AutoScrollPosition = new Point(-panel1.AutoScrollPosition.X - (p.X - m_DragStart.X), -panel1.AutoScrollPosition.Y - (p.Y - m_DragStart.Y));
+			m_DragStart = p;
+		}
+
+		private void panel1_MouseUp(object sender, MouseEventArgs e)
+		{
+			m_bDragging = false;
+		}
+
+		private void RenderSettings_MouseDown(object sender, MouseEventArgs e)
+		{
+			panel1.Focus();
+		}
+
+		private void RenderSettings_MouseUp(object sender, MouseEventArgs e)
+		{
+			m_bDragging = false;
 		}
 
 		void  toolTip1_Popup(object sender, System.Windows.Forms.PopupEventArgs e)

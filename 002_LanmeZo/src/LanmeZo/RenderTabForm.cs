@@ -67,6 +67,7 @@ namespace LanmeZo
 			bool flag = false;
 			try
 			{
+				this.m_bIgnore = 1;
 				this.InitializeComponent();
 				this.Init();
 				this.m_bIgnore = 0;
@@ -529,6 +530,184 @@ namespace LanmeZo
 			this.DepthOfField.Maximum = value6;
 			decimal value7 = new decimal(1.00000002E+08f);
 			this.FocalDistance.Maximum = value7;
+		}
+
+		private bool m_bDropped;
+
+		private unsafe HostDocument Document
+		{
+			get { return HostDocument.FromServices(this.m_pHost); }
+		}
+
+		// Shows the document's output size and focus settings.
+		public void Reset()
+		{
+			HostRenderSettings rs = this.Document.RenderSettings;
+			this.m_bIgnore = 1;
+			this.radioViewport.Checked = rs.SizeMode == 0;
+			this.radioPixels.Checked = rs.SizeMode == 1;
+			this.radioPrint.Checked = rs.SizeMode == 2;
+			this.totalPixels.Value = Clamp(this.totalPixels, rs.TotalPixels);
+			this.pageUnits.SelectedIndex = rs.PageUnits;
+			this.DepthOfField.Value = Clamp(this.DepthOfField, (decimal)rs.DepthOfField);
+			this.FocalDistance.Value = Clamp(this.FocalDistance, (decimal)rs.FocalDistance);
+			this.m_bIgnore = 0;
+			this.ShowSize();
+		}
+
+		internal static decimal Clamp(NumericUpDown c, decimal v)
+		{
+			return Math.Max(c.Minimum, Math.Min(c.Maximum, v));
+		}
+
+		// Fills the pixel and page fields from the settings and enables the fields of the chosen mode.
+		private void ShowSize()
+		{
+			HostRenderSettings rs = this.Document.RenderSettings;
+			int ignore = this.m_bIgnore;
+			this.m_bIgnore = 1;
+			this.pixelWidth.Value = Clamp(this.pixelWidth, rs.PixelWidth);
+			this.pixelHeight.Value = Clamp(this.pixelHeight, rs.PixelHeight);
+			this.pageDensity.Value = Clamp(this.pageDensity, rs.PageDensity);
+			if (rs.PageDensity > 0)
+			{
+				this.pageWidth.Value = Clamp(this.pageWidth, (decimal)rs.PixelWidth / rs.PageDensity);
+				this.pageHeight.Value = Clamp(this.pageHeight, (decimal)rs.PixelHeight / rs.PageDensity);
+			}
+			this.m_bIgnore = ignore;
+			bool pixels = rs.SizeMode == 1, print = rs.SizeMode == 2;
+			this.totalPixels.Enabled = this.totalPixelsLabel.Enabled = rs.SizeMode == 0;
+			this.pixelWidth.Enabled = this.pixelHeight.Enabled = this.pixelWidthLabel.Enabled = this.pixelHeightLabel.Enabled = pixels;
+			this.pageWidth.Enabled = this.pageHeight.Enabled = this.pageWidthLabel.Enabled = this.pageHeightLabel.Enabled = print;
+			this.pageUnits.Enabled = this.pageUnitsLabel.Enabled = this.pageDensity.Enabled = this.pageDensityLabel.Enabled = print;
+			bool dof = this.DepthOfField.Value > 0m;
+			this.FocalDistanceLabel.Enabled = this.FocalDistance.Enabled = this.PickDistance.Enabled = dof;
+		}
+
+		private void SetMode(RadioButton radio, int mode)
+		{
+			if (this.m_bIgnore != 0 || !radio.Checked)
+				return;
+			this.Document.RenderSettings.SizeMode = mode;
+			this.ShowSize();
+		}
+
+		private void radioViewport_CheckedChanged(object sender, EventArgs e)
+		{
+			this.SetMode(this.radioViewport, 0);
+		}
+
+		private void radioPixels_CheckedChanged(object sender, EventArgs e)
+		{
+			this.SetMode(this.radioPixels, 1);
+		}
+
+		private void radioPrint_CheckedChanged(object sender, EventArgs e)
+		{
+			this.SetMode(this.radioPrint, 2);
+		}
+
+		private void totalPixels_ValueChanged(object sender, EventArgs e)
+		{
+			if (this.m_bIgnore == 0)
+				this.Document.RenderSettings.TotalPixels = (int)this.totalPixels.Value;
+		}
+
+		private void pixelWidth_ValueChanged(object sender, EventArgs e)
+		{
+			if (this.m_bIgnore != 0)
+				return;
+			this.Document.RenderSettings.PixelWidth = (int)this.pixelWidth.Value;
+			this.ShowSize();
+		}
+
+		private void pixelHeight_ValueChanged(object sender, EventArgs e)
+		{
+			if (this.m_bIgnore != 0)
+				return;
+			this.Document.RenderSettings.PixelHeight = (int)this.pixelHeight.Value;
+			this.ShowSize();
+		}
+
+		// A typed height is taken when the field loses the focus.
+		private void pixelHeight_Leave(object sender, EventArgs e)
+		{
+			this.pixelHeight.Validate();
+			this.pixelHeight_ValueChanged(sender, e);
+		}
+
+		private void pageWidth_ValueChanged(object sender, EventArgs e)
+		{
+			if (this.m_bIgnore != 0)
+				return;
+			HostRenderSettings rs = this.Document.RenderSettings;
+			rs.PixelWidth = (int)Math.Round(this.pageWidth.Value * rs.PageDensity);
+			this.ShowSize();
+		}
+
+		private void pageHeight_ValueChanged(object sender, EventArgs e)
+		{
+			if (this.m_bIgnore != 0)
+				return;
+			HostRenderSettings rs = this.Document.RenderSettings;
+			rs.PixelHeight = (int)Math.Round(this.pageHeight.Value * rs.PageDensity);
+			this.ShowSize();
+		}
+
+		private void pageDensity_ValueChanged(object sender, EventArgs e)
+		{
+			if (this.m_bIgnore != 0)
+				return;
+			HostRenderSettings rs = this.Document.RenderSettings;
+			rs.PageDensity = (int)this.pageDensity.Value;
+			rs.PixelWidth = (int)Math.Round(this.pageWidth.Value * rs.PageDensity);
+			rs.PixelHeight = (int)Math.Round(this.pageHeight.Value * rs.PageDensity);
+			this.ShowSize();
+		}
+
+		// Another unit keeps the printed size: the density is converted (2.54 cm to the inch).
+		private void pageUnits_SelectedIndexChanged(object sender, EventArgs e)
+		{
+			if (this.m_bIgnore != 0 || this.m_bDropped || this.pageUnits.SelectedIndex < 0)
+				return;
+			HostRenderSettings rs = this.Document.RenderSettings;
+			if (rs.PageUnits != this.pageUnits.SelectedIndex)
+			{
+				rs.PageDensity = (int)Math.Round(this.pageUnits.SelectedIndex == 1 ? rs.PageDensity / 2.54 : rs.PageDensity * 2.54);
+				rs.PageUnits = this.pageUnits.SelectedIndex;
+			}
+			this.ShowSize();
+		}
+
+		private void pageUnits_DropDown(object sender, EventArgs e)
+		{
+			this.m_bDropped = true;
+		}
+
+		private void pageUnits_DropDownClosed(object sender, EventArgs e)
+		{
+			this.m_bDropped = false;
+			this.pageUnits_SelectedIndexChanged(sender, e);
+		}
+
+		private void DepthOfField_ValueChanged(object sender, EventArgs e)
+		{
+			if (this.m_bIgnore == 0)
+				this.Document.RenderSettings.DepthOfField = (float)this.DepthOfField.Value;
+			this.ShowSize();
+		}
+
+		private void FocalDistance_ValueChanged(object sender, EventArgs e)
+		{
+			if (this.m_bIgnore == 0)
+				this.Document.RenderSettings.FocalDistance = (float)this.FocalDistance.Value;
+		}
+
+		// The host picks the distance from the eye of the current view to the surface it looks at.
+		private void PickDistance_Click(object sender, EventArgs e)
+		{
+			HostDocument doc = this.Document;
+			this.FocalDistance.Value = Clamp(this.FocalDistance, (decimal)Module1.PickDistance(doc, doc.GetCurrentView()));
 		}
 
 		protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)

@@ -30,7 +30,9 @@ namespace LanmeZo
         public tabRenderSettings()
         {
             try {
+                m_bIgnore = 1;
                 InitializeComponent();
+                m_bIgnore = 0;
 
                 pRenderTabForm = new RenderTabForm();
                 this.RenderTabPanel.Controls.Add(pRenderTabForm);
@@ -239,6 +241,71 @@ namespace LanmeZo
 
         }
 
+        private unsafe HostRenderSettings Settings
+        {
+            get { return HostDocument.FromServices(m_pHost).RenderSettings; }
+        }
+
+        // Shows the document's render settings (the control panel calls it when the document changes).
+        public unsafe void Reset()
+        {
+            HostRenderSettings rs = Settings;
+            m_bIgnore = 1;
+            checkUseObjectColors.Checked = rs.UseObjectColors;
+            checkUseMaterials.Checked = rs.UseMaterials;
+            checkUsePlants.Checked = rs.UsePlants;
+            Passes.Value = Math.Max(Passes.Minimum, Math.Min(Passes.Maximum, rs.Passes));
+            Autosave.Checked = rs.Autosave;
+            AutosavePasses.Value = Math.Max(AutosavePasses.Minimum, Math.Min(AutosavePasses.Maximum, rs.AutosavePasses));
+            AutosaveFileName.Text = rs.AutosaveFile;
+            AutosavePasses.Enabled = Browse.Enabled = rs.Autosave;
+            m_bIgnore = 0;
+            pRenderTabForm.m_pHost = m_pHost;
+            pRenderTabForm.Reset();
+        }
+
+        private void checkUseObjectColors_CheckedChanged(object sender, EventArgs e)
+        {
+            if (m_bIgnore == 0) Settings.UseObjectColors = checkUseObjectColors.Checked;
+        }
+
+        private void checkUseMaterials_CheckedChanged(object sender, EventArgs e)
+        {
+            if (m_bIgnore == 0) Settings.UseMaterials = checkUseMaterials.Checked;
+        }
+
+        private void checkUsePlants_CheckedChanged(object sender, EventArgs e)
+        {
+            if (m_bIgnore == 0) Settings.UsePlants = checkUsePlants.Checked;
+        }
+
+        private void Passes_ValueChanged(object sender, EventArgs e)
+        {
+            if (m_bIgnore == 0) Settings.Passes = (int)Passes.Value;
+        }
+
+        private void Autosave_CheckedChanged(object sender, EventArgs e)
+        {
+            AutosavePasses.Enabled = Browse.Enabled = Autosave.Checked;
+            if (m_bIgnore != 0) return;
+            Settings.Autosave = Autosave.Checked;
+        }
+
+        private void AutosavePasses_ValueChanged(object sender, EventArgs e)
+        {
+            if (m_bIgnore == 0) Settings.AutosavePasses = (int)AutosavePasses.Value;
+        }
+
+        private void Browse_Click(object sender, EventArgs e)
+        {
+            saveFileDialog1.Filter = "PNG Image|*.png|JPEG Image|*.jpg|Bitmap|*.bmp|TIFF Image|*.tif";
+            saveFileDialog1.FileName = Settings.AutosaveFile;
+            if (saveFileDialog1.ShowDialog(this) != DialogResult.OK)
+                return;
+            Settings.AutosaveFile = saveFileDialog1.FileName;
+            AutosaveFileName.Text = saveFileDialog1.FileName;
+        }
+
     }
 
     public class WindowShadesControl : System.Windows.Forms.Panel
@@ -375,6 +442,7 @@ namespace LanmeZo
         public void InitializeComponent() {
             this.SuspendLayout();
             this.SizeChanged += new System.EventHandler(this.WindowShadePanel_SizeChanged);
+            this.Paint += new PaintEventHandler(this.titleButton_OnPaint);
             this.ResumeLayout(false);
         }
         #endregion
@@ -445,6 +513,15 @@ namespace LanmeZo
         }
 
         private void titleButton_OnPaint(object Sender, PaintEventArgs e) {
+            Rectangle band = new Rectangle(0, 0, this.Width, 24);
+            using (System.Drawing.Drawing2D.LinearGradientBrush brush = new System.Drawing.Drawing2D.LinearGradientBrush(band, (Color)startColor, (Color)endColor, 90f))
+                e.Graphics.FillRectangle(brush, band);
+            int x = 4;
+            if (this.ImageList != null && this.ImageList.Images.Count > 1) {
+                e.Graphics.DrawImage(this.ImageList.Images[this.bExpanded != 0 ? 1 : 0], 4, 4);
+                x += 20;
+            }
+            TextRenderer.DrawText(e.Graphics, this.Text, this.Font, new Rectangle(x, 0, this.Width - x, 24), Color.Black, TextFormatFlags.VerticalCenter | TextFormatFlags.Left);
         }
     }
 
@@ -599,6 +676,47 @@ namespace LanmeZo
             Close();
         }
 
+
+        // The flags of the selected objects: 1 on, 0 off, -1 mixed (shown as the third state).
+        private unsafe void ObjectProps_Shown(object sender, EventArgs e)
+        {
+            m_bIgnore = 1;
+            ShowFlag(DaylightPortal, m_pInfo->m_nDaylightPortal);
+            ShowFlag(checkThin, m_pInfo->m_nThin);
+            ShowFlag(Caustics, m_pInfo->m_nCaustics);
+            ShowFlag(Alpha, m_pInfo->m_nAlpha);
+            m_bIgnore = 0;
+        }
+
+        private static void ShowFlag(CheckBox box, int flag)
+        {
+            box.ThreeState = flag < 0;
+            box.CheckState = flag < 0 ? CheckState.Indeterminate : (flag != 0 ? CheckState.Checked : CheckState.Unchecked);
+        }
+
+        private unsafe void checkThin_CheckedChanged(object sender, EventArgs e)
+        {
+            if (m_bIgnore != 0)
+                return;
+            checkThin.ThreeState = false;
+            m_pInfo->m_nThin = checkThin.Checked ? 1 : 0;
+        }
+
+        private unsafe void Caustics_CheckedChanged(object sender, EventArgs e)
+        {
+            if (m_bIgnore != 0)
+                return;
+            Caustics.ThreeState = false;
+            m_pInfo->m_nCaustics = Caustics.Checked ? 1 : 0;
+        }
+
+        private unsafe void Alpha_CheckedChanged(object sender, EventArgs e)
+        {
+            if (m_bIgnore != 0)
+                return;
+            Alpha.ThreeState = false;
+            m_pInfo->m_nAlpha = Alpha.Checked ? 1 : 0;
+        }
 
         private unsafe void DaylightPortal_CheckedChanged(object sender, EventArgs e)
         {

@@ -23,6 +23,7 @@ public partial class SunStudy :
    private DateTimePicker Date;
    private DateTimePicker Time;
    public unsafe CNavInfo* m_pInfo;
+   public unsafe CCPServices* m_pHost;
    public SlideOutput pOutput;
    public SlideExposure pExposure;
    public SlideQuality pQuality;
@@ -470,6 +471,229 @@ public partial class SunStudy :
    private void SunStudy_Load(object sender, EventArgs e)
    {
 
+   }
+
+   private unsafe HostDocument Doc
+   {
+       get { return HostDocument.FromServices(this.m_pHost); }
+   }
+
+   private unsafe void SunStudy_Shown(object sender, EventArgs e)
+   {
+       CSunStudyFormUpdater updater = new CSunStudyFormUpdater();
+       updater.m_pForm = this;
+       this.m_pUpdater = updater;
+       this.m_bIgnore = 1;
+       if (this.Type.SelectedIndex < 0)
+           this.Type.SelectedIndex = 0;
+       this.Date.Value = this.Doc.Sun.Time.Date;
+       this.Time.Value = this.Doc.Sun.Time;
+       this.ShowInfo();
+       Module1.GetSunStudies(this, this.Doc);
+       this.m_bIgnore = 0;
+       this.ShowType();
+   }
+
+   // Shows the output, quality and exposure settings of the navigation record.
+   private unsafe void ShowInfo()
+   {
+       int ignore = this.m_bIgnore;
+       this.m_bIgnore = 1;
+       this.passesPerFrame.Value = RenderTabForm.Clamp(this.passesPerFrame, this.m_pInfo->m_PassesPerFrame);
+       this.ResX.Value = RenderTabForm.Clamp(this.ResX, this.m_pInfo->m_Res[0]);
+       this.ResY.Value = RenderTabForm.Clamp(this.ResY, this.m_pInfo->m_Res[1]);
+       this.Burn.Value = RenderTabForm.Clamp(this.Burn, (decimal)this.m_pInfo->m_Burn);
+       this.Saturation.Value = RenderTabForm.Clamp(this.Saturation, (decimal)this.m_pInfo->m_Saturation);
+       this.Brightness.Value = RenderTabForm.Clamp(this.Brightness, (decimal)this.m_pInfo->m_Brightness);
+       this.StartFrame.Value = RenderTabForm.Clamp(this.StartFrame, this.m_pInfo->m_Frame[0]);
+       this.MaxFrame.Value = RenderTabForm.Clamp(this.MaxFrame, this.m_pInfo->m_Frame[1]);
+       this.m_bIgnore = ignore;
+   }
+
+   // A daily study steps through the minutes of one day, a seasonal one through the days of the year.
+   private void ShowType()
+   {
+       bool daily = this.Type.SelectedIndex != 1;
+       this.Minutes.Enabled = this.MinutesPerFrame.Enabled = this.Time.Enabled = daily;
+       this.Days.Enabled = this.DaysPerFrame.Enabled = !daily;
+   }
+
+   private void Changed()
+   {
+       if (this.m_bIgnore == 0 && this.m_pUpdater != null)
+           this.m_pUpdater.Changed();
+   }
+
+   private void Type_SelectedIndexChanged(object sender, EventArgs e)
+   {
+       this.ShowType();
+       this.Changed();
+   }
+
+   private void MinutesPerFrame_ValueChanged(object sender, EventArgs e) { this.Changed(); }
+
+   private void DaysPerFrame_ValueChanged(object sender, EventArgs e) { this.Changed(); }
+
+   private void Date_ValueChanged(object sender, EventArgs e) { this.Changed(); }
+
+   private void Time_ValueChanged(object sender, EventArgs e) { this.Changed(); }
+
+   private void Minutes_ValueChanged(object sender, EventArgs e) { this.Changed(); }
+
+   private void Days_ValueChanged(object sender, EventArgs e) { this.Changed(); }
+
+   private unsafe bool Ready
+   {
+       get { return this.m_bIgnore == 0 && this.m_pInfo != null; }
+   }
+
+   private unsafe void passesPerFrame_ValueChanged(object sender, EventArgs e)
+   {
+       if (!this.Ready) return;
+       this.m_pInfo->m_PassesPerFrame = (int)this.passesPerFrame.Value;
+       this.Changed();
+   }
+
+   private unsafe void ResX_ValueChanged(object sender, EventArgs e)
+   {
+       if (!this.Ready) return;
+       this.m_pInfo->m_Res[0] = (int)this.ResX.Value;
+       this.Changed();
+   }
+
+   private unsafe void ResY_ValueChanged(object sender, EventArgs e)
+   {
+       if (!this.Ready) return;
+       this.m_pInfo->m_Res[1] = (int)this.ResY.Value;
+       this.Changed();
+   }
+
+   // Setting the exposure by hand switches the record to manual exposure.
+   private unsafe void Burn_ValueChanged(object sender, EventArgs e)
+   {
+       if (!this.Ready) return;
+       this.m_pInfo->m_Burn = (float)this.Burn.Value;
+       this.m_pInfo->m_AdjustExposure = 2;
+       this.Changed();
+   }
+
+   private unsafe void Saturation_ValueChanged(object sender, EventArgs e)
+   {
+       if (!this.Ready) return;
+       this.m_pInfo->m_Saturation = (float)this.Saturation.Value;
+       this.m_pInfo->m_AdjustExposure = 2;
+       this.Changed();
+   }
+
+   private unsafe void Brightness_ValueChanged(object sender, EventArgs e)
+   {
+       if (!this.Ready) return;
+       this.m_pInfo->m_Brightness = (float)this.Brightness.Value;
+       this.m_pInfo->m_AdjustExposure = 2;
+       this.Changed();
+   }
+
+   private unsafe void StartFrame_ValueChanged(object sender, EventArgs e)
+   {
+       if (!this.Ready) return;
+       this.m_pInfo->m_Frame[0] = (int)this.StartFrame.Value;
+       this.Changed();
+   }
+
+   private unsafe void MaxFrame_ValueChanged(object sender, EventArgs e)
+   {
+       if (!this.Ready) return;
+       this.m_pInfo->m_Frame[1] = (int)this.MaxFrame.Value;
+       this.Changed();
+   }
+
+   private unsafe HostSlideShow Study()
+   {
+       HostSlideShow study = new HostSlideShow();
+       study.Type = this.Type.SelectedIndex == 1 ? 1 : 0;
+       study.Start = this.Date.Value.Date + this.Time.Value.TimeOfDay;
+       study.Minutes = (int)this.Minutes.Value;
+       study.Days = (int)this.Days.Value;
+       study.MinutesPerFrame = (int)this.MinutesPerFrame.Value;
+       study.DaysPerFrame = (int)this.DaysPerFrame.Value;
+       study.NavInfo = Module1.SaveNavInfo(this.m_pInfo);
+       return study;
+   }
+
+   // Keeps the sun study in the document under a name.
+   private void saveSunStudy_Click(object sender, EventArgs e)
+   {
+       using (NameForm dlg = new NameForm())
+       {
+           foreach (string name in this.Doc.SunStudies.Keys)
+               dlg.comboBox1.Items.Add(name);
+           if (dlg.ShowDialog(this) != DialogResult.OK || dlg.comboBox1.Text.Trim().Length == 0)
+               return;
+           string key = dlg.comboBox1.Text.Trim();
+           this.Doc.SunStudies[key] = this.Study();
+           this.m_bIgnore = 1;
+           if (!this.SunStudyList.Items.Contains(key))
+               this.SunStudyList.Items.Add(key);
+           this.SunStudyList.SelectedItem = key;
+           this.m_bIgnore = 0;
+       }
+   }
+
+   private unsafe void SunStudyList_SelectedIndexChanged(object sender, EventArgs e)
+   {
+       HostSlideShow study;
+       if (this.m_bIgnore != 0 || this.SunStudyList.SelectedItem == null || !this.Doc.SunStudies.TryGetValue(this.SunStudyList.SelectedItem.ToString(), out study))
+           return;
+       this.m_bIgnore = 1;
+       this.Type.SelectedIndex = study.Type;
+       this.Date.Value = study.Start.Date;
+       this.Time.Value = study.Start;
+       this.Minutes.Value = RenderTabForm.Clamp(this.Minutes, study.Minutes);
+       this.Days.Value = RenderTabForm.Clamp(this.Days, study.Days);
+       this.MinutesPerFrame.Value = RenderTabForm.Clamp(this.MinutesPerFrame, study.MinutesPerFrame);
+       this.DaysPerFrame.Value = RenderTabForm.Clamp(this.DaysPerFrame, study.DaysPerFrame);
+       Module1.LoadNavInfo(this.m_pInfo, study.NavInfo);
+       this.ShowInfo();
+       this.m_bIgnore = 0;
+       this.ShowType();
+   }
+
+   private void OK_Click(object sender, EventArgs e)
+   {
+       this.DialogResult = DialogResult.OK;
+       this.Close();
+   }
+
+   // Renders the study into a folder: the document's current view, with the sun where it stands
+   // at each frame's time.
+   private unsafe void Raytrace_Click(object sender, EventArgs e)
+   {
+       string folder = Module1.OutputFolder(this, this.m_pInfo, this.folderBrowserDialog1);
+       if (folder == null)
+           return;
+       HostDocument doc = this.Doc;
+       HostSlideShow study = this.Study();
+       HostView view = doc.GetCurrentView();
+       float azimuth = doc.Sun.Azimuth, altitude = doc.Sun.Altitude;
+       DateTime time = doc.Sun.Time;
+       int count = study.Type == 0 ? study.Minutes / study.MinutesPerFrame + 1 : study.Days / study.DaysPerFrame + 1;
+       this.Cursor = Cursors.WaitCursor;
+       try
+       {
+           Module1.WriteFrames(doc, this.m_pInfo, folder, "sun", count, i =>
+           {
+               doc.Sun.Time = study.Type == 0 ? study.Start.AddMinutes(i * study.MinutesPerFrame) : study.Start.AddDays(i * study.DaysPerFrame);
+               Module1.SunPosition(doc.Sun.Time, doc.Sun.Latitude, doc.Sun.Longitude, out doc.Sun.Azimuth, out doc.Sun.Altitude);
+               return view;
+           });
+       }
+       finally
+       {
+           doc.Sun.Azimuth = azimuth;
+           doc.Sun.Altitude = altitude;
+           doc.Sun.Time = time;
+           this.Cursor = Cursors.Default;
+       }
    }
 
    private void Preview_Click(object sender, EventArgs e)

@@ -247,5 +247,33 @@ namespace LanmeZo
 				base.Dispose(false);
 			}
 		}
+
+		private unsafe void _MEMetal_Shown(object sender, System.EventArgs e)
+		{
+			this.m_bIgnore = 1;
+			this.colorControl = MaterialEditor.Start(this.m_pMaterial, this.m_pPreview, this.m_ToMeters, this.nameEdit, this.colorControlHolder, this.colorControl_ColorChanged);
+			MaterialEditor.Show(this.m_pMaterial, "Sharpness", 0.6f, this.Sharpness, this.sharpnessSlider);
+			this.m_bIgnore = 0;
+		}
+
+		private unsafe void nameEdit_TextChanged(object sender, System.EventArgs e)
+		{
+			if (this.m_bIgnore == 0) Module1.MaterialSetName(this.m_pMaterial, this.nameEdit.Text);
+		}
+
+		private unsafe void colorControl_ColorChanged(object sender)
+		{
+			if (this.m_bIgnore == 0) MaterialEditor.ColorChanged(this.m_pMaterial, this.colorControl, this.m_pPreview);
+		}
+
+		private unsafe void Sharpness_ValueChanged(object sender, System.EventArgs e)
+		{
+			if (this.m_bIgnore == 0) MaterialEditor.Value(this.m_pMaterial, "Sharpness", this.Sharpness, this.sharpnessSlider, this.m_pPreview);
+		}
+
+		private unsafe void PreviewGeometryChanged(object sender)
+		{
+			MaterialEditor.GeometryChanged(this.m_pMaterial, this.m_pPreview);
+		}
 	}
 }

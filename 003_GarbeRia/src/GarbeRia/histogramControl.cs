@@ -71,5 +71,53 @@ namespace GarbeRia
         {
             this.AutoScaleMode = AutoScaleMode.Font;
         }
+
+        /// <summary>
+        /// Fills the control with BackColor and draws the image's luminance histogram as grey bars
+        /// with its red, green and blue histograms as lines over them, scaled so the tallest
+        /// luminance level fills the height; taller color levels are cut at the top.
+        /// </summary>
+        protected override unsafe void OnPaint(PaintEventArgs e)
+        {
+            Rectangle client = base.ClientRectangle;
+            using (SolidBrush back = new SolidBrush(this.BackColor))
+            {
+                e.Graphics.FillRectangle(back, client);
+            }
+            if (this.m_pImage == null || client.Width < 2 || client.Height < 2)
+            {
+                return;
+            }
+            int* counts = stackalloc int[4 * 256];
+            int max = 1;
+            for (int channel = 0; channel < 4; channel++)
+            {
+                this.m_pImage->GetHistogram(channel, counts + channel * 256);
+            }
+            for (int i = 3 * 256; i < 4 * 256; i++)
+            {
+                max = (counts[i] > max) ? counts[i] : max;
+            }
+            float dx = client.Width / 256f;
+            float dy = (client.Height - 1) / (float)max;
+            for (int v = 0; v < 256; v++)
+            {
+                float h = counts[3 * 256 + v] * dy;
+                e.Graphics.FillRectangle(Brushes.Gray, v * dx, client.Height - h, dx, h);
+            }
+            Color[] colors = { Color.Red, Color.Lime, Color.Blue };
+            for (int channel = 0; channel < 3; channel++)
+            {
+                PointF[] line = new PointF[256];
+                for (int v = 0; v < 256; v++)
+                {
+                    line[v] = new PointF((v + 0.5f) * dx, System.Math.Max(0f, client.Height - 1 - counts[channel * 256 + v] * dy));
+                }
+                using (Pen pen = new Pen(colors[channel]))
+                {
+                    e.Graphics.DrawLines(pen, line);
+                }
+            }
+        }
     }
 }

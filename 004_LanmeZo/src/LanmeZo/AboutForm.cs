@@ -79,6 +79,13 @@ private void InitializeComponent()
 
 }        
 
+// The version of the core module the about box is for.
+private void AboutForm_Shown (object sender, EventArgs e)
+{
+   if (!string.IsNullOrEmpty(m_pCoreModule))
+      Version.Text = "Version " + System.Reflection.AssemblyName.GetAssemblyName(m_pCoreModule).Version;
+}
+
 private void AboutForm_Load (object sender, EventArgs e)
 {
    // Localizes on Load, after resources have set the initial text.

@@ -6,6 +6,7 @@
  * host services and a task record. This form frees the task record when it is disposed.
  */
 using System;
+using System.Collections.Generic;
 using System.Text;
 using System.ComponentModel;
 using System.Drawing;
@@ -257,12 +258,26 @@ namespace LanmeZo
 			SetTaskList();
 		}
 
-		private void MoveUp_Click(object sender, EventArgs e)
+		private unsafe void MoveUp_Click(object sender, EventArgs e)
 		{
+			if (listView1.SelectedIndices.Count > 0 && listView1.SelectedIndices[0] > 0)
+				SwapTasks(listView1.SelectedIndices[0], listView1.SelectedIndices[0] - 1);
 		}
 
-		private void MoveDown_Click(object sender, EventArgs e)
+		private unsafe void MoveDown_Click(object sender, EventArgs e)
 		{
+			if (listView1.SelectedIndices.Count > 0 && listView1.SelectedIndices[0] < m_CurrentTask - 1)
+				SwapTasks(listView1.SelectedIndices[0], listView1.SelectedIndices[0] + 1);
+		}
+
+		private unsafe void SwapTasks(int i, int j)
+		{
+			CTaskInfo t = m_pTask[i];
+			m_pTask[i] = m_pTask[j];
+			m_pTask[j] = t;
+			SetTaskList();
+			listView1.Items[j].Selected = true;
+			BatchList.SelectedIndex = -1;
 		}
 
 		private void listView1_Click(object sender, EventArgs e)
@@ -284,8 +299,245 @@ namespace LanmeZo
 			removeAll.Enabled = listView1.Items.Count > 0;
 		}
 
-		private void Resolution_Click(object sender, EventArgs e)
+		// The selected job's resolution, overriding the render settings' size when checked.
+		private unsafe void Resolution_Click(object sender, EventArgs e)
 		{
+			if (listView1.SelectedIndices.Count == 0)
+				return;
+			CTaskInfo* t = m_pTask + listView1.SelectedIndices[0];
+			using (ResolutionOverride dlg = new ResolutionOverride())
+			{
+				dlg.overrideView.Checked = t->m_bResolution != 0;
+				dlg.XRes.Value = RenderTabForm.Clamp(dlg.XRes, t->m_Width);
+				dlg.YRes.Value = RenderTabForm.Clamp(dlg.YRes, t->m_Height);
+				if (dlg.ShowDialog(this) != DialogResult.OK)
+					return;
+				t->m_bResolution = dlg.overrideView.Checked ? 1 : 0;
+				t->m_Width = (int)dlg.XRes.Value;
+				t->m_Height = (int)dlg.YRes.Value;
+			}
+			SetTaskList();
+			BatchList.SelectedIndex = -1;
+		}
+
+		public BatchForm()
+		{
+			InitializeComponent();
+			ToolStripMenuItem up = new ToolStripMenuItem("Move Up", null, MoveUp_Click);
+			ToolStripMenuItem down = new ToolStripMenuItem("Move Down", null, MoveDown_Click);
+			contextMenuStrip1.Items.AddRange(new ToolStripItem[] { up, down });
+		}
+
+		private unsafe HostDocument Doc
+		{
+			get { return HostDocument.FromServices(m_pHost); }
+		}
+
+		private unsafe void SetTaskList()
+		{
+			listView1.Items.Clear();
+			for (int i = 0; i < m_CurrentTask; i++)
+			{
+				listView1.Items.Add(new String((char*)((byte*)m_pTask + i * 2084)));
+
+				int passes = *(int*)((byte*)m_pTask + i * 2084 + 512);
+				listView1.Items[i].SubItems.Add(passes.ToString());
+
+				listView1.Items[i].SubItems.Add(new String((char*)((byte*)m_pTask + i * 2084 + 1552)));
+				listView1.Items[i].SubItems.Add(new String((char*)((byte*)m_pTask + i * 2084 + 1028)));
+
+				if (*(int*)((byte*)m_pTask + i * 2084 + 2072) != 0)
+				{
+					int h = *(int*)((byte*)m_pTask + i * 2084 + 2080);
+					int w = *(int*)((byte*)m_pTask + i * 2084 + 2076);
+
+					listView1.Items[i].SubItems.Add(w.ToString() + " X " + h.ToString());
+				}
+				else
+				{
+					listView1.Items[i].SubItems.Add("");
+				}
+			}
+			Start.Enabled = m_CurrentTask > 0;
+			Farm.Enabled = m_CurrentTask > 0 && m_pFarmFolder != null;
+			removeAll.Enabled = m_CurrentTask > 0;
+			RemoveJob.Enabled = listView1.SelectedIndices.Count > 0;
+		}
+
+		private unsafe void Passes_ValueChanged(object sender, EventArgs e)
+		{
+			if (m_bIgnore == 0 && listView1.SelectedItems.Count > 0)
+			{
+				*(int*)((byte*)m_pTask + listView1.SelectedIndices[0] * 2084 + 512) = (int)Passes.Value;
+				listView1.Items[listView1.SelectedIndices[0]].SubItems[1].Text = Passes.Value.ToString();
+				BatchList.SelectedIndex = -1;
+			}
+		}
+
+		private unsafe void removeLightingSchemeToolStripMenuItem_Click(object sender, EventArgs e)
+		{
+			*(short*)((byte*)m_pTask + listView1.SelectedIndices[0] * 2084 + 1552) = 0;
+			listView1.SelectedItems[0].SubItems[2].Text = "";
+			contextMenuStrip1.Hide();
+		}
+
+		// The jobs of the list, as the host keeps them.
+		public unsafe List<HostBatchTask> Tasks()
+		{
+			List<HostBatchTask> tasks = new List<HostBatchTask>();
+			for (int i = 0; i < m_CurrentTask; i++)
+				tasks.Add(Module1.ReadTask(m_pTask + i));
+			return tasks;
+		}
+
+		private unsafe void SetTasks(List<HostBatchTask> tasks)
+		{
+			if (tasks.Count > m_CurrentTask)
+				m_pTask = Module1.GrowTasks(m_pTask, m_CurrentTask, tasks.Count);
+			for (int i = 0; i < tasks.Count; i++)
+				Module1.WriteTask(m_pTask + i, tasks[i]);
+			m_CurrentTask = tasks.Count;
+			Passes.Visible = false;
+			SetTaskList();
+		}
+
+		private void BatchForm_Shown(object sender, EventArgs e)
+		{
+			m_bIgnore = 1;
+			Module1.GetBatchJobs(this, Doc);
+			m_bIgnore = 0;
+			SetTaskList();
+		}
+
+		// Adds a job for each view the user picks, with the passes of the render settings.
+		private unsafe void AddJobs_Click(object sender, EventArgs e)
+		{
+			List<HostBatchTask> tasks = Tasks();
+			foreach (string view in Module1.SelectViews(this, Doc))
+				tasks.Add(new HostBatchTask { View = view, Passes = Doc.RenderSettings.Passes });
+			SetTasks(tasks);
+			BatchList.SelectedIndex = -1;
+		}
+
+		private void RemoveJob_Click(object sender, EventArgs e)
+		{
+			if (listView1.SelectedIndices.Count == 0)
+				return;
+			List<HostBatchTask> tasks = Tasks();
+			tasks.RemoveAt(listView1.SelectedIndices[0]);
+			SetTasks(tasks);
+			BatchList.SelectedIndex = -1;
+		}
+
+		// Keeps the job list in the document under a name.
+		private void saveBatch_Click(object sender, EventArgs e)
+		{
+			using (NameForm dlg = new NameForm())
+			{
+				foreach (string name in Doc.BatchJobs.Keys)
+					dlg.comboBox1.Items.Add(name);
+				if (dlg.ShowDialog(this) != DialogResult.OK || dlg.comboBox1.Text.Trim().Length == 0)
+					return;
+				string key = dlg.comboBox1.Text.Trim();
+				Doc.BatchJobs[key] = Tasks();
+				m_bIgnore = 1;
+				if (!BatchList.Items.Contains(key))
+					BatchList.Items.Add(key);
+				BatchList.SelectedItem = key;
+				m_bIgnore = 0;
+			}
+		}
+
+		// Loads a saved batch; the first entry starts a new, empty one.
+		private void BatchList_SelectedIndexChanged(object sender, EventArgs e)
+		{
+			if (m_bIgnore != 0 || BatchList.SelectedIndex < 0)
+				return;
+			List<HostBatchTask> saved;
+			if (BatchList.SelectedIndex == 0)
+				SetTasks(new List<HostBatchTask>());
+			else if (Doc.BatchJobs.TryGetValue(BatchList.SelectedItem.ToString(), out saved))
+				SetTasks(saved.ConvertAll(t => new HostBatchTask { View = t.View, Passes = t.Passes, Output = t.Output, Lighting = t.Lighting, OverrideResolution = t.OverrideResolution, Width = t.Width, Height = t.Height }));
+		}
+
+		// Renders every job to its output file.
+		private void Start_Click(object sender, EventArgs e)
+		{
+			Cursor = Cursors.WaitCursor;
+			try
+			{
+				foreach (HostBatchTask task in Tasks())
+					Module1.RenderTask(Doc, task);
+			}
+			finally
+			{
+				Cursor = Cursors.Default;
+			}
+		}
+
+		// Passes, lighting scheme, output file and resolution are edited in the cell clicked.
+		private unsafe void listView1_MouseClick(object sender, MouseEventArgs e)
+		{
+			ListViewHitTestInfo hit = listView1.HitTest(e.Location);
+			if (hit.Item == null || hit.SubItem == null)
+				return;
+			int row = hit.Item.Index, column = hit.Item.SubItems.IndexOf(hit.SubItem);
+			CTaskInfo* t = m_pTask + row;
+			Passes.Visible = false;
+			if (e.Button == MouseButtons.Right)
+			{
+				if (column == 2)
+					contextMenuStrip1.Show(listView1, e.Location);
+				return;
+			}
+			switch (column)
+			{
+				case 1:
+					m_bIgnore = 1;
+					Passes.Value = RenderTabForm.Clamp(Passes, t->m_Passes);
+					m_bIgnore = 0;
+					Rectangle r = hit.SubItem.Bounds;
+					Passes.SetBounds(listView1.Left + r.Left, listView1.Top + r.Top, Math.Max(60, r.Width), r.Height);
+					Passes.Visible = true;
+					Passes.BringToFront();
+					Passes.Focus();
+					break;
+				case 2:
+					openFileDialog1.Filter = "Lighting Schemes|*.lgt;*.xml|All Files|*.*";
+					if (openFileDialog1.ShowDialog(this) == DialogResult.OK)
+					{
+						Module1.SetWString(t->m_Lighting, 260, openFileDialog1.FileName);
+						SetTaskList();
+						BatchList.SelectedIndex = -1;
+					}
+					break;
+				case 3:
+					saveFileDialog1.Filter = "PNG Image|*.png|JPEG Image|*.jpg|Bitmap|*.bmp|TIFF Image|*.tif";
+					saveFileDialog1.FileName = new string(t->m_View) + ".png";
+					if (saveFileDialog1.ShowDialog(this) == DialogResult.OK)
+					{
+						Module1.SetWString(t->m_Output, 260, saveFileDialog1.FileName);
+						SetTaskList();
+						BatchList.SelectedIndex = -1;
+					}
+					break;
+				case 4:
+					Resolution_Click(sender, e);
+					break;
+			}
+		}
+
+		private void Close_Click(object sender, EventArgs e)
+		{
+			Passes.Visible = false;
+			base.Close();
+		}
+
+		// Farm leaves the dialog with Retry; the navigation window packages the jobs.
+		private void Farm_Click(object sender, EventArgs e)
+		{
+			Passes.Visible = false;
+			base.Close();
 		}
 
 		private void BatchForm_Load(object sender, EventArgs e)

@@ -47,6 +47,7 @@ namespace LanmeZo
                 }
                 finally
                 {
+                    unsafe { MitaLia.CColorPickerNative.Destroy(m_pNative); m_pNative = null; }
                     base.Dispose(true);
                 }
             }

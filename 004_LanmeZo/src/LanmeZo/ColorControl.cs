@@ -2,6 +2,7 @@ using System;
 using System.Runtime.CompilerServices;
 using Microsoft.VisualC;
 using System.Windows.Forms;
+using System.Runtime.InteropServices;
 using MitaLia;
 
 namespace LanmeZo
@@ -9,6 +10,41 @@ namespace LanmeZo
 	public partial class ColorControl : UserControl
 	{
 		public delegate void ColorChangedHandler(object pObject);
+
+		// The native colour state, then the three bars and the swatch over their placeholders.
+		public unsafe ColorControl()
+		{
+			bool constructed = false;
+			try
+			{
+				this.InitializeComponent();
+				this.m_pNative = CColorPickerNative.Create();
+				this.m_pRedBar = ColorBars.Bar(this.redHolder, 0, 0, this.m_pNative, this.Bar_MouseMove);
+				this.m_pGreenBar = ColorBars.Bar(this.greenHolder, 0, 1, this.m_pNative, this.Bar_MouseMove);
+				this.m_pBlueBar = ColorBars.Bar(this.blueHolder, 0, 2, this.m_pNative, this.Bar_MouseMove);
+				this.m_pNewColor = ColorBars.Swatch(this.newColorHolder);
+				constructed = true;
+			}
+			finally
+			{
+				if (!constructed)
+				{
+					base.Dispose(true);
+				}
+			}
+		}
+
+		// A colour control in place of a placeholder of an editor.
+		public static ColorControl Over(Control holder, ColorChangedHandler changed)
+		{
+			ColorControl c = new ColorControl();
+			c.Location = holder.Location;
+			c.Size = holder.Size;
+			c.ColorChanged += changed;
+			holder.Parent.Controls.Add(c);
+			c.BringToFront();
+			return c;
+		}
 
 		private void ColorControl_Load(object sender, System.EventArgs e)
 		{
@@ -21,6 +57,112 @@ namespace LanmeZo
 				WinFormsLocalizer.m_pLocalizer.LocalizeForm(this);
 				this.bLocalized = true;
 			}
+		}
+
+		private unsafe void SetRGBControls()
+		{
+			m_bIgnore = 1;
+
+			float* fRGB = Module1.bpg(m_pNative);
+
+			this.redEdit.Value = (int)(*(fRGB  + 0)*255.0 + 0.5);
+			this.greenEdit.Value = (int)(*(fRGB + 1)*255.0 + 0.5);
+			this.blueEdit.Value = (int)(*(fRGB + 2)*255.0 + 0.5);
+			
+			m_bIgnore = 0;
+		}
+
+		public virtual unsafe void SetColor(float* pCol,
+			[MarshalAs(UnmanagedType.U1)] bool raiseEvent)
+		{
+			Module1.bph(m_pNative, pCol);
+
+			System.Drawing.Color c = System.Drawing.Color.FromArgb(255,
+										(int)(0.5+(*(Module1.bpg(m_pNative) + (0))*255.0)),
+										(int)(0.5+(*(Module1.bpg(m_pNative) + (1))*255.0)),
+										(int)(0.5+(*(Module1.bpg(m_pNative) + (2))*255.0)));
+			m_pNewColor.m_Col = c;
+			m_pNewColor.Invalidate();
+
+			m_pRedBar.Invalidate();
+			m_pGreenBar.Invalidate();
+			m_pBlueBar.Invalidate();
+
+			m_bIgnore = 1;
+			redEdit.Value = (int)(*(pCol + 0)*255.0 + 0.5);
+			greenEdit.Value = (int)(*(pCol + 1)*255.0 + 0.5);
+			blueEdit.Value = (int)(*(pCol + 2)*255.0 + 0.5);
+			m_bIgnore = 0;
+			
+			if(raiseEvent)
+				raise_ColorChanged(this);
+		}
+
+		// A component typed in: the colour takes it, shows it and tells the editor.
+		private unsafe void ComponentChanged(int index, NumericUpDown edit)
+		{
+			if (m_bIgnore != 0) return;
+			m_pNative->SetRGB(index, (float)edit.Value / 255f);
+			this.Changed();
+		}
+
+		private void redEdit_ValueChanged(object sender, EventArgs e) { this.ComponentChanged(0, this.redEdit); }
+		private void greenEdit_ValueChanged(object sender, EventArgs e) { this.ComponentChanged(1, this.greenEdit); }
+		private void blueEdit_ValueChanged(object sender, EventArgs e) { this.ComponentChanged(2, this.blueEdit); }
+
+		private unsafe void Bar_MouseMove(object sender, MouseEventArgs e)
+		{
+			if (e.Button != MouseButtons.Left) return;
+			((MitaLia.ColorBar)sender).MouseIn(e.X, e.Y, m_pNative->GetRGB());
+			m_pNative->UpdateHSV();
+			this.SetRGBControls();
+			this.Changed();
+		}
+
+		private unsafe void Changed()
+		{
+			m_pNewColor.m_Col = CColorPickerNative.ToColor(m_pNative->GetRGB());
+			m_pNewColor.Invalidate();
+			m_pRedBar.Invalidate();
+			m_pGreenBar.Invalidate();
+			m_pBlueBar.Invalidate();
+			raise_ColorChanged(this);
+		}
+	}
+
+	// The bars and swatches of the colour pickers over their placeholder buttons: a bar paints
+	// itself from the native colour state and hands mouse presses and drags to the picker.
+	internal static unsafe class ColorBars
+	{
+		public static MitaLia.ColorBar Bar(Control holder, int type, int index, CColorPickerNative* pNative, MouseEventHandler mouse)
+		{
+			MitaLia.ColorBar bar = new MitaLia.ColorBar();
+			bar.m_Type = type;
+			bar.m_Index = index;
+			bar.m_pNative = pNative;
+			Place(bar, holder);
+			bar.Paint += (s, e) => CColorPickerNative.PaintBar(e.Graphics, bar.ClientRectangle, bar.m_Type, bar.m_Index, bar.m_pNative->GetRGB(), bar.m_pNative->GetHSV());
+			bar.MouseDown += mouse;
+			bar.MouseMove += mouse;
+			return bar;
+		}
+
+		public static MitaLia.ColorSwatch Swatch(Control holder)
+		{
+			MitaLia.ColorSwatch swatch = new MitaLia.ColorSwatch();
+			Place(swatch, holder);
+			return swatch;
+		}
+
+		public static void Place(ButtonBase c, Control holder)
+		{
+			c.Bounds = holder.Bounds;
+			c.TabStop = false;
+			c.FlatStyle = FlatStyle.Flat;
+			c.FlatAppearance.BorderSize = 0;
+			c.Text = "";
+			holder.Parent.Controls.Add(c);
+			c.BringToFront();
 		}
 	}
 }

@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using System.Runtime.CompilerServices;
 using Microsoft.VisualC;
 using MitaLia;
-using MitaLia;
 
 namespace LanmeZo
 {
@@ -38,16 +37,16 @@ namespace LanmeZo
 		private Button PaletteHolder;
 		private System.ComponentModel.Container components;
 		unsafe CColorPickerNative* m_pNative;
-		ColorBar m_pRedBar;
-		ColorBar m_pGreenBar;
-		ColorBar m_pBlueBar;
-		ColorBar m_pHueBar;
-		ColorBar m_pSaturationBar;
-		ColorBar m_pValueBar;
-		ColorBar m_pStaticHueBar;
-		ColorBar m_pPaletteBar;
-		ColorSwatch m_pOldColor;
-		ColorSwatch m_pNewColor;
+		MitaLia.ColorBar m_pRedBar;
+		MitaLia.ColorBar m_pGreenBar;
+		MitaLia.ColorBar m_pBlueBar;
+		MitaLia.ColorBar m_pHueBar;
+		MitaLia.ColorBar m_pSaturationBar;
+		MitaLia.ColorBar m_pValueBar;
+		MitaLia.ColorBar m_pStaticHueBar;
+		MitaLia.ColorBar m_pPaletteBar;
+		MitaLia.ColorSwatch m_pOldColor;
+		MitaLia.ColorSwatch m_pNewColor;
 		int m_bIgnore;
 
 		public delegate void ColorChangedHandler(object pObject);
@@ -64,6 +63,130 @@ namespace LanmeZo
 				m_ColorChanged = (ColorChangedHandler)Delegate.Remove(m_ColorChanged, value);
 				return;
 			}
+		}
+
+		public unsafe ColorPicker1()
+		{
+			bool constructed = false;
+			try
+			{
+				InitializeComponent();
+				m_pNative = CColorPickerNative.Create();
+				m_pRedBar = ColorBars.Bar(redHolder, 0, 0, m_pNative, Bar_MouseMove);
+				m_pGreenBar = ColorBars.Bar(greenHolder, 0, 1, m_pNative, Bar_MouseMove);
+				m_pBlueBar = ColorBars.Bar(blueHolder, 0, 2, m_pNative, Bar_MouseMove);
+				m_pHueBar = ColorBars.Bar(HueHolder, 1, 0, m_pNative, Bar_MouseMove);
+				m_pSaturationBar = ColorBars.Bar(SaturationHolder, 1, 1, m_pNative, Bar_MouseMove);
+				m_pValueBar = ColorBars.Bar(ValueHolder, 1, 2, m_pNative, Bar_MouseMove);
+				m_pStaticHueBar = ColorBars.Bar(StaticHueHolder, 2, 0, m_pNative, Bar_MouseMove);
+				m_pPaletteBar = ColorBars.Bar(PaletteHolder, 3, 0, m_pNative, Bar_MouseMove);
+				m_pOldColor = ColorBars.Swatch(oldColorHolder);
+				m_pNewColor = ColorBars.Swatch(newColorHolder);
+				constructed = true;
+			}
+			finally
+			{
+				if (!constructed)
+					base.Dispose(true);
+			}
+		}
+
+		void ReleaseResources()
+		{
+			if (components != null)
+				components.Dispose();
+			unsafe
+			{
+				CColorPickerNative.Destroy(m_pNative);
+				m_pNative = null;
+			}
+		}
+
+		unsafe void SetRGBControls()
+		{
+			m_bIgnore = 1;
+			float* pfRGB = m_pNative->GetRGB();
+			redEdit.Value = (int)(pfRGB[0] * 255.0 + 0.5);
+			greenEdit.Value = (int)(pfRGB[1] * 255.0 + 0.5);
+			blueEdit.Value = (int)(pfRGB[2] * 255.0 + 0.5);
+			m_bIgnore = 0;
+		}
+
+		unsafe void SetHSVControls()
+		{
+			m_bIgnore = 1;
+			float* pfHSV = m_pNative->GetHSV();
+			HueEdit.Value = Math.Min(359, (int)(pfHSV[0] + 0.5));
+			SaturationEdit.Value = (int)(pfHSV[1] * 100.0 + 0.5);
+			ValueEdit.Value = (int)(pfHSV[2] * 100.0 + 0.5);
+			m_bIgnore = 0;
+		}
+
+		// Shows the native colour in the new swatch and the bars, then tells the subscribers.
+		public unsafe virtual void SetColor()
+		{
+			m_pNewColor.m_Col = CColorPickerNative.ToColor(m_pNative->GetRGB());
+			if (m_bIgnore != 0)
+			{
+				m_pOldColor.m_Col = m_pNewColor.m_Col;
+				m_pOldColor.Invalidate();
+			}
+			m_pNewColor.Invalidate();
+			m_pRedBar.Invalidate();
+			m_pGreenBar.Invalidate();
+			m_pBlueBar.Invalidate();
+			m_pHueBar.Invalidate();
+			m_pSaturationBar.Invalidate();
+			m_pValueBar.Invalidate();
+			m_pStaticHueBar.Invalidate();
+			m_pPaletteBar.Invalidate();
+			raise_ColorChanged(this);
+		}
+
+		unsafe void RGBChanged(int index, NumericUpDown edit)
+		{
+			if (m_bIgnore != 0)
+				return;
+			m_pNative->SetRGB(index, (float)edit.Value / 255f);
+			SetHSVControls();
+			SetColor();
+		}
+
+		unsafe void HSVChanged(int index, NumericUpDown edit)
+		{
+			if (m_bIgnore != 0)
+				return;
+			m_pNative->SetHSV(index, index == 0 ? (float)edit.Value : (float)edit.Value / 100f);
+			SetRGBControls();
+			SetColor();
+		}
+
+		private void redEdit_ValueChanged(object sender, EventArgs e) { RGBChanged(0, redEdit); }
+		private void greenEdit_ValueChanged(object sender, EventArgs e) { RGBChanged(1, greenEdit); }
+		private void blueEdit_ValueChanged(object sender, EventArgs e) { RGBChanged(2, blueEdit); }
+		private void HueEdit_ValueChanged(object sender, EventArgs e) { HSVChanged(0, HueEdit); }
+		private void SaturationEdit_ValueChanged(object sender, EventArgs e) { HSVChanged(1, SaturationEdit); }
+		private void ValueEdit_ValueChanged(object sender, EventArgs e) { HSVChanged(2, ValueEdit); }
+
+		// A press or drag on a bar picks the component there (RGB bars set RGB, the others HSV).
+		private unsafe void Bar_MouseMove(object sender, MouseEventArgs e)
+		{
+			if (e.Button != MouseButtons.Left)
+				return;
+			MitaLia.ColorBar bar = (MitaLia.ColorBar)sender;
+			if (bar.m_Type == 0)
+			{
+				bar.MouseIn(e.X, e.Y, m_pNative->GetRGB());
+				m_pNative->UpdateHSV();
+			}
+			else
+			{
+				bar.MouseIn(e.X, e.Y, m_pNative->GetHSV());
+				CColorPickerNative.HSVToRGB(m_pNative->GetHSV(), m_pNative->GetRGB());
+			}
+			SetRGBControls();
+			SetHSVControls();
+			SetColor();
 		}
 
 		[SpecialName()]
@@ -102,7 +225,7 @@ namespace LanmeZo
 
 		private void ColorPicker_Load(object sender, EventArgs e)
 		{
-			LocalizerModule.m_pLocalizer.LocalizeForm(this);
+			WinFormsLocalizer.m_pLocalizer.LocalizeForm(this);
 		}
 
 		protected override void Dispose(bool disposing)

@@ -65,6 +65,54 @@ public partial class ControlPanelForm : System.Windows.Forms.UserControl
     private string pPlantPath;
     private string pConvertHdrPath;
 
+public ControlPanelForm()
+{
+    try
+    {
+        this.InitializeComponent();
+        this.SetToolstripColors();
+        this.Init();
+        this.m_bIgnore = 0;
+        WindowShadesControl wsControl = new WindowShadesControl();
+        wsControl.Location = this.CPTabHolder.Location;
+        wsControl.Size = this.CPTabHolder.Size;
+        wsControl.Anchor = this.CPTabHolder.Anchor;
+        this.pTabObjectProps = new tabObjectProps();
+        wsControl.Controls.Add(this.NewShade("Object Properties", this.pTabObjectProps));
+        this.pTabRenderSettings = new tabRenderSettings();
+        wsControl.Controls.Add(this.NewShade("Render Settings", this.pTabRenderSettings));
+        this.pTabMaterials = new tabMaterials();
+        wsControl.Controls.Add(this.NewShade("Materials", this.pTabMaterials));
+        this.pTabLighting = new tabLighting();
+        wsControl.Controls.Add(this.NewShade("Lighting", this.pTabLighting));
+        wsControl.Update();
+        base.Controls.Add(wsControl);
+        this.pOpenNavForms = new ArrayList();
+    }
+    catch (Exception)
+    {
+        base.Dispose(true);
+        throw;
+    }
+}
+
+// One collapsed section of the panel: a 24-pixel title band over the tab it holds.
+private WindowShadePanel NewShade(string text, UserControl tab)
+{
+    WindowShadePanel p = new WindowShadePanel();
+    p.Text = text;
+    p.ImageList = this.windowShadeImages;
+    p.Size = tab.Size;
+    p.Height += 24;
+    tab.Location = new Point(0, 24);
+    p.bExpanded = 0;
+    p.expandedSize = p.Height;
+    p.Height = 24;
+    p.Controls.Add(tab);
+    tab.Anchor = AnchorStyles.Left | AnchorStyles.Top | AnchorStyles.Right;
+    return p;
+}
+
 public void SetToolstripColors()
 {
     this.toolStrip1.Visible = true;
@@ -132,7 +180,7 @@ private unsafe void DisposeResources()
     }
     if (this.m_pInput != null)
     {
-        NativeHelpers.DeleteInput(this.m_pInput, 1u);
+        Module1.DestroyCCPInput(this.m_pInput, 1u);
     }
     if (this.pPlantLib != null)
     {
@@ -422,13 +470,13 @@ private void OnlineHelp_Click(object sender, EventArgs e)
 
 public unsafe void CloseForm(CGenericFormPtr* pFormPtr)
 {
-    NativeHelpers.GetForm((FormHandle*)pFormPtr).Close();
+    Module1.GetFormTarget((FormHandle*)pFormPtr).Close();
 }
 
 public unsafe void ShowForm(CGenericFormPtr* pFormPtr)
 {
-    NativeHelpers.GetForm((FormHandle*)pFormPtr).WindowState = System.Windows.Forms.FormWindowState.Normal;
-    NativeHelpers.GetForm((FormHandle*)pFormPtr).Visible = true;
+    Module1.GetFormTarget((FormHandle*)pFormPtr).WindowState = System.Windows.Forms.FormWindowState.Normal;
+    Module1.GetFormTarget((FormHandle*)pFormPtr).Visible = true;
 }
 
 private void toolStripDropDownButton2_DropDownOpening(object sender, EventArgs e)
@@ -443,6 +491,200 @@ private void ControlPanelForm_Load(object sender, EventArgs e)
 public void InitChannels()
 {
     this.pTabLighting.tabLighting_InitChannels();
+}
+
+// The panel starts with no host: the host hands it its services and input after creating it.
+private unsafe void Init()
+{
+    this.m_pHost = null;
+    this.m_pInput = null;
+    this.pNav = null;
+    this.pPlantLib = null;
+    this.pPlantPath = "";
+    this.pConvertHdrPath = "";
+}
+
+private unsafe HostDocument Document
+{
+    get { return HostDocument.FromServices(this.m_pHost); }
+}
+
+public unsafe void UpdateGroundPlane()
+{
+    this.GroundPlane.Checked = this.Document.GroundPlane;
+}
+
+public unsafe void AddLight(CArLight* pLight, int Id)
+{
+    this.pTabLighting.m_pHost = this.m_pHost;
+    this.pTabLighting.AddLight(pLight, Id);
+}
+
+private unsafe void raytraceButton_Click(object sender, EventArgs e)
+{
+    Module1.OpenRTWindow(this.m_pHost, this);
+}
+
+private unsafe void raytraceWindow_Click(object sender, EventArgs e)
+{
+    Module1.OpenRenderWindow(this.m_pHost, this);
+}
+
+private void walkAbout_Click(object sender, EventArgs e)
+{
+    Module1.OpenNavWindow(this, this);
+}
+
+private void About_Click(object sender, EventArgs e)
+{
+    using (AboutForm about = new AboutForm())
+    {
+        about.m_pCoreModule = typeof(ControlPanelForm).Assembly.Location;
+        about.ShowDialog(this);
+    }
+}
+
+private void licenseToolStripMenuItem_Click_1(object sender, EventArgs e)
+{
+    this.Document.Run("LICENSE");
+}
+
+// Asks for a file with the open dialog, starting at the last one; null when cancelled.
+private string AskFile(OpenFileDialog dialog, string filter, ref string lastPath)
+{
+    dialog.Filter = filter;
+    dialog.FilterIndex = 1;
+    dialog.FileName = lastPath;
+    if (dialog.ShowDialog(this) != DialogResult.OK)
+        return null;
+    lastPath = dialog.FileName;
+    return dialog.FileName;
+}
+
+private void Plant_Click(object sender, EventArgs e)
+{
+    string path = this.AskFile(this.openFileDialog1, Module1.PlantFilter, ref this.pPlantPath);
+    if (path != null)
+        Module1.AddPlant(this.Document, path);
+}
+
+private void EditPlant_Click(object sender, EventArgs e)
+{
+    HostDocument doc = this.Document;
+    HostObject obj = Module1.PickObject(doc, o => o.Plants.Count > 0);
+    if (obj != null)
+        doc.Run("EDITPLANTS", obj);
+}
+
+private void AddGroundcover_Click(object sender, EventArgs e)
+{
+    string path = this.AskFile(this.openFileDialog1, Module1.PlantFilter, ref this.pPlantPath);
+    if (path != null)
+        Module1.SetGroundcover(this.Document, path);
+}
+
+private void RemoveGroundcover_Click(object sender, EventArgs e)
+{
+    Module1.SetGroundcover(this.Document, null);
+}
+
+private void AddLegacyPlant_Click(object sender, EventArgs e)
+{
+    using (LegacyPlantForm form = new LegacyPlantForm())
+    {
+        form.Season.SelectedIndex = 0;
+        if (form.ShowDialog(this) == DialogResult.OK)
+            Module1.AddLegacyPlant(this.Document, (float)form.Diameter.Value, form.Season.SelectedIndex, (float)form.Prune.Value);
+    }
+}
+
+private void EditLegacyPlant_Click(object sender, EventArgs e)
+{
+    HostDocument doc = this.Document;
+    HostObject obj = Module1.PickObject(doc, o => o.LegacyPlant != null);
+    if (obj == null)
+        return;
+    using (LegacyPlantForm form = new LegacyPlantForm())
+    {
+        HostLegacyPlant plant = obj.LegacyPlant;
+        form.Diameter.Value = Math.Max(form.Diameter.Minimum, Math.Min(form.Diameter.Maximum, (decimal)plant.Diameter));
+        form.Season.SelectedIndex = plant.Season;
+        form.Prune.Value = Math.Max(form.Prune.Minimum, Math.Min(form.Prune.Maximum, (decimal)plant.Prune));
+        if (form.ShowDialog(this) != DialogResult.OK)
+            return;
+        plant.Diameter = (float)form.Diameter.Value;
+        plant.Season = form.Season.SelectedIndex;
+        plant.Prune = (float)form.Prune.Value;
+        doc.Notify(HostChange.Objects, obj);
+    }
+}
+
+private void randomizePlant_Click(object sender, EventArgs e)
+{
+    Module1.RandomizePlants(this.Document);
+}
+
+private void GroundPlane_Click(object sender, EventArgs e)
+{
+    HostDocument doc = this.Document;
+    doc.GroundPlane = !doc.GroundPlane;
+    doc.Notify(HostChange.GroundPlane);
+}
+
+private void addClippingPlane_Click(object sender, EventArgs e)
+{
+    Module1.AddClippingPlane(this.Document);
+}
+
+private void importobjToolStripMenuItem_Click(object sender, EventArgs e)
+{
+    this.openFileDialog2.FileName = "";
+    if (this.openFileDialog2.ShowDialog(this) == DialogResult.OK)
+        Module1.ImportObj(this.Document, this.openFileDialog2.FileName);
+}
+
+private void convertToAutoCADMeshToolStripMenuItem_Click(object sender, EventArgs e)
+{
+    Module1.ConvertToMesh(this.Document);
+}
+
+private void convertARMaterialLibrary_Click(object sender, EventArgs e)
+{
+    string lastPath = "";
+    string path = this.AskFile(this.openFileDialog1, Module1.LegacyLibraryFilter, ref lastPath);
+    if (path == null)
+        return;
+    using (ConvertLibSettings settings = new ConvertLibSettings())
+    {
+        if (settings.ShowDialog(this) != DialogResult.OK)
+            return;
+        Module1.ConvertMaterialLibrary(this, path, settings.EmbedTextures.Checked, settings.GenThumbnails.Checked);
+    }
+}
+
+private void updateLegacy_Click(object sender, EventArgs e)
+{
+    Module1.UpdateLegacyDrawing(this.Document);
+}
+
+private void convertToHDRIToolStripMenuItem_Click(object sender, EventArgs e)
+{
+    string path = this.AskFile(this.openFileDialog1, Module1.ImageFilter, ref this.pConvertHdrPath);
+    if (path == null)
+        return;
+    using (ConvertToHdr form = new ConvertToHdr())
+    {
+        if (form.ShowDialog(this) == DialogResult.OK)
+            Module1.ConvertToHdri(path, System.IO.Path.ChangeExtension(path, ".hdr"), (float)form.maxLum.Value, (float)form.avgLum.Value);
+    }
+}
+
+private void TilebaleTexture_Click(object sender, EventArgs e)
+{
+    string lastPath = this.pConvertHdrPath;
+    string path = this.AskFile(this.openFileDialog1, Module1.ImageFilter, ref lastPath);
+    if (path != null)
+        Module1.MakeTileable(path, Module1.TileablePath(path));
 }
 
 [HandleProcessCorruptedStateExceptions]

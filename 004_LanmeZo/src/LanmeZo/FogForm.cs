@@ -177,6 +177,14 @@ namespace LanmeZo
 		private void FogForm_Load(object sender, EventArgs e) {
 		}
 
+		// The fog colour from the colour picker; the button keeps it for the caller.
+		private void FogColor_Click(object sender, EventArgs e) {
+			Color c = this.FogColor.BackColor;
+			if (Module1.PickColor(ref c, this)) {
+				this.FogColor.BackColor = c;
+			}
+		}
+
 		protected override void Dispose(bool disposing) {
 			if (disposing) {
 				try {

@@ -137,6 +137,97 @@ namespace LanmeZo
         }
         #endregion
 
+        private bool m_bDropped;
+        private string m_FileName;
+
+        private unsafe HostDocument Doc
+        {
+            get { return Module1.LightingDoc(m_pHost); }
+        }
+
+        /// <summary>
+        /// The controls from the HDR image of background channel m_Which.
+        /// </summary>
+        public void Reset()
+        {
+            HostBackground bg = Doc.GetBackground(m_Which);
+            m_bIgnore = 1;
+            m_FileName = bg.HdrFile;
+            Module1.ShowImage(BrowseHdr, bg.HdrFile);
+            Projection.SelectedIndex = bg.Projection;
+            Module1.SetValue(HdrRotation, bg.Azimuth);
+            Module1.SetValue(Top, bg.Top);
+            Module1.SetValue(Bottom, bg.Bottom);
+            Module1.SetValue(Width, bg.Width);
+            Module1.SetValue(XScale, bg.XScale);
+            Module1.SetValue(YScale, bg.YScale);
+            Module1.SetValue(XOffset, bg.XOffset);
+            Module1.SetValue(YOffset, bg.YOffset);
+            Module1.SetValue(HdrBlur, bg.HdrBlur);
+            m_pAzimuthDisplay.m_Azimuth = (float)(bg.Azimuth * Math.PI / 180);
+            m_bIgnore = 0;
+            SetImageProjectionControls();
+        }
+
+        // The controls into the document; the owner hears of it through BackgroundChanged.
+        private void Changed()
+        {
+            if (m_bIgnore != 0 || m_bDropped)
+                return;
+            HostDocument doc = Doc;
+            HostBackground bg = doc.GetBackground(m_Which);
+            bg.HdrFile = m_FileName ?? "";
+            bg.Projection = Math.Max(0, Projection.SelectedIndex);
+            bg.Azimuth = decimal.ToSingle(HdrRotation.Value);
+            bg.Top = decimal.ToSingle(Top.Value);
+            bg.Bottom = decimal.ToSingle(Bottom.Value);
+            bg.Width = decimal.ToSingle(Width.Value);
+            bg.XScale = decimal.ToSingle(XScale.Value);
+            bg.YScale = decimal.ToSingle(YScale.Value);
+            bg.XOffset = decimal.ToSingle(XOffset.Value);
+            bg.YOffset = decimal.ToSingle(YOffset.Value);
+            bg.HdrBlur = decimal.ToSingle(HdrBlur.Value);
+            m_pAzimuthDisplay.m_Azimuth = (float)(bg.Azimuth * Math.PI / 180);
+            m_pAzimuthDisplay.Invalidate();
+            SetImageProjectionControls();
+            Module1.LightingChanged(this, doc, HostChange.Background, bg);
+            raise_BackgroundChanged(this);
+        }
+
+        private void HdrRotation_ValueChanged(object sender, EventArgs e) { Changed(); }
+        private void YScale_ValueChanged(object sender, EventArgs e) { Changed(); }
+        private void XScale_ValueChanged(object sender, EventArgs e) { Changed(); }
+        private void Top_ValueChanged(object sender, EventArgs e) { Changed(); }
+        private void XOffset_ValueChanged(object sender, EventArgs e) { Changed(); }
+        private void Bottom_ValueChanged(object sender, EventArgs e) { Changed(); }
+        private void Width_ValueChanged(object sender, EventArgs e) { Changed(); }
+        private void YOffset_ValueChanged(object sender, EventArgs e) { Changed(); }
+        private void HdrBlur_ValueChanged(object sender, EventArgs e) { Changed(); }
+        private void Projection_SelectedIndexChanged(object sender, EventArgs e) { Changed(); }
+
+        private void Projection_DropDown(object sender, EventArgs e)
+        {
+            m_bDropped = true;
+        }
+
+        // The projection chosen in the dropped list counts once the list closes.
+        private void Projection_DropDownClosed(object sender, EventArgs e)
+        {
+            m_bDropped = false;
+            Refresh();
+            Changed();
+        }
+
+        private void BrowseHdr_Click(object sender, EventArgs e)
+        {
+            string file = Module1.BrowseFile(openFileDialog1, Module1.HdrFilter, m_FileName, this);
+            if (file == null)
+                return;
+            m_FileName = file;
+            Module1.ShowImage(BrowseHdr, file);
+            Changed();
+        }
+
         private void HdrBgForm_Load(object sender, EventArgs e)
         {
             WinFormsLocalizer.m_pLocalizer.LocalizeForm(this);

@@ -243,7 +243,81 @@ namespace LanmeZo
 
         private void Mirror_CheckedChanged(object sender, EventArgs e)
         {
+            Changed();
+        }
 
+        private string m_FileName;
+
+        private unsafe HostDocument Doc
+        {
+            get { return Module1.LightingDoc(m_pHost); }
+        }
+
+        /// <summary>
+        /// The controls from the document's HDR sky.
+        /// </summary>
+        public void Reset()
+        {
+            HostSky sky = Doc.Sky;
+            m_bIgnore = 1;
+            m_FileName = sky.HdrFile;
+            Module1.ShowImage(BrowseHdr, sky.HdrFile);
+            Module1.SetValue(HdrRotation, sky.HdrRotation);
+            Module1.SetValue(SkyIntensity, sky.HdrIntensity);
+            Module1.SetValue(Saturation, sky.HdrSaturation);
+            Module1.SetValue(HdrBlur, sky.HdrBlur);
+            Mirror.Checked = sky.HdrMirror;
+            m_pAzimuthDisplay.m_Azimuth = (float)(sky.HdrRotation * Math.PI / 180);
+            m_pAzimuthDisplay.Invalidate();
+            m_bIgnore = 0;
+            InitChannels();
+        }
+
+        /// <summary>
+        /// The channel list from the document's light channels, the sky's selected.
+        /// </summary>
+        public void InitChannels()
+        {
+            m_bIgnore = 1;
+            Module1.FillChannels(Channel, Doc, Doc.Sky.HdrChannel);
+            m_bIgnore = 0;
+        }
+
+        // The controls into the document; the owner hears of it through BackgroundChanged.
+        private void Changed()
+        {
+            if (m_bIgnore != 0)
+                return;
+            HostDocument doc = Doc;
+            HostSky sky = doc.Sky;
+            sky.HdrFile = m_FileName ?? "";
+            sky.HdrRotation = decimal.ToSingle(HdrRotation.Value);
+            sky.HdrIntensity = decimal.ToSingle(SkyIntensity.Value);
+            sky.HdrSaturation = decimal.ToSingle(Saturation.Value);
+            sky.HdrBlur = decimal.ToSingle(HdrBlur.Value);
+            sky.HdrMirror = Mirror.Checked;
+            if (Channel.SelectedIndex >= 0)
+                sky.HdrChannel = Channel.SelectedIndex;
+            m_pAzimuthDisplay.m_Azimuth = (float)(sky.HdrRotation * Math.PI / 180);
+            m_pAzimuthDisplay.Invalidate();
+            Module1.LightingChanged(this, doc, HostChange.Background, sky);
+            raise_BackgroundChanged(this);
+        }
+
+        private void HdrRotation_ValueChanged(object sender, EventArgs e) { Changed(); }
+        private void SkyIntensity_ValueChanged(object sender, EventArgs e) { Changed(); }
+        private void Saturation_ValueChanged(object sender, EventArgs e) { Changed(); }
+        private void HdrBlur_ValueChanged(object sender, EventArgs e) { Changed(); }
+        private void Channel_SelectedIndexChanged(object sender, EventArgs e) { Changed(); }
+
+        private void BrowseHdr_Click(object sender, EventArgs e)
+        {
+            string file = Module1.BrowseFile(openFileDialog1, Module1.HdrFilter, m_FileName, this);
+            if (file == null)
+                return;
+            m_FileName = file;
+            Module1.ShowImage(BrowseHdr, file);
+            Changed();
         }
 
         private unsafe void AzimuthDisplay_MouseDown(object sender, MouseEventArgs e)

@@ -1260,7 +1260,14 @@ namespace LanmeZo {
             WinFormsLocalizer.m_pLocalizer.LocalizeForm(this);
         }
 
+        // Plays the animation's camera path: one frame each tick, shown as a first preview pass.
         private void animationTimer_Tick(object sender, System.EventArgs e) {
+            if (m_AnimationFrames == null || m_Frame >= m_AnimationFrames.Count) {
+                animationTimer.Stop();
+                return;
+            }
+            m_pView = m_AnimationFrames[m_Frame++];
+            Restart();
         }
     } // end class
 } // end namespace

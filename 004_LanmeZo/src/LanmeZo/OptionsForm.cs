@@ -202,6 +202,68 @@ private void cancelButton_Click (object sender, EventArgs e)
    {
       Close();
    }
+private unsafe HostDocument Document
+{
+   get { return HostDocument.FromServices(m_pHost); }
+}
+
+// Shows the options the host keeps.
+private void OptionsForm_Shown (object sender, EventArgs e)
+{
+   HostDocument doc = Document;
+   HostOptions options = doc.Options;
+   m_bIgnore = 1;
+   listBox1.Items.Clear();
+   foreach (string folder in options.SearchFolders)
+      listBox1.Items.Add(folder);
+   this.Remove.Enabled = false;
+   Language.Items.Clear();
+   foreach (string language in options.Languages)
+      Language.Items.Add(language);
+   Language.SelectedIndex = Math.Min(options.Language, Language.Items.Count - 1);
+   embedTextures.Checked = options.EmbedTextures;
+   m_pFarmFolder = doc.FarmFolder ?? "";
+   farmFolder.Text = m_pFarmFolder;
+   m_bIgnore = 0;
+}
+
+private void Language_SelectedIndexChanged (object sender, EventArgs e)
+{
+   if (m_bIgnore == 0 && Language.SelectedIndex >= 0)
+      Document.Options.Language = Language.SelectedIndex;
+}
+
+private void embedTextures_CheckedChanged (object sender, EventArgs e)
+{
+   if (m_bIgnore == 0)
+      Document.Options.EmbedTextures = embedTextures.Checked;
+}
+
+private void browseFarmFolder_Click (object sender, EventArgs e)
+{
+   folderBrowserDialog2.SelectedPath = farmFolder.Text;
+   if (folderBrowserDialog2.ShowDialog(this) == DialogResult.OK)
+   {
+      m_pFarmFolder = folderBrowserDialog2.SelectedPath;
+      farmFolder.Text = m_pFarmFolder;
+   }
+}
+
+// OK keeps the search folders and the farm folder in the host; the language and texture
+// embedding are kept as they change.
+private void okButton_Click (object sender, EventArgs e)
+{
+   HostDocument doc = Document;
+   HostOptions options = doc.Options;
+   options.SearchFolders.Clear();
+   foreach (object folder in listBox1.Items)
+      options.SearchFolders.Add((string)folder);
+   m_pFarmFolder = farmFolder.Text;
+   doc.FarmFolder = m_pFarmFolder;
+   DialogResult = DialogResult.OK;
+   Close();
+}
+
 private void OptionsForm_Load (object sender, EventArgs e)
 {
    // Runs on Load, after InitializeComponent, so localized text replaces the resource text.

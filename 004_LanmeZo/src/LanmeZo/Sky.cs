@@ -54,6 +54,8 @@ public		int						m_bIgnore;
 			// All Windows forms must call this
 
 			InitializeComponent();
+			// The colour being edited, for the colour picker and the host's colour callbacks.
+			unsafe { m_pCol = (float*)System.Runtime.InteropServices.Marshal.AllocHGlobal(3 * sizeof(float)); }
 		}
 
 		protected override void Dispose( bool disposing )
@@ -64,6 +66,11 @@ public		int						m_bIgnore;
 				{
 					components.Dispose();
 				}
+			}
+			unsafe
+			{
+				if (m_pCol != null) System.Runtime.InteropServices.Marshal.FreeHGlobal((IntPtr)m_pCol);
+				m_pCol = null;
 			}
 			base.Dispose( disposing );
 		}
@@ -290,6 +297,129 @@ public		int						m_bIgnore;
 
                 picker.GetColor(pCol);
             }
+		}
+
+		// Which colour of the gradient m_pCol holds: 0 top, 1 middle, 2 bottom.
+		public int m_EditColor;
+		private bool m_bDropped;
+
+		private unsafe HostDocument Doc
+		{
+			get { return Module1.LightingDoc(m_pHost); }
+		}
+
+		/// <summary>
+		/// The controls from the gradient of the sky (m_Which below 0) or of a background channel.
+		/// </summary>
+		public void Reset()
+		{
+			HostGradient g = Doc.GradientOf(m_Which);
+			m_bIgnore = 1;
+			typeDropdown.SelectedIndex = g.Type;
+			topColor.BackColor = g.Colors[0];
+			middleColor.BackColor = g.Colors[1];
+			bottomColor.BackColor = g.Colors[2];
+			Module1.SetValue(topAngle, g.Angles[0]);
+			Module1.SetValue(middleAngle, g.Angles[1]);
+			Module1.SetValue(bottomAngle, g.Angles[2]);
+			Module1.SetValue(bgIntensity, g.Intensity);
+			Module1.SetValue(Channel, g.Channel);
+			useImage.Checked = g.UseImage;
+			bgIntensity.Visible = bgIntensityLabel.Visible = m_HasIntensity != 0;
+			m_bIgnore = 0;
+			SetColorControls();
+		}
+
+		private void SetColorControls()
+		{
+			middleColor.Visible = middleAngle.Visible = middleLabel.Visible = typeDropdown.SelectedIndex == 2;
+			bottomColor.Visible = bottomAngle.Visible = bottomLabel.Visible = typeDropdown.SelectedIndex >= 1;
+		}
+
+		// The controls into the document; the owner hears of it through BackgroundChanged.
+		private void Changed()
+		{
+			if (m_bIgnore != 0 || m_bDropped)
+				return;
+			HostDocument doc = Doc;
+			HostGradient g = doc.GradientOf(m_Which);
+			g.Type = Math.Max(0, typeDropdown.SelectedIndex);
+			g.Colors[0] = topColor.BackColor;
+			g.Colors[1] = middleColor.BackColor;
+			g.Colors[2] = bottomColor.BackColor;
+			g.Angles[0] = decimal.ToSingle(topAngle.Value);
+			g.Angles[1] = decimal.ToSingle(middleAngle.Value);
+			g.Angles[2] = decimal.ToSingle(bottomAngle.Value);
+			g.Intensity = decimal.ToSingle(bgIntensity.Value);
+			g.Channel = (int)Channel.Value;
+			g.UseImage = useImage.Checked;
+			if (m_Which >= 0)
+				doc.GetBackground(m_Which).Color = g.Colors[0];
+			SetColorControls();
+			Module1.LightingChanged(this, doc, HostChange.Background, g);
+			raise_BackgroundChanged(this);
+		}
+
+		private void SetButtonColor(int which, Color c)
+		{
+			(which == 0 ? topColor : which == 1 ? middleColor : bottomColor).BackColor = c;
+		}
+
+		// A colour button: its colour into m_pCol, the picker on it, the result back.
+		private unsafe void EditColor(int which)
+		{
+			m_EditColor = which;
+			Color c = Doc.GradientOf(m_Which).Colors[which];
+			m_pCol[0] = c.R / 255f;
+			m_pCol[1] = c.G / 255f;
+			m_pCol[2] = c.B / 255f;
+			PickColor(m_pCol);
+			if (Module1.ColorOf(m_pCol) != c)
+				SetColor(m_pCol);
+		}
+
+		/// <summary>
+		/// The colour being edited, for the host's colour picker.
+		/// </summary>
+		public unsafe void GetColor(float* pCol)
+		{
+			for (int i = 0; i < 3; i++)
+				pCol[i] = m_pCol[i];
+		}
+
+		/// <summary>
+		/// The picked colour: it becomes the edited colour of the gradient.
+		/// </summary>
+		public unsafe void SetColor(float* pCol)
+		{
+			for (int i = 0; i < 3; i++)
+				m_pCol[i] = pCol[i];
+			SetButtonColor(m_EditColor, Module1.ColorOf(m_pCol));
+			Changed();
+		}
+
+		private void topColor_Click(object sender, System.EventArgs e) { EditColor(0); }
+		private void middleColor_Click(object sender, System.EventArgs e) { EditColor(1); }
+		private void bottomColor_Click(object sender, System.EventArgs e) { EditColor(2); }
+		private void topAngle_ValueChanged(object sender, System.EventArgs e) { Changed(); }
+		private void middleAngle_ValueChanged(object sender, System.EventArgs e) { Changed(); }
+		private void bottomAngle_ValueChanged(object sender, System.EventArgs e) { Changed(); }
+		private void bgIntensity_ValueChanged(object sender, System.EventArgs e) { Changed(); }
+		private void Channel_ValueChanged(object sender, System.EventArgs e) { Changed(); }
+		private void useImage_CheckedChanged(object sender, System.EventArgs e) { Changed(); }
+		private void typeDropdown_SelectedIndexChanged(object sender, System.EventArgs e) { Changed(); }
+
+		private void typeDropdown_DropDown(object sender, System.EventArgs e)
+		{
+			m_bDropped = true;
+		}
+
+		// The gradient type chosen in the dropped list counts once the list closes.
+		private void typeDropdown_DropDownClosed(object sender, System.EventArgs e)
+		{
+			m_bDropped = false;
+			Refresh();
+			Changed();
 		}
 
 		//

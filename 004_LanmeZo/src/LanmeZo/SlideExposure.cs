@@ -178,6 +178,52 @@ namespace LanmeZo
       this.PerformLayout();
     }
     
+    // Shows the exposure settings of the navigation record.
+    public unsafe void Reset()
+    {
+      this.m_bIgnore = 1;
+      this.adjustExposure.SelectedIndex = Math.Min(this.m_pInfo->m_AdjustExposure, this.adjustExposure.Items.Count - 1);
+      this.Burn.Value = RenderTabForm.Clamp(this.Burn, (decimal)this.m_pInfo->m_Burn);
+      this.Saturation.Value = RenderTabForm.Clamp(this.Saturation, (decimal)this.m_pInfo->m_Saturation);
+      this.Brightness.Value = RenderTabForm.Clamp(this.Brightness, (decimal)this.m_pInfo->m_Brightness);
+      this.Burn.Enabled = this.Saturation.Enabled = this.Brightness.Enabled = this.m_pInfo->m_AdjustExposure == 2;
+      this.m_bIgnore = 0;
+    }
+
+    private unsafe bool Ready
+    {
+      get { return this.m_bIgnore == 0 && this.m_pInfo != null; }
+    }
+
+    private unsafe void adjustExposure_SelectedIndexChanged(object sender, EventArgs e)
+    {
+      this.Burn.Enabled = this.Saturation.Enabled = this.Brightness.Enabled = this.adjustExposure.SelectedIndex == 2;
+      if (!this.Ready) return;
+      this.m_pInfo->m_AdjustExposure = this.adjustExposure.SelectedIndex;
+      this.m_pSlideShow.Changed();
+    }
+
+    private unsafe void Burn_ValueChanged(object sender, EventArgs e)
+    {
+      if (!this.Ready) return;
+      this.m_pInfo->m_Burn = (float)this.Burn.Value;
+      this.m_pSlideShow.Changed();
+    }
+
+    private unsafe void Saturation_ValueChanged(object sender, EventArgs e)
+    {
+      if (!this.Ready) return;
+      this.m_pInfo->m_Saturation = (float)this.Saturation.Value;
+      this.m_pSlideShow.Changed();
+    }
+
+    private unsafe void Brightness_ValueChanged(object sender, EventArgs e)
+    {
+      if (!this.Ready) return;
+      this.m_pInfo->m_Brightness = (float)this.Brightness.Value;
+      this.m_pSlideShow.Changed();
+    }
+
     private void SlideExposure_Load(object sender, EventArgs e)
     {
       WinFormsLocalizer.m_pLocalizer.LocalizeForm(this);

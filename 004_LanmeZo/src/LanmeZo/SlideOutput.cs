@@ -146,6 +146,42 @@ namespace LanmeZo
 		 
 		}
 
+		// Shows the frame range and alpha setting of the navigation record.
+		public unsafe void Reset()
+		{
+			m_bIgnore = 1;
+			StartFrame.Value = RenderTabForm.Clamp(StartFrame, m_pInfo->m_Frame[0]);
+			MaxFrame.Value = RenderTabForm.Clamp(MaxFrame, m_pInfo->m_Frame[1]);
+			Alpha.Checked = m_pInfo->m_Alpha != 0;
+			m_bIgnore = 0;
+		}
+
+		private unsafe bool Ready
+		{
+			get { return m_bIgnore == 0 && m_pInfo != null; }
+		}
+
+		private unsafe void StartFrame_ValueChanged(object sender, System.EventArgs e)
+		{
+			if (!Ready) return;
+			m_pInfo->m_Frame[0] = (int)StartFrame.Value;
+			m_pSlideShow.Changed();
+		}
+
+		private unsafe void MaxFrame_ValueChanged(object sender, System.EventArgs e)
+		{
+			if (!Ready) return;
+			m_pInfo->m_Frame[1] = (int)MaxFrame.Value;
+			m_pSlideShow.Changed();
+		}
+
+		private unsafe void Alpha_CheckedChanged(object sender, System.EventArgs e)
+		{
+			if (!Ready) return;
+			m_pInfo->m_Alpha = Alpha.Checked ? 1 : 0;
+			m_pSlideShow.Changed();
+		}
+
 		private void SlideOutput_Load(object sender, System.EventArgs e)
 		{
 			WinFormsLocalizer.m_pLocalizer.LocalizeForm(this);		

@@ -192,6 +192,50 @@ namespace LanmeZo
 		}
 		#endregion
 
+		// Shows the frame rate, resolution and passes of the navigation record.
+		public unsafe void Reset()
+		{
+			m_bIgnore = 1;
+			framesPerSecond.Value = RenderTabForm.Clamp(framesPerSecond, m_pInfo->m_FramesPerSecond);
+			ResX.Value = RenderTabForm.Clamp(ResX, m_pInfo->m_Res[0]);
+			ResY.Value = RenderTabForm.Clamp(ResY, m_pInfo->m_Res[1]);
+			passesPerFrame.Value = RenderTabForm.Clamp(passesPerFrame, m_pInfo->m_PassesPerFrame);
+			m_bIgnore = 0;
+		}
+
+		private unsafe bool Ready
+		{
+			get { return m_bIgnore == 0 && m_pInfo != null; }
+		}
+
+		private unsafe void framesPerSecond_ValueChanged(object sender, System.EventArgs e)
+		{
+			if (!Ready) return;
+			m_pInfo->m_FramesPerSecond = (int)framesPerSecond.Value;
+			m_pSlideShow.Changed();
+		}
+
+		private unsafe void ResX_ValueChanged(object sender, System.EventArgs e)
+		{
+			if (!Ready) return;
+			m_pInfo->m_Res[0] = (int)ResX.Value;
+			m_pSlideShow.Changed();
+		}
+
+		private unsafe void ResY_ValueChanged(object sender, System.EventArgs e)
+		{
+			if (!Ready) return;
+			m_pInfo->m_Res[1] = (int)ResY.Value;
+			m_pSlideShow.Changed();
+		}
+
+		private unsafe void passesPerFrame_ValueChanged(object sender, System.EventArgs e)
+		{
+			if (!Ready) return;
+			m_pInfo->m_PassesPerFrame = (int)passesPerFrame.Value;
+			m_pSlideShow.Changed();
+		}
+
 		private void SlideQuality_Load(object sender, System.EventArgs e)
 		{
 			WinFormsLocalizer.m_pLocalizer.LocalizeForm(this);		

@@ -289,6 +289,193 @@ namespace LanmeZo
       this.PerformLayout();
     }
     
+    public SlideShowForm()
+    {
+      try {
+        this.m_bIgnore = 1;
+        this.InitializeComponent();
+        this.m_pUpdater = new CSlideFormUpdater();
+        this.m_pUpdater.m_pForm = this;
+        this.pOutput = new SlideOutput();
+        this.pQuality = new SlideQuality();
+        this.pExposure = new SlideExposure();
+        WindowShadesControl shades = new WindowShadesControl();
+        shades.Dock = DockStyle.Fill;
+        this.AddShade(shades, "Output", this.pOutput);
+        this.AddShade(shades, "Quality", this.pQuality);
+        this.AddShade(shades, "Exposure", this.pExposure);
+        this.panel1.Controls.Add(shades);
+        shades.Update();
+        this.m_bIgnore = 0;
+      }
+      catch {
+        base.Dispose(true);
+        throw;
+      }
+    }
+
+    private void AddShade(WindowShadesControl shades, string title, UserControl panel)
+    {
+      WindowShadePanel p = new WindowShadePanel();
+      p.Text = title;
+      p.ImageList = this.windowShadeImages;
+      p.Size = panel.Size;
+      p.Height += 24;
+      panel.Location = new Point(0, 24);
+      panel.Anchor = AnchorStyles.Left | AnchorStyles.Top | AnchorStyles.Right;
+      p.expandedSize = p.Height;
+      p.Controls.Add(panel);
+      shades.Controls.Add(p);
+    }
+
+    public float DelaySeconds
+    {
+      get { return (float)this.Delay.Value; }
+    }
+
+    private unsafe HostDocument Doc
+    {
+      get { return HostDocument.FromServices(this.m_pHost); }
+    }
+
+    private unsafe void SlideShowForm_Shown(object sender, EventArgs e)
+    {
+      this.pOutput.m_pInfo = this.pQuality.m_pInfo = this.pExposure.m_pInfo = this.m_pInfo;
+      this.pOutput.m_pSlideShow = this.pQuality.m_pSlideShow = this.pExposure.m_pSlideShow = this.m_pUpdater;
+      this.pOutput.Reset();
+      this.pQuality.Reset();
+      this.pExposure.Reset();
+      this.m_bIgnore = 1;
+      Module1.GetSlideShows(this, this.Doc);
+      this.m_bIgnore = 0;
+      this.SetControls();
+    }
+
+    private void SetControls()
+    {
+      bool any = this.listBox1.Items.Count > 0;
+      this.removeAll.Enabled = this.saveSlideShow.Enabled = any;
+      this.Raytrace.Enabled = this.Preview.Enabled = this.Farm.Enabled = any;
+      this.listBox1_SelectedIndexChanged(this, EventArgs.Empty);
+    }
+
+    private List<string> Slides()
+    {
+      List<string> slides = new List<string>();
+      foreach (object o in this.listBox1.Items)
+        slides.Add(o.ToString());
+      return slides;
+    }
+
+    // Adds the views the user picks as slides (the host lists them into listBox1).
+    private void AddView_Click(object sender, EventArgs e)
+    {
+      List<string> views = Module1.SelectViews(this, this.Doc);
+      if (views.Count == 0)
+        return;
+      Module1.AddSlides(this, views);
+      this.SetControls();
+      this.m_pUpdater.Changed();
+    }
+
+    // Keeps the slide show in the document under a name.
+    private unsafe void saveSlideShow_Click(object sender, EventArgs e)
+    {
+      using (NameForm dlg = new NameForm()) {
+        foreach (string name in this.Doc.SlideShows.Keys)
+          dlg.comboBox1.Items.Add(name);
+        if (dlg.ShowDialog(this) != DialogResult.OK || dlg.comboBox1.Text.Trim().Length == 0)
+          return;
+        string key = dlg.comboBox1.Text.Trim();
+        HostSlideShow show = new HostSlideShow();
+        show.Slides.AddRange(this.Slides());
+        show.Delay = (float)this.Delay.Value;
+        show.Transition = (float)this.Transition.Value;
+        show.NavInfo = Module1.SaveNavInfo(this.m_pInfo);
+        this.Doc.SlideShows[key] = show;
+        this.m_bIgnore = 1;
+        if (!this.SlideShowList.Items.Contains(key))
+          this.SlideShowList.Items.Add(key);
+        this.SlideShowList.SelectedItem = key;
+        this.m_bIgnore = 0;
+      }
+    }
+
+    // Loads a saved slide show; the first entry starts a new, empty one.
+    private unsafe void SlideShowList_SelectedIndexChanged(object sender, EventArgs e)
+    {
+      if (this.m_bIgnore != 0 || this.SlideShowList.SelectedIndex < 0)
+        return;
+      HostSlideShow show;
+      this.m_bIgnore = 1;
+      this.listBox1.Items.Clear();
+      if (this.SlideShowList.SelectedIndex > 0 && this.Doc.SlideShows.TryGetValue(this.SlideShowList.SelectedItem.ToString(), out show)) {
+        this.listBox1.Items.AddRange(show.Slides.ToArray());
+        this.Delay.Value = RenderTabForm.Clamp(this.Delay, (decimal)show.Delay);
+        this.Transition.Value = RenderTabForm.Clamp(this.Transition, (decimal)show.Transition);
+        Module1.LoadNavInfo(this.m_pInfo, show.NavInfo);
+        this.pOutput.Reset();
+        this.pQuality.Reset();
+        this.pExposure.Reset();
+      }
+      this.m_bIgnore = 0;
+      this.SetControls();
+    }
+
+    private void Transition_ValueChanged(object sender, EventArgs e)
+    {
+      if (this.m_bIgnore == 0)
+        this.m_pUpdater.Changed();
+    }
+
+    private void Delay_ValueChanged(object sender, EventArgs e)
+    {
+      if (this.m_bIgnore == 0)
+        this.m_pUpdater.Changed();
+    }
+
+    // Renders the slide show into a folder: each slide held for its delay, then the camera moves
+    // to the next slide during the transition.
+    private unsafe void Raytrace_Click(object sender, EventArgs e)
+    {
+      string folder = Module1.OutputFolder(this, this.m_pInfo, this.folderBrowserDialog1);
+      if (folder == null)
+        return;
+      HostDocument doc = this.Doc;
+      List<HostView> views = this.Slides().ConvertAll(n => doc.FindView(n) ?? doc.GetCurrentView());
+      int fps = Math.Max(1, this.m_pInfo->m_FramesPerSecond);
+      int hold = Math.Max(1, (int)(this.Delay.Value * fps)), move = (int)(this.Transition.Value * fps);
+      int per = hold + move;
+      int count = views.Count * hold + (views.Count - 1) * move;
+      this.Cursor = Cursors.WaitCursor;
+      try {
+        Module1.WriteFrames(doc, this.m_pInfo, folder, "slide", count, i => {
+          int k = i / per, f = i % per;
+          return f < hold || k + 1 >= views.Count ? views[Math.Min(k, views.Count - 1)] : Module1.Between(views[k], views[k + 1], (f - hold + 1) / (float)(move + 1));
+        });
+      }
+      finally {
+        this.Cursor = Cursors.Default;
+      }
+    }
+
+    private void Preview_Click(object sender, EventArgs e)
+    {
+      this.DialogResult = DialogResult.Retry;
+      this.Close();
+    }
+
+    private void OK_Click(object sender, EventArgs e)
+    {
+      this.DialogResult = DialogResult.OK;
+      this.Close();
+    }
+
+    private unsafe void Farm_Click(object sender, EventArgs e)
+    {
+      Module1.FarmViews(this, this.Doc, this.Slides(), this.m_pInfo);
+    }
+
     private void SlideShowForm_Load(object sender, EventArgs e)
     {
       WinFormsLocalizer.m_pLocalizer.LocalizeForm(this);

@@ -537,6 +537,175 @@ namespace LanmeZo
             }
         }
 
+        private bool m_bDropped;
+
+        private unsafe HostDocument Doc
+        {
+            get { return Module1.LightingDoc(m_pHost); }
+        }
+
+        /// <summary>
+        /// The controls from the document's sun: its date, time and place, or its angles when
+        /// they are given directly, the position on the dials, the intensities and channels.
+        /// </summary>
+        public void Reset()
+        {
+            HostSun sun = Doc.Sun;
+            sun.Update();
+            m_bIgnore = 1;
+            Date.Value = sun.Time.Date;
+            Time.Value = sun.Time;
+            TimeTrackBar.Value = sun.Time.Hour * 60 + sun.Time.Minute;
+            DaylightTime.Checked = sun.DaylightSaving;
+            Module1.SetValue(Latitude, sun.Latitude);
+            Module1.SetValue(Longitude, sun.Longitude);
+            Module1.SetValue(TimeZone, sun.TimeZone);
+            Module1.SetValue(North, sun.North);
+            SpecifyAnglesDirectly.Checked = sun.Manual;
+            Module1.SetValue(Intensity, sun.Intensity);
+            Module1.SetValue(AutoSkyIntensity, sun.AutoSkyIntensity);
+            Module1.SetValue(Cloudiness, sun.Cloudiness);
+            Module1.SetValue(SkySaturation, sun.SkySaturation);
+            Module1.SetValue(solarHighlight, sun.SolarHighlight);
+            ShowPosition(sun);
+            m_bIgnore = 0;
+            InitChannels();
+            EnableControls();
+        }
+
+        /// <summary>
+        /// The sun and sky channel lists from the document's light channels.
+        /// </summary>
+        public void InitChannels()
+        {
+            HostDocument doc = Doc;
+            m_bIgnore = 1;
+            Module1.FillChannels(SunChannel, doc, doc.Sun.SunChannel);
+            Module1.FillChannels(SkyChannel, doc, doc.Sun.SkyChannel);
+            m_SunTextChanged = 0;
+            m_SkyTextChanged = 0;
+            m_bIgnore = 0;
+        }
+
+        private void ShowPosition(HostSun sun)
+        {
+            Module1.SetValue(Azimuth, sun.Azimuth);
+            Module1.SetValue(Altitude, sun.Altitude);
+            m_pAzimuthDisplay.m_Azimuth = (float)(sun.Azimuth * Math.PI / 180);
+            m_pAltitudeDisplay.m_Altitude = (float)(sun.Altitude * Math.PI / 180);
+            m_pNorthDisplay.m_Azimuth = (float)(sun.North * Math.PI / 180);
+            m_pAzimuthDisplay.Invalidate();
+            m_pAltitudeDisplay.Invalidate();
+            m_pNorthDisplay.Invalidate();
+        }
+
+        // Angles given directly, or a date, time and place (and north) that give them.
+        private void EnableControls()
+        {
+            bool direct = SpecifyAnglesDirectly.Checked;
+            Azimuth.Enabled = Altitude.Enabled = m_pAzimuthDisplay.Enabled = m_pAltitudeDisplay.Enabled = direct;
+            foreach (Control c in new Control[] { Date, Time, TimeTrackBar, DaylightTime, Latitude, Longitude, TimeZone, North, m_pNorthDisplay })
+                c.Enabled = !direct;
+        }
+
+        // The controls into the document's sun; its position follows unless given directly.
+        private void Changed()
+        {
+            if (m_bIgnore != 0 || m_bDropped)
+                return;
+            HostDocument doc = Doc;
+            HostSun sun = doc.Sun;
+            DateTime d = Date.Value.Date, t = Time.Value;
+            sun.Time = new DateTime(d.Year, d.Month, d.Day, t.Hour, t.Minute, t.Second);
+            sun.DaylightSaving = DaylightTime.Checked;
+            sun.Latitude = decimal.ToSingle(Latitude.Value);
+            sun.Longitude = decimal.ToSingle(Longitude.Value);
+            sun.TimeZone = decimal.ToSingle(TimeZone.Value);
+            sun.North = decimal.ToSingle(North.Value);
+            sun.Manual = SpecifyAnglesDirectly.Checked;
+            if (sun.Manual)
+            {
+                sun.Azimuth = decimal.ToSingle(Azimuth.Value);
+                sun.Altitude = decimal.ToSingle(Altitude.Value);
+            }
+            sun.Intensity = decimal.ToSingle(Intensity.Value);
+            sun.AutoSkyIntensity = decimal.ToSingle(AutoSkyIntensity.Value);
+            sun.Cloudiness = decimal.ToSingle(Cloudiness.Value);
+            sun.SkySaturation = decimal.ToSingle(SkySaturation.Value);
+            sun.SolarHighlight = decimal.ToSingle(solarHighlight.Value);
+            if (SunChannel.SelectedIndex >= 0) sun.SunChannel = SunChannel.SelectedIndex;
+            if (SkyChannel.SelectedIndex >= 0) sun.SkyChannel = SkyChannel.SelectedIndex;
+            sun.Update();
+            m_bIgnore = 1;
+            TimeTrackBar.Value = t.Hour * 60 + t.Minute;
+            ShowPosition(sun);
+            m_bIgnore = 0;
+            Module1.LightingChanged(this, doc, HostChange.Sun, sun);
+            raise_SunChanged(this);
+        }
+
+        private void TimeTrackBar_Scroll(object sender, EventArgs e)
+        {
+            m_bIgnore = 1;
+            Time.Value = Date.Value.Date.AddMinutes(TimeTrackBar.Value);
+            m_bIgnore = 0;
+            Changed();
+        }
+
+        private void Date_DropDown(object sender, EventArgs e)
+        {
+            m_bDropped = true;
+        }
+
+        // The date picked in the calendar counts once it closes.
+        private void Date_CloseUp(object sender, EventArgs e)
+        {
+            m_bDropped = false;
+            Changed();
+        }
+
+        private void SpecifyAnglesDirectly_CheckedChanged(object sender, EventArgs e)
+        {
+            EnableControls();
+            Changed();
+        }
+
+        private void DaylightTime_CheckedChanged(object sender, EventArgs e) { Changed(); }
+        private void Date_ValueChanged(object sender, EventArgs e) { Changed(); }
+        private void Time_ValueChanged(object sender, EventArgs e) { Changed(); }
+        private void Cloudiness_ValueChanged(object sender, EventArgs e) { Changed(); }
+        private void AutoSkyIntensity_ValueChanged(object sender, EventArgs e) { Changed(); }
+        private void Intensity_ValueChanged(object sender, EventArgs e) { Changed(); }
+        private void Azimuth_ValueChanged(object sender, EventArgs e) { Changed(); }
+        private void Altitude_ValueChanged(object sender, EventArgs e) { Changed(); }
+        private void Latitude_ValueChanged(object sender, EventArgs e) { Changed(); }
+        private void TimeZone_ValueChanged(object sender, EventArgs e) { Changed(); }
+        private void Longitude_ValueChanged(object sender, EventArgs e) { Changed(); }
+        private void North_ValueChanged(object sender, EventArgs e) { Changed(); }
+        private void SkySaturation_ValueChanged(object sender, EventArgs e) { Changed(); }
+        private void solarHighlight_ValueChanged(object sender, EventArgs e) { Changed(); }
+        private void SunChannel_SelectedIndexChanged(object sender, EventArgs e) { Changed(); }
+        private void SkyChannel_SelectedIndexChanged(object sender, EventArgs e) { Changed(); }
+
+        // Text typed into a channel list renames that channel once the list is left.
+        private void SunChannel_Leave(object sender, EventArgs e)
+        {
+            if (m_SunTextChanged == 0)
+                return;
+            m_SunTextChanged = 0;
+            Module1.RenameChannel(SunChannel, Doc, Doc.Sun.SunChannel);
+            Module1.ChannelsRenamed(this);
+        }
+
+        private void SkyChannel_Leave(object sender, EventArgs e)
+        {
+            if (m_SkyTextChanged == 0)
+                return;
+            m_SkyTextChanged = 0;
+            Module1.RenameChannel(SkyChannel, Doc, Doc.Sun.SkyChannel);
+            Module1.ChannelsRenamed(this);
+        }
+
         public event SunChangedHandler  SunChanged
         {
             add

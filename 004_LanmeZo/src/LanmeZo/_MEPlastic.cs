@@ -177,5 +177,27 @@ namespace LanmeZo
         {
             WinFormsLocalizer.m_pLocalizer.LocalizeForm(this);
         }
+
+        private unsafe void _MEPlastic_Shown(object sender, EventArgs e)
+        {
+            this.m_bIgnore = 1;
+            this.colorControl = MaterialEditor.Start(this.m_pMaterial, this.m_pPreview, this.m_ToMeters, this.nameEdit, this.colorControlHolder, this.colorControl_ColorChanged);
+            this.m_bIgnore = 0;
+        }
+
+        private unsafe void nameEdit_TextChanged(object sender, EventArgs e)
+        {
+            if (this.m_bIgnore == 0) Module1.MaterialSetName(this.m_pMaterial, this.nameEdit.Text);
+        }
+
+        private unsafe void colorControl_ColorChanged(object sender)
+        {
+            if (this.m_bIgnore == 0) MaterialEditor.ColorChanged(this.m_pMaterial, this.colorControl, this.m_pPreview);
+        }
+
+        private unsafe void PreviewGeometryChanged(object sender)
+        {
+            MaterialEditor.GeometryChanged(this.m_pMaterial, this.m_pPreview);
+        }
     }
 }

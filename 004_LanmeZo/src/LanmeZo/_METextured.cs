@@ -291,5 +291,87 @@ namespace LanmeZo
         {
             this.m_pPreview.GetThumbnail();
         }
+
+        private unsafe void _METextured_Shown(object sender, EventArgs e)
+        {
+            this.m_bIgnore = 1;
+            MaterialEditor.Start(this.m_pMaterial, this.m_pPreview, this.m_ToMeters, this.nameEdit, null, null);
+            this.texTileSize.SetToMeters(this.m_ToMeters);
+            MaterialEditor.Show(this.m_pMaterial, "Specular", 0.1f, this.specIntensity, this.specIntensitySlider);
+            MaterialEditor.Show(this.m_pMaterial, "Sharpness", 0.3f, this.Sharpness, this.sharpnessSlider);
+            if (Module1.MaterialMapCount(this.m_pMaterial) != 0)
+            {
+                HostMaterialMap map = Module1.MaterialMap(this.m_pMaterial, 0);
+                this.m_TileX = map.Get("TileX", this.m_TileX);
+                this.m_TileY = map.Get("TileY", this.m_TileY);
+                this.mirrorTiles.Checked = map.Get("Mirror") != 0f;
+                this.imageButton.Text = System.IO.Path.GetFileName(map.File);
+            }
+            float* tile = stackalloc float[2] { this.m_TileX, this.m_TileY };
+            this.texTileSize.SetScale(tile);
+            this.m_bIgnore = 0;
+        }
+
+        // The images of the material: each file becomes a map (colour unless its name says bump,
+        // normal, specular, opacity or displacement) with the tile size and mirroring shown.
+        private unsafe void imageButton_Click(object sender, EventArgs e)
+        {
+            string[] files = MaterialEditor.PickImages(this.openFileDialog1, ref this.m_pInitialDirectory);
+            if (files == null) return;
+            while (Module1.MaterialMapCount(this.m_pMaterial) != 0) Module1.MaterialRemoveMap(this.m_pMaterial, 0);
+            foreach (string file in files)
+            {
+                HostMaterialMap map = Module1.MaterialAddMap(this.m_pMaterial, file, MaterialEditor.RoleOf(file));
+                map.Values["TileX"] = this.m_TileX;
+                map.Values["TileY"] = this.m_TileY;
+                map.Values["Mirror"] = this.mirrorTiles.Checked ? 1f : 0f;
+            }
+            this.imageButton.Text = System.IO.Path.GetFileName(files[0]);
+            this.m_pPreview.Change(this.m_pMaterial, 0);
+        }
+
+        private unsafe void SetMaps(string key, float value)
+        {
+            for (int i = 0; i < Module1.MaterialMapCount(this.m_pMaterial); i++) Module1.MaterialMap(this.m_pMaterial, i).Values[key] = value;
+            this.m_pPreview.Change(this.m_pMaterial, 0);
+        }
+
+        private unsafe void texTileSizeChanged(object sender)
+        {
+            if (this.m_bIgnore != 0) return;
+            float* tile = stackalloc float[2];
+            this.texTileSize.GetScale(tile);
+            this.m_TileX = tile[0];
+            this.m_TileY = tile[1];
+            Module1.MaterialSetFloat(this.m_pMaterial, "TileX", this.m_TileX);
+            Module1.MaterialSetFloat(this.m_pMaterial, "TileY", this.m_TileY);
+            this.SetMaps("TileX", this.m_TileX);
+            this.SetMaps("TileY", this.m_TileY);
+        }
+
+        private void mirrorTiles_CheckedChanged(object sender, EventArgs e)
+        {
+            if (this.m_bIgnore == 0) this.SetMaps("Mirror", this.mirrorTiles.Checked ? 1f : 0f);
+        }
+
+        private unsafe void specIntensity_ValueChanged(object sender, EventArgs e)
+        {
+            if (this.m_bIgnore == 0) MaterialEditor.Value(this.m_pMaterial, "Specular", this.specIntensity, this.specIntensitySlider, this.m_pPreview);
+        }
+
+        private unsafe void Sharpness_ValueChanged(object sender, EventArgs e)
+        {
+            if (this.m_bIgnore == 0) MaterialEditor.Value(this.m_pMaterial, "Sharpness", this.Sharpness, this.sharpnessSlider, this.m_pPreview);
+        }
+
+        private unsafe void nameEdit_TextChanged(object sender, EventArgs e)
+        {
+            if (this.m_bIgnore == 0) Module1.MaterialSetName(this.m_pMaterial, this.nameEdit.Text);
+        }
+
+        private unsafe void PreviewGeometryChanged(object sender)
+        {
+            MaterialEditor.GeometryChanged(this.m_pMaterial, this.m_pPreview);
+        }
     }
 }

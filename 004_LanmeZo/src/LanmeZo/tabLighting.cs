@@ -14,6 +14,7 @@ using System.Windows.Forms;
 using System.Text;
 using System.Runtime.ExceptionServices;
 using System.Security;
+using System.Collections.Generic;
 
 namespace LanmeZo
 {
@@ -1023,6 +1024,12 @@ namespace LanmeZo
         /// </summary>
         public void Reset(int bPresets)
         {
+            // A change this tab made itself is already on show.
+            if (m_bNotifying != 0)
+            {
+                return;
+            }
+
             if (bPresets != 0)
             {
                 ResetPresets();
@@ -1231,6 +1238,711 @@ namespace LanmeZo
             }
             // Text set while m_bIgnore is raised never marks the field as edited.
             m_GlowTextChanged = 1;
+        }
+
+        /// <summary>
+        /// Nonzero while this tab tells the host of a change it made; the reset the host answers
+        /// with is skipped.
+        /// </summary>
+        public int m_bNotifying;
+        bool m_bDropped;
+        ColorSkyForm m_pColorSkyForm;
+        ImageSkyForm m_pImageSkyForm;
+
+        // The background kinds each background channel offers, in bgType's order.
+        static readonly string[][] bgKinds = {
+            new string[] { "Sky", "Color", "Image", "Hdr" },
+            new string[] { "Sky", "Visible", "Color", "Image", "Hdr" },
+            new string[] { "Visible", "Color", "Image", "Hdr" } };
+        static readonly string[] bgKindNames = { "Sky", "Visible Background", "Color", "Image", "HDRi" };
+        static readonly string[] bgKindKeys = { "Sky", "Visible", "Color", "Image", "Hdr" };
+
+        private unsafe HostDocument Doc
+        {
+            get { return Module1.LightingDoc(m_pHost); }
+        }
+
+        // An edit of this tab into the host.
+        private void Changed(HostChange what, object item)
+        {
+            Module1.LightingChanged(this, Doc, what, item);
+            UpdatePresets();
+        }
+
+        /// <summary>
+        /// The saved lighting schemes after the five built-in entries, as the host lists them.
+        /// </summary>
+        private unsafe void ResetPresets()
+        {
+            m_bIgnore = 1;
+            while (lightingPreset.Items.Count > 5)
+            {
+                lightingPreset.Items.RemoveAt(5);
+            }
+            foreach (string name in Doc.LightingPresets)
+            {
+                fixed (char* p = name)
+                {
+                    AddPreset(p);
+                }
+            }
+            m_bIgnore = 0;
+        }
+
+        private void UpdatePresets()
+        {
+            int preset = Doc.Preset;
+            m_bIgnore = 1;
+            lightingPreset.SelectedIndex = preset >= 0 && preset < lightingPreset.Items.Count ? preset : 4;
+            removePreset.Enabled = lightingPreset.SelectedIndex > 4;
+            m_bIgnore = 0;
+        }
+
+        /// <summary>
+        /// The pages the lighting in use needs: sun for the sun or the automatic sky, sky for an
+        /// image or colour sky, lights for artificial lights; advanced and background always.
+        /// </summary>
+        private void SetLightingTabs()
+        {
+            HostDocument doc = Doc;
+            TabPage[] pages = { sunTab, skyTab, advancedTab, lightsTab, backgroundTab };
+            bool[] show = { doc.Sun.On || doc.Lighting.SkyLight == 1, doc.Lighting.SkyLight >= 2, true, doc.Lighting.ArtificialLights != 0, true };
+            int at = 0;
+            for (int i = 0; i < pages.Length; i++)
+            {
+                bool has = lightsTabControl.TabPages.Contains(pages[i]);
+                if (show[i] && !has)
+                {
+                    lightsTabControl.TabPages.Insert(at, pages[i]);
+                }
+                else if (!show[i] && has)
+                {
+                    lightsTabControl.TabPages.Remove(pages[i]);
+                }
+                if (show[i])
+                {
+                    at++;
+                }
+            }
+        }
+
+        // Selects a page by its place among sun, sky, advanced, lights and background.
+        public void SelectPage(int page)
+        {
+            TabPage[] pages = { sunTab, skyTab, advancedTab, lightsTab, backgroundTab };
+            if (page >= 0 && page < pages.Length && lightsTabControl.TabPages.Contains(pages[page]))
+            {
+                lightsTabControl.SelectedTab = pages[page];
+            }
+        }
+
+        private void UpdateLightingAdvanced()
+        {
+            HostDocument doc = Doc;
+            HostLighting l = doc.Lighting;
+            m_bIgnore = 1;
+            Engine.SelectedIndex = l.Engine;
+            SkyLight.SelectedIndex = l.SkyLight < SkyLight.Items.Count ? l.SkyLight : -1;
+            SunLight.SelectedIndex = doc.Sun.On ? 1 : 0;
+            ArtificialLights.SelectedIndex = l.ArtificialLights;
+            Ambient.SelectedIndex = doc.Ambient.Level;
+            Module1.SetValue(AmbientMultiplier, doc.Ambient.Multiplier);
+            Indirect.SelectedIndex = l.Indirect;
+            Module1.SetValue(indirectBounces, l.IndirectBounces);
+            Module1.SetValue(ColorBleed, l.ColorBleed);
+            Module1.SetValue(ReflectiveBounces, doc.RenderSettings.ReflectiveBounces);
+            Module1.SetValue(RefractiveBounces, doc.RenderSettings.RefractiveBounces);
+            Module1.SetValue(LightsPerPass, doc.RenderSettings.LightsPerPass);
+            Module1.SetValue(Channels, l.Channels);
+            Fog.Checked = doc.Fog.On;
+            Module1.SetValue(fogScatter, doc.Fog.Scatter);
+            fogScatter.Enabled = MoreFog.Enabled = doc.Fog.On;
+            DisableCaustics.Checked = l.DisableCaustics;
+            NoTransAlpha.Checked = l.NoTransparentAlpha;
+            MonteCarlo.Checked = l.MonteCarlo;
+            AutoDaylight.Checked = l.AutoDaylight;
+            Studio.Checked = l.Studio;
+            indirectBounces.Enabled = ColorBleed.Enabled = l.Indirect != 0;
+            m_bIgnore = 0;
+            InitChannels();
+        }
+
+        /// <summary>
+        /// The sky page shows the panel of the sky's kind: HDR image, colour gradient or bitmap.
+        /// </summary>
+        private unsafe void UpdateLightingSky()
+        {
+            int sky = Doc.Lighting.SkyLight;
+            Control panel = null;
+            if (sky == 2)
+            {
+                if (pHdrForm == null)
+                {
+                    pHdrForm = new HdrSkyForm();
+                    pHdrForm.BackgroundChanged += BackgroundChanged;
+                }
+                pHdrForm.m_pHost = m_pHost;
+                pHdrForm.Reset();
+                panel = pHdrForm;
+            }
+            else if (sky == 3)
+            {
+                if (m_pColorSkyForm == null)
+                {
+                    m_pColorSkyForm = new ColorSkyForm();
+                    m_pColorSkyForm.m_Which = -1;
+                    m_pColorSkyForm.m_HasIntensity = 1;
+                    m_pColorSkyForm.BackgroundChanged += BackgroundChanged;
+                }
+                m_pColorSkyForm.m_pHost = m_pHost;
+                m_pColorSkyForm.Reset();
+                panel = m_pColorSkyForm;
+            }
+            else if (sky == 4)
+            {
+                if (m_pImageSkyForm == null)
+                {
+                    m_pImageSkyForm = new ImageSkyForm();
+                    m_pImageSkyForm.m_Which = -1;
+                }
+                m_pImageSkyForm.m_pHost = m_pHost;
+                m_pImageSkyForm.Reset();
+                panel = m_pImageSkyForm;
+            }
+            if (skyTab.Controls.Count != 1 || skyTab.Controls[0] != panel)
+            {
+                skyTab.Controls.Clear();
+                if (panel != null)
+                {
+                    skyTab.Controls.Add(panel);
+                }
+            }
+        }
+
+        /// <summary>
+        /// The light list again: the host lists each of its lights through AddLight.
+        /// </summary>
+        public unsafe void UpdateLightingLights()
+        {
+            if (LightList.Columns.Count == 0)
+            {
+                LightList.Columns.Add("Name", 110);
+                LightList.Columns.Add("Type", 80);
+                LightList.Columns.Add("Output", 70);
+            }
+            m_bNoPick = 1;
+            LightList.BeginUpdate();
+            LightList.Items.Clear();
+            foreach (HostLight l in Doc.Lights)
+            {
+                AddLight(l.Native, l.Id);
+            }
+            LightList.EndUpdate();
+            m_bNoPick = 0;
+        }
+
+        // The row of the light with the id, or null.
+        private ListViewItem LightItem(long Id)
+        {
+            foreach (ListViewItem item in LightList.Items)
+            {
+                if (item.Tag is int id && id == Id)
+                {
+                    return item;
+                }
+            }
+            return null;
+        }
+
+        /// <summary>
+        /// The host adds (or updates) the row of one of its lights.
+        /// </summary>
+        public unsafe void AddLight(CArLight* pLight, int Id)
+        {
+            HostLight light = NativeObject.Get<HostLight>(pLight) ?? Doc.FindLight(Id);
+            if (light == null)
+            {
+                return;
+            }
+            ListViewItem item = Module1.LightListItem(light);
+            ListViewItem old = LightItem(Id);
+            m_bNoPick = 1;
+            if (old != null)
+            {
+                LightList.Items[old.Index] = item;
+            }
+            else
+            {
+                LightList.Items.Add(item);
+            }
+            item.Selected = light.Selected;
+            m_bNoPick = 0;
+        }
+
+        public void SelectLight(long Id, int bSelect)
+        {
+            ListViewItem item = LightItem(Id);
+            if (item == null)
+            {
+                return;
+            }
+            m_bNoPick = 1;
+            item.Selected = bSelect != 0;
+            m_bNoPick = 0;
+        }
+
+        public int RemoveLight(long Id)
+        {
+            ListViewItem item = LightItem(Id);
+            if (item == null)
+            {
+                return 0;
+            }
+            m_bNoPick = 1;
+            LightList.Items.Remove(item);
+            m_bNoPick = 0;
+            return 1;
+        }
+
+        /// <summary>
+        /// The background page: the channel, the kinds it offers, its kind and intensity, and
+        /// the panel of that kind (colour, image or HDR image) under them.
+        /// </summary>
+        private unsafe void ResetBackgrounds()
+        {
+            HostDocument doc = Doc;
+            int channel = Math.Max(0, Math.Min(2, m_bgChannel));
+            HostBackground bg = doc.GetBackground(channel);
+            string[] kinds = bgKinds[channel];
+            m_bIgnore = 1;
+            bgChannel.SelectedIndex = channel;
+            bgType.Items.Clear();
+            foreach (string kind in kinds)
+            {
+                bgType.Items.Add(bgKindNames[Array.IndexOf(bgKindKeys, kind)]);
+            }
+            bgType.SelectedIndex = Array.IndexOf(kinds, bg.Kind);
+            Module1.SetValue(bgIntensity, bg.Intensity);
+            m_bIgnore = 0;
+            Control panel = null;
+            if (bg.Kind == "Color")
+            {
+                ColorSkyForm form = new ColorSkyForm();
+                form.m_pHost = m_pHost;
+                form.m_Which = channel;
+                form.BackgroundChanged += BackgroundChanged;
+                form.Reset();
+                panel = form;
+            }
+            else if (bg.Kind == "Image")
+            {
+                ImageSkyForm form = new ImageSkyForm();
+                form.m_pHost = m_pHost;
+                form.m_Which = channel;
+                form.Reset();
+                panel = form;
+            }
+            else if (bg.Kind == "Hdr")
+            {
+                HdrBgForm form = new HdrBgForm();
+                form.m_pHost = m_pHost;
+                form.m_Which = channel;
+                form.BackgroundChanged += BackgroundChanged;
+                form.Reset();
+                panel = form;
+            }
+            while (panel1.Controls.Count > 0)
+            {
+                panel1.Controls[0].Dispose();
+            }
+            if (panel != null)
+            {
+                panel1.Controls.Add(panel);
+            }
+        }
+
+        /// <summary>
+        /// The channel count and the glow channel list from the document's light channels.
+        /// </summary>
+        private void InitChannels()
+        {
+            HostDocument doc = Doc;
+            m_bIgnore = 1;
+            Module1.SetValue(Channels, doc.Lighting.Channels);
+            Module1.FillChannels(MaterialGlowChannel, doc, doc.Lighting.GlowChannel);
+            m_GlowTextChanged = 0;
+            m_bIgnore = 0;
+        }
+
+        private void tabLighting_Load(object sender, System.EventArgs e)
+        {
+            WinFormsLocalizer.m_pLocalizer.LocalizeForm(this);
+        }
+
+        // Presets: the built-in ones set the lighting modes, a saved one its whole scheme.
+        private void lightingPreset_SelectedIndexChanged(object sender, System.EventArgs e)
+        {
+            if (m_bIgnore != 0 || m_bDropped || lightingPreset.SelectedIndex < 0)
+            {
+                return;
+            }
+            m_bNotifying++;
+            try
+            {
+                Doc.ApplyPreset(lightingPreset.SelectedIndex);
+            }
+            finally
+            {
+                m_bNotifying--;
+            }
+            Reset(0);
+        }
+
+        private void lightingPreset_DropDown(object sender, System.EventArgs e)
+        {
+            m_bDropped = true;
+        }
+
+        // The choice made in a dropped list counts once the list closes.
+        private void lightingPreset_DropDownClosed(object sender, System.EventArgs e)
+        {
+            m_bDropped = false;
+            this.Refresh();
+            if (sender == lightingPreset)
+            {
+                lightingPreset_SelectedIndexChanged(sender, e);
+            }
+            else if (sender == bgType)
+            {
+                bgType_SelectedIndexChanged(sender, e);
+            }
+            else if (sender == bgChannel)
+            {
+                bgChannel_SelectedIndexChanged(sender, e);
+            }
+        }
+
+        /// <summary>
+        /// The current lighting under a new name among the presets.
+        /// </summary>
+        private void newPreset_Click(object sender, System.EventArgs e)
+        {
+            using (NameForm form = new NameForm())
+            {
+                form.Text = "New Lighting Preset";
+                if (form.ShowDialog(this) != DialogResult.OK || form.comboBox1.Text.Trim().Length == 0)
+                {
+                    return;
+                }
+                NewPreset(form.comboBox1.Text.Trim());
+            }
+        }
+
+        private void NewPreset(string name)
+        {
+            Doc.AddLightingPreset(name);
+            ResetPresets();
+            UpdatePresets();
+        }
+
+        private void removePreset_Click(object sender, System.EventArgs e)
+        {
+            int index = lightingPreset.SelectedIndex;
+            if (index <= 4)
+            {
+                return;
+            }
+            Doc.RemoveLightingPreset(lightingPreset.Items[index].ToString());
+            ResetPresets();
+            UpdatePresets();
+        }
+
+        private void openLighting_Click(object sender, System.EventArgs e)
+        {
+            openFileDialog1.Filter = "Lighting Schemes (*.lsc)|*.lsc|All Files (*.*)|*.*";
+            openFileDialog1.FileName = openLightingSchemePath ?? "";
+            if (openFileDialog1.ShowDialog(this) == DialogResult.OK)
+            {
+                OpenLighting(openFileDialog1.FileName);
+            }
+        }
+
+        private void OpenLighting(string path)
+        {
+            openLightingSchemePath = path;
+            Doc.OpenLightingScheme(path);
+            Reset(1);
+        }
+
+        private void saveLighting_Click(object sender, System.EventArgs e)
+        {
+            saveFileDialog1.Filter = "Lighting Schemes (*.lsc)|*.lsc|All Files (*.*)|*.*";
+            saveFileDialog1.DefaultExt = "lsc";
+            saveFileDialog1.FileName = saveLightingSchemePath ?? "";
+            if (saveFileDialog1.ShowDialog(this) == DialogResult.OK)
+            {
+                SaveLighting(saveFileDialog1.FileName);
+            }
+        }
+
+        private void SaveLighting(string path)
+        {
+            saveLightingSchemePath = path;
+            Doc.SaveLightingScheme(path);
+        }
+
+        // Advanced page.
+        private void SkyLight_DropDown(object sender, System.EventArgs e)
+        {
+            m_bDropped = true;
+        }
+
+        private void SkyLight_DropDownClosed(object sender, System.EventArgs e)
+        {
+            m_bDropped = false;
+            this.Refresh();
+            ModeChanged();
+        }
+
+        private bool Skip()
+        {
+            return m_bIgnore != 0 || m_bDropped;
+        }
+
+        // A lighting mode: into the document, then the pages it needs.
+        private void ModeChanged()
+        {
+            if (Skip())
+            {
+                return;
+            }
+            HostDocument doc = Doc;
+            HostLighting l = doc.Lighting;
+            if (Engine.SelectedIndex >= 0) l.Engine = Engine.SelectedIndex;
+            if (SkyLight.SelectedIndex >= 0) l.SkyLight = SkyLight.SelectedIndex;
+            if (ArtificialLights.SelectedIndex >= 0) l.ArtificialLights = ArtificialLights.SelectedIndex;
+            if (Ambient.SelectedIndex >= 0) doc.Ambient.Level = Ambient.SelectedIndex;
+            if (Indirect.SelectedIndex >= 0) l.Indirect = Indirect.SelectedIndex;
+            doc.Sun.On = SunLight.SelectedIndex == 1;
+            indirectBounces.Enabled = ColorBleed.Enabled = l.Indirect != 0;
+            Changed(HostChange.Presets, l);
+            SetLightingTabs();
+            UpdateLightingTabs();
+        }
+
+        private void Engine_SelectedIndexChanged(object sender, System.EventArgs e) { ModeChanged(); }
+        private void SkyLight_SelectedIndexChanged(object sender, System.EventArgs e) { ModeChanged(); }
+        private void SunLight_SelectedIndexChanged(object sender, System.EventArgs e) { ModeChanged(); }
+        private void ArtificialLights_SelectedIndexChanged(object sender, System.EventArgs e) { ModeChanged(); }
+        private void Ambient_SelectedIndexChanged(object sender, System.EventArgs e) { ModeChanged(); }
+        private void Indirect_SelectedIndexChanged(object sender, System.EventArgs e) { ModeChanged(); }
+
+        // A setting of the advanced page: into the document.
+        private void AdvancedChanged()
+        {
+            if (m_bIgnore != 0)
+            {
+                return;
+            }
+            HostDocument doc = Doc;
+            HostLighting l = doc.Lighting;
+            doc.Ambient.Multiplier = decimal.ToSingle(AmbientMultiplier.Value);
+            l.IndirectBounces = (int)indirectBounces.Value;
+            l.ColorBleed = decimal.ToSingle(ColorBleed.Value);
+            doc.RenderSettings.ReflectiveBounces = (int)ReflectiveBounces.Value;
+            doc.RenderSettings.RefractiveBounces = (int)RefractiveBounces.Value;
+            doc.RenderSettings.LightsPerPass = (int)LightsPerPass.Value;
+            doc.Fog.On = Fog.Checked;
+            doc.Fog.Scatter = decimal.ToSingle(fogScatter.Value);
+            fogScatter.Enabled = MoreFog.Enabled = Fog.Checked;
+            l.DisableCaustics = DisableCaustics.Checked;
+            l.NoTransparentAlpha = NoTransAlpha.Checked;
+            l.MonteCarlo = MonteCarlo.Checked;
+            l.AutoDaylight = AutoDaylight.Checked;
+            l.Studio = Studio.Checked;
+            Changed(HostChange.Presets, l);
+        }
+
+        private void AmbientMultiplier_ValueChanged(object sender, System.EventArgs e) { AdvancedChanged(); }
+        private void indirectBounces_ValueChanged(object sender, System.EventArgs e) { AdvancedChanged(); }
+        private void ColorBleed_ValueChanged(object sender, System.EventArgs e) { AdvancedChanged(); }
+        private void ReflectiveBounces_ValueChanged(object sender, System.EventArgs e) { AdvancedChanged(); }
+        private void RefractiveBounces_ValueChanged(object sender, System.EventArgs e) { AdvancedChanged(); }
+        private void LightsPerPass_ValueChanged(object sender, System.EventArgs e) { AdvancedChanged(); }
+        private void Fog_CheckedChanged(object sender, System.EventArgs e) { AdvancedChanged(); }
+        private void fogScatter_ValueChanged(object sender, System.EventArgs e) { AdvancedChanged(); }
+        private void DisableCaustics_CheckedChanged(object sender, System.EventArgs e) { AdvancedChanged(); }
+        private void NoTransAlpha_CheckedChanged(object sender, System.EventArgs e) { AdvancedChanged(); }
+        private void MonteCarlo_CheckedChanged(object sender, System.EventArgs e) { AdvancedChanged(); }
+        private void AutoDaylight_CheckedChanged(object sender, System.EventArgs e) { AdvancedChanged(); }
+        private void Studio_CheckedChanged(object sender, System.EventArgs e) { AdvancedChanged(); }
+
+        // The number of light channels; every channel list follows it.
+        private void Channels_ValueChanged(object sender, System.EventArgs e)
+        {
+            if (m_bIgnore != 0)
+            {
+                return;
+            }
+            Doc.Lighting.Channels = (int)Channels.Value;
+            Changed(HostChange.Presets, Doc.Lighting);
+            tabLighting_InitChannels();
+        }
+
+        private void MaterialGlowChannel_SelectedIndexChanged(object sender, System.EventArgs e)
+        {
+            if (m_bIgnore != 0 || MaterialGlowChannel.SelectedIndex < 0)
+            {
+                return;
+            }
+            Doc.Lighting.GlowChannel = MaterialGlowChannel.SelectedIndex;
+            m_GlowTextChanged = 0;
+            Changed(HostChange.Presets, Doc.Lighting);
+        }
+
+        // Text typed into the glow channel list renames that channel once the list is left.
+        private void MaterialGlowChannel_Leave(object sender, System.EventArgs e)
+        {
+            if (m_GlowTextChanged == 0)
+            {
+                return;
+            }
+            m_GlowTextChanged = 0;
+            Module1.RenameChannel(MaterialGlowChannel, Doc, Doc.Lighting.GlowChannel);
+            tabLighting_InitChannels();
+        }
+
+        /// <summary>
+        /// The fog dialog on the document's fog; OK writes it back (and turns fog on).
+        /// </summary>
+        private void MoreFog_Click(object sender, System.EventArgs e)
+        {
+            HostFog fog = Doc.Fog;
+            using (FogForm form = new FogForm())
+            {
+                Module1.SetValue(form.fogScatter, fog.Scatter);
+                Module1.SetValue(form.FogAbsorption, fog.Absorption);
+                Module1.SetValue(form.FogDirection, fog.Direction);
+                form.FogColor.BackColor = fog.Color;
+                if (form.ShowDialog(this) != DialogResult.OK)
+                {
+                    return;
+                }
+                fog.On = true;
+                fog.Scatter = decimal.ToSingle(form.fogScatter.Value);
+                fog.Absorption = decimal.ToSingle(form.FogAbsorption.Value);
+                fog.Direction = decimal.ToSingle(form.FogDirection.Value);
+                fog.Color = form.FogColor.BackColor;
+            }
+            m_bIgnore = 1;
+            Fog.Checked = true;
+            Module1.SetValue(fogScatter, fog.Scatter);
+            fogScatter.Enabled = MoreFog.Enabled = true;
+            m_bIgnore = 0;
+            Changed(HostChange.Presets, fog);
+        }
+
+        // Lights page.
+        private void LightList_SelectedIndexChanged(object sender, System.EventArgs e)
+        {
+            if (m_bNoPick != 0)
+            {
+                return;
+            }
+            HostDocument doc = Doc;
+            List<int> ids = Module1.SelectedLightIds(LightList);
+            foreach (HostLight l in doc.Lights)
+            {
+                bool selected = ids.Contains(l.Id);
+                if (l.Selected != selected)
+                {
+                    l.Selected = selected;
+                    doc.Notify(HostChange.Selection, l);
+                }
+            }
+        }
+
+        private void NewLights(string kind, string iesFile)
+        {
+            HostDocument doc = Doc;
+            List<HostLight> made = Module1.NewLights(doc, kind, iesFile);
+            foreach (HostLight l in doc.Lights)
+            {
+                l.Selected = made.Contains(l);
+            }
+            UpdateLightingLights();
+        }
+
+        private void omniLight_Click(object sender, System.EventArgs e) { NewLights("Point", null); }
+        private void spotLight_Click(object sender, System.EventArgs e) { NewLights("Spot", null); }
+        private void areaLight_Click(object sender, System.EventArgs e) { NewLights("Rectangular", null); }
+
+        // A photometric light takes its pattern from an IES file.
+        private void photometricLight_Click(object sender, System.EventArgs e)
+        {
+            openFileDialog1.Filter = "Photometric Files (*.ies)|*.ies|All Files (*.*)|*.*";
+            openFileDialog1.FileName = iesPath ?? "";
+            if (openFileDialog1.ShowDialog(this) != DialogResult.OK)
+            {
+                return;
+            }
+            iesPath = openFileDialog1.FileName;
+            NewLights("Goniometric", iesPath);
+        }
+
+        // Untags the selected lights: they are no longer lights of the document.
+        private void Untag_Click(object sender, System.EventArgs e)
+        {
+            HostDocument doc = Doc;
+            foreach (int id in Module1.SelectedLightIds(LightList))
+            {
+                doc.RemoveLight(id);
+                RemoveLight(id);
+            }
+        }
+
+        private void aimLight_Click(object sender, System.EventArgs e)
+        {
+            Doc.AimLights(Module1.SelectedLightIds(LightList));
+        }
+
+        private void LightProperties_Click(object sender, System.EventArgs e)
+        {
+            HostDocument doc = Doc;
+            List<HostLight> lights = Module1.SelectedLightIds(LightList).ConvertAll(id => doc.FindLight(id));
+            lights.RemoveAll(l => l == null);
+            unsafe
+            {
+                if (Module1.EditLightProperties(doc, lights, null, this) == DialogResult.OK)
+                {
+                    UpdateLightingLights();
+                }
+            }
+        }
+
+        // Background page.
+        private void bgType_SelectedIndexChanged(object sender, System.EventArgs e)
+        {
+            if (Skip() || bgType.SelectedIndex < 0)
+            {
+                return;
+            }
+            int channel = Math.Max(0, Math.Min(2, m_bgChannel));
+            HostBackground bg = Doc.GetBackground(channel);
+            bg.Kind = bgKinds[channel][bgType.SelectedIndex];
+            Changed(HostChange.Background, bg);
+            ResetBackgrounds();
+        }
+
+        private void bgIntensity_ValueChanged(object sender, System.EventArgs e)
+        {
+            if (m_bIgnore != 0)
+            {
+                return;
+            }
+            HostBackground bg = Doc.GetBackground(Math.Max(0, Math.Min(2, m_bgChannel)));
+            bg.Intensity = decimal.ToSingle(bgIntensity.Value);
+            Changed(HostChange.Background, bg);
         }
 
         [HandleProcessCorruptedStateExceptions]

@@ -21,6 +21,257 @@ namespace LanmeZo
         public Point m_CapturedLocation;
         public ListViewItem m_pCapturedItem;
 
+        public tabMaterials()
+        {
+            try
+            {
+                InitializeComponent();
+
+                materialList.LargeImageList = new System.Windows.Forms.ImageList();
+                System.Drawing.Size sz = new Size(50,50);
+                materialList.LargeImageList.ImageSize = sz;
+                materialList.LargeImageList.ColorDepth = ColorDepth.Depth24Bit;
+                materialList.SmallImageList = materialList.LargeImageList;
+
+                m_bCaptured = 0;
+            }
+            catch
+            {
+                base.Dispose(true);
+                throw;
+            }
+        }
+
+        private unsafe HostDocument Doc
+        {
+            get { return HostDocument.FromServices(m_pHost); }
+        }
+
+        // The host's materials, each with its thumbnail.
+        public unsafe void Reset()
+        {
+            materialList.BeginUpdate();
+            materialList.Items.Clear();
+            materialList.LargeImageList.Images.Clear();
+            HostDocument doc = Doc;
+            if (doc != null)
+                foreach (HostMaterial m in doc.Materials)
+                    fixed (char* p = m.Name) AddItem(p, m.Native, m.Name == doc.CurrentMaterial ? 1 : 0);
+            materialList.EndUpdate();
+            materialList_SelectedIndexChanged(materialList, EventArgs.Empty);
+        }
+
+        // The host's layers and their materials; frozen layers only while they are shown.
+        public unsafe void ResetLayers()
+        {
+            m_bIgnore = 1;
+            layerList.BeginUpdate();
+            layerList.Items.Clear();
+            HostDocument doc = Doc;
+            if (doc != null)
+                foreach (HostLayer l in doc.Layers)
+                    if (!l.Frozen || sToolStripMenuItem.Checked)
+                        fixed (char* p = l.Name) fixed (char* q = l.Material) AddLayer(p, q);
+            layerList.EndUpdate();
+            m_bIgnore = 0;
+            layerList_SelectedIndexChanged(layerList, EventArgs.Empty);
+        }
+
+        public unsafe Image GetMaterialThumbnail(CArMaterial* pMat)
+        {
+            return Module1.MaterialThumbnail(pMat);
+        }
+
+        string SelectedMaterial
+        {
+            get { return materialList.SelectedItems.Count == 0 ? null : materialList.SelectedItems[0].Text; }
+        }
+
+        // A new material of a kind: its editor opens and OK adds it to the document.
+        private unsafe void NewMaterial(string kind)
+        {
+            if (Module1.MaterialNew(m_pHost, kind, null) != 0)
+                Reset();
+        }
+
+        private void simpleMaterial_Click(object sender, EventArgs e) { NewMaterial("SolidColor"); }
+        private void metalMaterial_Click(object sender, EventArgs e) { NewMaterial("Metal"); }
+        private void glassMaterial_Click(object sender, EventArgs e) { NewMaterial("Glass"); }
+        private void plasticMaterial_Click(object sender, EventArgs e) { NewMaterial("Plastic"); }
+        private void glossyMaterial_Click(object sender, EventArgs e) { NewMaterial("Glossy"); }
+        private void glazedMaterial_Click(object sender, EventArgs e) { NewMaterial("ClearFinish"); }
+        private void texturedMaterial_Click(object sender, EventArgs e) { NewMaterial("Textured"); }
+        private void textureSetMaterial_Click(object sender, EventArgs e) { NewMaterial("TextureSet"); }
+        private void advancedMaterial_Click(object sender, EventArgs e) { NewMaterial("Advanced"); }
+
+        private unsafe void OpenMaterials(string[] files)
+        {
+            foreach (string file in files)
+                Module1.MaterialOpen(m_pHost, file);
+            if (files.Length != 0)
+                Reset();
+        }
+
+        private void materialOpen_Click(object sender, EventArgs e)
+        {
+            if (string.IsNullOrEmpty(openFileDialog1.Filter))
+                openFileDialog1.Filter = "Material Files (*.mat)|*.mat|All Files (*.*)|*.*";
+            openFileDialog1.Multiselect = true;
+            if (openMaterialPath != null)
+                openFileDialog1.InitialDirectory = openMaterialPath;
+            if (openFileDialog1.ShowDialog() != DialogResult.OK)
+                return;
+            openMaterialPath = System.IO.Path.GetDirectoryName(openFileDialog1.FileName);
+            OpenMaterials(openFileDialog1.FileNames);
+        }
+
+        private unsafe void saveMaterial_Click(object sender, EventArgs e)
+        {
+            string name = SelectedMaterial;
+            if (name == null)
+                return;
+            if (string.IsNullOrEmpty(saveFileDialog1.Filter))
+                saveFileDialog1.Filter = "Material Files (*.mat)|*.mat|All Files (*.*)|*.*";
+            saveFileDialog1.FileName = name;
+            if (saveMaterialPath != null)
+                saveFileDialog1.InitialDirectory = saveMaterialPath;
+            if (saveFileDialog1.ShowDialog() != DialogResult.OK)
+                return;
+            saveMaterialPath = System.IO.Path.GetDirectoryName(saveFileDialog1.FileName);
+            Module1.MaterialSave(m_pHost, name, saveFileDialog1.FileName);
+        }
+
+        private unsafe void materialEdit_Click(object sender, EventArgs e)
+        {
+            string name = SelectedMaterial;
+            if (name != null && Module1.MaterialEdit(m_pHost, name) == 1)
+                Reset();
+        }
+
+        private void materialList_MouseDoubleClick(object sender, MouseEventArgs e)
+        {
+            if (materialList.HitTest(e.Location).Item != null)
+                materialEdit_Click(sender, e);
+        }
+
+        // A copy of the material, in its editor; OK adds it.
+        private unsafe void copyMaterial_Click(object sender, EventArgs e)
+        {
+            string name = SelectedMaterial;
+            if (name != null && Module1.MaterialNew(m_pHost, null, name) != 0)
+                Reset();
+        }
+
+        private unsafe void reloadMaterial_Click(object sender, EventArgs e)
+        {
+            string name = SelectedMaterial;
+            if (name != null && Module1.MaterialReload(m_pHost, name) != 0)
+                Reset();
+        }
+
+        private unsafe void removeMaterial_Click(object sender, EventArgs e)
+        {
+            string name = SelectedMaterial;
+            if (name == null || Module1.MaterialRemove(m_pHost, name) == 0)
+                return;
+            Reset();
+            ResetLayers();
+        }
+
+        private unsafe void attachMaterial_Click(object sender, EventArgs e)
+        {
+            string name = SelectedMaterial;
+            if (name != null)
+                Module1.MaterialAttach(m_pHost, name);
+        }
+
+        private unsafe void materialMapping_Click(object sender, EventArgs e)
+        {
+            Module1.MaterialMapping(m_pHost, 1);
+        }
+
+        private unsafe void simpleMapping_Click(object sender, EventArgs e)
+        {
+            Module1.MaterialMapping(m_pHost, 2);
+        }
+
+        // A material dragged out of the list (onto a layer).
+        private void materialList_MouseMove(object sender, MouseEventArgs e)
+        {
+            if (m_bCaptured == 0 || e.Button != MouseButtons.Left)
+                return;
+            Size drag = SystemInformation.DragSize;
+            if (Math.Abs(e.X - m_CapturedLocation.X) < drag.Width && Math.Abs(e.Y - m_CapturedLocation.Y) < drag.Height)
+                return;
+            materialList.DoDragDrop(m_pCapturedItem.Text, DragDropEffects.Copy);
+            m_bCaptured = 0;
+        }
+
+        // Material files dropped on the list are opened.
+        private void materialList_DragDrop(object sender, DragEventArgs e)
+        {
+            if (e.Data.GetDataPresent(DataFormats.FileDrop))
+                OpenMaterials((string[])e.Data.GetData(DataFormats.FileDrop));
+        }
+
+        private unsafe void AttachToLayers(string material)
+        {
+            foreach (ListViewItem item in layerList.SelectedItems)
+                Module1.LayerAttachMaterial(m_pHost, item.Text, material);
+            ResetLayers();
+        }
+
+        // The material dragged from the list goes to the layer it is dropped on.
+        private void layerList_DragDrop(object sender, DragEventArgs e)
+        {
+            string material = m_pCapturedItem != null ? m_pCapturedItem.Text : (string)e.Data.GetData(DataFormats.Text);
+            m_bCaptured = 0;
+            ListViewItem layer = layerList.HitTest(layerList.PointToClient(new Point(e.X, e.Y))).Item;
+            if (layer != null)
+            {
+                layerList.SelectedItems.Clear();
+                layer.Selected = true;
+            }
+            if (material != null && layerList.SelectedItems.Count != 0)
+                AttachToLayers(material);
+        }
+
+        private void attachToLayer_Click(object sender, EventArgs e)
+        {
+            string name = SelectedMaterial;
+            if (name != null)
+                AttachToLayers(name);
+        }
+
+        private void detachFromLayer_Click(object sender, EventArgs e)
+        {
+            AttachToLayers("");
+        }
+
+        // The layer scheme: a scheme keeps a material for each layer; picking one (or naming a new
+        // one) gives the layers its materials.
+        private void layerScheme_Click(object sender, EventArgs e)
+        {
+            HostDocument doc = Doc;
+            if (doc == null)
+                return;
+            using (NameForm dlg = new NameForm())
+            {
+                foreach (string scheme in doc.LayerSchemes.Keys)
+                    dlg.comboBox1.Items.Add(scheme);
+                dlg.comboBox1.Text = doc.LayerScheme;
+                if (dlg.ShowDialog(this) != DialogResult.OK)
+                    return;
+                doc.SetLayerScheme(dlg.comboBox1.Text.Trim());
+            }
+            ResetLayers();
+        }
+
+        private void RefreshMaterials_Click(object sender, EventArgs e)
+        {
+            Reset();
+        }
+
         public unsafe int AddItem(char* pName, CArMaterial* pMat, int bSelected)
         {
             ListView list = materialList;

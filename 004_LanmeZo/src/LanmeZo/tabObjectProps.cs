@@ -79,6 +79,8 @@ namespace LanmeZo
                     components.Dispose();
                 }
                 Module1.delete(m_pInfo);
+                if (m_ppDecalList != null)
+                    Module1.free(m_ppDecalList);
             }
             base.Dispose(disposing);
         }
@@ -419,6 +421,162 @@ namespace LanmeZo
 		private void tabObjectProps_Load(object sender, System.EventArgs e)
 		{
 			WinFormsLocalizer.m_pLocalizer.LocalizeForm(this);		
+		}
+
+		private unsafe HostDocument Document
+		{
+			get { return HostDocument.FromServices(m_pHost); }
+		}
+
+		// Shows the flags of the host's selected objects and the decals of the only selected one.
+		public unsafe void Reset()
+		{
+			int n = Module1.ReadObjectProps(Document, m_pInfo);
+			m_bIgnore = 1;
+			Status.Text = n == 0 ? "No Objects Selected" : n == 1 ? "1 Object Selected" : n + " Objects Selected";
+			tabControl1.Enabled = n > 0;
+			ShowState(DaylightPortal, m_pInfo->m_nDaylightPortal);
+			ShowState(checkThin, m_pInfo->m_nThin);
+			ShowState(Caustics, m_pInfo->m_nCaustics);
+			ShowState(Alpha, m_pInfo->m_nAlpha);
+			ShowState(Faceted, m_pInfo->m_nFaceted);
+			ShowState(ReverseNormals, m_pInfo->m_nReverseNormals);
+			ShowState(Gather, m_pInfo->m_nGather);
+			ShowState(monteCarlo, m_pInfo->m_nMonteCarlo);
+			ShowState(NoTransparentAlpha, m_pInfo->m_nNoTransparentAlpha);
+			ShowState(luminaireNoLighting, m_pInfo->m_nNoLighting);
+			ShowState(luminaireGlow, m_pInfo->m_nGlow);
+			ShowState(luminaireNoShadows, m_pInfo->m_nNoShadows);
+			Tesselation.Value = Math.Max(Tesselation.Minimum, Math.Min(Tesselation.Maximum, (decimal)m_pInfo->m_Tesselation));
+			GetDecals();
+			m_bIgnore = 0;
+		}
+
+		private static void ShowState(CheckBox box, int state)
+		{
+			box.ThreeState = state < 0;
+			box.CheckState = state < 0 ? CheckState.Indeterminate : state != 0 ? CheckState.Checked : CheckState.Unchecked;
+		}
+
+		private unsafe void GetDecals()
+		{
+			HostObject obj = Module1.DecalObject(Document);
+			m_ppDecalList = Module1.GetDecalList(obj, m_ppDecalList, out m_nDecals);
+			labelDecal.Visible = listDecal.Visible = obj != null;
+			if (listDecal.Columns.Count == 0)
+				listDecal.Columns.Add("Name", 400);
+			listDecal.Items.Clear();
+			for (int i = 0; i < m_nDecals; i++)
+				listDecal.Items.Add(Module1.DecalOf(m_ppDecalList[i]).Name);
+			if (m_nSelected >= 0 && m_nSelected < m_nDecals)
+				listDecal.Items[m_nSelected].Selected = true;
+			EnableDecalListMenuItems();
+		}
+
+		// A flag the user changed goes to the selected objects.
+		private unsafe void SetFlag(CheckBox box, HostObjectFlags flag)
+		{
+			if (m_bIgnore != 0)
+				return;
+			box.ThreeState = false;
+			*Module1.ObjPropState(m_pInfo, flag) = box.Checked ? 1 : 0;
+			Module1.WriteObjectFlag(Document, m_pInfo, flag);
+		}
+
+		private void luminaireNoLighting_CheckedChanged(object sender, EventArgs e) { SetFlag(luminaireNoLighting, HostObjectFlags.NoLighting); }
+		private void luminaireGlow_CheckedChanged(object sender, EventArgs e) { SetFlag(luminaireGlow, HostObjectFlags.Glow); }
+		private void luminaireNoShadows_CheckedChanged(object sender, EventArgs e) { SetFlag(luminaireNoShadows, HostObjectFlags.NoShadows); }
+		private void Gather_CheckedChanged(object sender, EventArgs e) { SetFlag(Gather, HostObjectFlags.Gather); }
+		private void monteCarlo_CheckedChanged(object sender, EventArgs e) { SetFlag(monteCarlo, HostObjectFlags.MonteCarlo); }
+		private void ReverseNormals_CheckedChanged(object sender, EventArgs e) { SetFlag(ReverseNormals, HostObjectFlags.ReverseNormals); }
+		private void Faceted_CheckedChanged(object sender, EventArgs e) { SetFlag(Faceted, HostObjectFlags.Faceted); }
+		private void Alpha_CheckedChanged(object sender, EventArgs e) { SetFlag(Alpha, HostObjectFlags.Alpha); }
+		private void Caustics_CheckedChanged(object sender, EventArgs e) { SetFlag(Caustics, HostObjectFlags.Caustics); }
+		private void checkThin_CheckedChanged(object sender, EventArgs e) { SetFlag(checkThin, HostObjectFlags.Thin); }
+		private void DaylightPortal_CheckedChanged(object sender, EventArgs e) { SetFlag(DaylightPortal, HostObjectFlags.DaylightPortal); }
+		private void NoTransparentAlpha_CheckedChanged(object sender, EventArgs e) { SetFlag(NoTransparentAlpha, HostObjectFlags.NoTransparentAlpha); }
+
+		private unsafe void Tesselation_ValueChanged(object sender, EventArgs e)
+		{
+			if (m_bIgnore != 0)
+				return;
+			m_pInfo->m_Tesselation = (float)Tesselation.Value;
+			Module1.WriteTesselation(Document, m_pInfo);
+		}
+
+		private string GetDecalFile(string pFileName)
+		{
+			this.openFileDialog1.Filter = "Image Files|*.jpg;*.png;*.tif;*.bmp";
+			this.openFileDialog1.FilterIndex = 1;
+			this.openFileDialog1.RestoreDirectory = true;
+			this.openFileDialog1.FileName = pFileName;
+			if (this.openFileDialog1.ShowDialog() == DialogResult.OK)
+				return this.openFileDialog1.FileName;
+			return null;
+		}
+
+		private void AddDecal(int mode)
+		{
+			HostDocument doc = Document;
+			HostObject obj = Module1.DecalObject(doc);
+			if (obj == null)
+				return;
+			string file = GetDecalFile(decalPath);
+			if (file == null)
+				return;
+			decalPath = file;
+			m_nSelected = obj.Decals.Count;
+			Module1.NewDecal(doc, obj, file, mode);
+			Reset();
+		}
+
+		private void newDecal_Click(object sender, EventArgs e) { AddDecal(0); }
+		private void newCylindricalDecal_Click(object sender, EventArgs e) { AddDecal(1); }
+
+		private unsafe void decalProperties_Click(object sender, EventArgs e)
+		{
+			if (listDecal.SelectedIndices.Count == 0)
+				return;
+			m_nSelected = listDecal.SelectedIndices[0];
+			using (DecalPropForm form = new DecalPropForm())
+			{
+				form.m_pDecal = m_ppDecalList[m_nSelected];
+				form.m_pHost = m_pHost;
+				form.SetControls();
+				if (form.ShowDialog(this) == DialogResult.OK)
+					Document.Notify(HostChange.Objects, Module1.DecalObject(Document));
+			}
+		}
+
+		private unsafe void decalEditPosition_Click(object sender, EventArgs e)
+		{
+			if (listDecal.SelectedIndices.Count == 0)
+				return;
+			HostObject obj = Module1.DecalObject(Document);
+			Module1.PlaceDecal(obj, Module1.DecalOf(m_ppDecalList[listDecal.SelectedIndices[0]]));
+			Document.Notify(HostChange.Objects, obj);
+		}
+
+		private void MoveSelectedDecal(int delta)
+		{
+			if (listDecal.SelectedIndices.Count == 0)
+				return;
+			int index = listDecal.SelectedIndices[0];
+			m_nSelected = index + delta;
+			Module1.MoveDecal(Document, Module1.DecalObject(Document), index, m_nSelected);
+			Reset();
+		}
+
+		private void decalMoveUp_Click(object sender, EventArgs e) { MoveSelectedDecal(-1); }
+		private void decalMoveDown_Click(object sender, EventArgs e) { MoveSelectedDecal(1); }
+
+		private void decalRemove_Click(object sender, EventArgs e)
+		{
+			if (listDecal.SelectedIndices.Count == 0)
+				return;
+			Module1.RemoveDecal(Document, Module1.DecalObject(Document), listDecal.SelectedIndices[0]);
+			m_nSelected = -1;
+			Reset();
 		}
 
     }

@@ -135,5 +135,35 @@ namespace GarbeRia {
          this.PerformLayout();
 
       }
+
+      private unsafe void InfoForm_Shown(object sender, EventArgs e) {
+         this.listView1.Items.Clear();
+         this.AddItem("File", Path.GetFileName(this.m_pImage->GetPath()));
+         this.AddItem("Folder", Path.GetDirectoryName(Path.GetFullPath(this.m_pImage->GetPath())));
+         this.AddItem("Format", this.m_pImage->GetFormat());
+         this.AddItem("Width", this.m_pImage->GetWidth() + " pixels");
+         this.AddItem("Height", this.m_pImage->GetHeight() + " pixels");
+         this.AddItem("Bits per Pixel", this.m_pImage->GetBitsPerPixel().ToString());
+         this.AddItem("Resolution", string.Format("{0:0.#} x {1:0.#} dpi", this.m_pImage->GetDpiX(), this.m_pImage->GetDpiY()));
+         this.AddItem("File Size", this.m_pImage->GetFileSize() + " bytes");
+         float* rgb = stackalloc float[3];
+         for (int i = 0; i < this.m_pImage->GetChannelCount(); i++) {
+            this.m_pImage->GetChannelColor(i, rgb);
+            this.AddItem("Light Channel " + (i + 1), string.Format("{0} (color {1:0.###} {2:0.###} {3:0.###})", this.m_pImage->GetChannelName(i), rgb[0], rgb[1], rgb[2]));
+         }
+      }
+
+      private void AddItem(string item, string value) {
+         ListViewItem row = this.listView1.Items.Add(item);
+         row.SubItems.Add(value);
+         row.ToolTipText = value;
+      }
+
+      private unsafe void saveLightingSchemeToolStripMenuItem_Click(object sender, EventArgs e) {
+         if (this.saveFileDialog1.ShowDialog(this) == DialogResult.OK
+            && this.m_pImage->SaveLightingScheme(this.saveFileDialog1.FileName) == 0) {
+            MessageBox.Show(this, "The lighting scheme could not be saved to " + this.saveFileDialog1.FileName + ".", this.Text);
+         }
+      }
    }
 }

@@ -13,8 +13,21 @@ using System.Windows.Forms;
 
 namespace MitaLia {
    public partial class ColorPicker : Form {
-      public ColorPicker() {
+      public unsafe ColorPicker() {
          this.InitializeComponent();
+         // The native colour state, the bars and the old and new colour swatches over their
+         // placeholders.
+         this.m_pNative = CColorPickerNative.Create();
+         this.m_pRedBar = LanmeZo.ColorBars.Bar(this.redHolder, 0, 0, this.m_pNative, this.Bar_MouseMove);
+         this.m_pGreenBar = LanmeZo.ColorBars.Bar(this.greenHolder, 0, 1, this.m_pNative, this.Bar_MouseMove);
+         this.m_pBlueBar = LanmeZo.ColorBars.Bar(this.blueHolder, 0, 2, this.m_pNative, this.Bar_MouseMove);
+         this.m_pHueBar = LanmeZo.ColorBars.Bar(this.HueHolder, 1, 0, this.m_pNative, this.Bar_MouseMove);
+         this.m_pSaturationBar = LanmeZo.ColorBars.Bar(this.SaturationHolder, 1, 1, this.m_pNative, this.Bar_MouseMove);
+         this.m_pValueBar = LanmeZo.ColorBars.Bar(this.ValueHolder, 1, 2, this.m_pNative, this.Bar_MouseMove);
+         this.m_pStaticHueBar = LanmeZo.ColorBars.Bar(this.StaticHueHolder, 2, 0, this.m_pNative, this.Bar_MouseMove);
+         this.m_pPaletteBar = LanmeZo.ColorBars.Bar(this.PaletteHolder, 3, 0, this.m_pNative, this.Bar_MouseMove);
+         this.m_pOldColor = LanmeZo.ColorBars.Swatch(this.oldColorHolder);
+         this.m_pNewColor = LanmeZo.ColorBars.Swatch(this.newColorHolder);
       }
 
       public unsafe CColorPickerNative* m_pNative;
@@ -55,6 +68,7 @@ namespace MitaLia {
             } finally {
                // Called in finally so the base form is still disposed if disposing the components
                // container throws.
+               unsafe { CColorPickerNative.Destroy(this.m_pNative); this.m_pNative = null; }
                base.Dispose(true);
             }
          } else {
@@ -136,6 +150,65 @@ namespace MitaLia {
          decimal fValue = (decimal)((int)(((double)((float)pfHSV[2]) * 100) + 0.5));
          this.ValueEdit.Value = fValue;
          this.m_Ignore = 0;
+      }
+
+      public virtual unsafe void SetColor(float* pRGB) {
+         this.m_pNative->SetColor(pRGB);
+         this.m_pOldColor.m_Col = CColorPickerNative.ToColor(pRGB);
+         this.m_pOldColor.Invalidate();
+         this.m_Ignore = 1;
+         this.SetColor();
+         this.m_Ignore = 0;
+         this.SetRGBControls();
+         this.SetHSVControls();
+      }
+
+      public virtual unsafe void GetColor(float* pRGB) {
+         this.m_pNative->GetColor(pRGB);
+      }
+
+      // A component typed in: the colour takes it and the other model's boxes follow.
+      private unsafe void RGBChanged(int index, NumericUpDown edit) {
+         if (this.m_Ignore != 0) {
+            return;
+         }
+         this.m_pNative->SetRGB(index, (float)edit.Value / 255f);
+         this.SetHSVControls();
+         this.SetColor();
+      }
+
+      private unsafe void HSVChanged(int index, NumericUpDown edit) {
+         if (this.m_Ignore != 0) {
+            return;
+         }
+         this.m_pNative->SetHSV(index, index == 0 ? (float)edit.Value : (float)edit.Value / 100f);
+         this.SetRGBControls();
+         this.SetColor();
+      }
+
+      private void redEdit_ValueChanged(object sender, EventArgs e) { this.RGBChanged(0, this.redEdit); }
+      private void greenEdit_ValueChanged(object sender, EventArgs e) { this.RGBChanged(1, this.greenEdit); }
+      private void blueEdit_ValueChanged(object sender, EventArgs e) { this.RGBChanged(2, this.blueEdit); }
+      private void HueEdit_ValueChanged(object sender, EventArgs e) { this.HSVChanged(0, this.HueEdit); }
+      private void SaturationEdit_ValueChanged(object sender, EventArgs e) { this.HSVChanged(1, this.SaturationEdit); }
+      private void ValueEdit_ValueChanged(object sender, EventArgs e) { this.HSVChanged(2, this.ValueEdit); }
+
+      // A press or drag on a bar picks the component there (RGB bars set RGB, the others HSV).
+      private unsafe void Bar_MouseMove(object sender, MouseEventArgs e) {
+         if (e.Button != MouseButtons.Left) {
+            return;
+         }
+         ColorBar bar = (ColorBar)sender;
+         if (bar.m_Type == 0) {
+            bar.MouseIn(e.X, e.Y, this.m_pNative->GetRGB());
+            this.m_pNative->UpdateHSV();
+         } else {
+            bar.MouseIn(e.X, e.Y, this.m_pNative->GetHSV());
+            CColorPickerNative.HSVToRGB(this.m_pNative->GetHSV(), this.m_pNative->GetRGB());
+         }
+         this.SetRGBControls();
+         this.SetHSVControls();
+         this.SetColor();
       }
 
       public virtual unsafe void SetColor() {

@@ -125,6 +125,32 @@ namespace GarbeRia
         protected override void OnPaintBackground(PaintEventArgs e)
         {
         }
+
+        /// <summary>
+        /// Draws the file's image centred, shrunk to fit when it is larger than the control, and
+        /// fills the rest with BackColor, since the background is not erased.
+        /// </summary>
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            Rectangle client = this.ClientRectangle;
+            using (SolidBrush back = new SolidBrush(this.BackColor))
+            {
+                if (m_pImage == null || m_pImage->GetImage() == null)
+                {
+                    e.Graphics.FillRectangle(back, client);
+                    return;
+                }
+                Bitmap bitmap = m_pImage->GetImage()->GetBitmap();
+                float scale = Math.Min(1f, Math.Min(client.Width / (float)bitmap.Width, client.Height / (float)bitmap.Height));
+                int w = (int)(bitmap.Width * scale), h = (int)(bitmap.Height * scale);
+                Rectangle rect = new Rectangle((client.Width - w) / 2, (client.Height - h) / 2, w, h);
+                Region rest = new Region(client);
+                rest.Exclude(rect);
+                e.Graphics.FillRegion(back, rest);
+                rest.Dispose();
+                e.Graphics.DrawImage(bitmap, rect);
+            }
+        }
     };
 
     public class About : System.Windows.Forms.Form

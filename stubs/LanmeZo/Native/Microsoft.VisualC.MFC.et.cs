@@ -8,7 +8,7 @@ using Microsoft.VisualC;
 
 namespace Microsoft.VisualC.MFC
 {
-    [StructLayout(LayoutKind.Sequential, Size = 84), NativeCppClass, MiscellaneousBits(64), DebugInfoInPDB]
+    [StructLayout(LayoutKind.Sequential, Size = 88), NativeCppClass, MiscellaneousBits(64), DebugInfoInPDB]
     public struct et
     {
     }

@@ -1,0 +1,384 @@
+/*
+ * The plug-in's native half for the materials, written in C#: the material calls the editors make
+ * (values, colours, the pattern-node tree, texture maps), the material preview's thumbnail, the
+ * colour pickers' native state (ColorPickerNative) and the colour-picker dialog (CColorPickerDlg,
+ * which hosts LanmeZo.ColorPicker), the launchers of the plastic and textured editors, and what the
+ * material list asks of the host: new, open, save, edit, copy, reload, remove and attach materials,
+ * mapping, layer materials and layer schemes.
+ */
+using System;
+using System.Drawing;
+using System.IO;
+using System.Runtime.InteropServices;
+using System.Windows.Forms;
+using LanmeZo;
+using Microsoft.VisualC.MFC;
+
+internal unsafe partial class Module1
+{
+    internal static HostMaterial Mat(CArMaterial* p)
+    {
+        return NativeObject.Get<HostMaterial>(p);
+    }
+
+    internal static float MaterialGetFloat(CArMaterial* p, string key, float def = 0f)
+    {
+        return Mat(p).Get(key, def);
+    }
+
+    internal static void MaterialSetFloat(CArMaterial* p, string key, float value)
+    {
+        Mat(p).Set(key, value);
+    }
+
+    internal static string MaterialGetName(CArMaterial* p) { return Mat(p).Name; }
+    internal static void MaterialSetName(CArMaterial* p, string name) { Mat(p).Name = name ?? ""; }
+
+    internal static void MaterialGetColor(CArMaterial* p, float* pCol) { ColorToFloats(Mat(p).Color, pCol); }
+    internal static void MaterialSetColor(CArMaterial* p, float* pCol) { Mat(p).Color = FloatsToColor(pCol); }
+    internal static void MaterialGetHighlight(CArMaterial* p, float* pCol) { ColorToFloats(Mat(p).Highlight, pCol); }
+    internal static void MaterialSetHighlight(CArMaterial* p, float* pCol) { Mat(p).Highlight = FloatsToColor(pCol); }
+
+    internal static void ColorToFloats(Color c, float* pCol)
+    {
+        pCol[0] = c.R / 255f; pCol[1] = c.G / 255f; pCol[2] = c.B / 255f;
+    }
+
+    internal static Color FloatsToColor(float* pCol)
+    {
+        return MitaLia.CColorPickerNative.ToColor(pCol);
+    }
+
+    // Highlight saturation, emitter and reflective caustics (the advanced editor's short names).
+    internal static void arm(CArMaterial* p, float saturation) { MaterialSetFloat(p, "HighlightSaturation", saturation); }
+    internal static float arl(CArMaterial* p) { return MaterialGetFloat(p, "HighlightSaturation", 1f); }
+    internal static void arx(CArMaterial* p, int emit) { MaterialSetFloat(p, "Emitter", emit); }
+    internal static void arv(CArMaterial* p, int causticify) { MaterialSetFloat(p, "ReflectiveCaustics", causticify); }
+
+    // The pattern-node tree: the type of a node (-1 for a surface), a new node of a type made of
+    // two copies of the surface, a node made to match its sibling (index: the node's own place),
+    // and a node taken out (its first material takes its place).
+    internal static int arn(CArMaterial* p) { return Mat(p).NodeType; }
+
+    internal static void aro(CArMaterial* p, int type, int flags)
+    {
+        HostMaterial m = Mat(p);
+        if (m.NodeType < 0)
+        {
+            HostMaterial a = m.Clone(), b = m.Clone();
+            a.Parent = b.Parent = m;
+            a.Name = "A";
+            b.Name = "B";
+            b.Color = Color.FromArgb(m.Color.R / 2, m.Color.G / 2, m.Color.B / 2);
+            m.Maps.Clear();
+            m.Children.Add(a);
+            m.Children.Add(b);
+        }
+        m.NodeType = type;
+        m.Set("Proportion", m.Get("Proportion", 0.5f));
+        m.Set("ScaleX", m.Get("ScaleX", 0.25f));
+    }
+
+    internal static void arr(CArMaterial* p, int index)
+    {
+        HostMaterial m = Mat(p), parent = m.Parent;
+        if (parent == null || parent.Children.Count < 2) return;
+        string name = m.Name;
+        m.CopyFrom(parent.Children[1 - index]);
+        m.Name = name;
+        m.Parent = parent;
+    }
+
+    internal static void MaterialNodeRemove(CArMaterial* p)
+    {
+        HostMaterial m = Mat(p);
+        if (m.NodeType < 0 || m.Children.Count == 0) return;
+        HostMaterial first = m.Children[0];
+        string name = m.Name;
+        HostMaterial parent = m.Parent;
+        m.CopyFrom(first);
+        m.Name = name;
+        m.Parent = parent;
+    }
+
+    internal static int MaterialNodeCount(CArMaterial* p) { return Mat(p).Children.Count; }
+    internal static CArMaterial* MaterialNodeChild(CArMaterial* p, int i) { return Mat(p).Children[i].Native; }
+    internal static CArMaterial* MaterialNodeParent(CArMaterial* p) { HostMaterial m = Mat(p).Parent; return m == null ? null : m.Native; }
+
+    internal static int MaterialNodeLoad(CArMaterial* p, string path)
+    {
+        HostMaterial m = Mat(p), parent = m.Parent, loaded = HostMaterial.Load(path);
+        string name = m.Name;
+        m.CopyFrom(loaded);
+        loaded.Free();
+        m.Parent = parent;
+        if (parent != null) m.Name = name;
+        return 1;
+    }
+
+    internal static void MaterialNodeSave(CArMaterial* p, string path)
+    {
+        HostMaterial m = Mat(p);
+        string file = m.Root.File;
+        m.Save(path);
+        if (m.Parent != null) m.Root.File = file;
+    }
+
+    // Texture maps.
+    internal static int MaterialMapCount(CArMaterial* p) { return Mat(p).Maps.Count; }
+    internal static HostMaterialMap MaterialMap(CArMaterial* p, int i) { return Mat(p).Maps[i]; }
+
+    internal static HostMaterialMap MaterialAddMap(CArMaterial* p, string file, int role)
+    {
+        HostMaterialMap map = new HostMaterialMap(file, role);
+        Mat(p).Maps.Add(map);
+        return map;
+    }
+
+    internal static void MaterialRemoveMap(CArMaterial* p, int i) { Mat(p).Maps.RemoveAt(i); }
+
+    internal static void MaterialSwapMaps(CArMaterial* p, int i, int j)
+    {
+        HostMaterial m = Mat(p);
+        HostMaterialMap t = m.Maps[i];
+        m.Maps[i] = m.Maps[j];
+        m.Maps[j] = t;
+    }
+
+    internal static HostBump MaterialBump(CArMaterial* p, int i) { return Mat(p).Bumps[i]; }
+    internal static string MaterialGetBlendImage(CArMaterial* p) { return Mat(p).BlendImage; }
+    internal static void MaterialSetBlendImage(CArMaterial* p, string file) { Mat(p).BlendImage = file ?? ""; }
+    internal static string MaterialGetKind(CArMaterial* p) { return Mat(p).Root.Kind; }
+
+    internal static void MaterialSetKind(CArMaterial* p, string kind)
+    {
+        HostMaterial m = Mat(p).Root;
+        if (m.Kind != kind) m.ApplyKind(kind);
+    }
+
+    // The preview's image of its material as PNG bytes in native memory (free with delete).
+    internal static void* MaterialPreviewThumbnail(CMaterialPreview* p, int* pLength)
+    {
+        HostMaterialPreview preview = HostMaterialPreview.From(p);
+        *pLength = 0;
+        if (preview == null || preview.Material == null) return null;
+        byte[] png = HostMaterialPreview.Thumbnail(preview.Material, preview.Geometry, 100);
+        void* data = @new((uint)png.Length);
+        Marshal.Copy(png, 0, (IntPtr)data, png.Length);
+        *pLength = png.Length;
+        return data;
+    }
+
+    // The material's thumbnail for the material list: the one its editor left, else the renderer's.
+    internal static Image MaterialThumbnail(CArMaterial* p)
+    {
+        HostMaterial m = Mat(p);
+        if (m == null) return null;
+        byte[] data = m.Thumbnail ?? HostMaterialPreview.Thumbnail(m, (int)m.Get("PreviewGeometry"), 50);
+        using (MemoryStream ms = new MemoryStream(data))
+        using (Image img = Image.FromStream(ms))
+            return new Bitmap(img);
+    }
+
+    // The colour pickers' native state (ColorPickerNative): the colour, and setting it.
+    internal static float* bpg(MitaLia.CColorPickerNative* p) { return p->GetRGB(); }
+    internal static void bpg(MitaLia.CColorPickerNative* p, float* pCol) { p->GetColor(pCol); }
+    internal static void aob(MitaLia.CColorPickerNative* p, float* pCol) { p->GetColor(pCol); }
+    internal static void bph(MitaLia.CColorPickerNative* p, float* pCol) { p->SetColor(pCol); }
+
+    // The colour picker's buttons end its dialog: 1 OK, 2 Cancel.
+    internal static void brq(CDialog* pDlg, int nResult) { DialogEnd(pDlg, nResult); }
+
+    // CColorPickerDlg::DoModal: the dialog window with LanmeZo.ColorPicker in it, started on the
+    // colour pCol; on OK the colour picked is written back to pCol. Returns 1 for OK, else 0.
+    internal static int PickColor(float* pCol, CWnd* pParent)
+    {
+        CColorPickerDlg* dlg = (CColorPickerDlg*)calloc(1u, (uint)sizeof(CColorPickerDlg));
+        dg* ctrl = (dg*)calloc(1u, (uint)sizeof(dg));
+        try
+        {
+            axa(dlg, (nint)pParent);
+            CreateDialogFromId((CDialog*)dlg, 0u, pParent);
+            aux((CArWinFormDlg*)dlg);
+            for (int i = 0; i < 3; i++) dlg->m_Red[i] = dlg->m_Original[i] = Math.Max(0f, Math.Min(1f, pCol[i]));
+            MitaLia.CColorPickerNative.RGBToHSV(dlg->m_Red, dlg->m_HSV);
+            Form window = (Form)HostWindows.FromWnd((CWnd*)dlg);
+            tagRECT rect = new tagRECT { left = 0, top = 0, right = 0xf7, bottom = 0x1c3 };
+            axp(ctrl, HostWindows.WS_CHILD | HostWindows.WS_VISIBLE, &rect, (CWnd*)dlg, 1);
+            ColorPicker picker = axo(ctrl);
+            axl((df*)((nint)dlg + 120), picker);
+            picker.SetDialog(dlg);
+            window.ClientSize = picker.Size;
+            window.Text = "Color";
+            window.StartPosition = FormStartPosition.CenterScreen;
+            window.ShowDialog(HostWindows.FromWnd(pParent));
+            int ok = HostWindows.DialogResultOf((CDialog*)dlg) == 1 ? 1 : 0;
+            if (ok != 0) for (int i = 0; i < 3; i++) pCol[i] = dlg->m_Red[i];
+            return ok;
+        }
+        finally
+        {
+            HostWindows.FreeSite((CWnd*)ctrl);
+            aww((CColorPickerDlgControl*)((nint)dlg + 120));
+            HostWindows.DestroyDialog((CDialog*)dlg);
+            free(ctrl);
+            free(dlg);
+        }
+    }
+
+    // The editors by material kind, on the material; an editor's Advanced button (999) opens the
+    // advanced editor on it.
+    internal static int LaunchMaterialEditor(HostMaterial m, float toMeters)
+    {
+        int result;
+        switch (m.Kind)
+        {
+            case "Metal": result = gEditMetalMaterial(m.Native, toMeters); break;
+            case "SolidColor": result = gEditSolidColorMaterial(m.Native, toMeters); break;
+            case "Plastic": result = gEditPlasticMaterial(m.Native, toMeters); break;
+            case "Textured": result = gEditTexturedMaterial(m.Native, toMeters); break;
+            case "TextureSet": result = gEditTextureSetMaterial(m.Native, toMeters); break;
+            default: result = gLaunchMaterialEditor(m.Native, toMeters); break;
+        }
+        if (result == 999) result = gLaunchMaterialEditor(m.Native, toMeters);
+        return result;
+    }
+
+    internal static int gEditPlasticMaterial(CArMaterial* pMat, float toMeters)
+    {
+        using (_MEPlastic dlg = new _MEPlastic())
+        {
+            dlg.m_pMaterial = pMat;
+            dlg.m_ToMeters = toMeters;
+            DialogResult r = dlg.ShowDialog();
+            if (r != DialogResult.OK) return r == DialogResult.Ignore ? 999 : 0;
+            if (dlg.m_pPreview.m_pThumbnail != null) bqm(pMat, dlg.m_pPreview.m_pThumbnail, dlg.m_pPreview.m_ThumbnailLength);
+            return 1;
+        }
+    }
+
+    internal static int gEditTexturedMaterial(CArMaterial* pMat, float toMeters)
+    {
+        using (_METextured dlg = new _METextured())
+        {
+            dlg.m_pMaterial = pMat;
+            dlg.m_ToMeters = toMeters;
+            DialogResult r = dlg.ShowDialog();
+            if (r != DialogResult.OK) return r == DialogResult.Ignore ? 999 : 0;
+            if (dlg.m_pPreview.m_pThumbnail != null) bqm(pMat, dlg.m_pPreview.m_pThumbnail, dlg.m_pPreview.m_ThumbnailLength);
+            return 1;
+        }
+    }
+
+    // What the material list asks of the host.
+    static HostMaterial DocMaterial(CCPServices* pHost, string name)
+    {
+        HostDocument doc = HostDocument.FromServices(pHost);
+        return doc == null || name == null ? null : doc.FindMaterial(name);
+    }
+
+    // Edits a copy of the material; OK makes the copy the document's material.
+    internal static int MaterialEdit(CCPServices* pHost, string name)
+    {
+        HostDocument doc = HostDocument.FromServices(pHost);
+        HostMaterial m = DocMaterial(pHost, name);
+        if (m == null) return 0;
+        doc.CurrentMaterial = m.Name;
+        return doc.EditMaterial(m, c => LaunchMaterialEditor(c, doc.UnitsToMeters));
+    }
+
+    // A new material of a kind (or a copy of one): its editor opens, and OK adds it.
+    internal static int MaterialNew(CCPServices* pHost, string kind, string copyOf)
+    {
+        HostDocument doc = HostDocument.FromServices(pHost);
+        HostMaterial from = copyOf == null ? null : doc.FindMaterial(copyOf), m;
+        if (from != null)
+        {
+            m = from.Clone();
+            m.Name = doc.NewMaterialName(from.Name);
+            m.Thumbnail = null;
+            m.File = "";
+        }
+        else
+        {
+            m = new HostMaterial(doc.NewMaterialName(kind), kind, Color.FromArgb(200, 200, 200));
+            m.ApplyKind(kind);
+        }
+        if (LaunchMaterialEditor(m, doc.UnitsToMeters) != 1)
+        {
+            m.Free();
+            return 0;
+        }
+        m.Name = doc.NewMaterialName(m.Name.Length == 0 ? kind : m.Name);
+        doc.Materials.Add(m);
+        doc.CurrentMaterial = m.Name;
+        doc.Notify(HostChange.Materials, m);
+        return 1;
+    }
+
+    internal static int MaterialOpen(CCPServices* pHost, string path)
+    {
+        HostDocument doc = HostDocument.FromServices(pHost);
+        HostMaterial m = HostMaterial.Load(path);
+        m.Name = doc.NewMaterialName(m.Name.Length == 0 ? Path.GetFileNameWithoutExtension(path) : m.Name);
+        doc.Materials.Add(m);
+        doc.CurrentMaterial = m.Name;
+        doc.Notify(HostChange.Materials, m);
+        return 1;
+    }
+
+    internal static int MaterialSave(CCPServices* pHost, string name, string path)
+    {
+        HostMaterial m = DocMaterial(pHost, name);
+        if (m == null) return 0;
+        m.Save(path);
+        return 1;
+    }
+
+    // Reads the material again from the file it came from.
+    internal static int MaterialReload(CCPServices* pHost, string name)
+    {
+        HostDocument doc = HostDocument.FromServices(pHost);
+        HostMaterial m = DocMaterial(pHost, name);
+        if (m == null || m.File.Length == 0 || !File.Exists(m.File)) return 0;
+        HostMaterial loaded = HostMaterial.Load(m.File);
+        loaded.Name = m.Name;
+        m.CopyFrom(loaded);
+        loaded.Free();
+        doc.Notify(HostChange.Materials, m);
+        return 1;
+    }
+
+    internal static int MaterialRemove(CCPServices* pHost, string name)
+    {
+        HostMaterial m = DocMaterial(pHost, name);
+        if (m == null) return 0;
+        HostDocument.FromServices(pHost).RemoveMaterial(m);
+        return 1;
+    }
+
+    // Attaches the material to the selected objects.
+    internal static int MaterialAttach(CCPServices* pHost, string name)
+    {
+        return DocMaterial(pHost, name) == null ? 0 : HostDocument.FromServices(pHost).AttachObjectMaterial(name);
+    }
+
+    // The texture mapping of the selected objects: 1 object mapping, 2 simple (quick) mapping.
+    internal static int MaterialMapping(CCPServices* pHost, int mapping)
+    {
+        HostDocument doc = HostDocument.FromServices(pHost);
+        int n = 0;
+        foreach (HostObject o in doc.Objects) if (o.Selected) { o.Mapping = mapping; n++; }
+        if (n != 0) doc.Notify(HostChange.Objects);
+        return n;
+    }
+
+    internal static int LayerAttachMaterial(CCPServices* pHost, string layer, string material)
+    {
+        HostDocument doc = HostDocument.FromServices(pHost);
+        HostLayer l = doc.FindLayer(layer);
+        if (l == null || (material.Length != 0 && doc.FindMaterial(material) == null)) return 0;
+        doc.AttachLayerMaterial(l, material);
+        return 1;
+    }
+}

@@ -1,2 +1,0 @@
-namespace LanmeZo { public class AmbientForm : System.Windows.Forms.Form {} public class LayerForm : System.Windows.Forms.Form {} public class MaterialListForm : System.Windows.Forms.Form {} public class RaytraceForm : System.Windows.Forms.Form {} public class RenderForm : System.Windows.Forms.Form {} public class RTForm : System.Windows.Forms.Form {} }
-namespace ArHdrForm { public class HdrForm : System.Windows.Forms.Form {} }

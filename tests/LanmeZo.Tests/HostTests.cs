@@ -1,0 +1,282 @@
+// The plug-in's start and host glue: the control panel opened through the Module1 create
+// functions, the launchers the host runs for it, and the callbacks the document's changes reach.
+using System;
+using System.Drawing;
+using System.Linq;
+using System.Runtime.InteropServices;
+using System.Windows.Forms;
+using LanmeZo;
+using Xunit;
+
+public unsafe class HostTests
+{
+    static HostDocument NewDocument()
+    {
+        WinFormsLocalizer.m_pLocalizer = new valbeLiaLocalizer();
+        Module1.PlugInLoad();
+        HostDocument doc = new HostDocument("Test.dwg");
+        doc.AddMaterial("Brick", "Advanced", Color.Firebrick);
+        doc.AddMaterial("Steel", "Metal", Color.Silver);
+        doc.AddMaterial("Oak", "TextureSet", Color.Peru);
+        doc.AddMaterial("Paint", "SolidColor", Color.White);
+        doc.Layers.Add(new HostLayer("Walls", "Brick"));
+        doc.Layers.Add(new HostLayer("Floor", "Oak"));
+        doc.AddLight("Lamp", "Point", Color.White);
+        HostObject tree = new HostObject("Tree", "Walls") { Bounds = new RectangleF(0, 0, 1, 1) };
+        tree.Plants.Add(new HostPlant("Maple"));
+        doc.Objects.Add(tree);
+        HostDocument.Current = doc;
+        return doc;
+    }
+
+    static CWnd* Window(Control control)
+    {
+        CWnd* wnd = (CWnd*)Marshal.AllocHGlobal(sizeof(CWnd));
+        for (int i = 0; i < sizeof(CWnd); i++) ((byte*)wnd)[i] = 0;
+        HostWindows.Attach(wnd, control);
+        return wnd;
+    }
+
+    static Form Frame()
+    {
+        Form frame = new Form { ClientSize = new Size(420, 700) };
+        frame.Show();
+        return frame;
+    }
+
+    // Acts on the next dialog of type T once its modal loop runs.
+    static void OnNextDialog<T>(Action<T> act, Func<T, bool> fits = null) where T : Form
+    {
+        Timer timer = new Timer { Interval = 50 };
+        timer.Tick += (s, e) =>
+        {
+            T form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible && f.Modal && (fits == null || fits(f)));
+            if (form == null) return;
+            timer.Stop();
+            timer.Dispose();
+            act(form);
+        };
+        timer.Start();
+    }
+
+    static string[] Names(ListView list)
+    {
+        return list.Items.Cast<ListViewItem>().Select(i => i.Text).ToArray();
+    }
+
+    [Fact]
+    public void ControlPanel_OpensInTheHostWindow_FilledFromTheDocument()
+    {
+        HostDocument doc = NewDocument();
+        Form frame = Frame();
+        try
+        {
+            ControlPanelForm panel = PlugInEntry.OpenControlPanel(doc, Window(frame));
+            Assert.Same(frame, panel.FindForm());
+            Assert.True(panel.m_pHost == doc.Services);
+            Assert.Equal(new[] { "Brick", "Oak", "Paint", "Steel" }, Names(panel.pTabMaterials.materialList).OrderBy(n => n));
+            frame.ClientSize = new Size(380, 600);
+            Assert.Equal(frame.ClientSize, panel.Size);
+        }
+        finally { frame.Dispose(); }
+    }
+
+    [Fact]
+    public void ControlPanel_FollowsTheDocument()
+    {
+        HostDocument doc = NewDocument();
+        Form frame = Frame();
+        try
+        {
+            ControlPanelForm panel = PlugInEntry.OpenControlPanel(doc, Window(frame));
+            doc.AddMaterial("Glass", "Advanced", Color.LightBlue);
+            Assert.Contains("Glass", Names(panel.pTabMaterials.materialList));
+        }
+        finally { frame.Dispose(); }
+    }
+
+    [Fact]
+    public void Licence_NoKeyIsAccepted()
+    {
+        HostDocument doc = NewDocument();
+        string status = null;
+        OnNextDialog<NagForm>(f =>
+        {
+            f.Key.Text = "1234-5678-9ABC";
+            f.Register.PerformClick();
+            status = f.Status.Text;
+            f.CloseButton.PerformClick();
+        });
+        Assert.Equal(0, doc.Run("LICENSE"));
+        Assert.Equal("The key was not accepted.", status);
+    }
+
+    [Fact]
+    public void EditMaterial_AdvancedOk_ReportsTheMaterial()
+    {
+        HostDocument doc = NewDocument();
+        HostMaterial changed = null;
+        doc.Changed += (what, item) => { if (what == HostChange.Materials) changed = item as HostMaterial; };
+        OnNextDialog<_MEAdvanced>(f => f.DialogResult = DialogResult.OK);
+        Assert.Equal(1, doc.Run("EDITMATERIAL", doc.Materials[0]));
+        Assert.Same(doc.Materials[0], changed);
+    }
+
+    [Fact]
+    public void EditMetalMaterial_Ignore_Returns999()
+    {
+        HostDocument doc = NewDocument();
+        OnNextDialog<_MEMetal>(f => f.DialogResult = DialogResult.Ignore);
+        Assert.Equal(999, Module1.gEditMetalMaterial(doc.FindMaterial("Steel").Native, 1f));
+    }
+
+    [Fact]
+    public void EditTextureSetMaterial_Cancel_Returns0()
+    {
+        HostDocument doc = NewDocument();
+        OnNextDialog<_METextureSet>(f => f.DialogResult = DialogResult.Cancel);
+        Assert.Equal(0, Module1.gEditTextureSetMaterial(doc.FindMaterial("Oak").Native, 1f));
+    }
+
+    [Fact]
+    public void EditSolidColorMaterial_Ok_SetsTheThumbnail()
+    {
+        HostDocument doc = NewDocument();
+        HostMaterial paint = doc.FindMaterial("Paint");
+        OnNextDialog<_MESolidColor>(f => ((Button)f.Controls.Find("okButton", true)[0]).PerformClick());
+        Assert.Equal(1, Module1.gEditSolidColorMaterial(paint.Native, 1f));
+        Assert.NotNull(paint.Thumbnail);
+    }
+
+    [Fact]
+    public void EditPlants_GetsTheObjectsPlants()
+    {
+        HostDocument doc = NewDocument();
+        int count = 0;
+        OnNextDialog<PlantForm>(f => { count = f.m_nPlants; f.DialogResult = DialogResult.OK; });
+        Assert.Equal(1, doc.Run("EDITPLANTS", doc.Objects[0]));
+        Assert.Equal(1, count);
+    }
+
+    [Fact]
+    public void RayTrace_OpensTheRaytraceWindow()
+    {
+        HostDocument doc = NewDocument();
+        bool shown = false;
+        OnNextDialog<RaytraceForm>(f => { shown = true; f.Close(); });
+        Assert.Equal(1, doc.Run("RAYTRACE"));
+        Assert.True(shown);
+    }
+
+    [Fact]
+    public void LightsPane_FollowsTheDocumentsLights()
+    {
+        HostDocument doc = NewDocument();
+        Form frame = Frame();
+        try
+        {
+            LightsForm form = (LightsForm)PlugInEntry.OpenPane("Lights", doc, Window(frame));
+            doc.AddLight("Spot", "Spot", Color.White);
+            Assert.Equal(2, form.LightList.Items.Count);
+        }
+        finally { frame.Dispose(); }
+    }
+
+    [Fact]
+    public void LayersPane_AddsTheNewLayer()
+    {
+        HostDocument doc = NewDocument();
+        Form frame = Frame();
+        try
+        {
+            tabMaterials form = (tabMaterials)PlugInEntry.OpenPane("Layers", doc, Window(frame));
+            HostLayer layer = new HostLayer("Roof", "Brick");
+            doc.Layers.Add(layer);
+            doc.Notify(HostChange.Layers, layer);
+            ListView list = (ListView)form.Controls.Find("layerList", true)[0];
+            Assert.Equal(new[] { "Floor", "Roof", "Walls" }, Names(list).OrderBy(n => n));
+            Assert.Equal("Brick", list.Items.Cast<ListViewItem>().First(i => i.Text == "Roof").SubItems[1].Text);
+        }
+        finally { frame.Dispose(); }
+    }
+
+    [Fact]
+    public void MaterialListPane_ListsTheMaterialsAgain()
+    {
+        HostDocument doc = NewDocument();
+        Form frame = Frame();
+        try
+        {
+            tabMaterials form = (tabMaterials)PlugInEntry.OpenPane("MaterialList", doc, Window(frame));
+            doc.Materials.RemoveAt(0);
+            doc.Notify(HostChange.Materials);
+            Assert.Equal(new[] { "Oak", "Paint", "Steel" }, Names(form.materialList).OrderBy(n => n));
+        }
+        finally { frame.Dispose(); }
+    }
+
+    [Fact]
+    public void ObjectPropertiesPane_ShowsTheHostsStatus()
+    {
+        HostDocument doc = NewDocument();
+        Form frame = Frame();
+        try
+        {
+            ObjPropForm form = (ObjPropForm)PlugInEntry.OpenPane("ObjectProperties", doc, Window(frame));
+            doc.Notify(HostChange.Status, "2 objects selected");
+            Assert.Equal("2 objects selected", form.Status.Text);
+        }
+        finally { frame.Dispose(); }
+    }
+
+    [Fact]
+    public void AmbientPane_ReadsAndWritesTheDocument()
+    {
+        HostDocument doc = NewDocument();
+        Form frame = Frame();
+        try
+        {
+            AmbientForm form = (AmbientForm)PlugInEntry.OpenPane("Ambient", doc, Window(frame));
+            doc.Ambient.Level = 2;
+            doc.Notify(HostChange.Presets);
+            Assert.Equal(2, form.Level.SelectedIndex);
+            form.Multiplier.Value = 0.5m;
+            Assert.Equal(0.5f, doc.Ambient.Multiplier);
+        }
+        finally { frame.Dispose(); }
+    }
+
+    [Fact]
+    public void PickColor_DecalColourGoesThroughItsCallback()
+    {
+        HostDocument doc = NewDocument();
+        HostDecal decal = new HostDecal("Logo");
+        doc.Objects[0].Decals.Add(decal);
+        DecalPropForm form = new DecalPropForm { m_pDecal = decal.Native };
+        OnNextDialog<Form>(f =>
+        {
+            ((NumericUpDown)f.Controls.Find("redEdit", true)[0]).Value = 255;
+            ((NumericUpDown)f.Controls.Find("greenEdit", true)[0]).Value = 0;
+            ((NumericUpDown)f.Controls.Find("blueEdit", true)[0]).Value = 0;
+            ((Button)f.Controls.Find("OK", true)[0]).PerformClick();
+        }, f => f.Controls.Find("redEdit", true).Length > 0);
+        Assert.Equal(1, doc.Run("PICKCOLOR", form));
+        Assert.Equal(Color.FromArgb(255, 0, 0).ToArgb(), decal.Color.ToArgb());
+        form.Dispose();
+    }
+
+    [Fact]
+    public void SunPane_FollowsTheDocumentsSun()
+    {
+        HostDocument doc = NewDocument();
+        Form frame = Frame();
+        try
+        {
+            ArSunForm.SunForm form = (ArSunForm.SunForm)PlugInEntry.OpenPane("Sun", doc, Window(frame));
+            doc.Sun.Time = new DateTime(2024, 3, 1, 15, 30, 0);
+            doc.Notify(HostChange.Sun);
+            Assert.Equal(15 * 60 + 30, ((TrackBar)form.Controls.Find("TimeTrackBar", true)[0]).Value);
+        }
+        finally { frame.Dispose(); }
+    }
+}

@@ -1,0 +1,294 @@
+// The material list, the material editors and the colour pickers, driven as the plug-in's start
+// opens its material list: host document in, document or file out.
+using System;
+using System.Drawing;
+using System.Drawing.Imaging;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Runtime.InteropServices;
+using System.Windows.Forms;
+using LanmeZo;
+using Xunit;
+
+public unsafe class MaterialTests : IDisposable
+{
+    readonly HostDocument doc;
+    readonly Form frame;
+    readonly tabMaterials list;
+    readonly string dir;
+
+    public MaterialTests()
+    {
+        WinFormsLocalizer.m_pLocalizer = new valbeLiaLocalizer();
+        PlugInEntry.Load();
+        doc = new HostDocument("Materials.dwg");
+        doc.AddMaterial("Brick", "Advanced", Color.FromArgb(170, 74, 50));
+        doc.AddMaterial("White paint", "SolidColor", Color.FromArgb(240, 240, 236));
+        doc.AddMaterial("Oak floor", "TextureSet", Color.FromArgb(176, 128, 80));
+        doc.Layers.Add(new HostLayer("Walls", ""));
+        doc.Layers.Add(new HostLayer("Roof", "Brick"));
+        HostDocument.Current = doc;
+        dir = Path.Combine(Path.GetTempPath(), "MaterialTests" + Guid.NewGuid().ToString("N"));
+        Directory.CreateDirectory(dir);
+        frame = new Form { ClientSize = new Size(420, 700) };
+        frame.Show();
+        CWnd* wnd = (CWnd*)Marshal.AllocHGlobal(sizeof(CWnd));
+        for (int i = 0; i < sizeof(CWnd); i++) ((byte*)wnd)[i] = 0;
+        HostWindows.Attach(wnd, frame);
+        list = (tabMaterials)PlugInEntry.OpenPane("MaterialList", doc, wnd);
+        list.Reset();
+        list.ResetLayers();
+    }
+
+    public void Dispose()
+    {
+        foreach (Form f in Application.OpenForms.Cast<Form>().ToArray()) f.Dispose();
+        Directory.Delete(dir, true);
+    }
+
+    static object Call(object target, string method, params object[] args)
+    {
+        return target.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(target, args);
+    }
+
+    static void Click(object target, string handler)
+    {
+        Call(target, handler, target, EventArgs.Empty);
+    }
+
+    static T Field<T>(object target, string name)
+    {
+        return (T)target.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(target);
+    }
+
+    // Acts on the next dialog that fits once its modal loop runs.
+    static void OnNextDialog<T>(Action<T> act, Func<T, bool> fits = null) where T : Form
+    {
+        Timer timer = new Timer { Interval = 50 };
+        timer.Tick += (s, e) =>
+        {
+            T form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible && (fits == null || fits(f)));
+            if (form == null) return;
+            timer.Stop();
+            timer.Dispose();
+            act(form);
+        };
+        timer.Start();
+    }
+
+    // Accepts the next file dialog with the file name typed in.
+    static void AcceptFileDialog(string path, string button)
+    {
+        OnNextDialog<Form>(f =>
+        {
+            f.Controls.OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
+            f.Controls.OfType<Button>().First(b => b.Text == button).PerformClick();
+        }, f => f.Controls.OfType<Button>().Any(b => b.Text == button));
+    }
+
+    void Select(string material)
+    {
+        list.materialList.SelectedItems.Clear();
+        list.materialList.Items.Cast<ListViewItem>().First(i => i.Text == material).Selected = true;
+    }
+
+    [Fact]
+    public void NewMetal_EditorValues_AddTheMaterialWithThumbnail()
+    {
+        OnNextDialog<_MEMetal>(f =>
+        {
+            Field<TextBox>(f, "nameEdit").Text = "Brass";
+            Field<NumericUpDown>(f, "Sharpness").Value = 0.8m;
+            Field<NumericUpDown>(Field<ColorControl>(f, "colorControl"), "redEdit").Value = 200;
+            Field<Button>(f, "okButton").PerformClick();
+        });
+        Click(list, "metalMaterial_Click");
+
+        HostMaterial m = doc.FindMaterial("Brass");
+        Assert.Equal("Metal", m.Kind);
+        Assert.Equal(0.8f, m.Get("Sharpness"), 3);
+        Assert.Equal(200, m.Color.R);
+        Assert.NotNull(m.Thumbnail);
+        Assert.Contains(list.materialList.Items.Cast<ListViewItem>(), i => i.Text == "Brass" && i.ImageIndex >= 0);
+    }
+
+    [Fact]
+    public void QuickEditor_Advanced_OpensTheAdvancedEditorOnTheMaterial()
+    {
+        Select("White paint");
+        OnNextDialog<_MESolidColor>(f =>
+        {
+            OnNextDialog<_MEAdvanced>(a =>
+            {
+                Field<NumericUpDown>(a, "specIntensity").Value = 0.5m;
+                a.okButton.PerformClick();
+            });
+            Field<Button>(f, "Advanced").PerformClick();
+        });
+        Click(list, "materialEdit_Click");
+
+        Assert.Equal(0.5f, doc.FindMaterial("White paint").Get("Specular"), 3);
+    }
+
+    [Fact]
+    public void AdvancedEditor_Cancel_LeavesTheMaterial()
+    {
+        Select("Brick");
+        OnNextDialog<_MEAdvanced>(a =>
+        {
+            Field<TextBox>(a, "nameEdit").Text = "Changed";
+            Field<NumericUpDown>(a, "transparency").Value = 0.7m;
+            a.button4.PerformClick();
+        });
+        Click(list, "materialEdit_Click");
+
+        HostMaterial m = doc.FindMaterial("Brick");
+        Assert.NotNull(m);
+        Assert.Equal(0f, m.Get("Transparency"));
+    }
+
+    [Fact]
+    public void AdvancedEditor_MarbleNode_MakesTwoChildMaterials()
+    {
+        Select("Brick");
+        OnNextDialog<_MEAdvanced>(a =>
+        {
+            Click(a, "marbleToolStripMenuItem_Click");
+            TreeView tree = Field<TreeView>(a, "treeView1");
+            tree.SelectedNode = tree.Nodes[0].Nodes[1];
+            Field<NumericUpDown>(a, "Sharpness").Value = 0.25m;
+            a.okButton.PerformClick();
+        });
+        Click(list, "materialEdit_Click");
+
+        HostMaterial m = doc.FindMaterial("Brick");
+        Assert.Equal(0, m.NodeType);
+        Assert.Equal(2, m.Children.Count);
+        Assert.Equal(0.25f, m.Children[1].Get("Sharpness"), 3);
+        Assert.NotEqual(0.25f, m.Get("Sharpness"));
+    }
+
+    [Fact]
+    public void TextureSet_AddedMap_TakesItsKindFromTheFileName()
+    {
+        string png = Path.Combine(dir, "oak_bump.png");
+        using (Bitmap b = new Bitmap(8, 8)) b.Save(png, ImageFormat.Png);
+        Select("Oak floor");
+        OnNextDialog<_METextureSet>(f =>
+        {
+            AcceptFileDialog(png, "Open");
+            Click(f, "AddMaps_Click");
+            Field<NumericUpDown>(f, "Prop1").Value = 0.5m;
+            Field<Button>(f, "okButton").PerformClick();
+        });
+        Click(list, "materialEdit_Click");
+
+        HostMaterialMap map = doc.FindMaterial("Oak floor").Maps.Single();
+        Assert.Equal(1, map.Role);
+        Assert.Equal(0.5f, map.Get("Strength"), 3);
+    }
+
+    [Fact]
+    public void SaveThenDropFile_OpensTheSameMaterial()
+    {
+        doc.FindMaterial("Brick").Set("Fresnel", 0.3f);
+        string path = Path.Combine(dir, "brick.mat");
+        Select("Brick");
+        AcceptFileDialog(path, "Save");
+        Click(list, "saveMaterial_Click");
+
+        DataObject data = new DataObject(DataFormats.FileDrop, new[] { path });
+        Call(list, "materialList_DragDrop", list.materialList, new DragEventArgs(data, 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy));
+
+        HostMaterial copy = doc.FindMaterial("Brick 2");
+        Assert.Equal(0.3f, copy.Get("Fresnel"), 3);
+        Assert.Equal(doc.FindMaterial("Brick").Color, copy.Color);
+    }
+
+    [Fact]
+    public void AttachAndDetach_SetTheLayersMaterial()
+    {
+        Select("White paint");
+        ListView layers = Field<ListView>(list, "layerList");
+        layers.Items.Cast<ListViewItem>().First(i => i.Text == "Walls").Selected = true;
+        Click(list, "attachToLayer_Click");
+        Assert.Equal("White paint", doc.FindLayer("Walls").Material);
+
+        layers.Items.Cast<ListViewItem>().First(i => i.Text == "Walls").Selected = true;
+        Click(list, "detachFromLayer_Click");
+        Assert.Equal("", doc.FindLayer("Walls").Material);
+    }
+
+    [Fact]
+    public void HighlightColor_PickedInColorPicker1_IsTheMaterials()
+    {
+        Select("Brick");
+        OnNextDialog<_MEAdvanced>(a =>
+        {
+            OnNextDialog<ColorPicker1>(p =>
+            {
+                Field<NumericUpDown>(p, "redEdit").Value = 0;
+                Field<NumericUpDown>(p, "greenEdit").Value = 128;
+                Field<NumericUpDown>(p, "blueEdit").Value = 255;
+                Field<Button>(p, "OK").PerformClick();
+            });
+            Click(a, "highlightColor_Click");
+            a.okButton.PerformClick();
+        });
+        Click(list, "materialEdit_Click");
+
+        HostMaterial m = doc.FindMaterial("Brick");
+        Assert.Equal(Color.FromArgb(0, 128, 255).ToArgb(), m.Highlight.ToArgb());
+        Assert.Equal(2f, m.Get("HighlightType"));
+    }
+
+    [Fact]
+    public void ColorPickerDialog_ReturnsTheColourPicked()
+    {
+        OnNextDialog<Form>(f =>
+        {
+            ColorPicker picker = f.Controls.OfType<ColorPicker>().Single();
+            Field<NumericUpDown>(picker, "HueEdit").Value = 240;
+            Field<Button>(picker, "OK").PerformClick();
+        }, f => f.Controls.OfType<ColorPicker>().Any());
+        float* c = stackalloc float[3] { 1f, 0f, 0f };
+
+        Assert.Equal(1, Module1.PickColor(c, (CWnd*)null));
+        Assert.Equal(new[] { 0f, 0f, 1f }, new[] { c[0], c[1], c[2] });
+    }
+
+    [Fact]
+    public void MitaLiaColorPicker_HueBox_ChangesTheColour()
+    {
+        using (MitaLia.ColorPicker picker = new MitaLia.ColorPicker())
+        {
+            float* c = stackalloc float[3] { 1f, 0f, 0f };
+            picker.SetColor(c);
+            Field<NumericUpDown>(picker, "HueEdit").Value = 120;
+            picker.GetColor(c);
+            Assert.Equal(new[] { 0f, 1f, 0f }, new[] { c[0], c[1], c[2] });
+        }
+    }
+
+    [Fact]
+    public void ColorPickerForm_Ok_KeepsTheColourPicked()
+    {
+        CColorPickerDlg* dlg = (CColorPickerDlg*)Marshal.AllocHGlobal(sizeof(CColorPickerDlg));
+        for (int i = 0; i < sizeof(CColorPickerDlg); i++) ((byte*)dlg)[i] = 0;
+        dlg->m_fRedComp = dlg->m_Original[0] = 1f;
+        dlg->m_fSaturation = dlg->m_fValue = 1f;
+        using (ColorPickerForm form = new ColorPickerForm())
+        {
+            form.SetDialog(dlg);
+            OnNextDialog<ColorPickerForm>(f =>
+            {
+                Field<NumericUpDown>(f, "ValueEdit").Value = 50;
+                Field<Button>(f, "OK").PerformClick();
+            });
+            Assert.Equal(DialogResult.OK, form.ShowDialog());
+            Assert.Equal(new[] { 0.5f, 0f, 0f }, new[] { form.m_pCol[0], form.m_pCol[1], form.m_pCol[2] });
+        }
+        Marshal.FreeHGlobal((IntPtr)dlg);
+    }
+}

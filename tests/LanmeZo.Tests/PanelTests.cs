@@ -1,0 +1,491 @@
+// The control panel's commands and sections, and the object properties, decal and plant dialogs,
+// driven as the plug-in's start opens the panel: host document in, document or file out.
+using System;
+using System.Drawing;
+using System.Drawing.Imaging;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Runtime.InteropServices;
+using System.Windows.Forms;
+using LanmeZo;
+using Xunit;
+
+public unsafe class PanelTests : IDisposable
+{
+    readonly HostDocument doc;
+    readonly Form frame;
+    readonly ControlPanelForm panel;
+    readonly string dir;
+
+    public PanelTests()
+    {
+        WinFormsLocalizer.m_pLocalizer = new valbeLiaLocalizer();
+        Application.ThreadException += (s, e) => File.AppendAllText("/tmp/b_panel_dbg.txt", e.Exception + "\n");
+        Module1.PlugInLoad();
+        doc = new HostDocument("Panel.dwg");
+        doc.Views.Add(new HostView("Front") { Eye = new float[] { 0, -8, 0 }, Target = new float[] { 0, 0, 0 } });
+        doc.CurrentView = "Front";
+        HostDocument.Current = doc;
+        dir = Path.Combine(Path.GetTempPath(), "PanelTests" + Guid.NewGuid().ToString("N"));
+        Directory.CreateDirectory(dir);
+        frame = new Form { ClientSize = new Size(420, 700) };
+        frame.Show();
+        CWnd* wnd = (CWnd*)Marshal.AllocHGlobal(sizeof(CWnd));
+        for (int i = 0; i < sizeof(CWnd); i++) ((byte*)wnd)[i] = 0;
+        HostWindows.Attach(wnd, frame);
+        panel = PlugInEntry.OpenControlPanel(doc, wnd);
+    }
+
+    public void Dispose()
+    {
+        foreach (Form f in Application.OpenForms.Cast<Form>().ToArray()) f.Dispose();
+        Directory.Delete(dir, true);
+    }
+
+    static object Call(object target, string method, params object[] args)
+    {
+        return target.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(target, args);
+    }
+
+    static void Click(object target, string handler)
+    {
+        Call(target, handler, target, EventArgs.Empty);
+    }
+
+    static T Field<T>(object target, string name)
+    {
+        return (T)target.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(target);
+    }
+
+    static void SetField(object target, string name, object value)
+    {
+        target.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).SetValue(target, value);
+    }
+
+    // Acts on the next dialog that fits once its modal loop runs.
+    static void OnNextDialog<T>(Action<T> act, Func<T, bool> fits = null) where T : Form
+    {
+        Timer timer = new Timer { Interval = 50 };
+        timer.Tick += (s, e) =>
+        {
+            File.AppendAllText("/tmp/b_panel_dbg.txt", typeof(T).Name + ": " + string.Join(",", Application.OpenForms.Cast<Form>().Select(f => f.GetType().Name + "'" + f.Text + "'" + f.Visible)) + "\n");
+            T form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible && (fits == null || fits(f)));
+            if (form == null) return;
+            timer.Stop();
+            timer.Dispose();
+            act(form);
+        };
+        timer.Start();
+    }
+
+    // Accepts the next file dialog with the file name it was given, or with the one typed in.
+    static void AcceptFileDialog(string path = null, string title = "Open")
+    {
+        OnNextDialog<Form>(f =>
+        {
+            if (path != null)
+                f.Controls.OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
+            f.Controls.OfType<Button>().First(b => b.Text == "Open").PerformClick();
+        }, f => f.Text == title);
+    }
+
+    string Image(string name, Func<int, int, Color> color, int w = 32, int h = 16)
+    {
+        string path = Path.Combine(dir, name);
+        using (Bitmap b = new Bitmap(w, h))
+        {
+            for (int y = 0; y < h; y++)
+                for (int x = 0; x < w; x++) b.SetPixel(x, y, color(x, y));
+            b.Save(path, ImageFormat.Png);
+        }
+        return path;
+    }
+
+    HostObject AddSelected(string name)
+    {
+        HostObject obj = doc.AddObject(name, "0");
+        obj.Bounds = new RectangleF(0, 0, 2, 2);
+        obj.Selected = true;
+        return obj;
+    }
+
+    // Luminances of a flat Radiance file as WriteRadiance lays it out.
+    static float[] RadianceLuminances(string path)
+    {
+        byte[] b = File.ReadAllBytes(path);
+        int pos = 0, lines = 0;
+        while (lines < 4) if (b[pos++] == '\n') lines++;
+        float[] lum = new float[(b.Length - pos) / 4];
+        for (int i = 0; i < lum.Length; i++, pos += 4)
+        {
+            double f = b[pos + 3] == 0 ? 0 : Math.Pow(2, b[pos + 3] - 136);
+            lum[i] = (float)(0.2126 * (b[pos] + 0.5) * f + 0.7152 * (b[pos + 1] + 0.5) * f + 0.0722 * (b[pos + 2] + 0.5) * f);
+        }
+        return lum;
+    }
+
+    [Fact]
+    public void ConvertToHdri_Night_WritesTheMaximumAndAverageLuminance()
+    {
+        string png = Image("sky.png", (x, y) => Color.FromArgb(x * 8, x * 8, y * 16));
+        SetField(panel, "pConvertHdrPath", png);
+        AcceptFileDialog();
+        OnNextDialog<ConvertToHdr>(f =>
+        {
+            Field<RadioButton>(f, "Night").Checked = true;
+            Field<Button>(f, "button1").PerformClick();
+        });
+        Click(panel, "convertToHDRIToolStripMenuItem_Click");
+        float[] lum = RadianceLuminances(Path.ChangeExtension(png, ".hdr"));
+        Assert.Equal(32 * 16, lum.Length);
+        Assert.InRange(lum.Max(), 495f, 505f);
+        Assert.InRange(lum.Average(), 0.98f, 1.02f);
+    }
+    [Fact]
+    public void Sections_ExpandAndCollapse_UnderToolstripColors()
+    {
+        WindowShadesControl shades = panel.Controls.OfType<WindowShadesControl>().Single();
+        WindowShadePanel objects = shades.Controls.OfType<WindowShadePanel>().Single(p => p.Controls.Contains(panel.pTabObjectProps));
+        Assert.Equal(24, objects.Height);
+        MouseEventArgs title = new MouseEventArgs(MouseButtons.Left, 1, 10, 10, 0);
+        Call(objects, "DownMouse", objects, title);
+        Call(objects, "UpMouse", objects, title);
+        Assert.Equal(panel.pTabObjectProps.Height + 24, objects.Height);
+        Call(objects, "DownMouse", objects, title);
+        Call(objects, "UpMouse", objects, title);
+        Assert.Equal(24, objects.Height);
+        ToolStripProfessionalRenderer renderer = (ToolStripProfessionalRenderer)Field<ToolStrip>(panel, "toolStrip1").Renderer;
+        Assert.IsType<ToolstripColors>(renderer.ColorTable);
+    }
+
+    [Fact]
+    public void Options_KeptByOkAndShownAgain()
+    {
+        doc.Options.SearchFolders.Add("/textures/old");
+        OnNextDialog<OptionsForm>(f =>
+        {
+            ListBox folders = Field<ListBox>(f, "listBox1");
+            Assert.Equal(new object[] { "/textures/old" }, folders.Items.Cast<object>().ToArray());
+            folders.SelectedIndex = 0;
+            Field<Button>(f, "Remove").PerformClick();
+            folders.Items.Add("/textures/new");
+            Field<CheckBox>(f, "embedTextures").Checked = true;
+            Field<TextBox>(f, "farmFolder").Text = "/farm";
+            Field<Button>(f, "okButton").PerformClick();
+        });
+        Click(panel, "Options_Click");
+        Assert.Equal(new[] { "/textures/new" }, doc.Options.SearchFolders.ToArray());
+        Assert.True(doc.Options.EmbedTextures);
+        Assert.Equal("/farm", doc.FarmFolder);
+        string shown = null;
+        OnNextDialog<OptionsForm>(f => { shown = Field<TextBox>(f, "farmFolder").Text + ";" + Field<ListBox>(f, "listBox1").Items[0]; f.Close(); });
+        Click(panel, "Options_Click");
+        Assert.Equal("/farm;/textures/new", shown);
+    }
+
+    [Fact]
+    public void About_ShowsTheCoreModuleVersion()
+    {
+        string version = null;
+        OnNextDialog<AboutForm>(f => { version = Field<Label>(f, "Version").Text; f.Close(); });
+        Click(panel, "About_Click");
+        Assert.Equal("Version " + typeof(ControlPanelForm).Assembly.GetName().Version, version);
+    }
+
+    [Fact]
+    public void License_RefusesEveryKey()
+    {
+        string status = null;
+        OnNextDialog<NagForm>(f =>
+        {
+            f.Key.Text = "1234-5678";
+            f.Controls.OfType<Button>().First(b => b.Text == "Register").PerformClick();
+            status = f.Controls.OfType<Label>().Select(l => l.Text).FirstOrDefault(t => t.Contains("not accepted"));
+            f.Close();
+        });
+        Click(panel, "licenseToolStripMenuItem_Click_1");
+        Assert.NotNull(status);
+    }
+
+    [Fact]
+    public void WalkAbout_OpensANavigationWindow()
+    {
+        Click(panel, "walkAbout_Click");
+        NavForm nav = Assert.IsType<NavForm>(Assert.Single(panel.pOpenNavForms.Cast<object>()));
+        Assert.True(nav.Visible);
+        panel.EnableNavForms(false);
+        Assert.False(nav.Enabled);
+    }
+
+    [Fact]
+    public void Plant_AddedFromItsDefinition_AndItsAgeEdited()
+    {
+        string def = Path.Combine(dir, "Maple.plant");
+        File.WriteAllText(def, "");
+        SetField(panel, "pPlantPath", def);
+        AcceptFileDialog();
+        Click(panel, "Plant_Click");
+        HostObject obj = doc.Objects.Single();
+        Assert.True(obj.Selected);
+        Assert.Equal(def, obj.Plants.Single().Definition);
+        OnNextDialog<PlantForm>(f =>
+        {
+            Field<TrackBar>(f, "Age").Value = 40;
+            Click(f, "Age_Scroll");
+            Field<Button>(f, "Ok").PerformClick();
+        });
+        Click(panel, "EditPlant_Click");
+        Assert.Equal(40, obj.Plants[0].Age);
+    }
+
+    [Fact]
+    public void Groundcover_AddedToAndRemovedFromTheSelection()
+    {
+        HostObject lawn = AddSelected("Lawn");
+        HostObject wall = doc.AddObject("Wall", "0");
+        string def = Path.Combine(dir, "Grass.plant");
+        File.WriteAllText(def, "");
+        SetField(panel, "pPlantPath", def);
+        AcceptFileDialog();
+        Click(panel, "AddGroundcover_Click");
+        Assert.Equal(def, lawn.Groundcover);
+        Assert.Null(wall.Groundcover);
+        Click(panel, "RemoveGroundcover_Click");
+        Assert.Null(lawn.Groundcover);
+    }
+
+    [Fact]
+    public void LegacyPlant_AddedAndEdited()
+    {
+        OnNextDialog<LegacyPlantForm>(f =>
+        {
+            f.Diameter.Value = 3;
+            f.Season.SelectedIndex = 2;
+            Field<Button>(f, "button1").PerformClick();
+        });
+        Click(panel, "AddLegacyPlant_Click");
+        HostObject obj = doc.Objects.Single();
+        Assert.Equal(3f, obj.LegacyPlant.Diameter);
+        Assert.Equal(2, obj.LegacyPlant.Season);
+        decimal shown = 0;
+        OnNextDialog<LegacyPlantForm>(f =>
+        {
+            shown = f.Diameter.Value;
+            f.Prune.Value = 0.5m;
+            Field<Button>(f, "button1").PerformClick();
+        });
+        Click(panel, "EditLegacyPlant_Click");
+        Assert.Equal(3m, shown);
+        Assert.Equal(0.5f, obj.LegacyPlant.Prune);
+    }
+
+    [Fact]
+    public void RandomizePlant_GivesTheSelectedPlantsNewSeeds()
+    {
+        HostObject tree = AddSelected("Tree");
+        tree.Plants.Add(new HostPlant("Oak") { Seed = 7 });
+        HostObject other = doc.AddObject("Other", "0");
+        other.Plants.Add(new HostPlant("Elm") { Seed = 7 });
+        Click(panel, "randomizePlant_Click");
+        Assert.NotEqual(7, tree.Plants[0].Seed);
+        Assert.Equal(7, other.Plants[0].Seed);
+    }
+
+    [Fact]
+    public void GroundPlane_TogglesInTheDocumentAndTheMenu()
+    {
+        Click(panel, "GroundPlane_Click");
+        Assert.True(doc.GroundPlane);
+        Assert.True(Field<ToolStripMenuItem>(panel, "GroundPlane").Checked);
+        Click(panel, "GroundPlane_Click");
+        Assert.False(Field<ToolStripMenuItem>(panel, "GroundPlane").Checked);
+    }
+
+    [Fact]
+    public void ClippingPlane_FacesTheCurrentView()
+    {
+        Click(panel, "addClippingPlane_Click");
+        HostClippingPlane plane = doc.ClippingPlanes.Single();
+        Assert.Equal(new float[] { 0, -1, 0 }, plane.Normal);
+        Assert.Equal(new float[] { 0, 0, 0 }, plane.Point);
+    }
+
+    [Fact]
+    public void ImportObj_AddsAMesh_AndConvertToMeshConvertsTheSelection()
+    {
+        string obj = Path.Combine(dir, "quad.obj");
+        File.WriteAllText(obj, "v 0 0 0\nv 2 0 0\nv 2 3 0\nv 0 3 1\nf 1 2 3\nf 1 3 4\n");
+        HostObject box = AddSelected("Box");
+        AcceptFileDialog(obj, "Import Obj File");
+        Click(panel, "importobjToolStripMenuItem_Click");
+        HostObject quad = doc.Objects.Single(o => o.Name == "quad");
+        Assert.True(quad.Mesh);
+        Assert.Equal(new[] { 4, 2 }, new[] { quad.Vertices, quad.Faces });
+        Assert.Equal(new RectangleF(0, 0, 2, 3), quad.Bounds);
+        Assert.False(box.Mesh);
+        box.Selected = true;
+        Click(panel, "convertToAutoCADMeshToolStripMenuItem_Click");
+        Assert.True(box.Mesh);
+    }
+
+    [Fact]
+    public void LegacyMaterialLibrary_ConvertedToALibraryFile()
+    {
+        string lib = Path.Combine(dir, "old.lib");
+        File.WriteAllText(lib, "Brick,178,34,34\nSteel,192,192,192\n");
+        AcceptFileDialog(lib);
+        OnNextDialog<ConvertLibSettings>(f =>
+        {
+            f.EmbedTextures.Checked = true;
+            Field<Button>(f, "button1").PerformClick();
+        });
+        Click(panel, "convertARMaterialLibrary_Click");
+        string xml = File.ReadAllText(Path.ChangeExtension(lib, ".xml"));
+        Assert.Contains("EmbedTextures=\"1\" Thumbnails=\"0\"", xml);
+        Assert.Contains("<Material Name=\"Brick\" Color=\"#B22222\" />", xml);
+        Assert.Contains("<Material Name=\"Steel\" Color=\"#C0C0C0\" />", xml);
+    }
+
+    [Fact]
+    public void UpdateLegacyDrawing_TurnsLegacyPlantsIntoPlants()
+    {
+        HostObject obj = doc.AddObject("Shrub", "0");
+        obj.LegacyPlant = new HostLegacyPlant { Diameter = 2.5f };
+        Click(panel, "updateLegacy_Click");
+        Assert.Null(obj.LegacyPlant);
+        Assert.Equal(2.5f, obj.Plants.Single().Height);
+    }
+
+    [Fact]
+    public void TileableTexture_MatchesAcrossItsEdges()
+    {
+        string png = Image("ramp.png", (x, y) => Color.FromArgb(x * 8, y * 16, 0));
+        SetField(panel, "pConvertHdrPath", png);
+        AcceptFileDialog();
+        Click(panel, "TilebaleTexture_Click");
+        using (Bitmap tile = new Bitmap(Path.Combine(dir, "ramp_tileable.png")))
+        {
+            Assert.Equal(new Size(32, 16), tile.Size);
+            for (int y = 0; y < 16; y++)
+                Assert.InRange(Math.Abs(tile.GetPixel(0, y).R - tile.GetPixel(31, y).R), 0, 16);
+            for (int x = 0; x < 32; x++)
+                Assert.InRange(Math.Abs(tile.GetPixel(x, 0).G - tile.GetPixel(x, 15).G), 0, 32);
+        }
+    }
+
+    [Fact]
+    public void ObjectSection_ShowsAndWritesTheSelectedObjectsFlags()
+    {
+        HostObject a = AddSelected("A"), b = AddSelected("B");
+        a.Flags = HostObjectFlags.Thin;
+        doc.Notify(HostChange.Objects);
+        tabObjectProps tab = panel.pTabObjectProps;
+        Assert.Equal("2 Objects Selected", tab.Status.Text);
+        Assert.Equal(CheckState.Indeterminate, Field<CheckBox>(tab, "checkThin").CheckState);
+        Field<CheckBox>(tab, "Caustics").Checked = true;
+        Field<CheckBox>(tab, "luminaireGlow").Checked = true;
+        Field<NumericUpDown>(tab, "Tesselation").Value = 2.5m;
+        Assert.Equal(HostObjectFlags.Thin | HostObjectFlags.Caustics | HostObjectFlags.Glow, a.Flags);
+        Assert.Equal(HostObjectFlags.Caustics | HostObjectFlags.Glow, b.Flags);
+        Assert.Equal(2.5f, b.Tesselation);
+    }
+
+    [Fact]
+    public void DecalMenu_AddsMovesAndRemovesDecals()
+    {
+        HostObject obj = AddSelected("Wall");
+        doc.Notify(HostChange.Objects);
+        tabObjectProps tab = panel.pTabObjectProps;
+        foreach (string name in new[] { "logo.png", "sign.png" })
+        {
+            SetField(tab, "decalPath", Image(name, (x, y) => Color.Red));
+            AcceptFileDialog();
+            Click(tab, name == "logo.png" ? "newDecal_Click" : "newCylindricalDecal_Click");
+        }
+        Assert.Equal(new[] { "logo", "sign" }, obj.Decals.Select(d => d.Name).ToArray());
+        Assert.Equal(new[] { 0, 1 }, obj.Decals.Select(d => d.Mode).ToArray());
+        Assert.True(obj.Decals[1].Placed);
+        Assert.Equal(new[] { "logo", "sign" }, tab.listDecal.Items.Cast<ListViewItem>().Select(i => i.Text).ToArray());
+        tab.listDecal.Items[1].Selected = true;
+        Click(tab, "decalMoveUp_Click");
+        Assert.Equal(new[] { "sign", "logo" }, obj.Decals.Select(d => d.Name).ToArray());
+        tab.listDecal.Items[0].Selected = true;
+        Click(tab, "decalRemove_Click");
+        Assert.Equal("logo", obj.Decals.Single().Name);
+        Assert.Equal("logo", tab.listDecal.Items.Cast<ListViewItem>().Single().Text);
+    }
+
+    [Fact]
+    public void DecalProperties_WrittenToTheDecal()
+    {
+        HostObject obj = AddSelected("Wall");
+        HostDecal decal = new HostDecal("logo");
+        obj.Decals.Add(decal);
+        doc.Notify(HostChange.Objects);
+        tabObjectProps tab = panel.pTabObjectProps;
+        tab.listDecal.Items[0].Selected = true;
+        OnNextDialog<DecalPropForm>(f =>
+        {
+            Field<CheckBox>(f, "Mirror").Checked = true;
+            Field<ComboBox>(f, "ProjectionDir").SelectedIndex = 1;
+            Field<ComboBox>(f, "maskType").SelectedIndex = 1;
+            float* col = stackalloc float[3] { 1f, 0.5f, 0f };
+            f.SetColor(col);
+            Field<NumericUpDown>(f, "colorSpinner").Value = 60;
+            Field<Button>(f, "okButton").PerformClick();
+        });
+        Click(tab, "decalProperties_Click");
+        Assert.Equal(2 | 8, decal.Flags);
+        Assert.Equal(1, decal.MaskType);
+        Assert.Equal(Color.FromArgb(255, 128, 0).ToArgb(), decal.Color.ToArgb());
+        Assert.Equal(60f, decal.ColorStrength);
+    }
+
+    [Fact]
+    public void ObjPropForm_WritesItsFlagsToTheSelection()
+    {
+        HostObject obj = AddSelected("Slab");
+        CWnd* wnd = (CWnd*)Marshal.AllocHGlobal(sizeof(CWnd));
+        for (int i = 0; i < sizeof(CWnd); i++) ((byte*)wnd)[i] = 0;
+        HostWindows.Attach(wnd, frame);
+        ObjPropForm form = (ObjPropForm)PlugInEntry.OpenPane("ObjectProperties", doc, wnd);
+        Field<CheckBox>(form, "Faceted").Checked = true;
+        Field<CheckBox>(form, "DaylightPortal").Checked = true;
+        Assert.Equal(HostObjectFlags.Faceted | HostObjectFlags.DaylightPortal, obj.Flags);
+        Assert.Equal(1, form.m_pObjPropDlg->m_nFacetedState);
+    }
+
+    [Fact]
+    public void HybridProps_KeptInTheDocumentByOk()
+    {
+        OnNextDialog<HybridProps>(f =>
+        {
+            f.SunCaustics.Checked = true;
+            f.nSunCaustics.Value = 8;
+            f.PhotonsAlpha.Value = 0.5m;
+            Field<Button>(f, "button1").PerformClick();
+        });
+        Assert.Equal(1, Module1.gEditHybridProps(doc.Services));
+        Assert.True(doc.Hybrid.Switches[4]);
+        Assert.Equal(8m, doc.Hybrid.Values[4]);
+        Assert.Equal(0.5m, doc.Hybrid.Values[7]);
+        decimal shown = 0;
+        OnNextDialog<HybridProps>(f => { shown = f.nSunCaustics.Value; f.Close(); });
+        Assert.Equal(0, Module1.gEditHybridProps(doc.Services));
+        Assert.Equal(8m, shown);
+    }
+
+    [Fact]
+    public void LockButton_TogglesItsLock()
+    {
+        using (LockButton lockButton = new LockButton())
+        {
+            Click(lockButton, "button1_Click");
+            Assert.True(lockButton.Locked);
+            Assert.Equal(1, Field<Button>(lockButton, "button1").ImageIndex);
+            Click(lockButton, "button1_Click");
+            Assert.False(lockButton.Locked);
+        }
+    }
+}
