@@ -7,7 +7,7 @@ dotnet build LanmeZo.sln -c Release -nologo -v q
 runner=$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe)
 tests=(tests/bin/*.Tests.dll)
 status=0
-xvfb-run -a -s "-screen 0 1280x1024x24" mono "$runner" "${tests[@]}" -noappdomain -parallel none -xml tests/bin/results.xml || status=$?
+timeout 1800 xvfb-run -a -s "-screen 0 1280x1024x24" mono "$runner" "${tests[@]}" -noappdomain -parallel none -xml tests/bin/results.xml || status=$?
 python3 - <<'PY'
 import xml.etree.ElementTree as ET
 a = ET.parse('tests/bin/results.xml').getroot().findall('assembly')

@@ -259,7 +259,9 @@ internal unsafe partial class Module1
         if (d == null) return null;
         if (name == "Sun") ChangeTab((CSunDlg*)d.Dlg, tab);
         Form window = d.Form.FindForm();
-        if (window != null) window.Show();
+        if (window == null) return d;
+        window.ClientSize = d.Form.Size;
+        window.Show();
         return d;
     }
 

@@ -305,6 +305,7 @@ internal unsafe partial class Module1
     {
         HostPlant plant = NativeObject.Get<HostPlant>(p);
         string editor = Path.Combine(Path.GetDirectoryName(typeof(Module1).Assembly.Location), "TreeEditor.exe");
-        System.Diagnostics.Process.Start(editor, "\"" + plant.Definition + "\"");
+        if (File.Exists(editor))
+            System.Diagnostics.Process.Start(editor, "\"" + plant.Definition + "\"");
     }
 }

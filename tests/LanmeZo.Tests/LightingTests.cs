@@ -91,7 +91,6 @@ public unsafe class LightingTests : IDisposable
             f.FogAbsorption.Value = 0.25m;
             f.FogDirection.Value = -0.5m;
             f.FogColor.BackColor = Color.FromArgb(200, 210, 220);
-            f.AcceptButton = null;
             f.Controls.OfType<Button>().First(b => b.Text == "OK").PerformClick();
         });
         Click(tab, "MoreFog_Click");

@@ -177,7 +177,9 @@ public unsafe class MaterialTests : IDisposable
         Select("Oak floor");
         OnNextDialog<_METextureSet>(f =>
         {
-            AcceptFileDialog(png, "Open");
+            // The dialog starts in a folder with no images (Mono's file view makes image thumbnails).
+            f.m_pInitialDirectory = Directory.CreateDirectory(Path.Combine(dir, "maps")).FullName;
+            AcceptFileDialog("../oak_bump.png", "Open");
             Click(f, "AddMaps_Click");
             Field<NumericUpDown>(f, "Prop1").Value = 0.5m;
             Field<Button>(f, "okButton").PerformClick();

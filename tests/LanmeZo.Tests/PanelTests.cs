@@ -21,7 +21,6 @@ public unsafe class PanelTests : IDisposable
     public PanelTests()
     {
         WinFormsLocalizer.m_pLocalizer = new valbeLiaLocalizer();
-        Application.ThreadException += (s, e) => File.AppendAllText("/tmp/b_panel_dbg.txt", e.Exception + "\n");
         Module1.PlugInLoad();
         doc = new HostDocument("Panel.dwg");
         doc.Views.Add(new HostView("Front") { Eye = new float[] { 0, -8, 0 }, Target = new float[] { 0, 0, 0 } });
@@ -69,7 +68,6 @@ public unsafe class PanelTests : IDisposable
         Timer timer = new Timer { Interval = 50 };
         timer.Tick += (s, e) =>
         {
-            File.AppendAllText("/tmp/b_panel_dbg.txt", typeof(T).Name + ": " + string.Join(",", Application.OpenForms.Cast<Form>().Select(f => f.GetType().Name + "'" + f.Text + "'" + f.Visible)) + "\n");
             T form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible && (fits == null || fits(f)));
             if (form == null) return;
             timer.Stop();
@@ -79,15 +77,18 @@ public unsafe class PanelTests : IDisposable
         timer.Start();
     }
 
-    // Accepts the next file dialog with the file name it was given, or with the one typed in.
-    static void AcceptFileDialog(string path = null, string title = "Open")
+    // Accepts the next file dialog with the file name it was given; then
+    // starts watching for the dialog that follows. Mono's file dialog makes image thumbnails on a
+    // thread that waits for the dialog's message loop, and closing it before they are made
+    // deadlocks, so it is left open for a few ticks first.
+    static void AcceptFileDialog(string title = "Open", Action next = null)
     {
+        int seen = 0;
         OnNextDialog<Form>(f =>
         {
-            if (path != null)
-                f.Controls.OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
             f.Controls.OfType<Button>().First(b => b.Text == "Open").PerformClick();
-        }, f => f.Text == title);
+            next?.Invoke();
+        }, f => f.Text == title && ++seen > 10);
     }
 
     string Image(string name, Func<int, int, Color> color, int w = 32, int h = 16)
@@ -130,12 +131,11 @@ public unsafe class PanelTests : IDisposable
     {
         string png = Image("sky.png", (x, y) => Color.FromArgb(x * 8, x * 8, y * 16));
         SetField(panel, "pConvertHdrPath", png);
-        AcceptFileDialog();
-        OnNextDialog<ConvertToHdr>(f =>
+        AcceptFileDialog(next: () => OnNextDialog<ConvertToHdr>(f =>
         {
             Field<RadioButton>(f, "Night").Checked = true;
             Field<Button>(f, "button1").PerformClick();
-        });
+        }));
         Click(panel, "convertToHDRIToolStripMenuItem_Click");
         float[] lum = RadianceLuminances(Path.ChangeExtension(png, ".hdr"));
         Assert.Equal(32 * 16, lum.Length);
@@ -209,13 +209,29 @@ public unsafe class PanelTests : IDisposable
     }
 
     [Fact]
-    public void WalkAbout_OpensANavigationWindow()
+    public void RenderButtonsAndWalkAbout_OpenTheirWindows()
     {
+        Click(panel, "raytraceButton_Click");
+        Assert.Single(Application.OpenForms.Cast<Form>(), f => f.Visible && f.Controls.OfType<RTForm>().Any());
+        Click(panel, "raytraceWindow_Click");
+        Assert.Single(Application.OpenForms.Cast<Form>(), f => f.Visible && f.Controls.OfType<RenderForm>().Any());
         Click(panel, "walkAbout_Click");
         NavForm nav = Assert.IsType<NavForm>(Assert.Single(panel.pOpenNavForms.Cast<object>()));
         Assert.True(nav.Visible);
         panel.EnableNavForms(false);
         Assert.False(nav.Enabled);
+    }
+
+    [Fact]
+    public void HostLightEntries_ReachTheLightingSection()
+    {
+        HostLight lamp = doc.AddLight("Lamp", "Point", Color.White);
+        ListView lights = Field<ListView>(panel.pTabLighting, "LightList");
+        Assert.Equal("Lamp", lights.Items.Cast<ListViewItem>().Single().Text);
+        panel.SelectLight(lamp.Id, 1);
+        Assert.True(lights.Items[0].Selected);
+        doc.RemoveLight(lamp.Id);
+        Assert.Empty(lights.Items);
     }
 
     [Fact]
@@ -317,7 +333,8 @@ public unsafe class PanelTests : IDisposable
         string obj = Path.Combine(dir, "quad.obj");
         File.WriteAllText(obj, "v 0 0 0\nv 2 0 0\nv 2 3 0\nv 0 3 1\nf 1 2 3\nf 1 3 4\n");
         HostObject box = AddSelected("Box");
-        AcceptFileDialog(obj, "Import Obj File");
+        Field<OpenFileDialog>(panel, "openFileDialog2").FileName = obj;
+        AcceptFileDialog(title: "Import Obj File");
         Click(panel, "importobjToolStripMenuItem_Click");
         HostObject quad = doc.Objects.Single(o => o.Name == "quad");
         Assert.True(quad.Mesh);
@@ -334,12 +351,12 @@ public unsafe class PanelTests : IDisposable
     {
         string lib = Path.Combine(dir, "old.lib");
         File.WriteAllText(lib, "Brick,178,34,34\nSteel,192,192,192\n");
-        AcceptFileDialog(lib);
-        OnNextDialog<ConvertLibSettings>(f =>
+        Field<OpenFileDialog>(panel, "openFileDialog1").FileName = lib;
+        AcceptFileDialog(next: () => OnNextDialog<ConvertLibSettings>(f =>
         {
             f.EmbedTextures.Checked = true;
             Field<Button>(f, "button1").PerformClick();
-        });
+        }));
         Click(panel, "convertARMaterialLibrary_Click");
         string xml = File.ReadAllText(Path.ChangeExtension(lib, ".xml"));
         Assert.Contains("EmbedTextures=\"1\" Thumbnails=\"0\"", xml);

@@ -78,7 +78,7 @@ namespace LanmeZo
             this.YOffset.Visible = flag;
             this.YOffsetLbl.Visible = flag;
         }
-    
+
         private bool m_bDropped;
 
         private unsafe HostDocument Doc

@@ -638,7 +638,6 @@ private void addClippingPlane_Click(object sender, EventArgs e)
 
 private void importobjToolStripMenuItem_Click(object sender, EventArgs e)
 {
-    this.openFileDialog2.FileName = "";
     if (this.openFileDialog2.ShowDialog(this) == DialogResult.OK)
         Module1.ImportObj(this.Document, this.openFileDialog2.FileName);
 }
@@ -650,7 +649,7 @@ private void convertToAutoCADMeshToolStripMenuItem_Click(object sender, EventArg
 
 private void convertARMaterialLibrary_Click(object sender, EventArgs e)
 {
-    string lastPath = "";
+    string lastPath = this.openFileDialog1.FileName;
     string path = this.AskFile(this.openFileDialog1, Module1.LegacyLibraryFilter, ref lastPath);
     if (path == null)
         return;
