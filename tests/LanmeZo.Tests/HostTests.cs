@@ -3,10 +3,10 @@
 using System;
 using System.Drawing;
 using System.Linq;
-using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using LanmeZo;
 using Xunit;
+using static Ui;
 
 public unsafe class HostTests
 {
@@ -29,34 +29,11 @@ public unsafe class HostTests
         return doc;
     }
 
-    static CWnd* Window(Control control)
-    {
-        CWnd* wnd = (CWnd*)Marshal.AllocHGlobal(sizeof(CWnd));
-        for (int i = 0; i < sizeof(CWnd); i++) ((byte*)wnd)[i] = 0;
-        HostWindows.Attach(wnd, control);
-        return wnd;
-    }
-
     static Form Frame()
     {
         Form frame = new Form { ClientSize = new Size(420, 700) };
         frame.Show();
         return frame;
-    }
-
-    // Acts on the next dialog of type T once its modal loop runs.
-    static void OnNextDialog<T>(Action<T> act, Func<T, bool> fits = null) where T : Form
-    {
-        Timer timer = new Timer { Interval = 50 };
-        timer.Tick += (s, e) =>
-        {
-            T form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible && f.Modal && (fits == null || fits(f)));
-            if (form == null) return;
-            timer.Stop();
-            timer.Dispose();
-            act(form);
-        };
-        timer.Start();
     }
 
     static string[] Names(ListView list)

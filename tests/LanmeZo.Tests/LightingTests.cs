@@ -10,6 +10,7 @@ using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using LanmeZo;
 using Xunit;
+using static Ui;
 
 public unsafe class LightingTests : IDisposable
 {
@@ -37,44 +38,6 @@ public unsafe class LightingTests : IDisposable
     public void Dispose()
     {
         foreach (Form f in Application.OpenForms.Cast<Form>().ToArray()) f.Dispose();
-    }
-
-    static CWnd* Window(Control control)
-    {
-        CWnd* wnd = (CWnd*)Marshal.AllocHGlobal(sizeof(CWnd));
-        for (int i = 0; i < sizeof(CWnd); i++) ((byte*)wnd)[i] = 0;
-        HostWindows.Attach(wnd, control);
-        return wnd;
-    }
-
-    static object Call(object target, string method, params object[] args)
-    {
-        return target.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(target, args);
-    }
-
-    static void Click(object target, string handler)
-    {
-        Call(target, handler, target, EventArgs.Empty);
-    }
-
-    static T Field<T>(object target, string name)
-    {
-        return (T)target.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(target);
-    }
-
-    // Acts on the next modal dialog of type T once its loop runs.
-    static void OnNextDialog<T>(Action<T> act) where T : Form
-    {
-        Timer timer = new Timer { Interval = 50 };
-        timer.Tick += (s, e) =>
-        {
-            T form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
-            if (form == null) return;
-            timer.Stop();
-            timer.Dispose();
-            act(form);
-        };
-        timer.Start();
     }
 
     static void Select(ListView list, params int[] ids)

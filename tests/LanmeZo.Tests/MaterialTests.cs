@@ -197,6 +197,7 @@ public unsafe class MaterialTests : IDisposable
         doc.FindMaterial("Brick").Set("Fresnel", 0.3f);
         string path = Path.Combine(dir, "brick.mat");
         Select("Brick");
+        list.GetType().GetField("saveMaterialPath", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(list, dir);
         AcceptFileDialog(path, "Save");
         Click(list, "saveMaterial_Click");
 

@@ -10,6 +10,7 @@ using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using LanmeZo;
 using Xunit;
+using static Ui;
 
 public unsafe class PanelTests : IDisposable
 {
@@ -30,51 +31,13 @@ public unsafe class PanelTests : IDisposable
         Directory.CreateDirectory(dir);
         frame = new Form { ClientSize = new Size(420, 700) };
         frame.Show();
-        CWnd* wnd = (CWnd*)Marshal.AllocHGlobal(sizeof(CWnd));
-        for (int i = 0; i < sizeof(CWnd); i++) ((byte*)wnd)[i] = 0;
-        HostWindows.Attach(wnd, frame);
-        panel = PlugInEntry.OpenControlPanel(doc, wnd);
+        panel = PlugInEntry.OpenControlPanel(doc, Window(frame));
     }
 
     public void Dispose()
     {
         foreach (Form f in Application.OpenForms.Cast<Form>().ToArray()) f.Dispose();
         Directory.Delete(dir, true);
-    }
-
-    static object Call(object target, string method, params object[] args)
-    {
-        return target.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(target, args);
-    }
-
-    static void Click(object target, string handler)
-    {
-        Call(target, handler, target, EventArgs.Empty);
-    }
-
-    static T Field<T>(object target, string name)
-    {
-        return (T)target.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(target);
-    }
-
-    static void SetField(object target, string name, object value)
-    {
-        target.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).SetValue(target, value);
-    }
-
-    // Acts on the next dialog that fits once its modal loop runs.
-    static void OnNextDialog<T>(Action<T> act, Func<T, bool> fits = null) where T : Form
-    {
-        Timer timer = new Timer { Interval = 50 };
-        timer.Tick += (s, e) =>
-        {
-            T form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible && (fits == null || fits(f)));
-            if (form == null) return;
-            timer.Stop();
-            timer.Dispose();
-            act(form);
-        };
-        timer.Start();
     }
 
     // Accepts the next file dialog with the file name it was given; then

@@ -9,6 +9,7 @@ using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using LanmeZo;
 using Xunit;
+using static Ui;
 
 public unsafe class RenderTests
 {
@@ -34,14 +35,6 @@ public unsafe class RenderTests
         return frame;
     }
 
-    static CWnd* Window(Control control)
-    {
-        CWnd* wnd = (CWnd*)Marshal.AllocHGlobal(sizeof(CWnd));
-        for (int i = 0; i < sizeof(CWnd); i++) ((byte*)wnd)[i] = 0;
-        HostWindows.Attach(wnd, control);
-        return wnd;
-    }
-
     static ControlPanelForm Panel(HostDocument doc, Form frame)
     {
         return PlugInEntry.OpenControlPanel(doc, Window(frame));
@@ -50,31 +43,6 @@ public unsafe class RenderTests
     static T Find<T>(Control parent, string name) where T : Control
     {
         return (T)parent.Controls.Find(name, true)[0];
-    }
-
-    static object Call(object target, string method, params object[] args)
-    {
-        return target.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(target, args);
-    }
-
-    static void Click(object target, string handler)
-    {
-        Call(target, handler, target, EventArgs.Empty);
-    }
-
-    // Acts on the next dialog of type T once its modal loop runs.
-    static void OnNextDialog<T>(Action<T> act) where T : Form
-    {
-        Timer timer = new Timer { Interval = 50 };
-        timer.Tick += (s, e) =>
-        {
-            T form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
-            if (form == null) return;
-            timer.Stop();
-            timer.Dispose();
-            act(form);
-        };
-        timer.Start();
     }
 
     static string TempFolder()

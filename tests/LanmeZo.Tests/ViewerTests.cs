@@ -10,6 +10,7 @@ using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using GarbeRia;
 using Xunit;
+using static Ui;
 
 public unsafe class ViewerTests : IDisposable
 {
@@ -33,11 +34,6 @@ public unsafe class ViewerTests : IDisposable
     {
         m_Editor.Close();
         File.Delete(m_Png);
-    }
-
-    private static T Field<T>(object o, string name)
-    {
-        return (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(o);
     }
 
     private static Bitmap Paint(Control c)
