@@ -47,6 +47,7 @@ internal unsafe partial class Module1
         HostDocument.Commands["EDITPLANTS"] = (doc, arg) => EditPlants((HostObject)arg);
         HostDocument.Commands["RAYTRACE"] = (doc, arg) => RayTrace(doc);
         HostDocument.Commands["LICENSE"] = (doc, arg) => gLaunchNagForm(doc.Services);
+        HostDocument.Commands["HYBRIDPROPS"] = (doc, arg) => gEditHybridProps(doc.Services);
         HostDocument.Commands["PICKCOLOR"] = (doc, arg) => PickFormColor((Control)arg, null);
     }
 
@@ -253,10 +254,12 @@ internal unsafe partial class Module1
                 ObjPropForm form = gFormObj(ctrl);
                 bgh((es*)((nint)dlg + 144), form);
                 form.Init(dlg);
+                ReadObjPropDlg(dlg);
+                bgf(dlg);
                 d.Form = form;
                 d.OnChange = (what, item) =>
                 {
-                    if (what == HostChange.Objects) bgf(dlg);
+                    if (what == HostChange.Objects) { ReadObjPropDlg(dlg); bgf(dlg); }
                     else if (what == HostChange.Status) fixed (char* p = (string)item) bge(dlg, p);
                 };
                 break;

@@ -41,6 +41,7 @@ static unsafe class HostProgram
         commands.DropDownItems.Add("Ray trace", null, (s, e) => doc.Run("RAYTRACE"));
         commands.DropDownItems.Add("Edit material", null, (s, e) => doc.Run("EDITMATERIAL", doc.FindMaterial(doc.CurrentMaterial) ?? doc.Materials[0]));
         commands.DropDownItems.Add("Edit plants", null, (s, e) => doc.Run("EDITPLANTS", doc.Objects.Find(o => o.Plants.Count > 0)));
+        commands.DropDownItems.Add("Hybrid renderer", null, (s, e) => doc.Run("HYBRIDPROPS"));
         commands.DropDownItems.Add("Licence", null, (s, e) => doc.Run("LICENSE"));
         ToolStripMenuItem panes = new ToolStripMenuItem("Panes");
         foreach (string name in PlugInEntry.Panes)

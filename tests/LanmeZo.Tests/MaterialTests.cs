@@ -114,6 +114,75 @@ public unsafe class MaterialTests : IDisposable
     }
 
     [Fact]
+    public void NewPlastic_PreviewScale_IsKeptWithTheMaterial()
+    {
+        OnNextDialog<_MEPlastic>(f =>
+        {
+            OnNextDialog<_MEPreviewScale>(d =>
+            {
+                d.previewScale.Value = 2.5m;
+                d.DialogResult = DialogResult.OK;
+            });
+            Click(f.m_pPreview, "previewScaleToolStripMenuItem_Click");
+            Field<NumericUpDown>(Field<ColorControl>(f, "colorControl"), "greenEdit").Value = 255;
+            Field<Button>(f, "okButton").PerformClick();
+        });
+        Click(list, "plasticMaterial_Click");
+
+        HostMaterial m = doc.FindMaterial("Plastic");
+        Assert.Equal(255, m.Color.G);
+        Assert.Equal(2.5f, m.Get("PreviewScale"), 3);
+    }
+
+    [Fact]
+    public void NewTextured_Image_BecomesItsMirroredColourMap()
+    {
+        string png = Path.Combine(dir, "wood.png");
+        using (Bitmap b = new Bitmap(8, 8)) b.Save(png, ImageFormat.Png);
+        OnNextDialog<_METextured>(f =>
+        {
+            f.m_pInitialDirectory = Directory.CreateDirectory(Path.Combine(dir, "maps")).FullName;
+            AcceptFileDialog("../wood.png", "Open");
+            Click(f, "imageButton_Click");
+            Field<CheckBox>(f, "mirrorTiles").Checked = true;
+            Field<NumericUpDown>(f, "specIntensity").Value = 0.4m;
+            Field<Button>(f, "okButton").PerformClick();
+        });
+        Click(list, "texturedMaterial_Click");
+
+        HostMaterial m = doc.FindMaterial("Textured");
+        HostMaterialMap map = m.Maps.Single();
+        Assert.Equal(0, map.Role);
+        Assert.Equal(1f, map.Get("Mirror"));
+        Assert.Equal(0.4f, m.Get("Specular"), 3);
+    }
+
+    [Fact]
+    public void AdvancedEditor_AddMap_TakesTheKindChosen()
+    {
+        string png = Path.Combine(dir, "stone.png");
+        using (Bitmap b = new Bitmap(8, 8)) b.Save(png, ImageFormat.Png);
+        Select("Brick");
+        OnNextDialog<_MEAdvanced>(a =>
+        {
+            a.m_pInitialDirectory = Directory.CreateDirectory(Path.Combine(dir, "maps")).FullName;
+            AcceptFileDialog("../stone.png", "Open");
+            OnNextDialog<_MEMapType>(t =>
+            {
+                t.Normal.Checked = true;
+                t.button1.PerformClick();
+            });
+            Click(a, "addMap_Click");
+            a.okButton.PerformClick();
+        });
+        Click(list, "materialEdit_Click");
+
+        HostMaterialMap map = doc.FindMaterial("Brick").Maps.Single();
+        Assert.Equal(2, map.Role);
+        Assert.Equal(1f, map.Get("MapType"));
+    }
+
+    [Fact]
     public void QuickEditor_Advanced_OpensTheAdvancedEditorOnTheMaterial()
     {
         Select("White paint");

@@ -446,13 +446,13 @@ public unsafe class PanelTests : IDisposable
             f.PhotonsAlpha.Value = 0.5m;
             Field<Button>(f, "button1").PerformClick();
         });
-        Assert.Equal(1, Module1.gEditHybridProps(doc.Services));
+        Assert.Equal(1, doc.Run("HYBRIDPROPS"));
         Assert.True(doc.Hybrid.Switches[4]);
         Assert.Equal(8m, doc.Hybrid.Values[4]);
         Assert.Equal(0.5m, doc.Hybrid.Values[7]);
         decimal shown = 0;
         OnNextDialog<HybridProps>(f => { shown = f.nSunCaustics.Value; f.Close(); });
-        Assert.Equal(0, Module1.gEditHybridProps(doc.Services));
+        Assert.Equal(0, doc.Run("HYBRIDPROPS"));
         Assert.Equal(8m, shown);
     }
 
