@@ -131,6 +131,7 @@ internal unsafe partial class Module1
         window.Resize += (s, e) => azf(dlg, 0u, window.ClientSize.Width, window.ClientSize.Height);
         azf(dlg, 0u, window.ClientSize.Width, window.ClientSize.Height);
         azj(dlg);
+        azl(dlg);
         d.OnChange = (what, item) => ControlPanelChanged(dlg, doc, what, item);
         doc.Changed += d.OnChange;
         return form;

@@ -5,11 +5,11 @@ using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using LanmeZo;
 using Xunit;
+using static Ui;
 
 public unsafe class MaterialTests : IDisposable
 {
@@ -33,10 +33,7 @@ public unsafe class MaterialTests : IDisposable
         Directory.CreateDirectory(dir);
         frame = new Form { ClientSize = new Size(420, 700) };
         frame.Show();
-        CWnd* wnd = (CWnd*)Marshal.AllocHGlobal(sizeof(CWnd));
-        for (int i = 0; i < sizeof(CWnd); i++) ((byte*)wnd)[i] = 0;
-        HostWindows.Attach(wnd, frame);
-        list = (tabMaterials)PlugInEntry.OpenPane("MaterialList", doc, wnd);
+        list = (tabMaterials)PlugInEntry.OpenPane("MaterialList", doc, Window(frame));
         list.Reset();
         list.ResetLayers();
     }
@@ -45,36 +42,6 @@ public unsafe class MaterialTests : IDisposable
     {
         foreach (Form f in Application.OpenForms.Cast<Form>().ToArray()) f.Dispose();
         Directory.Delete(dir, true);
-    }
-
-    static object Call(object target, string method, params object[] args)
-    {
-        return target.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(target, args);
-    }
-
-    static void Click(object target, string handler)
-    {
-        Call(target, handler, target, EventArgs.Empty);
-    }
-
-    static T Field<T>(object target, string name)
-    {
-        return (T)target.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(target);
-    }
-
-    // Acts on the next dialog that fits once its modal loop runs.
-    static void OnNextDialog<T>(Action<T> act, Func<T, bool> fits = null) where T : Form
-    {
-        Timer timer = new Timer { Interval = 50 };
-        timer.Tick += (s, e) =>
-        {
-            T form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible && (fits == null || fits(f)));
-            if (form == null) return;
-            timer.Stop();
-            timer.Dispose();
-            act(form);
-        };
-        timer.Start();
     }
 
     // Accepts the next file dialog with the file name typed in.
@@ -266,7 +233,7 @@ public unsafe class MaterialTests : IDisposable
         doc.FindMaterial("Brick").Set("Fresnel", 0.3f);
         string path = Path.Combine(dir, "brick.mat");
         Select("Brick");
-        list.GetType().GetField("saveMaterialPath", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(list, dir);
+        SetField(list, "saveMaterialPath", dir);
         AcceptFileDialog(path, "Save");
         Click(list, "saveMaterial_Click");
 

@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using System.Runtime.CompilerServices;
 using Microsoft.VisualC;
 using MitaLia;
+using MitaLia;
 
 namespace LanmeZo
 {

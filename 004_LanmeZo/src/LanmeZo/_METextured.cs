@@ -299,6 +299,8 @@ namespace LanmeZo
             this.texTileSize.SetToMeters(this.m_ToMeters);
             MaterialEditor.Show(this.m_pMaterial, "Specular", 0.1f, this.specIntensity, this.specIntensitySlider);
             MaterialEditor.Show(this.m_pMaterial, "Sharpness", 0.3f, this.Sharpness, this.sharpnessSlider);
+            this.m_TileX = Module1.MaterialGetFloat(this.m_pMaterial, "TileX", 0.3048f);
+            this.m_TileY = Module1.MaterialGetFloat(this.m_pMaterial, "TileY", 0.3048f);
             if (Module1.MaterialMapCount(this.m_pMaterial) != 0)
             {
                 HostMaterialMap map = Module1.MaterialMap(this.m_pMaterial, 0);
