@@ -7,7 +7,8 @@ dotnet build LanmeZo.sln -c Release -nologo -v q
 runner=$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe)
 status=0
 for dll in tests/bin/*.Tests.dll; do
-  timeout 1200 xvfb-run -a -s "-screen 0 1280x1024x24" mono "$runner" "$dll" -noappdomain -parallel none -xml "${dll%.dll}.xml" || status=1
+  # A fresh HOME each: Mono's file dialog keeps its last folder there, which an earlier run deleted.
+  HOME=$(mktemp -d) timeout 1200 xvfb-run -a -s "-screen 0 1280x1024x24" mono "$runner" "$dll" -noappdomain -parallel none -xml "${dll%.dll}.xml" || status=1
 done
 python3 - <<'PY'
 import glob, xml.etree.ElementTree as ET
