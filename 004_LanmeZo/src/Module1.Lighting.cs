@@ -337,4 +337,21 @@ internal unsafe partial class Module1
         window.Show(owner);
         return tab;
     }
+
+    // Dragging a pane's background scrolls it: the press keeps the point, each move with the left
+    // button down scrolls by what the mouse moved since; returns the point to keep.
+    internal static System.Drawing.Point DragScroll(ScrollableControl pane, System.Drawing.Point last, MouseEventArgs e, bool down)
+    {
+        if (down)
+        {
+            if (e.Button == MouseButtons.Left)
+                pane.Cursor = Cursors.SizeAll;
+            return e.Location;
+        }
+        if (e.Button != MouseButtons.Left)
+            return last;
+        System.Drawing.Point p = pane.AutoScrollPosition;
+        pane.AutoScrollPosition = new System.Drawing.Point(-p.X - (e.X - last.X), -p.Y - (e.Y - last.Y));
+        return e.Location;
+    }
 }

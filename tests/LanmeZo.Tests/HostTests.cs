@@ -29,13 +29,6 @@ public unsafe class HostTests
         return doc;
     }
 
-    static Form Frame()
-    {
-        Form frame = new Form { ClientSize = new Size(420, 700) };
-        frame.Show();
-        return frame;
-    }
-
     static string[] Names(ListView list)
     {
         return list.Items.Cast<ListViewItem>().Select(i => i.Text).ToArray();

@@ -28,13 +28,6 @@ public unsafe class RenderTests
         return doc;
     }
 
-    static Form Frame()
-    {
-        Form frame = new Form { ClientSize = new Size(420, 700) };
-        frame.Show();
-        return frame;
-    }
-
     static ControlPanelForm Panel(HostDocument doc, Form frame)
     {
         return PlugInEntry.OpenControlPanel(doc, Window(frame));

@@ -38,6 +38,14 @@ static unsafe class Ui
         return wnd;
     }
 
+    // A shown host window of the control panel's size.
+    public static Form Frame()
+    {
+        Form frame = new Form { ClientSize = new System.Drawing.Size(420, 700) };
+        frame.Show();
+        return frame;
+    }
+
     // Acts on the next dialog of type T that fits once its modal loop runs.
     public static void OnNextDialog<T>(Action<T> act, Func<T, bool> fits = null) where T : Form
     {

@@ -310,18 +310,7 @@ namespace ArSunForm
         // Dragging a page's background scrolls the dialog.
         private void DragScroll(MouseEventArgs e, bool down)
         {
-            if (down)
-            {
-                m_LastMouse = e.Location;
-                if (e.Button == MouseButtons.Left)
-                    Cursor = Cursors.SizeAll;
-            }
-            else if (e.Button == MouseButtons.Left)
-            {
-                Point p = AutoScrollPosition;
-                AutoScrollPosition = new Point(-p.X - (e.X - m_LastMouse.X), -p.Y - (e.Y - m_LastMouse.Y));
-                m_LastMouse = e.Location;
-            }
+            m_LastMouse = Module1.DragScroll(this, m_LastMouse, e, down);
         }
 
         private void SunSettings_MouseMove(object sender, MouseEventArgs e) { DragScroll(e, false); }
