@@ -206,28 +206,6 @@ public unsafe class MaterialTests : IDisposable
     }
 
     [Fact]
-    public void TextureSet_AddedMap_TakesItsKindFromTheFileName()
-    {
-        string png = Path.Combine(dir, "oak_bump.png");
-        using (Bitmap b = new Bitmap(8, 8)) b.Save(png, ImageFormat.Png);
-        Select("Oak floor");
-        OnNextDialog<_METextureSet>(f =>
-        {
-            // The dialog starts in a folder with no images (Mono's file view makes image thumbnails).
-            f.m_pInitialDirectory = Directory.CreateDirectory(Path.Combine(dir, "maps")).FullName;
-            AcceptFileDialog("../oak_bump.png", "Open");
-            Click(f, "AddMaps_Click");
-            Field<NumericUpDown>(f, "Prop1").Value = 0.5m;
-            Field<Button>(f, "okButton").PerformClick();
-        });
-        Click(list, "materialEdit_Click");
-
-        HostMaterialMap map = doc.FindMaterial("Oak floor").Maps.Single();
-        Assert.Equal(1, map.Role);
-        Assert.Equal(0.5f, map.Get("Strength"), 3);
-    }
-
-    [Fact]
     public void SaveThenDropFile_OpensTheSameMaterial()
     {
         doc.FindMaterial("Brick").Set("Fresnel", 0.3f);

@@ -293,7 +293,7 @@ namespace LanmeZo
 		    Update();
 		}
 		
-		public new unsafe void Update()
+		public unsafe void Update()
 		{
 		    // Show controls
 		    m_bIgnore = 1;

@@ -172,7 +172,7 @@ namespace LanmeZo {
             this.label2.Text = "Width:";
             this.label2.TextAlign = ContentAlignment.MiddleRight;
             this.listView1.AllowDrop = true;
-            array = new ColumnHeader[] { this.columnHeader1, this.columnHeader2 };
+            array = new ColumnHeader[2];
             array[0] = this.columnHeader1;
             array[1] = this.columnHeader2;
             this.listView1.Columns.AddRange(array);
@@ -593,15 +593,15 @@ namespace LanmeZo {
             this.InitList();
         }
 
-        // Adds the image files picked as maps; their file names tell their kind.
+        // Adds the image files picked as colour maps.
         private unsafe int GetMaps()
         {
             this.openFileDialog1.Multiselect = true;
-            string[] files = MaterialEditor.PickImages(this.openFileDialog1, ref this.m_pInitialDirectory);
-            if (files == null) return 0;
-            foreach (string file in files)
+            this.openFileDialog1.InitialDirectory = this.m_pInitialDirectory;
+            if (this.GetImage("") != DialogResult.OK) return 0;
+            foreach (string file in this.openFileDialog1.FileNames)
             {
-                HostMaterialMap map = Module1.MaterialAddMap(this.m_pMaterial, file, MaterialEditor.RoleOf(file));
+                HostMaterialMap map = Module1.MaterialAddMap(this.m_pMaterial, file, 0);
                 map.Embed = this.m_AutoEmbed;
                 map.Values["TileX"] = this.m_TileX;
                 map.Values["TileY"] = this.m_TileY;

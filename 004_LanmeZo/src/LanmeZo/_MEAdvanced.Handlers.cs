@@ -543,17 +543,16 @@ namespace LanmeZo
         // New maps: each image picked, with the kind asked for (_MEMapType).
         private unsafe void addMap_Click(object sender, EventArgs e)
         {
-            string[] files = MaterialEditor.PickImages(this.openFileDialog2, ref this.m_pInitialDirectory);
-            if (files == null) return;
-            foreach (string file in files)
+            this.openFileDialog2.InitialDirectory = this.m_pInitialDirectory;
+            if (this.openFileDialog2.ShowDialog(this) != DialogResult.OK) return;
+            foreach (string file in this.openFileDialog2.FileNames)
             {
                 if (Module1.MaterialMapCount(this.m_pMaterial) >= 4) break;
-                int role = MaterialEditor.RoleOf(file);
+                int role;
                 using (_MEMapType dlg = new _MEMapType())
                 {
                     dlg.textBox1.Text = file;
                     RadioButton[] roles = { dlg.Color, dlg.Bump, dlg.Normal, dlg.Specular, dlg.Opacity, dlg.Displacement };
-                    roles[role].Checked = true;
                     if (dlg.ShowDialog(this) != DialogResult.OK) continue;
                     role = Array.FindIndex(roles, r => r.Checked);
                 }
@@ -583,11 +582,12 @@ namespace LanmeZo
             HostMaterialMap map = this.SelectedMap();
             if (map == null) return;
             this.openFileDialog2.Multiselect = false;
-            string[] files = MaterialEditor.PickImages(this.openFileDialog2, ref this.m_pInitialDirectory);
+            this.openFileDialog2.InitialDirectory = this.m_pInitialDirectory;
+            DialogResult result = this.openFileDialog2.ShowDialog(this);
             this.openFileDialog2.Multiselect = true;
-            if (files == null) return;
+            if (result != DialogResult.OK) return;
             int index = this.mapList.SelectedIndices[0];
-            map.File = files[0];
+            map.File = this.openFileDialog2.FileName;
             this.InitMapList();
             this.mapList.Items[index].Selected = true;
             this.m_pPreview.Change(this.m_pMaterial, 0);
@@ -616,11 +616,9 @@ namespace LanmeZo
         // Blend tab: the blend image.
         private unsafe int BlendGetMap()
         {
-            string dir = this.m_pInitialDirectory;
-            string[] files = MaterialEditor.PickImages(this.openFileDialog3, ref dir);
-            if (files == null) return 0;
-            this.m_pInitialDirectory = dir;
-            Module1.MaterialSetBlendImage(this.m_pMaterial, files[0]);
+            this.openFileDialog3.InitialDirectory = this.m_pInitialDirectory;
+            if (this.openFileDialog3.ShowDialog(this) != DialogResult.OK) return 0;
+            Module1.MaterialSetBlendImage(this.m_pMaterial, this.openFileDialog3.FileName);
             Module1.MaterialSetFloat(this.m_pMaterial, "UseImage", 1f);
             this.m_bIgnore = 1;
             this.useImage.Checked = true;

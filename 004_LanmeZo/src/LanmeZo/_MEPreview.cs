@@ -172,27 +172,5 @@ namespace LanmeZo
         {
             slider.Value = Math.Max(slider.Minimum, Math.Min(slider.Maximum, (int)Math.Round(v)));
         }
-
-        // The role of a texture map from its file name: 0 colour, 1 bump, 2 normal, 3 specular,
-        // 4 opacity, 5 displacement.
-        public static int RoleOf(string file)
-        {
-            string n = System.IO.Path.GetFileNameWithoutExtension(file).ToLowerInvariant();
-            string[][] words = { new[] { "bump", "height" }, new[] { "normal", "nrm" }, new[] { "spec", "gloss", "rough" }, new[] { "opacity", "alpha", "mask" }, new[] { "disp" } };
-            for (int r = 0; r < words.Length; r++)
-                foreach (string w in words[r])
-                    if (n.Contains(w)) return r + 1;
-            return 0;
-        }
-
-        // Image files from a file dialog, starting in the folder of the last one.
-        public static string[] PickImages(OpenFileDialog dlg, ref string initialDirectory)
-        {
-            if (!string.IsNullOrEmpty(initialDirectory)) dlg.InitialDirectory = initialDirectory;
-            if (string.IsNullOrEmpty(dlg.Filter)) dlg.Filter = "Image Files|*.jpg;*.png;*.tif;*.bmp";
-            if (dlg.ShowDialog() != DialogResult.OK) return null;
-            initialDirectory = System.IO.Path.GetDirectoryName(dlg.FileName);
-            return dlg.FileNames;
-        }
     }
 }

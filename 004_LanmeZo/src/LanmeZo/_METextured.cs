@@ -314,16 +314,17 @@ namespace LanmeZo
             this.m_bIgnore = 0;
         }
 
-        // The images of the material: each file becomes a map (colour unless its name says bump,
-        // normal, specular, opacity or displacement) with the tile size and mirroring shown.
+        // The images of the material: each file becomes a colour map with the tile size and
+        // mirroring shown.
         private unsafe void imageButton_Click(object sender, EventArgs e)
         {
-            string[] files = MaterialEditor.PickImages(this.openFileDialog1, ref this.m_pInitialDirectory);
-            if (files == null) return;
+            this.openFileDialog1.InitialDirectory = this.m_pInitialDirectory;
+            if (this.openFileDialog1.ShowDialog() != DialogResult.OK) return;
+            string[] files = this.openFileDialog1.FileNames;
             while (Module1.MaterialMapCount(this.m_pMaterial) != 0) Module1.MaterialRemoveMap(this.m_pMaterial, 0);
             foreach (string file in files)
             {
-                HostMaterialMap map = Module1.MaterialAddMap(this.m_pMaterial, file, MaterialEditor.RoleOf(file));
+                HostMaterialMap map = Module1.MaterialAddMap(this.m_pMaterial, file, 0);
                 map.Values["TileX"] = this.m_TileX;
                 map.Values["TileY"] = this.m_TileY;
                 map.Values["Mirror"] = this.mirrorTiles.Checked ? 1f : 0f;
