@@ -290,14 +290,14 @@ internal partial class Module1
     {
         if ((*(int*)((nint)archive + 24) & 1) == 0)
         {
-            crf(archive, (uint)(*(int*)((nint)array + 8)));
+            crf(archive, (uint)(*(int*)((nint)array + 12)));
         }
         else
         {
             uint num = crg(archive);
             bnr(array, (int)num, -1);
         }
-        SerializeSources(archive, (cl_trace_source*)*(int*)((nint)array + 4), *(int*)((nint)array + 8));
+        SerializeSources(archive, (cl_trace_source*)*(nint*)((nint)array + 4), *(int*)((nint)array + 12));
     }
 
     internal static unsafe int GetZeroInt(cl_variable_base* variable)
@@ -513,7 +513,7 @@ internal partial class Module1
     internal static unsafe int StretchPixels(CImage* image, HDC__* hDestDC, int xDest, int yDest, int nDestWidth, int nDestHeight, int xSrc, int ySrc, int nSrcWidth, int nSrcHeight, uint dwROP)
     {
         bft(image);
-        int num = StretchBlt(hDestDC, xDest, yDest, nDestWidth, nDestHeight, *(int*)((nint)image + 36), xSrc, ySrc, nSrcWidth, nSrcHeight, dwROP);
+        int num = StretchBlt(hDestDC, xDest, yDest, nDestWidth, nDestHeight, *(int*)((nint)image + 40), xSrc, ySrc, nSrcWidth, nSrcHeight, dwROP);
         bfv(image);
         return num;
     }
@@ -527,14 +527,14 @@ internal partial class Module1
     {
         if ((*(int*)((nint)archive + 24) & 1) == 0)
         {
-            crf(archive, (uint)(*(int*)((nint)list + 8)));
+            crf(archive, (uint)(*(int*)((nint)list + 12)));
         }
         else
         {
             uint num = crg(archive);
             bsh(list, (int)num, -1);
         }
-        csl(archive, *(int*)((nint)list + 4), *(int*)((nint)list + 8));
+        csl(archive, *(nint*)((nint)list + 4), *(int*)((nint)list + 12));
     }
 
     internal static unsafe sbyte* _tcsncpy(sbyte* _Dst, sbyte* _Source, uint _Count)
@@ -549,8 +549,8 @@ internal partial class Module1
 
     internal static unsafe void SwapGrayPixels(cl_fast_image* image, en_color_swap_mode swap_mode)
     {
-        int num3 = *(int*)((nint)image + 12);
-        int num4 = *(int*)((nint)image + 16);
+        int num3 = *(int*)((nint)image + 16);
+        int num4 = *(int*)((nint)image + 20);
         uint sysColor = GetSysColor(15);
         int i = 0;
         if (0 < num3)
@@ -630,23 +630,23 @@ internal partial class Module1
 
     internal static unsafe void ClearObjects(ObjectList* list)
     {
-        if (*(int*)((nint)list + 4) != 0)
+        if (*(nint*)((nint)list + 4) != 0)
         {
             int i = 0;
-            if (0 < *(int*)((nint)list + 8))
+            if (0 < *(int*)((nint)list + 12))
             {
                 do
                 {
-                    bya((StringHandle*)(i * 4 + *(int*)((nint)list + 4)));
+                    bya((StringHandle*)(i * 4 + *(nint*)((nint)list + 4)));
                     i++;
                 }
-                while (i < *(int*)((nint)list + 8));
+                while (i < *(int*)((nint)list + 12));
             }
-            bxz(*(int*)((nint)list + 4));
-            *(int*)((nint)list + 4) = 0;
+            bxz(*(nint*)((nint)list + 4));
+            *(nint*)((nint)list + 4) = 0;
         }
+        *(int*)((nint)list + 16) = 0;
         *(int*)((nint)list + 12) = 0;
-        *(int*)((nint)list + 8) = 0;
     }
 
     internal static unsafe void ResetLanguage(cl_language_handler* handler)
@@ -732,14 +732,14 @@ internal partial class Module1
     {
         if ((*(int*)((nint)archive + 24) & 1) == 0)
         {
-            crf(archive, (uint)(*(int*)((nint)array + 8)));
+            crf(archive, (uint)(*(int*)((nint)array + 12)));
         }
         else
         {
             uint num = crg(archive);
             btn(array, (int)num, -1);
         }
-        SerializeEntries(archive, (cl_trace_entry**)*(int*)((nint)array + 4), *(int*)((nint)array + 8));
+        SerializeEntries(archive, (cl_trace_entry**)*(nint*)((nint)array + 4), *(int*)((nint)array + 12));
     }
 
     internal static unsafe void ResetTrace(cl_trace* trace)

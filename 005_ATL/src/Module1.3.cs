@@ -61,7 +61,7 @@ internal unsafe partial class Module1
     // stored blue, green, red; read and written as a COLORREF's red, green and blue.
     private static byte* FastPixel(cl_fast_image* image, int x, int y)
     {
-        return (byte*)*(int*)((nint)image + 48) + y * *(int*)((nint)image + 68) + x * *(int*)((nint)image + 60);
+        return (byte*)*(nint*)((nint)image + 48) + y * *(int*)((nint)image + 68) + x * *(int*)((nint)image + 60);
     }
 
     internal static uint bgk(cl_fast_image* image, int x, int y)

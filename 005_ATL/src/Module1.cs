@@ -610,21 +610,21 @@ internal partial class Module1
 
     /// <summary>
     /// A null input leaves a null pointer in the buffer. Otherwise the input is converted into the
-    /// buffer, which starts as the 128-character inline storage at offset 4 and grows on the heap
+    /// buffer, which starts as the 128-character inline storage at offset 8 and grows on the heap
     /// when needed.
     /// </summary>
     internal unsafe static void SetWideStringFromAnsi(WideStringBuffer* buffer, sbyte* text, uint codePage)
     {
         if (text == null)
         {
-            *(int*)buffer = 0;
+            *(nint*)buffer = 0;
             return;
         }
         // The length counts the terminator, so "abc" gives 4, and the first attempt uses that many
         // wide characters.
         int length = lstrlenA(text) + 1;
-        AllocateWideBuffer((char**)buffer, length, (char*)((nint)buffer + 4), 128);
-        if (0 == MultiByteToWideChar(codePage, 0u, text, length, *(int*)buffer, length))
+        AllocateWideBuffer((char**)buffer, length, (char*)((nint)buffer + 8), 128);
+        if (0 == MultiByteToWideChar(codePage, 0u, text, length, *(nint*)buffer, length))
         {
             // Only an insufficient-buffer error (122) is retried: the required size is queried
             // with a zero-length output, the buffer is resized and the conversion is repeated.
@@ -632,8 +632,8 @@ internal partial class Module1
             if (GetLastError() == 122)
             {
                 int requiredLength = MultiByteToWideChar(codePage, 0u, text, length, 0, 0);
-                AllocateWideBuffer((char**)buffer, requiredLength, (char*)((nint)buffer + 4), 128);
-                if (0 != MultiByteToWideChar(codePage, 0u, text, length, *(int*)buffer, requiredLength))
+                AllocateWideBuffer((char**)buffer, requiredLength, (char*)((nint)buffer + 8), 128);
+                if (0 != MultiByteToWideChar(codePage, 0u, text, length, *(nint*)buffer, requiredLength))
                 {
                     return;
                 }
@@ -664,16 +664,16 @@ internal partial class Module1
         }
         // The pointer is compared with the inline address to tell whether heap memory is already
         // owned.
-        uint current = (uint)(*(int*)buffer);
-        if ((int)current == (nint)fixedBuffer)
+        nint current = *(nint*)buffer;
+        if (current == (nint)fixedBuffer)
         {
             if (length > fixedBufferLength)
             {
-                *(int*)buffer = (int)calloc((uint)length, 2u);
+                *(nint*)buffer = (nint)calloc((uint)length, 2u);
             }
             else
             {
-                *(int*)buffer = (int)fixedBuffer;
+                *(nint*)buffer = (nint)fixedBuffer;
             }
         }
         else if (length > fixedBufferLength)
@@ -683,15 +683,15 @@ internal partial class Module1
             {
                 ThrowIfFailed(-2147024882);
             }
-            *(int*)buffer = (int)reallocated;
+            *(nint*)buffer = (nint)reallocated;
         }
         else
         {
             free((void*)current);
-            *(int*)buffer = (int)fixedBuffer;
+            *(nint*)buffer = (nint)fixedBuffer;
         }
         // Catches a failed calloc, which is not checked at the point of the call.
-        if (*(int*)buffer == 0)
+        if (*(nint*)buffer == 0)
         {
             ThrowIfFailed(-2147024882);
         }
@@ -708,12 +708,12 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Frees only heap storage. The inline buffer at offset 4 belongs to the structure.
+    /// Frees only heap storage. The inline buffer at offset 8 belongs to the structure.
     /// </summary>
     internal unsafe static void FreeWideBuffer(WideStringBuffer* buffer)
     {
-        char* data = (char*)(*(int*)buffer);
-        if ((nint)data != (nint)buffer + 4)
+        char* data = (char*)(*(nint*)buffer);
+        if ((nint)data != (nint)buffer + 8)
         {
             free(data);
         }
@@ -759,8 +759,8 @@ internal partial class Module1
         {
             return null;
         }
-        *(int*)node = *(int*)buffer;
-        *(int*)buffer = (int)node;
+        *(nint*)node = *(nint*)buffer;
+        *(nint*)buffer = (nint)node;
         return (void*)((nint)node + 8);
     }
 
@@ -824,17 +824,17 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Offset 8 holds the pixel pointer and offset 20 holds the pitch. InitFastImageBits copies
+    /// Offset 8 holds the pixel pointer and offset 24 holds the pitch. InitFastImageBits copies
     /// both values.
     /// </summary>
     internal unsafe static void* GetImageBits(CImage* image)
     {
-        return (void*)(*(int*)((nint)image + 8));
+        return (void*)(*(nint*)((nint)image + 8));
     }
 
     internal unsafe static int GetImagePitch(CImage* image)
     {
-        return *(int*)((nint)image + 20);
+        return *(int*)((nint)image + 24);
     }
 
     internal unsafe static void DeleteGraphicsObject(Graphics* graphics)
@@ -904,14 +904,14 @@ internal partial class Module1
         {
             uint handle = bitmap;
             *(int*)((nint)image + 4) = 0;
-            *(int*)((nint)image + 8) = 0;
-            *(int*)((nint)image + 12) = 0;
+            *(nint*)((nint)image + 8) = 0;
             *(int*)((nint)image + 16) = 0;
-            *(int*)((nint)image + 24) = 0;
             *(int*)((nint)image + 20) = 0;
-            *(int*)((nint)image + 32) = -1;
-            *(sbyte*)((nint)image + 29) = 0;
-            *(sbyte*)((nint)image + 28) = 0;
+            *(int*)((nint)image + 28) = 0;
+            *(int*)((nint)image + 24) = 0;
+            *(int*)((nint)image + 36) = -1;
+            *(sbyte*)((nint)image + 33) = 0;
+            *(sbyte*)((nint)image + 32) = 0;
             DeleteObject((nint)handle);
         }
     }
@@ -948,27 +948,27 @@ internal partial class Module1
     /// </summary>
     internal unsafe static void InitFastImageBits(cl_fast_image* image)
     {
-        int bitsPerPixel = *(int*)((nint)image + 24);
+        int bitsPerPixel = *(int*)((nint)image + 28);
         *(int*)((nint)image + 72) = bitsPerPixel;
         if (bitsPerPixel >= 24)
         {
             *(int*)((nint)image + 52) = 0;
             *(int*)((nint)image + 56) = 0;
             *(int*)((nint)image + 64) = -1;
-            *(int*)((nint)image + 48) = *(int*)((nint)image + 8);
+            *(nint*)((nint)image + 48) = *(nint*)((nint)image + 8);
             *(int*)((nint)image + 60) = bitsPerPixel / 8;
-            *(int*)((nint)image + 68) = *(int*)((nint)image + 20);
+            *(int*)((nint)image + 68) = *(int*)((nint)image + 24);
         }
     }
 
     internal unsafe static int GetImageStride(CImage* image)
     {
-        return *(int*)((nint)image + 16);
+        return *(int*)((nint)image + 20);
     }
 
     internal unsafe static int GetImageWidth(CImage* image)
     {
-        return *(int*)((nint)image + 12);
+        return *(int*)((nint)image + 16);
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
@@ -1234,23 +1234,23 @@ internal partial class Module1
 
     /// <summary>
     /// Returns false without opening anything when a stream is already stored at offset 4. The
-    /// fopen result is stored even when it is null, and the flag at offset 8 is set only when the
+    /// fopen result is stored even when it is null, and the flag at offset 12 is set only when the
     /// open succeeds.
     /// </summary>
     [return: MarshalAs(UnmanagedType.U1)]
     internal unsafe static bool OpenStreamFile(CxIOFile* file, sbyte* filename, sbyte* mode)
     {
-        if (*(int*)((nint)file + 4) != 0)
+        if (*(nint*)((nint)file + 4) != 0)
         {
             return false;
         }
         _iobuf* stream = fopen(filename, mode);
-        *(int*)((nint)file + 4) = (int)stream;
+        *(nint*)((nint)file + 4) = (nint)stream;
         if (stream == null)
         {
             return false;
         }
-        *(sbyte*)((nint)file + 8) = 1;
+        *(sbyte*)((nint)file + 12) = 1;
         return true;
     }
 
@@ -1259,8 +1259,8 @@ internal partial class Module1
     /// </summary>
     internal unsafe static CxIOFile* CopyIoFile(CxIOFile* target, CxIOFile* source)
     {
-        *(int*)((nint)target + 4) = *(int*)((nint)source + 4);
-        *(byte*)((nint)target + 8) = *(byte*)((nint)source + 8);
+        *(nint*)((nint)target + 4) = *(nint*)((nint)source + 4);
+        *(byte*)((nint)target + 12) = *(byte*)((nint)source + 12);
         return target;
     }
 

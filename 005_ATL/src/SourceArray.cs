@@ -1,11 +1,11 @@
 /*
- * An array of trace sources: the data at offset 4 and the count at 8.
+ * An array of trace sources: the data at offset 4 (8 bytes) and the count at 12.
  */
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using Microsoft.VisualC;
 
-[StructLayout(LayoutKind.Sequential, Size = 12), NativeCppClass, MiscellaneousBits(64), DebugInfoInPDB]
+[StructLayout(LayoutKind.Sequential, Size = 16), NativeCppClass, MiscellaneousBits(64), DebugInfoInPDB]
 internal struct SourceArray
 {
     private long storage;

@@ -1,6 +1,7 @@
 /*
- * A CImage with a direct pixel view: the CImage fields come first, then the bits, the per-pixel step
- * and the pitch at offsets 48 to 72 and five doubles at 80 to 112.
+ * A CImage with a direct pixel view: the CImage fields come first, then the bits (8 bytes at 48, over
+ * the fields at 52 that are only ever zeroed before them), the per-pixel step and the pitch at offsets
+ * 48 to 72 and five doubles at 80 to 112.
  */
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;

@@ -3,7 +3,7 @@
 //   text in a table; key 0 is the empty text.
 // - CMapStringToString/CMapStringToPtr: each map's entries sit in a table keyed by the map's address.
 // - CArchive: a GCHandle to its System.IO.Stream at offset 0, the mode at offset 24 (bit 0: loading).
-// - CArray SetSize and SerializeElements: data at offset 4, count at offset 8.
+// - CArray SetSize and SerializeElements: data at offset 4 (8 bytes), count at offset 12.
 // - CDialog::Create, GetDlgItem and DDX: a dialog is a WinForms Form whose handle sits at CWnd+32; its
 //   items are child controls named by their ID.
 // - CImage::CreateEx, GetDC, ReleaseDC and Draw over the GDI stand-in (a DC is the bitmap it draws on).
@@ -151,7 +151,7 @@ internal unsafe partial class Module1
     }
 
     // SerializeElements of a CString array: each text as its length and its characters.
-    internal static void csl(CArchive* archive, int data, int count)
+    internal static void csl(CArchive* archive, nint data, int count)
     {
         for (int i = 0; i < count; i++)
         {
@@ -174,10 +174,10 @@ internal unsafe partial class Module1
     private static void SetArraySize(void* array, int count, int elementSize)
     {
         int* fields = (int*)array;
-        byte* data = (byte*)realloc((void*)(nint)fields[1], (nuint)(Math.Max(count, 1) * elementSize));
-        for (int i = fields[2] * elementSize; i < count * elementSize; i++) data[i] = 0;
-        fields[1] = (int)data;
-        fields[2] = count;
+        byte* data = (byte*)realloc(*(void**)(fields + 1), (nuint)(Math.Max(count, 1) * elementSize));
+        for (int i = fields[3] * elementSize; i < count * elementSize; i++) data[i] = 0;
+        *(nint*)(fields + 1) = (nint)data;
+        fields[3] = count;
     }
 
     internal static void bnr(SourceArray* array, int count, int growBy) { SetArraySize(array, count, sizeof(cl_trace_source)); }
@@ -186,12 +186,12 @@ internal unsafe partial class Module1
 
     internal static void bsh(ObjectList* list, int count, int growBy)
     {
-        for (int i = count; i < *(int*)((nint)list + 8); i++) bya((StringHandle*)(*(int*)((nint)list + 4) + i * 4));
+        for (int i = count; i < *(int*)((nint)list + 12); i++) bya((StringHandle*)(*(nint*)((nint)list + 4) + i * 4));
         SetArraySize(list, count, 4);
     }
 
     // operator delete[] of an array's data.
-    internal static void bxz(int data) { free((void*)(nint)data); }
+    internal static void bxz(nint data) { free((void*)data); }
 
     private static Control Window(CWnd* window) { return window == null ? null : Control.FromHandle((IntPtr)(*(int*)((nint)window + 32))); }
 
@@ -221,10 +221,10 @@ internal unsafe partial class Module1
         return item == null ? null : TemporaryWindow(item.Handle);
     }
 
-    // The dialog item with the ID from the exchange's dialog (offset 4), made with create when missing.
+    // The dialog item with the ID from the exchange's dialog (offset 4, 8 bytes), made with create when missing.
     private static T DialogItem<T>(CDataExchange* exchange, int id) where T : Control, new()
     {
-        Control dialog = Window((CWnd*)*(int*)((nint)exchange + 4));
+        Control dialog = Window((CWnd*)*(nint*)((nint)exchange + 4));
         if (dialog == null) return null;
         T item = dialog.Controls[id.ToString()] as T;
         if (item == null)
@@ -299,25 +299,25 @@ internal unsafe partial class Module1
         IntPtr bits = (IntPtr)calloc((nuint)(pitch * rows), 1);
         Bitmap bitmap = new Bitmap(width, rows, pitch, format, bits) { Tag = bits };
         *(int*)((nint)image + 4) = (int)GdiHandle(bitmap);
-        *(int*)((nint)image + 8) = (int)bits;
-        *(int*)((nint)image + 12) = width;
-        *(int*)((nint)image + 16) = rows;
-        *(int*)((nint)image + 20) = pitch;
-        *(int*)((nint)image + 24) = bitsPerPixel;
-        *(sbyte*)((nint)image + 28) = 1;
-        *(sbyte*)((nint)image + 29) = (sbyte)(flags & 1);
-        *(int*)((nint)image + 32) = -1;
+        *(nint*)((nint)image + 8) = bits;
+        *(int*)((nint)image + 16) = width;
+        *(int*)((nint)image + 20) = rows;
+        *(int*)((nint)image + 24) = pitch;
+        *(int*)((nint)image + 28) = bitsPerPixel;
+        *(sbyte*)((nint)image + 32) = 1;
+        *(sbyte*)((nint)image + 33) = (sbyte)(flags & 1);
+        *(int*)((nint)image + 36) = -1;
         return 1;
     }
 
     // CImage::GetDC: the image's DC is its own bitmap.
     internal static HDC__* bft(CImage* image)
     {
-        if (*(int*)((nint)image + 36) == 0) *(int*)((nint)image + 36) = *(int*)((nint)image + 4);
-        return (HDC__*)*(int*)((nint)image + 36);
+        if (*(int*)((nint)image + 40) == 0) *(int*)((nint)image + 40) = *(int*)((nint)image + 4);
+        return (HDC__*)*(int*)((nint)image + 40);
     }
 
-    internal static void bfv(CImage* image) { *(int*)((nint)image + 36) = 0; }
+    internal static void bfv(CImage* image) { *(int*)((nint)image + 40) = 0; }
 
     // CImage::Draw: a plain copy (SRCCOPY) scaled into the destination.
     internal static int bgf(CImage* image, HDC__* destinationDc, int x, int y, int width, int height, int sourceX, int sourceY, int sourceWidth, int sourceHeight)

@@ -58,7 +58,7 @@ internal unsafe partial class Module1
     internal static int InterlockedExchange(int* target, int value) { return Interlocked.Exchange(ref *target, value); }
 
     // Code page 0 is the ANSI code page; a zero output size asks for the size needed.
-    internal static int MultiByteToWideChar(uint codePage, uint flags, sbyte* text, int length, int output, int outputLength)
+    internal static int MultiByteToWideChar(uint codePage, uint flags, sbyte* text, int length, nint output, int outputLength)
     {
         Encoding encoding = codePage == 0 ? Encoding.Default : Encoding.GetEncoding((int)codePage);
         string converted = new string(text, 0, length < 0 ? lstrlenA(text) + 1 : length, encoding);
