@@ -320,6 +320,7 @@ internal unsafe partial class Module1
     {
         HostDocument doc = HostDocument.FromServices(pHost);
         HostMaterial m = HostMaterial.Load(path);
+        if (m == null) return 0;
         m.Name = doc.NewMaterialName(m.Name.Length == 0 ? Path.GetFileNameWithoutExtension(path) : m.Name);
         doc.Materials.Add(m);
         doc.CurrentMaterial = m.Name;

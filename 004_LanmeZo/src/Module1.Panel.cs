@@ -34,6 +34,20 @@ internal unsafe partial class Module1
         foreach (HostObject o in doc.Objects) o.Selected = o == obj;
     }
 
+    // Runs a widget's job on a file; a file the job cannot read (not an image, a bad number) is
+    // refused with a message and the job leaves the document and its files as they were.
+    internal static void RunOnFile(IWin32Window owner, string path, Action job)
+    {
+        try
+        {
+            job();
+        }
+        catch (Exception ex) when (ex is ArgumentException || ex is FormatException || ex is OverflowException)
+        {
+            MessageBox.Show(owner, "Cannot open " + path + ".", "LanmeZo");
+        }
+    }
+
     internal static HostObject AddPlant(HostDocument doc, string definition)
     {
         string name = Path.GetFileNameWithoutExtension(definition);
@@ -85,10 +99,11 @@ internal unsafe partial class Module1
         return plane;
     }
 
-    // An OBJ file's vertices and faces as one mesh object; its plan footprint is the bounds.
+    // An OBJ file's vertices and faces as one mesh object; its plan footprint is the bounds. The
+    // object joins the document once the whole file is read.
     internal static HostObject ImportObj(HostDocument doc, string path)
     {
-        HostObject obj = doc.AddObject(Path.GetFileNameWithoutExtension(path), "0");
+        HostObject obj = new HostObject(Path.GetFileNameWithoutExtension(path), "0");
         obj.Mesh = true;
         float minX = float.MaxValue, minY = float.MaxValue, minZ = float.MaxValue;
         float maxX = float.MinValue, maxY = float.MinValue, maxZ = float.MinValue;
@@ -110,6 +125,7 @@ internal unsafe partial class Module1
             obj.Bounds = RectangleF.FromLTRB(minX, minY, maxX, maxY);
             obj.Height = maxZ - minZ;
         }
+        doc.Objects.Add(obj);
         SelectOnly(doc, obj);
         doc.Notify(HostChange.Objects, obj);
         return obj;
@@ -135,11 +151,17 @@ internal unsafe partial class Module1
         progress.Show(owner);
         CArToolkit toolkit = default(CArToolkit);
         int result;
-        fixed (char* p = path)
-            result = ToolkitConvertMaterialLib(&toolkit, p, embedTextures ? 1 : 0, thumbnails ? 1 : 0, (CConvertMaterialLibNotify*)notify);
-        handle.Free();
-        free(notify);
-        progress.Dispose();
+        try
+        {
+            fixed (char* p = path)
+                result = ToolkitConvertMaterialLib(&toolkit, p, embedTextures ? 1 : 0, thumbnails ? 1 : 0, (CConvertMaterialLibNotify*)notify);
+        }
+        finally
+        {
+            handle.Free();
+            free(notify);
+            progress.Dispose();
+        }
         return result;
     }
 

@@ -310,6 +310,21 @@ public unsafe class PanelTests : IDisposable
     }
 
     [Fact]
+    public void ImportObj_MalformedFile_RefusedWithAMessage()
+    {
+        string obj = Path.Combine(dir, "bad.obj");
+        File.WriteAllText(obj, "v 0 0 0\nv 1 x 0\n");
+        HostObject box = AddSelected("Box");
+        Field<OpenFileDialog>(panel, "openFileDialog2").FileName = obj;
+        bool told = false;
+        AcceptFileDialog(title: "Import Obj File", next: () => OnNextDialog<Form>(f => { told = true; f.Close(); }, f => f.Text == "LanmeZo"));
+        Click(panel, "importobjToolStripMenuItem_Click");
+        Assert.True(told);
+        Assert.Same(box, doc.Objects.Single());
+        Assert.True(box.Selected);
+    }
+
+    [Fact]
     public void LegacyMaterialLibrary_ConvertedToALibraryFile()
     {
         string lib = Path.Combine(dir, "old.lib");

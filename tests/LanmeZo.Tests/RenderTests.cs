@@ -133,6 +133,16 @@ public unsafe class RenderTests
     }
 
     [Fact]
+    public void RenderAndViewportWindows_LayTheirControlsInsideTheWindow()
+    {
+        HostDocument doc = NewDocument();
+        foreach (Form window in new[] { Module1.OpenRenderWindow(doc.Services, null), Module1.OpenRTWindow(doc.Services, null) })
+            using (window)
+                foreach (Control c in window.Controls[0].Controls)
+                    Assert.True(window.ClientRectangle.Contains(c.Bounds), window.Text + ": " + c.Bounds + " outside " + window.ClientRectangle);
+    }
+
+    [Fact]
     public void NavigationWindow_ListsTheViewsAndSavesItsCamera()
     {
         HostDocument doc = NewDocument();

@@ -639,7 +639,7 @@ private void addClippingPlane_Click(object sender, EventArgs e)
 private void importobjToolStripMenuItem_Click(object sender, EventArgs e)
 {
     if (this.openFileDialog2.ShowDialog(this) == DialogResult.OK)
-        Module1.ImportObj(this.Document, this.openFileDialog2.FileName);
+        Module1.RunOnFile(this, this.openFileDialog2.FileName, () => Module1.ImportObj(this.Document, this.openFileDialog2.FileName));
 }
 
 private void convertToAutoCADMeshToolStripMenuItem_Click(object sender, EventArgs e)
@@ -657,7 +657,7 @@ private void convertARMaterialLibrary_Click(object sender, EventArgs e)
     {
         if (settings.ShowDialog(this) != DialogResult.OK)
             return;
-        Module1.ConvertMaterialLibrary(this, path, settings.EmbedTextures.Checked, settings.GenThumbnails.Checked);
+        Module1.RunOnFile(this, path, () => Module1.ConvertMaterialLibrary(this, path, settings.EmbedTextures.Checked, settings.GenThumbnails.Checked));
     }
 }
 
@@ -674,7 +674,7 @@ private void convertToHDRIToolStripMenuItem_Click(object sender, EventArgs e)
     using (ConvertToHdr form = new ConvertToHdr())
     {
         if (form.ShowDialog(this) == DialogResult.OK)
-            Module1.ConvertToHdri(path, System.IO.Path.ChangeExtension(path, ".hdr"), (float)form.maxLum.Value, (float)form.avgLum.Value);
+            Module1.RunOnFile(this, path, () => Module1.ConvertToHdri(path, System.IO.Path.ChangeExtension(path, ".hdr"), (float)form.maxLum.Value, (float)form.avgLum.Value));
     }
 }
 
@@ -683,7 +683,7 @@ private void TilebaleTexture_Click(object sender, EventArgs e)
     string lastPath = this.pConvertHdrPath;
     string path = this.AskFile(this.openFileDialog1, Module1.ImageFilter, ref lastPath);
     if (path != null)
-        Module1.MakeTileable(path, Module1.TileablePath(path));
+        Module1.RunOnFile(this, path, () => Module1.MakeTileable(path, Module1.TileablePath(path)));
 }
 
 [HandleProcessCorruptedStateExceptions]

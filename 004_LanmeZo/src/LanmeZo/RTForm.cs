@@ -22,6 +22,7 @@ namespace LanmeZo
 
         public RTForm()
         {
+            Size = new Size(480, 392);
             rtDisplay = new RTDisplay();
             rtDisplay.Location = new Point(0, 0);
             rtDisplay.Size = new Size(480, 360);
@@ -35,7 +36,6 @@ namespace LanmeZo
             timer1 = new Timer();
             timer1.Interval = 50;
             timer1.Tick += new EventHandler(timer1_Tick);
-            Size = new Size(480, 392);
         }
 
         private unsafe HostDocument Doc

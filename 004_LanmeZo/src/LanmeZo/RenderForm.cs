@@ -34,6 +34,7 @@ namespace LanmeZo
 
         public RenderForm()
         {
+            Size = new Size(648, 556);
             displayButton = new DisplayButton();
             displayButton.Location = new Point(4, 4);
             displayButton.Size = new Size(640, 480);
@@ -62,7 +63,6 @@ namespace LanmeZo
             timer1 = new Timer();
             timer1.Interval = 10;
             timer1.Tick += new EventHandler(timer1_Tick);
-            Size = new Size(648, 556);
         }
 
         private unsafe HostDocument Doc

@@ -107,7 +107,8 @@ namespace LanmeZo
         private unsafe void OpenMaterials(string[] files)
         {
             foreach (string file in files)
-                Module1.MaterialOpen(m_pHost, file);
+                if (Module1.MaterialOpen(m_pHost, file) == 0)
+                    MessageBox.Show(this, "Cannot open " + file + ".", "LanmeZo");
             if (files.Length != 0)
                 Reset();
         }

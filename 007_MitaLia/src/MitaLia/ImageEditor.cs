@@ -117,6 +117,7 @@ namespace GarbeRia
             : base()
         {
             m_pImage = null;
+            ResizeRedraw = true;
         }
 
         /// <summary>

@@ -131,12 +131,20 @@ public unsafe partial class HostMaterial
         }
     }
 
+    // The material a file holds, or null when the file cannot be read as one.
     public static HostMaterial Load(string path)
     {
-        string[] lines = System.IO.File.ReadAllLines(path);
         int i = 0;
         HostMaterial m = new HostMaterial(Path.GetFileNameWithoutExtension(path), "Advanced", Color.White);
-        m.Read(lines, ref i);
+        try
+        {
+            m.Read(System.IO.File.ReadAllLines(path), ref i);
+        }
+        catch (Exception)
+        {
+            m.Free();
+            return null;
+        }
         m.File = path;
         return m;
     }
