@@ -108,6 +108,7 @@ internal unsafe partial class Module1
     internal static int MaterialNodeLoad(CArMaterial* p, string path)
     {
         HostMaterial m = Mat(p), parent = m.Parent, loaded = HostMaterial.Load(path);
+        if (loaded == null) return 0;
         string name = m.Name;
         m.CopyFrom(loaded);
         loaded.Free();
@@ -343,6 +344,7 @@ internal unsafe partial class Module1
         HostMaterial m = DocMaterial(pHost, name);
         if (m == null || m.File.Length == 0 || !File.Exists(m.File)) return 0;
         HostMaterial loaded = HostMaterial.Load(m.File);
+        if (loaded == null) return 0;
         loaded.Name = m.Name;
         m.CopyFrom(loaded);
         loaded.Free();

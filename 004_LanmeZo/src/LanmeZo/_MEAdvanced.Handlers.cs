@@ -354,7 +354,11 @@ namespace LanmeZo
             this.openFileDialog1.Filter = "Material Files (*.mat)|*.mat|All Files (*.*)|*.*";
             if (!string.IsNullOrEmpty(this.m_pInitialDirectory)) this.openFileDialog1.InitialDirectory = this.m_pInitialDirectory;
             if (this.openFileDialog1.ShowDialog(this) != DialogResult.OK) return;
-            Module1.MaterialNodeLoad(this.m_pMaterial, this.openFileDialog1.FileName);
+            if (Module1.MaterialNodeLoad(this.m_pMaterial, this.openFileDialog1.FileName) == 0)
+            {
+                MessageBox.Show(this, "Cannot open " + this.openFileDialog1.FileName + ".", "LanmeZo");
+                return;
+            }
             this.MakeTree();
             this.m_pPreview.Change(this.m_pMaterial, 1);
         }
