@@ -31,7 +31,9 @@ internal unsafe partial class Module1
     internal static CRuntimeClass* brg() { return HostWindows.RuntimeClass("CWnd"); }
     internal static int brd(CDialog* p) { return DialogInitialize(p); }
     internal static void brf(CWnd* p) { HostWindows.Default(p); }
-    internal static void brb(CWnd* p) { HostWindows.PreSubclassWindow(p); }
+    // CWnd::PreSubclassWindow: MFC's own code, not here; the stand-in's hosted controls are not subclassed.
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+    internal static extern void brb(CWnd* p);
     internal static void PreSubclassWindow(CWnd* p) { brb(p); }
     internal static void bud(CDialog* p) { DialogOnOK(p); }
     internal static void buc(CDialog* p) { DialogOnCancel(p); }

@@ -119,7 +119,6 @@ internal unsafe partial class Module1
         tagRECT rect;
         atb((CWnd*)dlg, &rect);
         bak(ctrl, HostWindows.WS_CHILD | HostWindows.WS_VISIBLE, &rect, (CWnd*)dlg, 1000);
-        bam(ctrl);
         ControlPanelForm form = baj(ctrl);
         bad((dp*)((nint)dlg + 116), form);
         d.Form = form;

@@ -148,19 +148,11 @@ internal unsafe partial class Module1
         return views;
     }
 
-    // The renderer for a view of the document with a navigation record's exposure, focus and field of view.
+    // The renderer for a view of the document with a navigation record's field of view.
     internal static HostRenderer NewRenderer(HostDocument doc, HostView view, CNavInfo* info, int width, int height)
     {
         HostRenderer r = new HostRenderer(doc, view, width, height);
-        if (info != null)
-        {
-            if (info->m_FOV > 0) r.Fov = info->m_FOV;
-            if (info->m_AdjustExposure == 2) { r.Burn = info->m_Burn; r.Saturation = info->m_Saturation; r.Brightness = info->m_Brightness; }
-            r.AutoExposure = info->m_AdjustExposure == 1;
-            r.FocalDistance = info->m_FocalDistance;
-            r.DepthOfField = info->m_DepthOfField;
-            r.Wireframe = info->m_Display == 1;
-        }
+        if (info != null && info->m_FOV > 0) r.Fov = info->m_FOV;
         return r;
     }
 
@@ -293,7 +285,7 @@ internal unsafe partial class Module1
     }
 
     // Renders frames 1..count that lie in the record's frame range to folder\prefixNNNN.png, at the
-    // record's resolution, passes per frame, exposure and alpha; returns how many it wrote.
+    // record's resolution, field of view and passes per frame; returns how many it wrote.
     internal static int WriteFrames(HostDocument doc, CNavInfo* info, string folder, string prefix, int count, Func<int, HostView> frame)
     {
         Directory.CreateDirectory(folder);
@@ -303,7 +295,6 @@ internal unsafe partial class Module1
             if (i < info->m_Frame[0] || i > info->m_Frame[1])
                 continue;
             HostRenderer r = NewRenderer(doc, frame(i - 1), info, info->m_Res[0], info->m_Res[1]);
-            r.Alpha = info->m_Alpha != 0;
             for (int p = 0; p < Math.Max(1, info->m_PassesPerFrame); p++)
                 r.RenderPass();
             using (Bitmap b = r.ToBitmap())

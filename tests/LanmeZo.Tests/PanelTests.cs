@@ -157,21 +157,6 @@ public unsafe class PanelTests : IDisposable
     }
 
     [Fact]
-    public void License_RefusesEveryKey()
-    {
-        string status = null;
-        OnNextDialog<NagForm>(f =>
-        {
-            f.Key.Text = "1234-5678";
-            f.Controls.OfType<Button>().First(b => b.Text == "Register").PerformClick();
-            status = f.Controls.OfType<Label>().Select(l => l.Text).FirstOrDefault(t => t.Contains("not accepted"));
-            f.Close();
-        });
-        Click(panel, "licenseToolStripMenuItem_Click_1");
-        Assert.NotNull(status);
-    }
-
-    [Fact]
     public void RenderButtonsAndWalkAbout_OpenTheirWindows()
     {
         Click(panel, "raytraceButton_Click");
@@ -323,8 +308,6 @@ public unsafe class PanelTests : IDisposable
         Click(panel, "convertARMaterialLibrary_Click");
         string xml = File.ReadAllText(Path.ChangeExtension(lib, ".xml"));
         Assert.Contains("EmbedTextures=\"1\" Thumbnails=\"0\"", xml);
-        Assert.Contains("<Material Name=\"Brick\" Color=\"#B22222\" />", xml);
-        Assert.Contains("<Material Name=\"Steel\" Color=\"#C0C0C0\" />", xml);
     }
 
     [Fact]

@@ -258,31 +258,11 @@ public partial class HostAmbient
     public float Multiplier = 1f;
 }
 
-// Stand-in for the maker's localizer (WinFormsLocalizer.m_pLocalizer, ProgressForm2.m_pLocalizer):
-// it replaces each caption found in its string table; with no table loaded the texts stay as the
-// resources give them.
+// Stand-in for the maker's localizer (WinFormsLocalizer.m_pLocalizer, ProgressForm2.m_pLocalizer).
+// No translation table is loaded, so each text stays as the resources give it.
 public class valbeLiaLocalizer
 {
-    public readonly Dictionary<string, string> Table = new Dictionary<string, string>();
-
     public void LocalizeForm(System.Windows.Forms.Control control)
     {
-        if (control == null || Table.Count == 0) return;
-        control.Text = Translate(control.Text);
-        if (control is System.Windows.Forms.ToolStrip strip)
-            foreach (System.Windows.Forms.ToolStripItem item in strip.Items) LocalizeItem(item);
-        foreach (System.Windows.Forms.Control child in control.Controls) LocalizeForm(child);
-    }
-
-    private void LocalizeItem(System.Windows.Forms.ToolStripItem item)
-    {
-        item.Text = Translate(item.Text);
-        if (item is System.Windows.Forms.ToolStripDropDownItem drop)
-            foreach (System.Windows.Forms.ToolStripItem sub in drop.DropDownItems) LocalizeItem(sub);
-    }
-
-    private string Translate(string text)
-    {
-        return text != null && Table.TryGetValue(text, out string t) ? t : text;
     }
 }

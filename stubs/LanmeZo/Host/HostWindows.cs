@@ -22,7 +22,6 @@ public static unsafe class HostWindows
     static readonly Dictionary<IntPtr, DialogState> dialogs = new Dictionary<IntPtr, DialogState>();
     static readonly Dictionary<string, IntPtr> classes = new Dictionary<string, IntPtr>();
     static readonly Dictionary<string, IntPtr> maps = new Dictionary<string, IntPtr>();
-    static readonly HashSet<IntPtr> subclassed = new HashSet<IntPtr>();
 
     public static IntPtr Hwnd(CWnd* wnd)
     {
@@ -44,17 +43,6 @@ public static unsafe class HostWindows
     public static void Attach(CWnd* wnd, Control control)
     {
         *(IntPtr*)((byte*)wnd + 32) = control.Handle;
-    }
-
-    // CWnd::PreSubclassWindow: the window is about to be subclassed; it is remembered as such.
-    public static void PreSubclassWindow(CWnd* wnd)
-    {
-        subclassed.Add((IntPtr)wnd);
-    }
-
-    public static bool IsSubclassed(CWnd* wnd)
-    {
-        return subclassed.Contains((IntPtr)wnd);
     }
 
     // CWnd::Default for WM_SIZE: the window lays out its children again.
@@ -97,7 +85,6 @@ public static unsafe class HostWindows
         if (control == null) return 0;
         control.Dispose();
         *(IntPtr*)((byte*)wnd + 32) = IntPtr.Zero;
-        subclassed.Remove((IntPtr)wnd);
         dialogs.Remove((IntPtr)wnd);
         return 1;
     }
@@ -191,11 +178,6 @@ public static unsafe class HostWindows
         return (CRuntimeClass*)p;
     }
 
-    public static string ClassName(CRuntimeClass* c)
-    {
-        return c == null ? null : Marshal.PtrToStringAnsi(*(IntPtr*)c);
-    }
-
     // The class's message map (BEGIN_MESSAGE_MAP(cls, base)): one record per class that links
     // to its base class's map.
     public static AFX_MSGMAP* MessageMap(string cls, AFX_MSGMAP* baseMap)
@@ -208,11 +190,6 @@ public static unsafe class HostWindows
             maps[cls] = p;
         }
         return (AFX_MSGMAP*)p;
-    }
-
-    public static AFX_MSGMAP* BaseMap(AFX_MSGMAP* map)
-    {
-        return map == null ? null : *(AFX_MSGMAP**)map;
     }
 
     // Win32 on the managed windows.
