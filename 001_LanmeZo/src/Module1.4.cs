@@ -4,6 +4,7 @@ using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using LanmeZo;
 using Microsoft.VisualC.MFC;
+using ProgressForm = GarbeRia.ProgressForm2;
 
 internal unsafe partial class Module1
 {
@@ -173,12 +174,12 @@ internal unsafe partial class Module1
     }
     internal static int ProgressFunction(CWriteNativeFileProgress* pThis, int Action, float Complete)
     {
-        Progress form;
+        ProgressForm form;
         int return_type;
         Application.DoEvents();
         GCHandle target;
         target = GCHandle.FromIntPtr(new IntPtr(*(int*)((byte*)pThis + 4)));
-        form = (Progress)target.Target;
+        form = (ProgressForm)target.Target;
         if (Action == 3 || Action == 4)
         {
             form.Close();

@@ -7,7 +7,7 @@ namespace LanmeZo
 {
 	public class Progress : System.Windows.Forms.Form
 	{
-		public System.Windows.Forms.ProgressBar progressBar1;
+		private System.Windows.Forms.ProgressBar progressBar1;
 
 		/// <summary>
 		/// Required designer variable.
