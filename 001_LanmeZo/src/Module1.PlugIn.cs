@@ -281,7 +281,7 @@ internal unsafe partial class Module1
                 d.OnChange = (what, item) =>
                 {
                     if (what == HostChange.Sun) Reset(dlg);
-                    else if (what == HostChange.Lights) SetTabs(dlg);
+                    else if (what == HostChange.Lights || what == HostChange.Presets) { SetTabs(dlg); Reset(dlg); }
                     else if (what == HostChange.Selection && item == null) SelectAll(dlg, doc.Lights.TrueForAll(l => l.Selected) ? 1 : 0);
                 };
                 break;

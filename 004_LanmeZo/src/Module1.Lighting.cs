@@ -199,11 +199,17 @@ internal unsafe partial class Module1
         dst[n] = '\0';
     }
 
+    // The light channels in use as the lighting section allows them: those that have names, 1 to 8.
+    internal static int ChannelCount(HostLighting l)
+    {
+        return Math.Max(1, Math.Min(l.Channels, Math.Min(l.ChannelNames.Count, 8)));
+    }
+
     // The light channel names in use, into a channel list, with the channel selected.
     internal static void FillChannels(ComboBox list, HostDocument doc, int channel)
     {
         list.Items.Clear();
-        for (int i = 0; i < doc.Lighting.Channels; i++) list.Items.Add(doc.Lighting.ChannelNames[i]);
+        for (int i = 0; i < ChannelCount(doc.Lighting); i++) list.Items.Add(doc.Lighting.ChannelNames[i]);
         list.SelectedIndex = Math.Max(0, Math.Min(channel, list.Items.Count - 1));
     }
 
@@ -252,16 +258,23 @@ internal unsafe partial class Module1
     }
 
     // One of the plug-in's lighting panes (Sun, Lights, Hdr, Ambient, Background) in its own
-    // window, as the host opens it; for the sun dialog, on one of its tabs.
+    // window titled with its name, as the host opens it (the one already open is brought up); for
+    // the sun dialog, on one of its tabs. Closing the window closes the pane.
     internal static PlugInDialog ShowLightingPane(string name, HostDocument doc, int tab)
     {
-        PlugInDialog d = OpenPane(name, doc, null);
+        PlugInDialog d = OpenDialogs.Find(x => x.Doc == doc && x.Parent == null && x.Form.FindForm()?.Text == name) ?? OpenPane(name, doc, null);
         if (d == null) return null;
         if (name == "Sun") ChangeTab((CSunDlg*)d.Dlg, tab);
         Form window = d.Form.FindForm();
         if (window == null) return d;
-        window.ClientSize = d.Form.Size;
+        if (window.Text != name)
+        {
+            window.Text = name;
+            window.ClientSize = d.Form.Size;
+            window.FormClosed += (s, e) => ClosePane(d);
+        }
         window.Show();
+        window.Activate();
         return d;
     }
 
@@ -284,13 +297,15 @@ internal unsafe partial class Module1
     internal const string ImageFilter = "Image Files|*.jpg;*.jpeg;*.png;*.tif;*.tiff;*.bmp|All Files|*.*";
     internal const string HdrFilter = "HDR Images|*.hdr;*.exr;*.hdri|All Files|*.*";
 
-    // A button that shows an image file: the picture scaled into it, else the file's name.
+    // A button that shows an image file: the picture scaled into it, else the file's name, else
+    // its own caption.
     internal static void ShowImage(Button button, string file)
     {
         Image old = button.BackgroundImage;
         button.BackgroundImage = null;
         if (old != null) old.Dispose();
-        button.Text = string.IsNullOrEmpty(file) ? "" : System.IO.Path.GetFileName(file);
+        button.Tag = button.Tag ?? button.Text;
+        button.Text = string.IsNullOrEmpty(file) ? (string)button.Tag : System.IO.Path.GetFileName(file);
         if (string.IsNullOrEmpty(file) || !System.IO.File.Exists(file)) return;
         try
         {

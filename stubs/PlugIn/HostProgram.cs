@@ -108,6 +108,9 @@ static unsafe class HostProgram
         doc.LightingPresets.Add("Daylight");
         doc.LightingPresets.Add("Evening");
         doc.LightingPresets.Add("Night");
+        doc.Schemes["Daylight"] = "Sun.On=1\nSun.Time=2024-06-21T12:00:00\n";
+        doc.Schemes["Evening"] = "Sun.On=1\nSun.Time=2024-06-21T18:00:00\n";
+        doc.Schemes["Night"] = "Sun.On=0\nLighting.ArtificialLights=1\n";
         doc.GroundPlane = true;
         return doc;
     }

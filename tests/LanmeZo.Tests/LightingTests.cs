@@ -109,6 +109,36 @@ public unsafe class LightingTests : IDisposable
     }
 
     [Fact]
+    public void Presets_ListClosedWithoutAPickKeepsTheLighting()
+    {
+        ToolStripComboBox presets = Field<ToolStripComboBox>(tab, "lightingPreset");
+        Field<ComboBox>(tab, "Indirect").SelectedIndex = 2;
+        Call(tab, "lightingPreset_DropDown", presets, EventArgs.Empty);
+        Call(tab, "lightingPreset_DropDownClosed", presets, EventArgs.Empty);
+        Assert.Equal(2, doc.Lighting.Indirect);
+        Call(tab, "lightingPreset_DropDown", presets, EventArgs.Empty);
+        presets.SelectedIndex = 3;
+        Call(tab, "lightingPreset_DropDownClosed", presets, EventArgs.Empty);
+        Assert.Equal(1, doc.Lighting.Indirect);
+        Assert.False(doc.Sun.On);
+    }
+
+    [Fact]
+    public void LightingScheme_TooManyChannelsOpenAsTheSectionAllows()
+    {
+        string path = Path.Combine(Path.GetTempPath(), "scheme" + Guid.NewGuid().ToString("N") + ".lsc");
+        try
+        {
+            File.WriteAllText(path, "Lighting.Channels=20\n");
+            Call(tab, "OpenLighting", path);
+            Assert.Equal(8, doc.Lighting.Channels);
+            Assert.Equal(8, Field<ComboBox>(tab, "MaterialGlowChannel").Items.Count);
+            Assert.Equal(8m, Field<NumericUpDown>(tab, "Channels").Value);
+        }
+        finally { File.Delete(path); }
+    }
+
+    [Fact]
     public void Advanced_ModesAndBouncesReachTheDocument()
     {
         Field<ComboBox>(tab, "SkyLight").SelectedIndex = 2;

@@ -97,6 +97,7 @@ namespace LanmeZo
             // Single Sided, 3 From File. Beam angle applies only to Spot.
             Distribution.SelectedIndex = *(int*)(((nint)m_pLightsDlg)+664);
             FromFileCheck.Enabled = *(int*)(((nint)m_pLightsDlg)+664) == 3;
+            FileName.Text = Module1.HostOf(m_pLightsDlg).FindLight(m_IdSelected)?.IesFile ?? "";
             BeamAngleLabel.Enabled = Distribution.SelectedIndex == 1;
             BeamAngle.Enabled = Distribution.SelectedIndex == 1;
             Aim.Enabled = Distribution.SelectedIndex != 0;

@@ -233,9 +233,9 @@ namespace LanmeZo
                 props.m_pLightsDlg = m_pLightsDlg;
                 props.m_IdSelected = m_IdSelected;
                 props.Init();
-                props.ShowDialog(this);
+                if (props.ShowDialog(this) == DialogResult.OK)
+                    Apply();
             }
-            Apply();
             ResetLightSettings();
         }
 

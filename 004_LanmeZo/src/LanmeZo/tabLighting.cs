@@ -1246,6 +1246,7 @@ namespace LanmeZo
         /// </summary>
         public int m_bNotifying;
         bool m_bDropped;
+        int m_PresetShown;
         ColorSkyForm m_pColorSkyForm;
         ImageSkyForm m_pImageSkyForm;
 
@@ -1601,16 +1602,19 @@ namespace LanmeZo
         private void lightingPreset_DropDown(object sender, System.EventArgs e)
         {
             m_bDropped = true;
+            m_PresetShown = lightingPreset.SelectedIndex;
         }
 
-        // The choice made in a dropped list counts once the list closes.
+        // The choice made in a dropped list counts once the list closes; a preset only when
+        // another one was picked.
         private void lightingPreset_DropDownClosed(object sender, System.EventArgs e)
         {
             m_bDropped = false;
             this.Refresh();
             if (sender == lightingPreset)
             {
-                lightingPreset_SelectedIndexChanged(sender, e);
+                if (lightingPreset.SelectedIndex != m_PresetShown)
+                    lightingPreset_SelectedIndexChanged(sender, e);
             }
             else if (sender == bgType)
             {
@@ -1671,6 +1675,7 @@ namespace LanmeZo
         {
             openLightingSchemePath = path;
             Doc.OpenLightingScheme(path);
+            Doc.Lighting.Channels = Module1.ChannelCount(Doc.Lighting);
             Reset(1);
         }
 
