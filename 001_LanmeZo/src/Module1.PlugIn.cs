@@ -44,7 +44,7 @@ internal unsafe partial class Module1
     internal static void PlugInLoad()
     {
         HostDocument.Commands["EDITMATERIAL"] = (doc, arg) => MaterialEdit(doc.Services, ((HostMaterial)arg).Name);
-        HostDocument.Commands["EDITPLANTS"] = (doc, arg) => EditPlants((HostObject)arg);
+        HostDocument.Commands["EDITPLANTS"] = (doc, arg) => EditPlants(doc.SelectedObjects());
         HostDocument.Commands["RAYTRACE"] = (doc, arg) => RayTrace(doc);
         HostDocument.Commands["LICENSE"] = (doc, arg) => gLaunchNagForm(doc.Services);
         HostDocument.Commands["HYBRIDPROPS"] = (doc, arg) => gEditHybridProps(doc.Services);
@@ -81,13 +81,15 @@ internal unsafe partial class Module1
         }
     }
 
-    // The plant editor on the plants of an object, in one native array.
-    internal static int EditPlants(HostObject obj)
+    // The plant editor on the plants of the objects, in one native array.
+    internal static int EditPlants(List<HostObject> objects)
     {
-        int n = obj.Plants.Count;
+        List<HostPlant> plants = new List<HostPlant>();
+        foreach (HostObject o in objects) plants.AddRange(o.Plants);
+        int n = plants.Count;
         if (n == 0) return 0;
         CArPlant** pp = (CArPlant**)calloc((uint)n, (uint)sizeof(CArPlant*));
-        for (int i = 0; i < n; i++) pp[i] = obj.Plants[i].Native;
+        for (int i = 0; i < n; i++) pp[i] = plants[i].Native;
         int result = gEditPlants(pp, n);
         free(pp);
         return result;
@@ -152,6 +154,7 @@ internal unsafe partial class Module1
                 break;
             case HostChange.Selection:
                 if (item is HostLight sel) azt(dlg, sel.Id, sel.Selected ? 1 : 0);
+                else if (item is HostObject) azm(dlg);
                 else azs(dlg, doc.Lights.TrueForAll(l => l.Selected) ? 1 : 0);
                 break;
             case HostChange.Presets:
@@ -159,6 +162,7 @@ internal unsafe partial class Module1
                 else azj(dlg);
                 break;
             case HostChange.Busy: azy(dlg, !(bool)item); break;
+            case HostChange.Status: break; // the object section words its own status
             default: azj(dlg); break;
         }
     }
@@ -197,7 +201,7 @@ internal unsafe partial class Module1
                 {
                     if (what == HostChange.Lights) bef(dlg);
                     else if (what == HostChange.Selection && item is HostLight l) bed(dlg, l.Id, l.Selected ? 0 : 1);
-                    else if (what == HostChange.Selection) bec(dlg);
+                    else if (what == HostChange.Selection && item == null) bec(dlg);
                     else if (what == HostChange.LightColor && item is HostLight c)
                     {
                         float* col = stackalloc float[3] { c.Color.R / 255f, c.Color.G / 255f, c.Color.B / 255f };
@@ -216,13 +220,14 @@ internal unsafe partial class Module1
                 bda((ei*)((nint)dlg + 120), form);
                 form.m_pHost = doc.Services;
                 d.Form = form;
-                foreach (HostLayer l in doc.Layers)
-                    fixed (char* p = l.Name) fixed (char* q = l.Material) bcw(dlg, p, q);
-                d.OnChange = (what, item) =>
+                Action fill = () =>
                 {
-                    if (what == HostChange.Layers && item is HostLayer l && doc.Layers.Contains(l))
+                    form.layerList.Items.Clear();
+                    foreach (HostLayer l in doc.Layers)
                         fixed (char* p = l.Name) fixed (char* q = l.Material) bcw(dlg, p, q);
                 };
+                fill();
+                d.OnChange = (what, item) => { if (what == HostChange.Layers) fill(); };
                 break;
             }
             case "MaterialList":
@@ -238,6 +243,7 @@ internal unsafe partial class Module1
                 Action fill = () =>
                 {
                     bfi(dlg);
+                    form.materialList.Columns.Add("Name", 500);
                     foreach (HostMaterial m in doc.Materials)
                         fixed (char* p = m.Name) bfh(dlg, p, m.Native, m.Name == doc.CurrentMaterial ? 1 : 0);
                 };
@@ -257,10 +263,11 @@ internal unsafe partial class Module1
                 form.Init(dlg);
                 ReadObjPropDlg(dlg);
                 bgf(dlg);
+                fixed (char* p = doc.SelectionStatus()) bge(dlg, p);
                 d.Form = form;
                 d.OnChange = (what, item) =>
                 {
-                    if (what == HostChange.Objects) { ReadObjPropDlg(dlg); bgf(dlg); }
+                    if (what == HostChange.Objects || what == HostChange.Selection) { ReadObjPropDlg(dlg); bgf(dlg); }
                     else if (what == HostChange.Status) fixed (char* p = (string)item) bge(dlg, p);
                 };
                 break;

@@ -349,12 +349,10 @@ internal unsafe partial class Module1
         return 1;
     }
 
+    // Takes the material off the selected objects; it stays in the document.
     internal static int MaterialRemove(CCPServices* pHost, string name)
     {
-        HostMaterial m = DocMaterial(pHost, name);
-        if (m == null) return 0;
-        HostDocument.FromServices(pHost).RemoveMaterial(m);
-        return 1;
+        return DocMaterial(pHost, name) == null ? 0 : HostDocument.FromServices(pHost).DetachObjectMaterial(name);
     }
 
     // Attaches the material to the selected objects.

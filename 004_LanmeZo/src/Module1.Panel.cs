@@ -31,7 +31,7 @@ internal unsafe partial class Module1
 
     internal static void SelectOnly(HostDocument doc, HostObject obj)
     {
-        foreach (HostObject o in doc.Objects) o.Selected = o == obj;
+        doc.Select(obj, o => o == obj);
     }
 
     internal static HostObject AddPlant(HostDocument doc, string definition)

@@ -1,8 +1,8 @@
 /*
  * Host stand-in program (outside code, not the plug-in's): the CAD host in its plainest form. It
  * makes a document, sets the localizer, loads the plug-in and docks its control panel beside a
- * viewport that shows the renderer's image of the current view. Its menu runs the commands the
- * plug-in registered and opens the plug-in's other docked dialogs in their own windows.
+ * viewport that shows the renderer's image of the current view. Its menu selects objects, runs the
+ * commands the plug-in registered and opens the plug-in's other docked dialogs in their own windows.
  */
 using System;
 using System.Drawing;
@@ -40,7 +40,7 @@ static unsafe class HostProgram
         ToolStripMenuItem commands = new ToolStripMenuItem("Commands");
         commands.DropDownItems.Add("Ray trace", null, (s, e) => doc.Run("RAYTRACE"));
         commands.DropDownItems.Add("Edit material", null, (s, e) => doc.Run("EDITMATERIAL", doc.FindMaterial(doc.CurrentMaterial) ?? doc.Materials[0]));
-        commands.DropDownItems.Add("Edit plants", null, (s, e) => doc.Run("EDITPLANTS", doc.Objects.Find(o => o.Plants.Count > 0)));
+        commands.DropDownItems.Add("Edit plants", null, (s, e) => doc.Run("EDITPLANTS"));
         commands.DropDownItems.Add("Hybrid renderer", null, (s, e) => doc.Run("HYBRIDPROPS"));
         commands.DropDownItems.Add("Licence", null, (s, e) => doc.Run("LICENSE"));
         ToolStripMenuItem panes = new ToolStripMenuItem("Panes");
@@ -55,6 +55,17 @@ static unsafe class HostProgram
                 window.Show();
             });
         }
+        // The user's selection: each object of the document, checked while it is selected.
+        ToolStripMenuItem select = new ToolStripMenuItem("Select");
+        EventHandler listObjects = (s, e) =>
+        {
+            select.DropDownItems.Clear();
+            foreach (HostObject o in doc.Objects)
+                select.DropDownItems.Add(new ToolStripMenuItem(o.Name, null, (s2, e2) => doc.Select(o, x => x == o ? !x.Selected : x.Selected)) { Checked = o.Selected });
+        };
+        listObjects(null, EventArgs.Empty);
+        select.DropDownOpening += listObjects;
+        menu.Items.Add(select);
         menu.Items.Add(commands);
         menu.Items.Add(panes);
         frame.Controls.Add(viewport);

@@ -119,12 +119,16 @@ public unsafe class HostTests
     }
 
     [Fact]
-    public void EditPlants_GetsTheObjectsPlants()
+    public void EditPlants_GetsTheSelectedObjectsPlants()
     {
         HostDocument doc = NewDocument();
+        HostObject bush = new HostObject("Bush", "Walls");
+        bush.Plants.Add(new HostPlant("Box"));
+        doc.Objects.Add(bush);
+        doc.Select(bush, o => o == bush);
         int count = 0;
         OnNextDialog<PlantForm>(f => { count = f.m_nPlants; f.DialogResult = DialogResult.OK; });
-        Assert.Equal(1, doc.Run("EDITPLANTS", doc.Objects[0]));
+        Assert.Equal(1, doc.Run("EDITPLANTS"));
         Assert.Equal(1, count);
     }
 
@@ -153,7 +157,7 @@ public unsafe class HostTests
     }
 
     [Fact]
-    public void LayersPane_AddsTheNewLayer()
+    public void LayersPane_ShowsEachLayerOnceWithItsMaterial()
     {
         HostDocument doc = NewDocument();
         Form frame = Frame();
@@ -163,9 +167,9 @@ public unsafe class HostTests
             HostLayer layer = new HostLayer("Roof", "Brick");
             doc.Layers.Add(layer);
             doc.Notify(HostChange.Layers, layer);
-            ListView list = (ListView)form.Controls.Find("layerList", true)[0];
-            Assert.Equal(new[] { "Floor", "Roof", "Walls" }, Names(list).OrderBy(n => n));
-            Assert.Equal("Brick", list.Items.Cast<ListViewItem>().First(i => i.Text == "Roof").SubItems[1].Text);
+            doc.AttachLayerMaterial(layer, "Steel");
+            Assert.Equal(new[] { "Floor", "Roof", "Walls" }, Names(form.layerList).OrderBy(n => n));
+            Assert.Equal("Steel", form.layerList.Items.Cast<ListViewItem>().First(i => i.Text == "Roof").SubItems[1].Text);
         }
         finally { frame.Dispose(); }
     }
@@ -181,20 +185,24 @@ public unsafe class HostTests
             doc.Materials.RemoveAt(0);
             doc.Notify(HostChange.Materials);
             Assert.Equal(new[] { "Oak", "Paint", "Steel" }, Names(form.materialList).OrderBy(n => n));
+            Assert.Equal("Name", form.materialList.Columns[0].Text);
         }
         finally { frame.Dispose(); }
     }
 
     [Fact]
-    public void ObjectPropertiesPane_ShowsTheHostsStatus()
+    public void ObjectPropertiesPane_FollowsTheHostsSelection()
     {
         HostDocument doc = NewDocument();
+        HostObject wall = new HostObject("Wall", "Walls") { Flags = HostObjectFlags.Thin };
+        doc.Objects.Add(wall);
         Form frame = Frame();
         try
         {
             ObjPropForm form = (ObjPropForm)PlugInEntry.OpenPane("ObjectProperties", doc, Window(frame));
-            doc.Notify(HostChange.Status, "2 objects selected");
-            Assert.Equal("2 objects selected", form.Status.Text);
+            doc.Select(wall, o => true);
+            Assert.Equal("2 Objects Selected", form.Status.Text);
+            Assert.Equal(CheckState.Indeterminate, Field<CheckBox>(form, "checkThin").CheckState);
         }
         finally { frame.Dispose(); }
     }
@@ -231,7 +239,7 @@ public unsafe class HostTests
             ((Button)f.Controls.Find("OK", true)[0]).PerformClick();
         }, f => f.Controls.Find("redEdit", true).Length > 0);
         Assert.Equal(1, doc.Run("PICKCOLOR", form));
-        Assert.Equal(Color.FromArgb(255, 0, 0).ToArgb(), decal.Color.ToArgb());
+        Assert.Equal(Color.FromArgb(255, 0, 0).ToArgb(), Field<Button>(form, "maskColor").BackColor.ToArgb());
         form.Dispose();
     }
 

@@ -260,6 +260,19 @@ public unsafe class MaterialTests : IDisposable
     }
 
     [Fact]
+    public void AttachAndRemove_SetTheSelectedObjectsMaterial_AndKeepTheMaterial()
+    {
+        HostObject wall = doc.AddObject("Wall", "Walls"), roof = doc.AddObject("Roof", "Roof");
+        doc.Select(wall, o => o == wall);
+        Select("White paint");
+        Click(list, "attachMaterial_Click");
+        Assert.Equal(new[] { "White paint", "" }, new[] { wall.Material, roof.Material });
+        Click(list, "removeMaterial_Click");
+        Assert.Equal("", wall.Material);
+        Assert.NotNull(doc.FindMaterial("White paint"));
+    }
+
+    [Fact]
     public void HighlightColor_PickedInColorPicker1_IsTheMaterials()
     {
         Select("Brick");

@@ -423,6 +423,41 @@ public unsafe class PanelTests : IDisposable
     }
 
     [Fact]
+    public void Cancel_LeavesThePlantsDecalAndOptions()
+    {
+        HostObject obj = AddSelected("Tree");
+        obj.Plants.Add(new HostPlant("Maple"));
+        HostDecal decal = new HostDecal("logo");
+        obj.Decals.Add(decal);
+        doc.Notify(HostChange.Objects);
+        OnNextDialog<PlantForm>(f =>
+        {
+            Field<TrackBar>(f, "Age").Value = 40;
+            Click(f, "Age_Scroll");
+            Field<Button>(f, "Cancel").PerformClick();
+        });
+        Click(panel, "EditPlant_Click");
+        Assert.Equal(1, obj.Plants[0].Age);
+        panel.pTabObjectProps.listDecal.Items[0].Selected = true;
+        OnNextDialog<DecalPropForm>(f =>
+        {
+            Field<ComboBox>(f, "maskType").SelectedIndex = 1;
+            Field<NumericUpDown>(f, "Blur").Value = 3;
+            Field<CheckBox>(f, "reverseCheck").Checked = true;
+            Field<Button>(f, "cancelButton").PerformClick();
+        });
+        Click(panel.pTabObjectProps, "decalProperties_Click");
+        Assert.Equal(new object[] { 0, 0f, false }, new object[] { decal.MaskType, decal.MaskBlur, decal.MaskReverse });
+        OnNextDialog<OptionsForm>(f =>
+        {
+            Field<CheckBox>(f, "embedTextures").Checked = true;
+            Field<Button>(f, "cancelButton").PerformClick();
+        });
+        Click(panel, "Options_Click");
+        Assert.False(doc.Options.EmbedTextures);
+    }
+
+    [Fact]
     public void ObjPropForm_WritesItsFlagsToTheSelection()
     {
         HostObject obj = AddSelected("Slab");

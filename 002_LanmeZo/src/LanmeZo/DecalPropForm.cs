@@ -310,7 +310,6 @@ namespace LanmeZo
 			this.Blur.Name = "Blur";
 			this.Blur.Size = new System.Drawing.Size(56, 20);
 			this.Blur.TabIndex = 3;
-			this.Blur.ValueChanged += new System.EventHandler(this.Blur_ValueChanged);
 			// 
 			// Sensitivity
 			// 
@@ -319,7 +318,6 @@ namespace LanmeZo
 			this.Sensitivity.Name = "Sensitivity";
 			this.Sensitivity.Size = new System.Drawing.Size(56, 20);
 			this.Sensitivity.TabIndex = 3;
-			this.Sensitivity.ValueChanged += new System.EventHandler(this.Sensitivity_ValueChanged);
 			// 
 			// transparentCheck
 			// 
@@ -330,7 +328,6 @@ namespace LanmeZo
 			this.transparentCheck.TabIndex = 2;
 			this.transparentCheck.Text = "Transparent";
 			this.transparentCheck.UseVisualStyleBackColor = true;
-			this.transparentCheck.CheckedChanged += new System.EventHandler(this.transparentCheck_CheckedChanged);
 			// 
 			// pickColor
 			// 
@@ -359,7 +356,6 @@ namespace LanmeZo
 			this.reverseCheck.TabIndex = 2;
 			this.reverseCheck.Text = "Reverse";
 			this.reverseCheck.UseVisualStyleBackColor = true;
-			this.reverseCheck.CheckedChanged += new System.EventHandler(this.reverseCheck_CheckedChanged);
 			// 
 			// maskType
 			// 
@@ -626,7 +622,6 @@ namespace LanmeZo
 		{
 			Color c = Color.FromArgb((int)(Math.Max(0f, Math.Min(1f, pCol[0])) * 255f + 0.5f), (int)(Math.Max(0f, Math.Min(1f, pCol[1])) * 255f + 0.5f), (int)(Math.Max(0f, Math.Min(1f, pCol[2])) * 255f + 0.5f));
 			maskColor.BackColor = c;
-			Decal.Color = c;
 		}
 
 		private void imageButton_Click(object sender, EventArgs e)
@@ -672,35 +667,9 @@ namespace LanmeZo
 		private void maskType_SelectedIndexChanged(object sender, EventArgs e)
 		{
 			EnableMaskControls();
-			if (m_bIgnore == 0)
-				Decal.MaskType = maskType.SelectedIndex;
 		}
 
-		private void Blur_ValueChanged(object sender, EventArgs e)
-		{
-			if (m_bIgnore == 0)
-				Decal.MaskBlur = (float)Blur.Value;
-		}
-
-		private void Sensitivity_ValueChanged(object sender, EventArgs e)
-		{
-			if (m_bIgnore == 0)
-				Decal.MaskSensitivity = (float)Sensitivity.Value;
-		}
-
-		private void transparentCheck_CheckedChanged(object sender, EventArgs e)
-		{
-			if (m_bIgnore == 0)
-				Decal.MaskTransparent = transparentCheck.Checked;
-		}
-
-		private void reverseCheck_CheckedChanged(object sender, EventArgs e)
-		{
-			if (m_bIgnore == 0)
-				Decal.MaskReverse = reverseCheck.Checked;
-		}
-
-		// OK keeps the image, strengths, finish, transparency and IOR in the decal.
+		// OK keeps the image, strengths, finish, transparency, IOR and mask in the decal.
 		private void okButton_Click(object sender, EventArgs e)
 		{
 			HostDecal d = Decal;
@@ -713,6 +682,12 @@ namespace LanmeZo
 			d.Glossy = Glossy.Checked;
 			d.Transparency = (float)Transparency.Value;
 			d.Ior = (float)IOR.Value;
+			d.MaskType = maskType.SelectedIndex;
+			d.MaskBlur = (float)Blur.Value;
+			d.MaskSensitivity = (float)Sensitivity.Value;
+			d.MaskTransparent = transparentCheck.Checked;
+			d.MaskReverse = reverseCheck.Checked;
+			d.Color = maskColor.BackColor;
 			DialogResult = DialogResult.OK;
 			Close();
 		}

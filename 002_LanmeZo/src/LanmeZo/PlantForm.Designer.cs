@@ -47,6 +47,7 @@ namespace LanmeZo
 			this.Ok.TabIndex = 0;
 			this.Ok.Text = "OK";
 			this.Ok.UseVisualStyleBackColor = true;
+			this.Ok.Click += new System.EventHandler(this.Ok_Click);
 			// 
 			// Cancel
 			// 

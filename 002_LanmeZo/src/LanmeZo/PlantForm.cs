@@ -17,19 +17,20 @@ namespace LanmeZo
 		// Shows the age of the first plant; the others take the age set here.
 		private unsafe void PlantForm_Shown(object sender, EventArgs e)
 		{
-			m_bIgnore = 1;
 			if (m_nPlants > 0)
 				Age.Value = Math.Max(Age.Minimum, Math.Min(Age.Maximum, Module1.PlantGetAge(m_pPlant[0])));
 			AgeText.Text = Age.Value.ToString();
 			editDef.Enabled = m_nPlants > 0;
-			m_bIgnore = 0;
 		}
 
 		private unsafe void Age_Scroll(object sender, EventArgs e)
 		{
 			AgeText.Text = Age.Value.ToString();
-			if (m_bIgnore != 0)
-				return;
+		}
+
+		// OK gives the plants the age set here.
+		private unsafe void Ok_Click(object sender, EventArgs e)
+		{
 			for (int i = 0; i < m_nPlants; i++)
 				Module1.PlantSetAge(m_pPlant[i], Age.Value);
 		}

@@ -573,7 +573,7 @@ private void EditPlant_Click(object sender, EventArgs e)
     HostDocument doc = this.Document;
     HostObject obj = Module1.PickObject(doc, o => o.Plants.Count > 0);
     if (obj != null)
-        doc.Run("EDITPLANTS", obj);
+        doc.Run("EDITPLANTS");
 }
 
 private void AddGroundcover_Click(object sender, EventArgs e)

@@ -139,7 +139,6 @@ private void InitializeComponent()
     this.Language.FormattingEnabled = true;
     resources.ApplyResources(this.Language, "Language");
     this.Language.Name = "Language";
-    this.Language.SelectedIndexChanged += new System.EventHandler(this.Language_SelectedIndexChanged);
     resources.ApplyResources(this.label2, "label2");
     this.label2.Name = "label2";
     resources.ApplyResources(this.label1, "label1");
@@ -147,7 +146,6 @@ private void InitializeComponent()
     resources.ApplyResources(this.embedTextures, "embedTextures");
     this.embedTextures.Name = "embedTextures";
     this.embedTextures.UseVisualStyleBackColor = true;
-    this.embedTextures.CheckedChanged += new System.EventHandler(this.embedTextures_CheckedChanged);
     resources.ApplyResources(this.farmFolder, "farmFolder");
     this.farmFolder.Name = "farmFolder";
     resources.ApplyResources(this.browseFarmFolder, "browseFarmFolder");
@@ -212,7 +210,6 @@ private void OptionsForm_Shown (object sender, EventArgs e)
 {
    HostDocument doc = Document;
    HostOptions options = doc.Options;
-   m_bIgnore = 1;
    listBox1.Items.Clear();
    foreach (string folder in options.SearchFolders)
       listBox1.Items.Add(folder);
@@ -224,19 +221,6 @@ private void OptionsForm_Shown (object sender, EventArgs e)
    embedTextures.Checked = options.EmbedTextures;
    m_pFarmFolder = doc.FarmFolder ?? "";
    farmFolder.Text = m_pFarmFolder;
-   m_bIgnore = 0;
-}
-
-private void Language_SelectedIndexChanged (object sender, EventArgs e)
-{
-   if (m_bIgnore == 0 && Language.SelectedIndex >= 0)
-      Document.Options.Language = Language.SelectedIndex;
-}
-
-private void embedTextures_CheckedChanged (object sender, EventArgs e)
-{
-   if (m_bIgnore == 0)
-      Document.Options.EmbedTextures = embedTextures.Checked;
 }
 
 private void browseFarmFolder_Click (object sender, EventArgs e)
@@ -249,8 +233,7 @@ private void browseFarmFolder_Click (object sender, EventArgs e)
    }
 }
 
-// OK keeps the search folders and the farm folder in the host; the language and texture
-// embedding are kept as they change.
+// OK keeps the search folders, the language, the texture embedding and the farm folder in the host.
 private void okButton_Click (object sender, EventArgs e)
 {
    HostDocument doc = Document;
@@ -258,6 +241,8 @@ private void okButton_Click (object sender, EventArgs e)
    options.SearchFolders.Clear();
    foreach (object folder in listBox1.Items)
       options.SearchFolders.Add((string)folder);
+   options.Language = Language.SelectedIndex;
+   options.EmbedTextures = embedTextures.Checked;
    m_pFarmFolder = farmFolder.Text;
    doc.FarmFolder = m_pFarmFolder;
    DialogResult = DialogResult.OK;

@@ -172,10 +172,8 @@ namespace LanmeZo
         private unsafe void removeMaterial_Click(object sender, EventArgs e)
         {
             string name = SelectedMaterial;
-            if (name == null || Module1.MaterialRemove(m_pHost, name) == 0)
-                return;
-            Reset();
-            ResetLayers();
+            if (name != null)
+                Module1.MaterialRemove(m_pHost, name);
         }
 
         private unsafe void attachMaterial_Click(object sender, EventArgs e)

@@ -5,7 +5,7 @@
  * texture maps, five bump patterns and, for an advanced material, a tree of pattern nodes (a node
  * of type 0 marble, 1 granite, 2 wood, 3 tile, 5 blend, 7 angular or 11 fractal mixes its two
  * child materials). Materials are copied for editing, saved to and read from material files
- * (plain text), attached to layers, and removed.
+ * (plain text), attached to layers and objects, and taken off objects.
  */
 using System;
 using System.Collections.Generic;
@@ -259,7 +259,8 @@ public unsafe partial class HostDocument
     }
 
     // Edits a copy of the material with the editor; when it returns 1 the copy becomes the
-    // material, else the material is left as it was. Returns what the editor returned.
+    // material (a new name goes to the layers, objects and schemes that use it), else the
+    // material is left as it was. Returns what the editor returned.
     public int EditMaterial(HostMaterial m, Func<HostMaterial, int> editor)
     {
         HostMaterial copy = m.Clone();
@@ -268,8 +269,16 @@ public unsafe partial class HostDocument
             int result = editor(copy);
             if (result == 1)
             {
+                string old = m.Name;
                 m.CopyFrom(copy);
+                Func<string, string> rename = n => string.Equals(n, old, StringComparison.OrdinalIgnoreCase) ? m.Name : n;
+                foreach (HostLayer l in Layers) l.Material = rename(l.Material);
+                foreach (HostObject o in Objects) o.Material = rename(o.Material);
+                foreach (Dictionary<string, string> s in LayerSchemes.Values)
+                    foreach (string layer in new List<string>(s.Keys)) s[layer] = rename(s[layer]);
+                CurrentMaterial = rename(CurrentMaterial);
                 Notify(HostChange.Materials, m);
+                if (m.Name != old) Notify(HostChange.Layers);
             }
             return result;
         }
@@ -279,15 +288,13 @@ public unsafe partial class HostDocument
         }
     }
 
-    public void RemoveMaterial(HostMaterial m)
+    // Takes the material off the selected objects that have it; returns how many.
+    public int DetachObjectMaterial(string material)
     {
-        Materials.Remove(m);
-        foreach (HostLayer l in Layers) if (string.Equals(l.Material, m.Name, StringComparison.OrdinalIgnoreCase)) l.Material = "";
-        foreach (HostObject o in Objects) if (string.Equals(o.Material, m.Name, StringComparison.OrdinalIgnoreCase)) o.Material = "";
-        if (CurrentMaterial == m.Name) CurrentMaterial = null;
-        Notify(HostChange.Materials, m);
-        Notify(HostChange.Layers);
-        m.Free();
+        int n = 0;
+        foreach (HostObject o in Objects) if (o.Selected && string.Equals(o.Material, material, StringComparison.OrdinalIgnoreCase)) { o.Material = ""; n++; }
+        if (n != 0) Notify(HostChange.Objects);
+        return n;
     }
 
     // Attaches the material (or none) to the layer.

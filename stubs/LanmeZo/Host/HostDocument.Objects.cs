@@ -4,7 +4,8 @@
  * decals' settings, its plants (definition file, age, seed), groundcover and legacy plant, mesh
  * objects, the clipping planes and the plug-in's options (texture search folders, language,
  * embedded textures) and the hybrid renderer's settings. Also the renderer toolkit's conversion of a legacy material library into a
- * library file. Plain data; the host's "pick objects <" prompts answer with the selection.
+ * library file. Plain data; a change of the user's selection is reported with its status text, and
+ * the host's "pick objects <" prompts answer with the selection.
  */
 using System;
 using System.Collections.Generic;
@@ -28,6 +29,21 @@ public partial class HostDocument
     public List<HostObject> SelectedObjects()
     {
         return Objects.FindAll(o => o.Selected);
+    }
+
+    // The user's selection: the objects for which selected is true. The host reports the change
+    // (item: the object picked) and its status text.
+    public void Select(HostObject obj, Predicate<HostObject> selected)
+    {
+        foreach (HostObject o in Objects) o.Selected = selected(o);
+        Notify(HostChange.Selection, obj);
+        Notify(HostChange.Status, SelectionStatus());
+    }
+
+    public string SelectionStatus()
+    {
+        int n = SelectedObjects().Count;
+        return n == 0 ? "No Objects Selected" : n == 1 ? "1 Object Selected" : n + " Objects Selected";
     }
 
     public HostObject AddObject(string name, string layer)

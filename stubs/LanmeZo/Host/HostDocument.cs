@@ -11,8 +11,8 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 
-// What changed; the item (when given) is the changed object: a HostLight, HostLayer, a removed
-// light's id, a preset's name, a status text, or whether the host is busy.
+// What changed; the item (when given) is the changed object: a HostLight, HostLayer, HostObject (its
+// selection), a removed light's id, a preset's name, a status text, or whether the host is busy.
 public enum HostChange { Materials, Layers, Lights, Selection, LightColor, Objects, Sun, Background, Views, Presets, GroundPlane, Status, Busy }
 
 public unsafe partial class HostDocument
