@@ -31,7 +31,7 @@ internal unsafe partial class Module1
 
     internal static void SelectOnly(HostDocument doc, HostObject obj)
     {
-        foreach (HostObject o in doc.Objects) o.Selected = o == obj;
+        doc.Select(obj, o => o == obj);
     }
 
     // Runs a widget's job on a file; a file the job cannot read (not an image, a bad number) is
