@@ -48,7 +48,6 @@ internal unsafe partial class Module1
         HostDocument.Commands["RAYTRACE"] = (doc, arg) => RayTrace(doc);
         HostDocument.Commands["LICENSE"] = (doc, arg) => gLaunchNagForm(doc.Services);
         HostDocument.Commands["HYBRIDPROPS"] = (doc, arg) => gEditHybridProps(doc.Services);
-        HostDocument.Commands["PICKCOLOR"] = (doc, arg) => PickFormColor((Control)arg, null);
     }
 
     // The colour picker for a form's colour: the form's colour callback (CColorSkyPickerCB,

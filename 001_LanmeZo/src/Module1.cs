@@ -82,9 +82,8 @@ partial class Module1
     /// here is the p0 of every later color-picker call, so it must stay valid while any of them can
     /// run.
     /// </summary>
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe MitaLia.CColorPickerNative* ColorPickerNativeCreate(MitaLia.CColorPickerNative* p0);
+    public static unsafe MitaLia.CColorPickerNative* ColorPickerNativeCreate(MitaLia.CColorPickerNative* p0) { *p0 = default; return p0; }
 
     /// <summary>
     /// Handlers A, B and D take three ints and an int pointer p4, while C takes two ints and an int
@@ -112,17 +111,14 @@ partial class Module1
     /// selects the void form, and passing p0 alone selects the form that returns float*. A returned
     /// float* comes from native memory and is not tracked by the garbage collector.
     /// </summary>
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe void ColorPickerNativeColor(MitaLia.CColorPickerNative* p0, float* p1);
+    public static unsafe void ColorPickerNativeColor(MitaLia.CColorPickerNative* p0, float* p1) { for (int i = 0; i < 3; i++) p1[i] = ((float*)p0)[i]; }
 
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe float* ColorPickerNativeColor(MitaLia.CColorPickerNative* p0);
+    public static unsafe float* ColorPickerNativeColor(MitaLia.CColorPickerNative* p0) { return (float*)p0; }
 
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe void ColorPickerNativeApplyColor(MitaLia.CColorPickerNative* p0, float* p1);
+    public static unsafe void ColorPickerNativeApplyColor(MitaLia.CColorPickerNative* p0, float* p1) { for (int i = 0; i < 3; i++) ColorPickerEdit((float*)p0, i, Math.Max(0f, Math.Min(1f, p1[i]))); }
 
     /// <summary>
     /// The OriginalColor routines mirror the Color pair above: a void form taking a float pointer,

@@ -35,18 +35,13 @@ internal unsafe partial class Module1
     internal static void MaterialSetName(CArMaterial* p, string name) { Mat(p).Name = name ?? ""; }
 
     internal static void MaterialGetColor(CArMaterial* p, float* pCol) { ColorToFloats(Mat(p).Color, pCol); }
-    internal static void MaterialSetColor(CArMaterial* p, float* pCol) { Mat(p).Color = FloatsToColor(pCol); }
+    internal static void MaterialSetColor(CArMaterial* p, float* pCol) { Mat(p).Color = ColorOf(pCol); }
     internal static void MaterialGetHighlight(CArMaterial* p, float* pCol) { ColorToFloats(Mat(p).Highlight, pCol); }
-    internal static void MaterialSetHighlight(CArMaterial* p, float* pCol) { Mat(p).Highlight = FloatsToColor(pCol); }
+    internal static void MaterialSetHighlight(CArMaterial* p, float* pCol) { Mat(p).Highlight = ColorOf(pCol); }
 
     internal static void ColorToFloats(Color c, float* pCol)
     {
         pCol[0] = c.R / 255f; pCol[1] = c.G / 255f; pCol[2] = c.B / 255f;
-    }
-
-    internal static Color FloatsToColor(float* pCol)
-    {
-        return MitaLia.CColorPickerNative.ToColor(pCol);
     }
 
     // Highlight saturation, emitter and reflective caustics (the advanced editor's short names).
@@ -181,10 +176,112 @@ internal unsafe partial class Module1
     }
 
     // The colour pickers' native state (ColorPickerNative): the colour, and setting it.
-    internal static float* bpg(MitaLia.CColorPickerNative* p) { return p->GetRGB(); }
-    internal static void bpg(MitaLia.CColorPickerNative* p, float* pCol) { p->GetColor(pCol); }
-    internal static void aob(MitaLia.CColorPickerNative* p, float* pCol) { p->GetColor(pCol); }
-    internal static void bph(MitaLia.CColorPickerNative* p, float* pCol) { p->SetColor(pCol); }
+    internal static float* bpg(MitaLia.CColorPickerNative* p) { return ColorPickerNativeColor(p); }
+    internal static void bpg(MitaLia.CColorPickerNative* p, float* pCol) { ColorPickerNativeColor(p, pCol); }
+    internal static void aob(MitaLia.CColorPickerNative* p, float* pCol) { ColorPickerNativeColor(p, pCol); }
+    internal static void bph(MitaLia.CColorPickerNative* p, float* pCol) { ColorPickerNativeApplyColor(p, pCol); }
+
+    // A colour picker's colour c (ColorPickerNative, or CColorPickerDlg from m_Red on): RGB (0..1),
+    // then hue (0..360), saturation and value (0..1). A component set (0..2 RGB, 3..5 HSV) brings
+    // the other model in step.
+    internal static void ColorPickerEdit(float* c, int index, float value)
+    {
+        c[index] = value;
+        if (index < 3) RGBToHSV(c, c + 3); else HSVToRGB(c + 3, c);
+    }
+
+    // A bar of a colour picker (type and index as ColorBar.MouseIn takes them) in place of its
+    // placeholder button: it paints from the colour and hands presses and drags to the picker.
+    internal static MitaLia.ColorBar ColorPickerBar(Control holder, int type, int index, MitaLia.CColorPickerNative* p, MouseEventHandler mouse)
+    {
+        return ColorPickerPart(new MitaLia.ColorBar { m_Type = type, m_Index = index, m_pNative = p }, holder, type, index, (float*)p, mouse);
+    }
+
+    internal static LanmeZo.ColorBar ColorPickerBar(Control holder, int type, int index, CColorPickerDlg* dlg, MouseEventHandler mouse)
+    {
+        return ColorPickerPart(new LanmeZo.ColorBar { m_Type = type, m_Index = index, m_pDlg = dlg }, holder, type, index, dlg->m_Red, mouse);
+    }
+
+    // A bar or (with no mouse handler) a colour swatch in place of its placeholder button.
+    internal static T ColorPickerPart<T>(T part, Control holder, int type = 0, int index = 0, float* c = null, MouseEventHandler mouse = null) where T : ButtonBase
+    {
+        part.Bounds = holder.Bounds;
+        part.TabStop = false;
+        part.FlatStyle = FlatStyle.Flat;
+        part.FlatAppearance.BorderSize = 0;
+        holder.Parent.Controls.Add(part);
+        part.BringToFront();
+        if (mouse == null) return part;
+        part.Paint += (s, e) => PaintColorBar(e.Graphics, part.ClientRectangle, type, index, c, c + 3);
+        part.MouseDown += mouse;
+        part.MouseMove += mouse;
+        return part;
+    }
+
+    internal static void RGBToHSV(float* rgb, float* hsv)
+    {
+        float r = rgb[0], g = rgb[1], b = rgb[2];
+        float max = Math.Max(r, Math.Max(g, b)), d = max - Math.Min(r, Math.Min(g, b));
+        float h = 0f;
+        if (d > 0f)
+        {
+            if (max == r) h = 60f * ((g - b) / d);
+            else if (max == g) h = 60f * ((b - r) / d + 2f);
+            else h = 60f * ((r - g) / d + 4f);
+            if (h < 0f) h += 360f;
+        }
+        hsv[0] = Math.Min(h, 359.9999f);
+        hsv[1] = max > 0f ? d / max : 0f;
+        hsv[2] = max;
+    }
+
+    internal static void HSVToRGB(float* hsv, float* rgb)
+    {
+        float h = hsv[0] / 60f, s = hsv[1], v = hsv[2];
+        int i = (int)Math.Floor(h) % 6;
+        float f = h - (float)Math.Floor(h), p = v * (1 - s), q = v * (1 - s * f), t = v * (1 - s * (1 - f));
+        float* k = stackalloc float[] { v, q, p, p, t, v, t, v, v, q, p, p, p, p, t, v, v, q };
+        for (int j = 0; j < 3; j++) rgb[j] = k[j * 6 + i];
+    }
+
+    // Draws a colour bar of size r for the colour rgb/hsv: each pixel shows the colour that a
+    // click there would pick (see ColorBar.MouseIn), and a line marks the current position.
+    internal static void PaintColorBar(Graphics g, Rectangle r, int type, int index, float* rgb, float* hsv)
+    {
+        int w = Math.Max(1, r.Width), h = Math.Max(1, r.Height);
+        using (Bitmap bmp = new Bitmap(w, h, System.Drawing.Imaging.PixelFormat.Format32bppRgb))
+        {
+            System.Drawing.Imaging.BitmapData data = bmp.LockBits(new Rectangle(0, 0, w, h), System.Drawing.Imaging.ImageLockMode.WriteOnly, bmp.PixelFormat);
+            float* c = stackalloc float[3];
+            float* k = stackalloc float[3];
+            for (int y = 0; y < h; y++)
+                for (int x = 0; x < w; x++)
+                {
+                    float fx = w > 1 ? (float)x / (w - 1) : 0f, fy = h > 1 ? (float)(h - 1 - y) / (h - 1) : 0f;
+                    for (int i = 0; i < 3; i++) { c[i] = rgb[i]; k[i] = hsv[i]; }
+                    if (type == 0) c[index] = fx;
+                    else
+                    {
+                        if (type == 1) k[index] = index == 0 ? fx * 359.9999f : fx;
+                        else if (type == 2) { k[0] = fy * 359.9999f; k[1] = 1f; k[2] = 1f; }
+                        else { k[1] = fx; k[2] = fy; }
+                        HSVToRGB(k, c);
+                    }
+                    ((int*)((byte*)data.Scan0 + y * data.Stride))[x] = ColorOf(c).ToArgb();
+                }
+            bmp.UnlockBits(data);
+            g.DrawImageUnscaled(bmp, r.Location);
+        }
+        using (Pen pen = new Pen(hsv[2] > 0.5f ? Color.Black : Color.White))
+        {
+            float fh = hsv[0] / 359.9999f;
+            int x = r.Left + (int)((type == 0 ? rgb[index] : type == 1 ? (index == 0 ? fh : hsv[index]) : hsv[1]) * (w - 1) + 0.5f);
+            int y = r.Top + (h - 1) - (int)((type == 2 ? fh : hsv[2]) * (h - 1) + 0.5f);
+            if (type < 2) g.DrawLine(pen, x, r.Top, x, r.Bottom - 1);
+            else if (type == 2) g.DrawLine(pen, r.Left, y, r.Right - 1, y);
+            else g.DrawEllipse(pen, x - 3, y - 3, 6, 6);
+        }
+    }
 
     // The colour picker's buttons end its dialog: 1 OK, 2 Cancel.
     internal static void brq(CDialog* pDlg, int nResult) { DialogEnd(pDlg, nResult); }
@@ -200,8 +297,7 @@ internal unsafe partial class Module1
             axa(dlg, (nint)pParent);
             CreateDialogFromId((CDialog*)dlg, 0u, pParent);
             aux((CArWinFormDlg*)dlg);
-            for (int i = 0; i < 3; i++) dlg->m_Red[i] = dlg->m_Original[i] = Math.Max(0f, Math.Min(1f, pCol[i]));
-            MitaLia.CColorPickerNative.RGBToHSV(dlg->m_Red, dlg->m_HSV);
+            for (int i = 0; i < 3; i++) ColorPickerEdit(dlg->m_Red, i, dlg->m_Original[i] = Math.Max(0f, Math.Min(1f, pCol[i])));
             Form window = (Form)HostWindows.FromWnd((CWnd*)dlg);
             tagRECT rect = new tagRECT { left = 0, top = 0, right = 0xf7, bottom = 0x1c3 };
             axp(ctrl, HostWindows.WS_CHILD | HostWindows.WS_VISIBLE, &rect, (CWnd*)dlg, 1);

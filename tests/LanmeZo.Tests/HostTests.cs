@@ -222,17 +222,23 @@ public unsafe class HostTests
         HostDocument doc = NewDocument();
         HostDecal decal = new HostDecal("Logo");
         doc.Objects[0].Decals.Add(decal);
-        DecalPropForm form = new DecalPropForm { m_pDecal = decal.Native };
-        OnNextDialog<Form>(f =>
+        using (DecalPropForm form = new DecalPropForm { m_pDecal = decal.Native })
         {
-            ((NumericUpDown)f.Controls.Find("redEdit", true)[0]).Value = 255;
-            ((NumericUpDown)f.Controls.Find("greenEdit", true)[0]).Value = 0;
-            ((NumericUpDown)f.Controls.Find("blueEdit", true)[0]).Value = 0;
-            ((Button)f.Controls.Find("OK", true)[0]).PerformClick();
-        }, f => f.Controls.Find("redEdit", true).Length > 0);
-        Assert.Equal(1, doc.Run("PICKCOLOR", form));
+            form.SetControls();
+            form.Show();
+            Field<ComboBox>(form, "maskType").SelectedIndex = 1;
+            OnNextDialog<Form>(f =>
+            {
+                ColorPicker picker = f.Controls.OfType<ColorPicker>().Single();
+                Field<NumericUpDown>(picker, "redEdit").Value = 255;
+                Field<NumericUpDown>(picker, "greenEdit").Value = 0;
+                Field<NumericUpDown>(picker, "blueEdit").Value = 0;
+                Field<Button>(picker, "OK").PerformClick();
+            }, f => f.Controls.OfType<ColorPicker>().Any());
+            Field<Button>(form, "maskColor").PerformClick();
+            Field<Button>(form, "okButton").PerformClick();
+        }
         Assert.Equal(Color.FromArgb(255, 0, 0).ToArgb(), decal.Color.ToArgb());
-        form.Dispose();
     }
 
     [Fact]

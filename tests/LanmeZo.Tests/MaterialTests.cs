@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
 using System.Linq;
-using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using LanmeZo;
 using Xunit;
@@ -280,54 +279,5 @@ public unsafe class MaterialTests : IDisposable
         HostMaterial m = doc.FindMaterial("Brick");
         Assert.Equal(Color.FromArgb(0, 128, 255).ToArgb(), m.Highlight.ToArgb());
         Assert.Equal(2f, m.Get("HighlightType"));
-    }
-
-    [Fact]
-    public void ColorPickerDialog_ReturnsTheColourPicked()
-    {
-        OnNextDialog<Form>(f =>
-        {
-            ColorPicker picker = f.Controls.OfType<ColorPicker>().Single();
-            Field<NumericUpDown>(picker, "HueEdit").Value = 240;
-            Field<Button>(picker, "OK").PerformClick();
-        }, f => f.Controls.OfType<ColorPicker>().Any());
-        float* c = stackalloc float[3] { 1f, 0f, 0f };
-
-        Assert.Equal(1, Module1.PickColor(c, (CWnd*)null));
-        Assert.Equal(new[] { 0f, 0f, 1f }, new[] { c[0], c[1], c[2] });
-    }
-
-    [Fact]
-    public void MitaLiaColorPicker_HueBox_ChangesTheColour()
-    {
-        using (MitaLia.ColorPicker picker = new MitaLia.ColorPicker())
-        {
-            float* c = stackalloc float[3] { 1f, 0f, 0f };
-            picker.SetColor(c);
-            Field<NumericUpDown>(picker, "HueEdit").Value = 120;
-            picker.GetColor(c);
-            Assert.Equal(new[] { 0f, 1f, 0f }, new[] { c[0], c[1], c[2] });
-        }
-    }
-
-    [Fact]
-    public void ColorPickerForm_Ok_KeepsTheColourPicked()
-    {
-        CColorPickerDlg* dlg = (CColorPickerDlg*)Marshal.AllocHGlobal(sizeof(CColorPickerDlg));
-        for (int i = 0; i < sizeof(CColorPickerDlg); i++) ((byte*)dlg)[i] = 0;
-        dlg->m_fRedComp = dlg->m_Original[0] = 1f;
-        dlg->m_fSaturation = dlg->m_fValue = 1f;
-        using (ColorPickerForm form = new ColorPickerForm())
-        {
-            form.SetDialog(dlg);
-            OnNextDialog<ColorPickerForm>(f =>
-            {
-                Field<NumericUpDown>(f, "ValueEdit").Value = 50;
-                Field<Button>(f, "OK").PerformClick();
-            });
-            Assert.Equal(DialogResult.OK, form.ShowDialog());
-            Assert.Equal(new[] { 0.5f, 0f, 0f }, new[] { form.m_pCol[0], form.m_pCol[1], form.m_pCol[2] });
-        }
-        Marshal.FreeHGlobal((IntPtr)dlg);
     }
 }

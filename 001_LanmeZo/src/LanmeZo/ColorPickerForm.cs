@@ -5,11 +5,10 @@ using System.ComponentModel;
 using System.Runtime.InteropServices;
 
 namespace LanmeZo {
-    public partial class ColorPickerForm : Form {
+    public class ColorPickerForm : Form {
         public unsafe ColorPickerForm() {
             try {
                 InitializeComponent();
-                Wire();
                 m_pCol = (float*) Module1.calloc(3, sizeof(float));
                 m_pOldCol = (float*) Module1.calloc(3, sizeof(float));
             } catch {

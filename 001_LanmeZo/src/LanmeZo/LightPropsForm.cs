@@ -655,8 +655,8 @@ namespace LanmeZo
 
 		private unsafe void Color_Click(object sender, EventArgs e)
 		{
-			if (Module1.PickColor(m_pCol, this))
-				Color.BackColor = System.Drawing.Color.FromArgb(Module1.ColorByte(m_pCol[0]), Module1.ColorByte(m_pCol[1]), Module1.ColorByte(m_pCol[2]));
+			if (Module1.PickFormColor(this, null) != 0)
+				Color.BackColor = Module1.ColorOf(m_pCol);
 		}
 
 		private void FromFileCheck_CheckedChanged(object sender, EventArgs e)

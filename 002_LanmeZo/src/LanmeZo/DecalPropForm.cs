@@ -655,18 +655,10 @@ namespace LanmeZo
 			pickColor_Click(sender, e);
 		}
 
+		// The colour picker through the decal's colour callback (GetColor, then SetColor on OK).
 		private unsafe void maskColor_Click(object sender, EventArgs e)
 		{
-			float* col = stackalloc float[3];
-			GetColor(col);
-			using (ColorPicker1 picker = new ColorPicker1())
-			{
-				picker.SetColor(col);
-				if (picker.ShowDialog(this) != DialogResult.OK)
-					return;
-				picker.GetColor(col);
-			}
-			SetColor(col);
+			Module1.PickFormColor(this, null);
 		}
 
 		private void maskType_SelectedIndexChanged(object sender, EventArgs e)

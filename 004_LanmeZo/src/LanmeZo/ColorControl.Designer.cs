@@ -47,7 +47,7 @@ namespace LanmeZo
                 }
                 finally
                 {
-                    unsafe { MitaLia.CColorPickerNative.Destroy(m_pNative); m_pNative = null; }
+                    unsafe { Module1.delete(m_pNative); m_pNative = null; }
                     base.Dispose(true);
                 }
             }

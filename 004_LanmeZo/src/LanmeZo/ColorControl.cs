@@ -18,11 +18,11 @@ namespace LanmeZo
 			try
 			{
 				this.InitializeComponent();
-				this.m_pNative = CColorPickerNative.Create();
-				this.m_pRedBar = ColorBars.Bar(this.redHolder, 0, 0, this.m_pNative, this.Bar_MouseMove);
-				this.m_pGreenBar = ColorBars.Bar(this.greenHolder, 0, 1, this.m_pNative, this.Bar_MouseMove);
-				this.m_pBlueBar = ColorBars.Bar(this.blueHolder, 0, 2, this.m_pNative, this.Bar_MouseMove);
-				this.m_pNewColor = ColorBars.Swatch(this.newColorHolder);
+				this.m_pNative = Module1.ColorPickerNativeCreate((CColorPickerNative*)Module1.@new((uint)sizeof(CColorPickerNative)));
+				this.m_pRedBar = Module1.ColorPickerBar(this.redHolder, 0, 0, this.m_pNative, this.Bar_MouseMove);
+				this.m_pGreenBar = Module1.ColorPickerBar(this.greenHolder, 0, 1, this.m_pNative, this.Bar_MouseMove);
+				this.m_pBlueBar = Module1.ColorPickerBar(this.blueHolder, 0, 2, this.m_pNative, this.Bar_MouseMove);
+				this.m_pNewColor = Module1.ColorPickerPart(new MitaLia.ColorSwatch(), this.newColorHolder);
 				constructed = true;
 			}
 			finally
@@ -102,7 +102,7 @@ namespace LanmeZo
 		private unsafe void ComponentChanged(int index, NumericUpDown edit)
 		{
 			if (m_bIgnore != 0) return;
-			m_pNative->SetRGB(index, (float)edit.Value / 255f);
+			Module1.ColorPickerEdit(m_pNative->GetRGB(), index, (float)edit.Value / 255f);
 			this.Changed();
 		}
 
@@ -113,56 +113,21 @@ namespace LanmeZo
 		private unsafe void Bar_MouseMove(object sender, MouseEventArgs e)
 		{
 			if (e.Button != MouseButtons.Left) return;
-			((MitaLia.ColorBar)sender).MouseIn(e.X, e.Y, m_pNative->GetRGB());
-			m_pNative->UpdateHSV();
+			float* c = m_pNative->GetRGB();
+			((MitaLia.ColorBar)sender).MouseIn(e.X, e.Y, c);
+			Module1.ColorPickerEdit(c, 0, c[0]);
 			this.SetRGBControls();
 			this.Changed();
 		}
 
 		private unsafe void Changed()
 		{
-			m_pNewColor.m_Col = CColorPickerNative.ToColor(m_pNative->GetRGB());
+			m_pNewColor.m_Col = Module1.ColorOf(m_pNative->GetRGB());
 			m_pNewColor.Invalidate();
 			m_pRedBar.Invalidate();
 			m_pGreenBar.Invalidate();
 			m_pBlueBar.Invalidate();
 			raise_ColorChanged(this);
-		}
-	}
-
-	// The bars and swatches of the colour pickers over their placeholder buttons: a bar paints
-	// itself from the native colour state and hands mouse presses and drags to the picker.
-	internal static unsafe class ColorBars
-	{
-		public static MitaLia.ColorBar Bar(Control holder, int type, int index, CColorPickerNative* pNative, MouseEventHandler mouse)
-		{
-			MitaLia.ColorBar bar = new MitaLia.ColorBar();
-			bar.m_Type = type;
-			bar.m_Index = index;
-			bar.m_pNative = pNative;
-			Place(bar, holder);
-			bar.Paint += (s, e) => CColorPickerNative.PaintBar(e.Graphics, bar.ClientRectangle, bar.m_Type, bar.m_Index, bar.m_pNative->GetRGB(), bar.m_pNative->GetHSV());
-			bar.MouseDown += mouse;
-			bar.MouseMove += mouse;
-			return bar;
-		}
-
-		public static MitaLia.ColorSwatch Swatch(Control holder)
-		{
-			MitaLia.ColorSwatch swatch = new MitaLia.ColorSwatch();
-			Place(swatch, holder);
-			return swatch;
-		}
-
-		public static void Place(ButtonBase c, Control holder)
-		{
-			c.Bounds = holder.Bounds;
-			c.TabStop = false;
-			c.FlatStyle = FlatStyle.Flat;
-			c.FlatAppearance.BorderSize = 0;
-			c.Text = "";
-			holder.Parent.Controls.Add(c);
-			c.BringToFront();
 		}
 	}
 }

@@ -6,7 +6,7 @@ using System.Windows.Forms;
 using System.Runtime.CompilerServices;
 using Microsoft.VisualC;
 using MitaLia;
-using MitaLia;
+using WinFormsLocalizer;
 
 namespace LanmeZo
 {
@@ -72,17 +72,17 @@ namespace LanmeZo
 			try
 			{
 				InitializeComponent();
-				m_pNative = CColorPickerNative.Create();
-				m_pRedBar = ColorBars.Bar(redHolder, 0, 0, m_pNative, Bar_MouseMove);
-				m_pGreenBar = ColorBars.Bar(greenHolder, 0, 1, m_pNative, Bar_MouseMove);
-				m_pBlueBar = ColorBars.Bar(blueHolder, 0, 2, m_pNative, Bar_MouseMove);
-				m_pHueBar = ColorBars.Bar(HueHolder, 1, 0, m_pNative, Bar_MouseMove);
-				m_pSaturationBar = ColorBars.Bar(SaturationHolder, 1, 1, m_pNative, Bar_MouseMove);
-				m_pValueBar = ColorBars.Bar(ValueHolder, 1, 2, m_pNative, Bar_MouseMove);
-				m_pStaticHueBar = ColorBars.Bar(StaticHueHolder, 2, 0, m_pNative, Bar_MouseMove);
-				m_pPaletteBar = ColorBars.Bar(PaletteHolder, 3, 0, m_pNative, Bar_MouseMove);
-				m_pOldColor = ColorBars.Swatch(oldColorHolder);
-				m_pNewColor = ColorBars.Swatch(newColorHolder);
+				m_pNative = Module1.ColorPickerNativeCreate((CColorPickerNative*)Module1.@new((uint)sizeof(CColorPickerNative)));
+				m_pRedBar = Module1.ColorPickerBar(redHolder, 0, 0, m_pNative, Bar_MouseMove);
+				m_pGreenBar = Module1.ColorPickerBar(greenHolder, 0, 1, m_pNative, Bar_MouseMove);
+				m_pBlueBar = Module1.ColorPickerBar(blueHolder, 0, 2, m_pNative, Bar_MouseMove);
+				m_pHueBar = Module1.ColorPickerBar(HueHolder, 1, 0, m_pNative, Bar_MouseMove);
+				m_pSaturationBar = Module1.ColorPickerBar(SaturationHolder, 1, 1, m_pNative, Bar_MouseMove);
+				m_pValueBar = Module1.ColorPickerBar(ValueHolder, 1, 2, m_pNative, Bar_MouseMove);
+				m_pStaticHueBar = Module1.ColorPickerBar(StaticHueHolder, 2, 0, m_pNative, Bar_MouseMove);
+				m_pPaletteBar = Module1.ColorPickerBar(PaletteHolder, 3, 0, m_pNative, Bar_MouseMove);
+				m_pOldColor = Module1.ColorPickerPart(new MitaLia.ColorSwatch(), oldColorHolder);
+				m_pNewColor = Module1.ColorPickerPart(new MitaLia.ColorSwatch(), newColorHolder);
 				constructed = true;
 			}
 			finally
@@ -98,7 +98,7 @@ namespace LanmeZo
 				components.Dispose();
 			unsafe
 			{
-				CColorPickerNative.Destroy(m_pNative);
+				Module1.delete(m_pNative);
 				m_pNative = null;
 			}
 		}
@@ -126,7 +126,7 @@ namespace LanmeZo
 		// Shows the native colour in the new swatch and the bars, then tells the subscribers.
 		public unsafe virtual void SetColor()
 		{
-			m_pNewColor.m_Col = CColorPickerNative.ToColor(m_pNative->GetRGB());
+			m_pNewColor.m_Col = Module1.ColorOf(m_pNative->GetRGB());
 			if (m_bIgnore != 0)
 			{
 				m_pOldColor.m_Col = m_pNewColor.m_Col;
@@ -144,50 +144,33 @@ namespace LanmeZo
 			raise_ColorChanged(this);
 		}
 
-		unsafe void RGBChanged(int index, NumericUpDown edit)
+		// A component typed in (0..2 RGB, 3..5 HSV) or picked on a bar: the colour takes it.
+		unsafe void Edit(int index, float value)
 		{
 			if (m_bIgnore != 0)
 				return;
-			m_pNative->SetRGB(index, (float)edit.Value / 255f);
+			Module1.ColorPickerEdit(m_pNative->GetRGB(), index, value);
+			SetRGBControls();
 			SetHSVControls();
 			SetColor();
 		}
 
-		unsafe void HSVChanged(int index, NumericUpDown edit)
-		{
-			if (m_bIgnore != 0)
-				return;
-			m_pNative->SetHSV(index, index == 0 ? (float)edit.Value : (float)edit.Value / 100f);
-			SetRGBControls();
-			SetColor();
-		}
+		private void redEdit_ValueChanged(object sender, EventArgs e) { Edit(0, (float)redEdit.Value / 255f); }
+		private void greenEdit_ValueChanged(object sender, EventArgs e) { Edit(1, (float)greenEdit.Value / 255f); }
+		private void blueEdit_ValueChanged(object sender, EventArgs e) { Edit(2, (float)blueEdit.Value / 255f); }
+		private void HueEdit_ValueChanged(object sender, EventArgs e) { Edit(3, (float)HueEdit.Value); }
+		private void SaturationEdit_ValueChanged(object sender, EventArgs e) { Edit(4, (float)SaturationEdit.Value / 100f); }
+		private void ValueEdit_ValueChanged(object sender, EventArgs e) { Edit(5, (float)ValueEdit.Value / 100f); }
 
-		private void redEdit_ValueChanged(object sender, EventArgs e) { RGBChanged(0, redEdit); }
-		private void greenEdit_ValueChanged(object sender, EventArgs e) { RGBChanged(1, greenEdit); }
-		private void blueEdit_ValueChanged(object sender, EventArgs e) { RGBChanged(2, blueEdit); }
-		private void HueEdit_ValueChanged(object sender, EventArgs e) { HSVChanged(0, HueEdit); }
-		private void SaturationEdit_ValueChanged(object sender, EventArgs e) { HSVChanged(1, SaturationEdit); }
-		private void ValueEdit_ValueChanged(object sender, EventArgs e) { HSVChanged(2, ValueEdit); }
-
-		// A press or drag on a bar picks the component there (RGB bars set RGB, the others HSV).
+		// A press or drag on a bar picks its component there (RGB bars RGB, the others HSV).
 		private unsafe void Bar_MouseMove(object sender, MouseEventArgs e)
 		{
+			MitaLia.ColorBar bar = (MitaLia.ColorBar)sender;
+			int i = bar.m_Type == 0 ? 0 : 3;
 			if (e.Button != MouseButtons.Left)
 				return;
-			MitaLia.ColorBar bar = (MitaLia.ColorBar)sender;
-			if (bar.m_Type == 0)
-			{
-				bar.MouseIn(e.X, e.Y, m_pNative->GetRGB());
-				m_pNative->UpdateHSV();
-			}
-			else
-			{
-				bar.MouseIn(e.X, e.Y, m_pNative->GetHSV());
-				CColorPickerNative.HSVToRGB(m_pNative->GetHSV(), m_pNative->GetRGB());
-			}
-			SetRGBControls();
-			SetHSVControls();
-			SetColor();
+			bar.MouseIn(e.X, e.Y, m_pNative->GetRGB() + i);
+			Edit(i, m_pNative->GetRGB()[i]);
 		}
 
 		[SpecialName()]

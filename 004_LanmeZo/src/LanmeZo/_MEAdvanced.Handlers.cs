@@ -133,7 +133,7 @@ namespace LanmeZo
             Module1.MaterialGetColor(this.m_pMaterial, c);
             if (this.colorControl != null) this.colorControl.SetColor(c, false);
             Module1.MaterialGetHighlight(this.m_pMaterial, c);
-            this.highlightColor.BackColor = Module1.FloatsToColor(c);
+            this.highlightColor.BackColor = Module1.ColorOf(c);
             Combo(this.highLightType, this.Get("HighlightType"));
             this.Show("HighlightSaturation", 1f, this.highlightSat, this.highlightSatSlider);
             this.Show("Specular", 0f, this.specIntensity, this.specIntensitySlider);
@@ -266,7 +266,7 @@ namespace LanmeZo
             Module1.MaterialGetHighlight(this.m_pMaterial, c);
             if (!Module1.PickColor(c, this)) return;
             Module1.MaterialSetHighlight(this.m_pMaterial, c);
-            this.highlightColor.BackColor = Module1.FloatsToColor(c);
+            this.highlightColor.BackColor = Module1.ColorOf(c);
             this.highLightType.SelectedIndex = 2;
             this.m_pPreview.Change(this.m_pMaterial, 0);
         }
@@ -513,7 +513,7 @@ namespace LanmeZo
             float* c = stackalloc float[3];
             Module1.ColorToFloats(map.MaskColor, c);
             if (!Module1.PickColor(c, this)) return;
-            map.MaskColor = Module1.FloatsToColor(c);
+            map.MaskColor = Module1.ColorOf(c);
             this.maskColor.BackColor = map.MaskColor;
             this.m_pPreview.Change(this.m_pMaterial, 0);
         }

@@ -17,17 +17,17 @@ namespace MitaLia {
          this.InitializeComponent();
          // The native colour state, the bars and the old and new colour swatches over their
          // placeholders.
-         this.m_pNative = CColorPickerNative.Create();
-         this.m_pRedBar = LanmeZo.ColorBars.Bar(this.redHolder, 0, 0, this.m_pNative, this.Bar_MouseMove);
-         this.m_pGreenBar = LanmeZo.ColorBars.Bar(this.greenHolder, 0, 1, this.m_pNative, this.Bar_MouseMove);
-         this.m_pBlueBar = LanmeZo.ColorBars.Bar(this.blueHolder, 0, 2, this.m_pNative, this.Bar_MouseMove);
-         this.m_pHueBar = LanmeZo.ColorBars.Bar(this.HueHolder, 1, 0, this.m_pNative, this.Bar_MouseMove);
-         this.m_pSaturationBar = LanmeZo.ColorBars.Bar(this.SaturationHolder, 1, 1, this.m_pNative, this.Bar_MouseMove);
-         this.m_pValueBar = LanmeZo.ColorBars.Bar(this.ValueHolder, 1, 2, this.m_pNative, this.Bar_MouseMove);
-         this.m_pStaticHueBar = LanmeZo.ColorBars.Bar(this.StaticHueHolder, 2, 0, this.m_pNative, this.Bar_MouseMove);
-         this.m_pPaletteBar = LanmeZo.ColorBars.Bar(this.PaletteHolder, 3, 0, this.m_pNative, this.Bar_MouseMove);
-         this.m_pOldColor = LanmeZo.ColorBars.Swatch(this.oldColorHolder);
-         this.m_pNewColor = LanmeZo.ColorBars.Swatch(this.newColorHolder);
+         this.m_pNative = Module1.ColorPickerNativeCreate((CColorPickerNative*)Module1.@new((uint)sizeof(CColorPickerNative)));
+         this.m_pRedBar = Module1.ColorPickerBar(this.redHolder, 0, 0, this.m_pNative, this.Bar_MouseMove);
+         this.m_pGreenBar = Module1.ColorPickerBar(this.greenHolder, 0, 1, this.m_pNative, this.Bar_MouseMove);
+         this.m_pBlueBar = Module1.ColorPickerBar(this.blueHolder, 0, 2, this.m_pNative, this.Bar_MouseMove);
+         this.m_pHueBar = Module1.ColorPickerBar(this.HueHolder, 1, 0, this.m_pNative, this.Bar_MouseMove);
+         this.m_pSaturationBar = Module1.ColorPickerBar(this.SaturationHolder, 1, 1, this.m_pNative, this.Bar_MouseMove);
+         this.m_pValueBar = Module1.ColorPickerBar(this.ValueHolder, 1, 2, this.m_pNative, this.Bar_MouseMove);
+         this.m_pStaticHueBar = Module1.ColorPickerBar(this.StaticHueHolder, 2, 0, this.m_pNative, this.Bar_MouseMove);
+         this.m_pPaletteBar = Module1.ColorPickerBar(this.PaletteHolder, 3, 0, this.m_pNative, this.Bar_MouseMove);
+         this.m_pOldColor = Module1.ColorPickerPart(new ColorSwatch(), this.oldColorHolder);
+         this.m_pNewColor = Module1.ColorPickerPart(new ColorSwatch(), this.newColorHolder);
       }
 
       public unsafe CColorPickerNative* m_pNative;
@@ -68,7 +68,7 @@ namespace MitaLia {
             } finally {
                // Called in finally so the base form is still disposed if disposing the components
                // container throws.
-               unsafe { CColorPickerNative.Destroy(this.m_pNative); this.m_pNative = null; }
+               unsafe { Module1.delete(this.m_pNative); this.m_pNative = null; }
                base.Dispose(true);
             }
          } else {
@@ -154,7 +154,7 @@ namespace MitaLia {
 
       public virtual unsafe void SetColor(float* pRGB) {
          this.m_pNative->SetColor(pRGB);
-         this.m_pOldColor.m_Col = CColorPickerNative.ToColor(pRGB);
+         this.m_pOldColor.m_Col = Module1.ColorOf(pRGB);
          this.m_pOldColor.Invalidate();
          this.m_Ignore = 1;
          this.SetColor();
@@ -167,48 +167,33 @@ namespace MitaLia {
          this.m_pNative->GetColor(pRGB);
       }
 
-      // A component typed in: the colour takes it and the other model's boxes follow.
-      private unsafe void RGBChanged(int index, NumericUpDown edit) {
+      // A component typed in (0..2 RGB, 3..5 HSV) or picked on a bar: the colour takes it.
+      private unsafe void Edit(int index, float value) {
          if (this.m_Ignore != 0) {
             return;
          }
-         this.m_pNative->SetRGB(index, (float)edit.Value / 255f);
+         Module1.ColorPickerEdit(this.m_pNative->GetRGB(), index, value);
+         this.SetRGBControls();
          this.SetHSVControls();
          this.SetColor();
       }
 
-      private unsafe void HSVChanged(int index, NumericUpDown edit) {
-         if (this.m_Ignore != 0) {
-            return;
-         }
-         this.m_pNative->SetHSV(index, index == 0 ? (float)edit.Value : (float)edit.Value / 100f);
-         this.SetRGBControls();
-         this.SetColor();
-      }
+      private void redEdit_ValueChanged(object sender, EventArgs e) { this.Edit(0, (float)this.redEdit.Value / 255f); }
+      private void greenEdit_ValueChanged(object sender, EventArgs e) { this.Edit(1, (float)this.greenEdit.Value / 255f); }
+      private void blueEdit_ValueChanged(object sender, EventArgs e) { this.Edit(2, (float)this.blueEdit.Value / 255f); }
+      private void HueEdit_ValueChanged(object sender, EventArgs e) { this.Edit(3, (float)this.HueEdit.Value); }
+      private void SaturationEdit_ValueChanged(object sender, EventArgs e) { this.Edit(4, (float)this.SaturationEdit.Value / 100f); }
+      private void ValueEdit_ValueChanged(object sender, EventArgs e) { this.Edit(5, (float)this.ValueEdit.Value / 100f); }
 
-      private void redEdit_ValueChanged(object sender, EventArgs e) { this.RGBChanged(0, this.redEdit); }
-      private void greenEdit_ValueChanged(object sender, EventArgs e) { this.RGBChanged(1, this.greenEdit); }
-      private void blueEdit_ValueChanged(object sender, EventArgs e) { this.RGBChanged(2, this.blueEdit); }
-      private void HueEdit_ValueChanged(object sender, EventArgs e) { this.HSVChanged(0, this.HueEdit); }
-      private void SaturationEdit_ValueChanged(object sender, EventArgs e) { this.HSVChanged(1, this.SaturationEdit); }
-      private void ValueEdit_ValueChanged(object sender, EventArgs e) { this.HSVChanged(2, this.ValueEdit); }
-
-      // A press or drag on a bar picks the component there (RGB bars set RGB, the others HSV).
+      // A press or drag on a bar picks its component there (RGB bars RGB, the others HSV).
       private unsafe void Bar_MouseMove(object sender, MouseEventArgs e) {
+         ColorBar bar = (ColorBar)sender;
+         int i = bar.m_Type == 0 ? 0 : 3;
          if (e.Button != MouseButtons.Left) {
             return;
          }
-         ColorBar bar = (ColorBar)sender;
-         if (bar.m_Type == 0) {
-            bar.MouseIn(e.X, e.Y, this.m_pNative->GetRGB());
-            this.m_pNative->UpdateHSV();
-         } else {
-            bar.MouseIn(e.X, e.Y, this.m_pNative->GetHSV());
-            CColorPickerNative.HSVToRGB(this.m_pNative->GetHSV(), this.m_pNative->GetRGB());
-         }
-         this.SetRGBControls();
-         this.SetHSVControls();
-         this.SetColor();
+         bar.MouseIn(e.X, e.Y, this.m_pNative->GetRGB() + i);
+         this.Edit(i, this.m_pNative->GetRGB()[i]);
       }
 
       public virtual unsafe void SetColor() {

@@ -258,6 +258,9 @@ public partial class HostAmbient
     public float Multiplier = 1f;
 }
 
+// The localizer's namespace, which ColorPicker1 uses.
+namespace WinFormsLocalizer { }
+
 // Stand-in for the maker's localizer (WinFormsLocalizer.m_pLocalizer, ProgressForm2.m_pLocalizer):
 // it replaces each caption found in its string table; with no table loaded the texts stay as the
 // resources give them.
