@@ -304,7 +304,7 @@ internal unsafe partial class Module1
             ColorPicker picker = axo(ctrl);
             axl((df*)((nint)dlg + 120), picker);
             picker.SetDialog(dlg);
-            window.ClientSize = picker.Size;
+            window.ClientSize = picker.Size = picker.PreferredSize;
             window.Text = "Color";
             window.StartPosition = FormStartPosition.CenterScreen;
             window.ShowDialog(HostWindows.FromWnd(pParent));
