@@ -48,28 +48,25 @@ internal unsafe partial class Module1
         HostDocument.Commands["RAYTRACE"] = (doc, arg) => RayTrace(doc);
         HostDocument.Commands["LICENSE"] = (doc, arg) => gLaunchNagForm(doc.Services);
         HostDocument.Commands["HYBRIDPROPS"] = (doc, arg) => gEditHybridProps(doc.Services);
-        HostDocument.Commands["PICKCOLOR"] = (doc, arg) => PickFormColor((Control)arg, null);
     }
 
-    // The colour picker for a form's colour: the form's colour callback (CColorSkyPickerCB,
-    // CDecalColorPickerCB, CLightColorPickerCB; the form's GCHandle at +4) gives the colour to
-    // start from, and takes the colour picked on OK.
+    // The colour picker for a form's colour: the form's colour callback (CDecalColorPickerCB,
+    // CLightColorPickerCB; the form's GCHandle at +4) gives the colour to start from, and takes
+    // the colour picked on OK.
     internal static int PickFormColor(Control form, CWnd* pParent)
     {
-        if (!(form is ColorSkyForm || form is DecalPropForm || form is LightPropsForm)) return 0;
+        if (!(form is DecalPropForm || form is LightPropsForm)) return 0;
         float* col = stackalloc float[3];
         void* cb = calloc(1u, 8u);
         *(int*)((nint)cb + 4) = (int)GCHandle.ToIntPtr(GCHandle.Alloc(form));
         try
         {
-            if (form is ColorSkyForm) axw((CColorSkyPickerCB*)cb, col);
-            else if (form is DecalPropForm) bax((CDecalColorPickerCB*)cb, col);
+            if (form is DecalPropForm) bax((CDecalColorPickerCB*)cb, col);
             else bdj((CLightColorPickerCB*)cb, col);
             int ok = PickColor(col, pParent);
             if (ok != 0)
             {
-                if (form is ColorSkyForm) axx((CColorSkyPickerCB*)cb, col);
-                else if (form is DecalPropForm) bay((CDecalColorPickerCB*)cb, col);
+                if (form is DecalPropForm) bay((CDecalColorPickerCB*)cb, col);
                 else bdk((CLightColorPickerCB*)cb, col);
             }
             return ok;

@@ -258,6 +258,9 @@ public partial class HostAmbient
     public float Multiplier = 1f;
 }
 
+// The localizer's namespace, which ColorPicker1 uses.
+namespace WinFormsLocalizer { }
+
 // Stand-in for the maker's localizer (WinFormsLocalizer.m_pLocalizer, ProgressForm2.m_pLocalizer).
 // No translation table is loaded, so each text stays as the resources give it.
 public class valbeLiaLocalizer
