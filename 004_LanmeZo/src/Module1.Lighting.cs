@@ -3,8 +3,9 @@
  * lights dialog's list, the settings of the selected lights that CLightsDlg keeps for LightsForm
  * and LightProperties (read from the document and written back to every selected light), the light
  * properties dialog on an array of the document's lights, new lights of each kind, the rows of a
- * light list, the light channel lists, and the colour exchange between the dialogs and the colour
- * picker.
+ * light list, the light channel lists, the colour exchange between the dialogs and the colour
+ * picker, and the sun, gradient and image placement controls that the sun, sky and background
+ * forms share.
  */
 using System;
 using System.Collections.Generic;
@@ -282,6 +283,97 @@ internal unsafe partial class Module1
     internal static void SetValue(NumericUpDown c, float v)
     {
         c.Value = Math.Max(c.Minimum, Math.Min(c.Maximum, float.IsNaN(v) ? 0m : (decimal)v));
+    }
+
+    // A sun form's controls (spinners: time zone, longitude, latitude, azimuth, altitude,
+    // intensity, sky intensity, cloudiness) into the sun (save) or from it; then the position
+    // that follows from the place and time, unless given directly, on the time bar, spinners and dials.
+    internal static void SunData(HostSun sun, bool save, DateTimePicker date, DateTimePicker time, TrackBar track, CheckBox daylight, CheckBox manual, ArAzDisplay.AzDisplay azDial, ArAzDisplay.AltDisplay altDial, params NumericUpDown[] n)
+    {
+        if (save)
+        {
+            DateTime d = date.Value.Date, t = time.Value;
+            sun.Time = new DateTime(d.Year, d.Month, d.Day, t.Hour, t.Minute, t.Second);
+            sun.DaylightSaving = daylight.Checked;
+            sun.TimeZone = decimal.ToSingle(n[0].Value);
+            sun.Longitude = decimal.ToSingle(n[1].Value);
+            sun.Latitude = decimal.ToSingle(n[2].Value);
+            sun.Manual = manual.Checked;
+            if (sun.Manual)
+            {
+                sun.Azimuth = decimal.ToSingle(n[3].Value);
+                sun.Altitude = decimal.ToSingle(n[4].Value);
+            }
+            sun.Intensity = decimal.ToSingle(n[5].Value);
+            sun.AutoSkyIntensity = decimal.ToSingle(n[6].Value);
+            sun.Cloudiness = decimal.ToSingle(n[7].Value);
+        }
+        sun.Update();
+        if (!save)
+        {
+            date.Value = sun.Time.Date;
+            time.Value = sun.Time;
+            daylight.Checked = sun.DaylightSaving;
+            SetValue(n[0], sun.TimeZone);
+            SetValue(n[1], sun.Longitude);
+            SetValue(n[2], sun.Latitude);
+            manual.Checked = sun.Manual;
+            SetValue(n[5], sun.Intensity);
+            SetValue(n[6], sun.AutoSkyIntensity);
+            SetValue(n[7], sun.Cloudiness);
+        }
+        track.Value = sun.Time.Hour * 60 + sun.Time.Minute;
+        SetValue(n[3], sun.Azimuth);
+        SetValue(n[4], sun.Altitude);
+        azDial.m_Azimuth = (float)(sun.Azimuth * Math.PI / 180);
+        altDial.m_Altitude = (float)(sun.Altitude * Math.PI / 180);
+        azDial.Invalidate();
+        altDial.Invalidate();
+    }
+
+    // A gradient's controls (type list, colour buttons and angles top to bottom) into the gradient
+    // (save) or from it; the middle row shows for three colours, the bottom one for two or three.
+    internal static void GradientData(HostGradient g, bool save, ComboBox type, Button top, Button middle, Button bottom, NumericUpDown topAngle, NumericUpDown middleAngle, NumericUpDown bottomAngle, Label middleLabel, Label bottomLabel)
+    {
+        Button[] b = { top, middle, bottom };
+        NumericUpDown[] a = { topAngle, middleAngle, bottomAngle };
+        if (save) g.Type = Math.Max(0, type.SelectedIndex);
+        else type.SelectedIndex = g.Type;
+        for (int i = 0; i < 3; i++)
+            if (save)
+            {
+                g.Colors[i] = b[i].BackColor;
+                g.Angles[i] = decimal.ToSingle(a[i].Value);
+            }
+            else
+            {
+                b[i].BackColor = g.Colors[i];
+                SetValue(a[i], g.Angles[i]);
+            }
+        middle.Visible = middleAngle.Visible = middleLabel.Visible = type.SelectedIndex == 2;
+        bottom.Visible = bottomAngle.Visible = bottomLabel.Visible = type.SelectedIndex >= 1;
+    }
+
+    // An image's placement controls (projection list; spinners: azimuth, top, bottom, and where
+    // the form has them x and y scale and x and y offset) into the background (save) or from it.
+    internal static void PlacementData(HostBackground bg, bool save, ComboBox projection, params NumericUpDown[] n)
+    {
+        float[] v = { bg.Azimuth, bg.Top, bg.Bottom, bg.XScale, bg.YScale, bg.XOffset, bg.YOffset };
+        if (!save)
+        {
+            projection.SelectedIndex = bg.Projection;
+            for (int i = 0; i < n.Length; i++) SetValue(n[i], v[i]);
+            return;
+        }
+        bg.Projection = Math.Max(0, projection.SelectedIndex);
+        for (int i = 0; i < n.Length; i++) v[i] = decimal.ToSingle(n[i].Value);
+        bg.Azimuth = v[0];
+        bg.Top = v[1];
+        bg.Bottom = v[2];
+        bg.XScale = v[3];
+        bg.YScale = v[4];
+        bg.XOffset = v[5];
+        bg.YOffset = v[6];
     }
 
     // An image file chosen in the dialog, or null.

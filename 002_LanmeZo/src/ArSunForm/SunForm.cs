@@ -52,21 +52,8 @@ namespace ArSunForm
         public void Reset()
         {
             HostDocument doc = Doc;
-            HostSun sun = doc.Sun;
-            sun.Update();
             bIgnore = 1;
-            Date.Value = sun.Time.Date;
-            Time.Value = sun.Time;
-            TimeTrackBar.Value = sun.Time.Hour * 60 + sun.Time.Minute;
-            DaylightTime.Checked = sun.DaylightSaving;
-            Module1.SetValue(TimeZone, sun.TimeZone);
-            Module1.SetValue(Longitude, sun.Longitude);
-            Module1.SetValue(Latitude, sun.Latitude);
-            Manual.Checked = sun.Manual;
-            ShowSunPosition(sun);
-            Module1.SetValue(Intensity, sun.Intensity);
-            Module1.SetValue(AutoSkyIntensity, sun.AutoSkyIntensity);
-            Module1.SetValue(Cloudiness, sun.Cloudiness);
+            SunData(false);
             HostSky sky = doc.Sky;
             m_pFileName = sky.HdrFile;
             Module1.ShowImage(BrowseHdr, sky.HdrFile);
@@ -75,21 +62,11 @@ namespace ArSunForm
             Module1.SetValue(SkyIntensity, sky.HdrIntensity);
             Mirror.Checked = sky.HdrMirror;
             Module1.ShowImage(imageButton, sky.Bitmap.Image);
-            Projection.SelectedIndex = sky.Bitmap.Projection;
-            Module1.SetValue(ImageAz, sky.Bitmap.Azimuth);
+            Module1.PlacementData(sky.Bitmap, false, Projection, ImageAz, Top, Bottom);
             m_pImageAzDisplay.m_Azimuth = (float)(sky.Bitmap.Azimuth * Math.PI / 180);
-            Module1.SetValue(Top, sky.Bitmap.Top);
-            Module1.SetValue(Bottom, sky.Bitmap.Bottom);
             Module1.SetValue(ImageIntensity, sky.Bitmap.Intensity);
-            HostGradient g = sky.Gradient;
-            typeDropdown.SelectedIndex = g.Type;
-            topColor.BackColor = g.Colors[0];
-            middleColor.BackColor = g.Colors[1];
-            bottomColor.BackColor = g.Colors[2];
-            Module1.SetValue(topAngle, g.Angles[0]);
-            Module1.SetValue(middleAngle, g.Angles[1]);
-            Module1.SetValue(bottomAngle, g.Angles[2]);
-            Module1.SetValue(ColorIntensity, g.Intensity);
+            Module1.GradientData(sky.Gradient, false, typeDropdown, topColor, middleColor, bottomColor, topAngle, middleAngle, bottomAngle, middleLabel, bottomLabel);
+            Module1.SetValue(ColorIntensity, sky.Gradient.Intensity);
             LightList.BeginUpdate();
             LightList.Items.Clear();
             foreach (HostLight l in doc.Lights)
@@ -98,18 +75,12 @@ namespace ArSunForm
             bIgnore = 0;
             EnableControls();
             SetImageProjectionControls();
-            SetColorControls();
             Invalidate(true);
         }
 
-        private void ShowSunPosition(HostSun sun)
+        private void SunData(bool save)
         {
-            Module1.SetValue(Azimuth, sun.Azimuth);
-            Module1.SetValue(Altitude, sun.Altitude);
-            m_pAzimuthDisplay.m_Azimuth = (float)(sun.Azimuth * Math.PI / 180);
-            m_pAltitudeDisplay.m_Altitude = (float)(sun.Altitude * Math.PI / 180);
-            m_pAzimuthDisplay.Invalidate();
-            m_pAltitudeDisplay.Invalidate();
+            Module1.SunData(Doc.Sun, save, Date, Time, TimeTrackBar, DaylightTime, Manual, m_pAzimuthDisplay, m_pAltitudeDisplay, TimeZone, Longitude, Latitude, Azimuth, Altitude, Intensity, AutoSkyIntensity, Cloudiness);
         }
 
         /// <summary>
@@ -135,41 +106,16 @@ namespace ArSunForm
                 tabControl1.TabPages.Remove(page);
         }
 
-        private void SetColorControls()
-        {
-            middleColor.Visible = middleAngle.Visible = middleLabel.Visible = typeDropdown.SelectedIndex == 2;
-            bottomColor.Visible = bottomAngle.Visible = bottomLabel.Visible = typeDropdown.SelectedIndex >= 1;
-        }
-
         // The sun's controls into the document; the position follows from the place and time
         // unless it is given directly.
         private void SunChanged()
         {
             if (bIgnore != 0)
                 return;
-            HostDocument doc = Doc;
-            HostSun sun = doc.Sun;
-            DateTime d = Date.Value.Date, t = Time.Value;
-            sun.Time = new DateTime(d.Year, d.Month, d.Day, t.Hour, t.Minute, t.Second);
-            sun.DaylightSaving = DaylightTime.Checked;
-            sun.TimeZone = decimal.ToSingle(TimeZone.Value);
-            sun.Longitude = decimal.ToSingle(Longitude.Value);
-            sun.Latitude = decimal.ToSingle(Latitude.Value);
-            sun.Manual = Manual.Checked;
-            if (sun.Manual)
-            {
-                sun.Azimuth = decimal.ToSingle(Azimuth.Value);
-                sun.Altitude = decimal.ToSingle(Altitude.Value);
-            }
-            sun.Intensity = decimal.ToSingle(Intensity.Value);
-            sun.AutoSkyIntensity = decimal.ToSingle(AutoSkyIntensity.Value);
-            sun.Cloudiness = decimal.ToSingle(Cloudiness.Value);
-            sun.Update();
             bIgnore = 1;
-            TimeTrackBar.Value = t.Hour * 60 + t.Minute;
-            ShowSunPosition(sun);
+            SunData(true);
             bIgnore = 0;
-            Module1.LightingChanged(this, doc, HostChange.Sun, sun);
+            Module1.LightingChanged(this, Doc, HostChange.Sun, Doc.Sun);
         }
 
         // The sky's controls into the document.
@@ -183,20 +129,10 @@ namespace ArSunForm
             sky.HdrRotation = decimal.ToSingle(HdrRotation.Value);
             sky.HdrIntensity = decimal.ToSingle(SkyIntensity.Value);
             sky.HdrMirror = Mirror.Checked;
-            sky.Bitmap.Projection = Math.Max(0, Projection.SelectedIndex);
-            sky.Bitmap.Azimuth = decimal.ToSingle(ImageAz.Value);
-            sky.Bitmap.Top = decimal.ToSingle(Top.Value);
-            sky.Bitmap.Bottom = decimal.ToSingle(Bottom.Value);
+            Module1.PlacementData(sky.Bitmap, true, Projection, ImageAz, Top, Bottom);
             sky.Bitmap.Intensity = decimal.ToSingle(ImageIntensity.Value);
-            HostGradient g = sky.Gradient;
-            g.Type = Math.Max(0, typeDropdown.SelectedIndex);
-            g.Colors[0] = topColor.BackColor;
-            g.Colors[1] = middleColor.BackColor;
-            g.Colors[2] = bottomColor.BackColor;
-            g.Angles[0] = decimal.ToSingle(topAngle.Value);
-            g.Angles[1] = decimal.ToSingle(middleAngle.Value);
-            g.Angles[2] = decimal.ToSingle(bottomAngle.Value);
-            g.Intensity = decimal.ToSingle(ColorIntensity.Value);
+            Module1.GradientData(sky.Gradient, true, typeDropdown, topColor, middleColor, bottomColor, topAngle, middleAngle, bottomAngle, middleLabel, bottomLabel);
+            sky.Gradient.Intensity = decimal.ToSingle(ColorIntensity.Value);
             m_pHdrRotationDisplay.m_Azimuth = (float)(sky.HdrRotation * Math.PI / 180);
             m_pImageAzDisplay.m_Azimuth = (float)(sky.Bitmap.Azimuth * Math.PI / 180);
             m_pHdrRotationDisplay.Invalidate();
@@ -270,7 +206,6 @@ namespace ArSunForm
         {
             if (m_bDropped)
                 return;
-            SetColorControls();
             SkyChanged();
         }
 

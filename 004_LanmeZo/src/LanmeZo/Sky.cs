@@ -315,25 +315,12 @@ public		int						m_bIgnore;
 		{
 			HostGradient g = Doc.GradientOf(m_Which);
 			m_bIgnore = 1;
-			typeDropdown.SelectedIndex = g.Type;
-			topColor.BackColor = g.Colors[0];
-			middleColor.BackColor = g.Colors[1];
-			bottomColor.BackColor = g.Colors[2];
-			Module1.SetValue(topAngle, g.Angles[0]);
-			Module1.SetValue(middleAngle, g.Angles[1]);
-			Module1.SetValue(bottomAngle, g.Angles[2]);
+			Module1.GradientData(g, false, typeDropdown, topColor, middleColor, bottomColor, topAngle, middleAngle, bottomAngle, middleLabel, bottomLabel);
 			Module1.SetValue(bgIntensity, g.Intensity);
 			Module1.SetValue(Channel, g.Channel);
 			useImage.Checked = g.UseImage;
 			bgIntensity.Visible = bgIntensityLabel.Visible = m_HasIntensity != 0;
 			m_bIgnore = 0;
-			SetColorControls();
-		}
-
-		private void SetColorControls()
-		{
-			middleColor.Visible = middleAngle.Visible = middleLabel.Visible = typeDropdown.SelectedIndex == 2;
-			bottomColor.Visible = bottomAngle.Visible = bottomLabel.Visible = typeDropdown.SelectedIndex >= 1;
 		}
 
 		// The controls into the document; the owner hears of it through BackgroundChanged.
@@ -343,19 +330,12 @@ public		int						m_bIgnore;
 				return;
 			HostDocument doc = Doc;
 			HostGradient g = doc.GradientOf(m_Which);
-			g.Type = Math.Max(0, typeDropdown.SelectedIndex);
-			g.Colors[0] = topColor.BackColor;
-			g.Colors[1] = middleColor.BackColor;
-			g.Colors[2] = bottomColor.BackColor;
-			g.Angles[0] = decimal.ToSingle(topAngle.Value);
-			g.Angles[1] = decimal.ToSingle(middleAngle.Value);
-			g.Angles[2] = decimal.ToSingle(bottomAngle.Value);
+			Module1.GradientData(g, true, typeDropdown, topColor, middleColor, bottomColor, topAngle, middleAngle, bottomAngle, middleLabel, bottomLabel);
 			g.Intensity = decimal.ToSingle(bgIntensity.Value);
 			g.Channel = (int)Channel.Value;
 			g.UseImage = useImage.Checked;
 			if (m_Which >= 0)
 				doc.GetBackground(m_Which).Color = g.Colors[0];
-			SetColorControls();
 			Module1.LightingChanged(this, doc, HostChange.Background, g);
 			raise_BackgroundChanged(this);
 		}

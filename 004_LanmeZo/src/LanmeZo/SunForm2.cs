@@ -551,23 +551,11 @@ namespace LanmeZo
         public void Reset()
         {
             HostSun sun = Doc.Sun;
-            sun.Update();
             m_bIgnore = 1;
-            Date.Value = sun.Time.Date;
-            Time.Value = sun.Time;
-            TimeTrackBar.Value = sun.Time.Hour * 60 + sun.Time.Minute;
-            DaylightTime.Checked = sun.DaylightSaving;
-            Module1.SetValue(Latitude, sun.Latitude);
-            Module1.SetValue(Longitude, sun.Longitude);
-            Module1.SetValue(TimeZone, sun.TimeZone);
             Module1.SetValue(North, sun.North);
-            SpecifyAnglesDirectly.Checked = sun.Manual;
-            Module1.SetValue(Intensity, sun.Intensity);
-            Module1.SetValue(AutoSkyIntensity, sun.AutoSkyIntensity);
-            Module1.SetValue(Cloudiness, sun.Cloudiness);
             Module1.SetValue(SkySaturation, sun.SkySaturation);
             Module1.SetValue(solarHighlight, sun.SolarHighlight);
-            ShowPosition(sun);
+            SunData(false);
             m_bIgnore = 0;
             InitChannels();
             EnableControls();
@@ -587,15 +575,10 @@ namespace LanmeZo
             m_bIgnore = 0;
         }
 
-        private void ShowPosition(HostSun sun)
+        private void SunData(bool save)
         {
-            Module1.SetValue(Azimuth, sun.Azimuth);
-            Module1.SetValue(Altitude, sun.Altitude);
-            m_pAzimuthDisplay.m_Azimuth = (float)(sun.Azimuth * Math.PI / 180);
-            m_pAltitudeDisplay.m_Altitude = (float)(sun.Altitude * Math.PI / 180);
-            m_pNorthDisplay.m_Azimuth = (float)(sun.North * Math.PI / 180);
-            m_pAzimuthDisplay.Invalidate();
-            m_pAltitudeDisplay.Invalidate();
+            Module1.SunData(Doc.Sun, save, Date, Time, TimeTrackBar, DaylightTime, SpecifyAnglesDirectly, m_pAzimuthDisplay, m_pAltitudeDisplay, TimeZone, Longitude, Latitude, Azimuth, Altitude, Intensity, AutoSkyIntensity, Cloudiness);
+            m_pNorthDisplay.m_Azimuth = (float)(Doc.Sun.North * Math.PI / 180);
             m_pNorthDisplay.Invalidate();
         }
 
@@ -615,30 +598,13 @@ namespace LanmeZo
                 return;
             HostDocument doc = Doc;
             HostSun sun = doc.Sun;
-            DateTime d = Date.Value.Date, t = Time.Value;
-            sun.Time = new DateTime(d.Year, d.Month, d.Day, t.Hour, t.Minute, t.Second);
-            sun.DaylightSaving = DaylightTime.Checked;
-            sun.Latitude = decimal.ToSingle(Latitude.Value);
-            sun.Longitude = decimal.ToSingle(Longitude.Value);
-            sun.TimeZone = decimal.ToSingle(TimeZone.Value);
             sun.North = decimal.ToSingle(North.Value);
-            sun.Manual = SpecifyAnglesDirectly.Checked;
-            if (sun.Manual)
-            {
-                sun.Azimuth = decimal.ToSingle(Azimuth.Value);
-                sun.Altitude = decimal.ToSingle(Altitude.Value);
-            }
-            sun.Intensity = decimal.ToSingle(Intensity.Value);
-            sun.AutoSkyIntensity = decimal.ToSingle(AutoSkyIntensity.Value);
-            sun.Cloudiness = decimal.ToSingle(Cloudiness.Value);
             sun.SkySaturation = decimal.ToSingle(SkySaturation.Value);
             sun.SolarHighlight = decimal.ToSingle(solarHighlight.Value);
             if (SunChannel.SelectedIndex >= 0) sun.SunChannel = SunChannel.SelectedIndex;
             if (SkyChannel.SelectedIndex >= 0) sun.SkyChannel = SkyChannel.SelectedIndex;
-            sun.Update();
             m_bIgnore = 1;
-            TimeTrackBar.Value = t.Hour * 60 + t.Minute;
-            ShowPosition(sun);
+            SunData(true);
             m_bIgnore = 0;
             Module1.LightingChanged(this, doc, HostChange.Sun, sun);
             raise_SunChanged(this);
