@@ -5,8 +5,9 @@
  * is constructed, its window created, and its OnInitDialog creates the ControlPanelForm through
  * the CWinFormsControl create function, keeps it in the dialog's gcroot and hands it the host
  * services and its CCPInput. OpenPane does the same for the plug-in's other docked dialogs (lights,
- * layers, material list, object properties, sun, presets, HDR, ambient, background). Each change the
- * host document reports is passed on to the open dialogs through their Module1 callbacks.
+ * layers, material list, object properties, sun, presets, HDR, ambient, background, render
+ * settings). Each change the host document reports is passed on to the open dialogs through their
+ * Module1 callbacks.
  */
 using System;
 using System.Collections.Generic;
@@ -343,6 +344,9 @@ internal unsafe partial class Module1
                 d.OnChange = (what, item) => { if (what == HostChange.Background) avo(dlg); };
                 break;
             }
+            case "RenderSettings":
+                OpenRenderSettings(d, pParent);
+                break;
             default:
                 return null;
         }
@@ -395,5 +399,5 @@ public static unsafe class PlugInEntry
         if (d != null) Module1.ClosePane(d);
     }
 
-    public static readonly string[] Panes = { "Lights", "Layers", "MaterialList", "ObjectProperties", "Sun", "Presets", "Hdr", "Ambient", "Background" };
+    public static readonly string[] Panes = { "Lights", "Layers", "MaterialList", "ObjectProperties", "Sun", "Presets", "Hdr", "Ambient", "Background", "RenderSettings" };
 }

@@ -209,17 +209,45 @@ internal unsafe partial class Module1
         t->m_Height = job.Height;
     }
 
-    // Renders one batch job of the document and writes its output file.
+    // The size of a full render: in the viewport mode (0) the total pixel count at the viewport's
+    // shape (aspect: height over width), else the pixel size.
+    internal static Size OutputSize(int mode, int totalPixels, int width, int height, double aspect)
+    {
+        if (mode != 0)
+            return new Size(Math.Max(16, width), Math.Max(16, height));
+        int w = (int)Math.Sqrt(totalPixels / aspect);
+        return new Size(Math.Max(16, w), Math.Max(16, (int)(w * aspect)));
+    }
+
+    // The size of a full render in the document's render settings, at the host viewport's shape.
+    internal static Size OutputSize(HostDocument doc)
+    {
+        HostRenderSettings rs = doc.RenderSettings;
+        return OutputSize(rs.SizeMode, rs.TotalPixels, rs.PixelWidth, rs.PixelHeight, (double)doc.ViewportSize.Height / doc.ViewportSize.Width);
+    }
+
+    // Renders one batch job of the document under its lighting scheme, if it names one, and
+    // writes its output file; the document's lighting is restored afterwards.
     internal static void RenderTask(HostDocument doc, HostBatchTask job)
     {
         HostView view = doc.FindView(job.View) ?? doc.GetCurrentView();
-        int w = job.OverrideResolution ? job.Width : doc.RenderSettings.PixelWidth;
-        int h = job.OverrideResolution ? job.Height : doc.RenderSettings.PixelHeight;
+        Size size = job.OverrideResolution ? new Size(job.Width, job.Height) : OutputSize(doc);
         string output = job.Output;
         if (string.IsNullOrEmpty(output))
             output = Path.Combine(Path.GetTempPath(), job.View + ".png");
-        using (Bitmap bmp = HostRenderer.Render(doc, view, w, h, job.Passes))
-            SaveImage(bmp, output);
+        string lighting = string.IsNullOrEmpty(job.Lighting) ? null : doc.LightingSchemeText();
+        if (lighting != null)
+            doc.ApplyLightingScheme(File.ReadAllText(job.Lighting));
+        try
+        {
+            using (Bitmap bmp = HostRenderer.Render(doc, view, size.Width, size.Height, job.Passes))
+                SaveImage(bmp, output);
+        }
+        finally
+        {
+            if (lighting != null)
+                doc.ApplyLightingScheme(lighting);
+        }
     }
 
     // Packages one farm task: the job's settings and the view to render, as a text file.
@@ -238,7 +266,8 @@ internal unsafe partial class Module1
             w.WriteLine("Passes=" + (farm != null ? (int)farm.Passes.Value : job.Passes));
             w.WriteLine("Lighting=" + job.Lighting);
             w.WriteLine("Output=" + job.Output);
-            w.WriteLine("Resolution={0}x{1}", job.OverrideResolution ? job.Width : doc.RenderSettings.PixelWidth, job.OverrideResolution ? job.Height : doc.RenderSettings.PixelHeight);
+            Size size = job.OverrideResolution ? new Size(job.Width, job.Height) : OutputSize(doc);
+            w.WriteLine("Resolution={0}x{1}", size.Width, size.Height);
         }
         return file;
     }
@@ -387,11 +416,10 @@ internal unsafe partial class Module1
         return panel.Nav(NewNavInfo(doc), owner);
     }
 
-    // The render settings dialog (CRenderSettingsDlg) docked in the host window pParent, as the
-    // other panes are (Module1.OpenPane): its RenderSettings form follows the document.
-    internal static LanmeZo.RenderSettings OpenRenderSettings(HostDocument doc, CWnd* pParent)
+    // The render settings dialog (CRenderSettingsDlg) docked in the host window pParent, one of the
+    // plug-in's docked dialogs (Module1.OpenPane): its RenderSettings form follows the document.
+    internal static LanmeZo.RenderSettings OpenRenderSettings(PlugInDialog d, CWnd* pParent)
     {
-        PlugInDialog d = new PlugInDialog { Doc = doc };
         CRenderSettingsDlg* dlg = (CRenderSettingsDlg*)NewDialog(d, sizeof(CRenderSettingsDlg), pParent);
         DoInit(dlg);
         RenderSettingsControl* ctrl = (RenderSettingsControl*)InitPane(d, sizeof(RenderSettingsControl));
@@ -403,7 +431,6 @@ internal unsafe partial class Module1
         d.Form = form;
         form.Reset();
         d.OnChange = (what, item) => { if (what == HostChange.GroundPlane) form.Reset(); };
-        doc.Changed += d.OnChange;
         return form;
     }
 

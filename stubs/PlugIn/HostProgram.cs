@@ -64,12 +64,12 @@ static unsafe class HostProgram
         frame.Load += (s, e) =>
         {
             PlugInEntry.OpenControlPanel(doc, Window(dock));
-            viewport.Image = HostRenderer.Render(doc, doc.GetCurrentView(), 480, 360, 4);
+            viewport.Image = HostRenderer.Render(doc, doc.GetCurrentView(), doc.ViewportSize.Width, doc.ViewportSize.Height, 4);
         };
         doc.Changed += (what, item) =>
         {
             if (what != HostChange.Status && what != HostChange.Busy)
-                viewport.Image = HostRenderer.Render(doc, doc.GetCurrentView(), 480, 360, 4);
+                viewport.Image = HostRenderer.Render(doc, doc.GetCurrentView(), doc.ViewportSize.Width, doc.ViewportSize.Height, 4);
         };
         return frame;
     }

@@ -77,12 +77,16 @@ public unsafe class RenderTests
         Form frame = Frame();
         try
         {
-            LanmeZo.RenderSettings form = Module1.OpenRenderSettings(doc, Window(frame));
+            Assert.Contains("RenderSettings", PlugInEntry.Panes);
+            LanmeZo.RenderSettings form = (LanmeZo.RenderSettings)PlugInEntry.OpenPane("RenderSettings", doc, Window(frame));
             Assert.Same(frame, form.FindForm());
             Find<CheckBox>(form, "gpCheck").Checked = true;
             Find<NumericUpDown>(form, "ReflectiveBounces").Value = 6;
             Assert.True(doc.GroundPlane);
             Assert.Equal(6, doc.RenderSettings.ReflectiveBounces);
+            PlugInEntry.ClosePane(form);
+            form = (LanmeZo.RenderSettings)PlugInEntry.OpenPane("RenderSettings", doc, Window(frame));
+            Assert.Equal(6m, Find<NumericUpDown>(form, "ReflectiveBounces").Value);
         }
         finally { frame.Dispose(); }
     }
@@ -103,7 +107,7 @@ public unsafe class RenderTests
             Assert.Equal("2", form.Pass.Text);
             Assert.False(form.Stop.Visible);
             Bitmap image = form.displayButton.m_pBitmap;
-            Assert.Equal(image.Width + " x " + image.Height, form.Resolution.Text);
+            Assert.Equal("632 x 474", form.Resolution.Text);
             Color middle = image.GetPixel(image.Width / 2, image.Height / 2);
             Assert.True(middle.R > middle.G + 40, "the red box is in the middle of the view: " + middle);
         }
@@ -114,6 +118,7 @@ public unsafe class RenderTests
     public void ViewportWindow_RendersTheViewAndOpensTheRaytraceDialog()
     {
         HostDocument doc = NewDocument();
+        doc.RenderSettings.SizeMode = 1;
         doc.RenderSettings.PixelWidth = 32;
         doc.RenderSettings.PixelHeight = 24;
         doc.RenderSettings.Passes = 1;
@@ -162,6 +167,7 @@ public unsafe class RenderTests
     {
         HostDocument doc = NewDocument();
         doc.RenderSettings.Passes = 1;
+        doc.RenderSettings.SizeMode = 1;
         doc.RenderSettings.PixelWidth = 64;
         doc.RenderSettings.PixelHeight = 48;
         string output = Path.Combine(Path.GetTempPath(), "Front.png");
@@ -190,6 +196,57 @@ public unsafe class RenderTests
             Application.DoEvents();
             batch.BatchList.SelectedItem = "Night";
             Assert.Equal("Front", batch.listView1.Items[0].Text);
+        }
+    }
+
+    // Renders the saved batch job in a batch dialog, as its Start button does.
+    static void StartBatch(HostDocument doc, string name)
+    {
+        using (BatchForm batch = new BatchForm())
+        {
+            batch.m_pHost = doc.Services;
+            batch.Show();
+            Application.DoEvents();
+            batch.BatchList.SelectedItem = name;
+            Click(batch, "Start_Click");
+        }
+    }
+
+    [Fact]
+    public void RayTraceAndBatchJob_RenderAtTheSizeOfTheSizeMode()
+    {
+        HostDocument doc = NewDocument();
+        doc.RenderSettings.Passes = 1;
+        doc.RenderSettings.TotalPixels = 20000;   // the viewport mode, at the host viewport's 480 x 360
+        Size traced = Size.Empty;
+        OnNextDialog<RaytraceForm>(f => { Click(f, "timer1_Tick"); traced = f.picture.Image.Size; f.Close(); });
+        doc.Run("RAYTRACE");
+        Assert.Equal(new Size(163, 122), traced);
+
+        string output = Path.Combine(TempFolder(), "Front.png");
+        doc.BatchJobs["Day"] = new System.Collections.Generic.List<HostBatchTask> { new HostBatchTask { View = "Front", Passes = 1, Output = output } };
+        StartBatch(doc, "Day");
+        using (Bitmap image = new Bitmap(output))
+            Assert.Equal(new Size(163, 122), image.Size);
+    }
+
+    [Fact]
+    public void BatchJob_RendersUnderItsOwnLightingScheme()
+    {
+        HostDocument doc = NewDocument();
+        doc.Sun.On = false;
+        string scheme = Path.Combine(TempFolder(), "NoSun.lsc"), output = Path.Combine(TempFolder(), "Front.png");
+        doc.SaveLightingScheme(scheme);
+        using (Bitmap noSun = HostRenderer.Render(doc, doc.FindView("Front"), 64, 48, 1))
+        {
+            doc.Sun.On = true;
+            doc.BatchJobs["Night"] = new System.Collections.Generic.List<HostBatchTask> { new HostBatchTask { View = "Front", Passes = 1, Output = output, Lighting = scheme, OverrideResolution = true, Width = 64, Height = 48 } };
+            StartBatch(doc, "Night");
+            Assert.True(doc.Sun.On);
+            using (Bitmap image = new Bitmap(output))
+                for (int y = 0; y < 48; y++)
+                    for (int x = 0; x < 64; x++)
+                        Assert.Equal(noSun.GetPixel(x, y), image.GetPixel(x, y));
         }
     }
 

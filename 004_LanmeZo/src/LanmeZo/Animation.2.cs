@@ -339,7 +339,7 @@ namespace LanmeZo
 			Close();
 		}
 
-		// Packages one farm task for each frame's camera.
+		// Packages one farm task for each frame's camera (all, or the chosen range, as Render does).
 		private unsafe void Farm_Click(object sender, EventArgs e)
 		{
 			HostDocument doc = Doc;
@@ -347,6 +347,8 @@ namespace LanmeZo
 			List<HostView> frames = FrameViews();
 			for (int i = 0; i < frames.Count; i++)
 			{
+				if (m_pInfo->m_AllFrames == 0 && (i + 1 < m_pInfo->m_Frame[0] || i + 1 > m_pInfo->m_Frame[1]))
+					continue;
 				HostView v = frames[i].Copy(string.Format("*Frame{0:D4}*", i + 1));
 				HostView old = doc.FindView(v.Name);
 				if (old != null)

@@ -241,11 +241,7 @@ namespace LanmeZo
         // The size of a full render: the total pixel count at the viewport's shape, or the pixel size.
         private unsafe Size OutputSize()
         {
-            if (m_pInfo->m_SizeMode != 0)
-                return new Size(Math.Max(16, m_pInfo->m_Pixels[0]), Math.Max(16, m_pInfo->m_Pixels[1]));
-            double aspect = Aspect();
-            int w = (int)Math.Sqrt(m_pInfo->m_TotalPixels / aspect);
-            return new Size(Math.Max(16, w), Math.Max(16, (int)(w * aspect)));
+            return Module1.OutputSize(m_pInfo->m_SizeMode, m_pInfo->m_TotalPixels, m_pInfo->m_Pixels[0], m_pInfo->m_Pixels[1], Aspect());
         }
 
         private unsafe void NavForm_Shown(object sender, EventArgs e)

@@ -2,8 +2,8 @@
  * The render window's panel, hosted in the native render dialog (CRenderDlg): the image surface
  * displayButton, the statistics the dialog shows through Module1 (pass, elapsed time, rays, pixels,
  * faces, meshes, resolution, lighting) and Start/Stop. Start renders the document's current view at
- * the surface's size, one pass a tick, until the render settings' passes are done; the image is
- * saved every N passes when the render settings ask for it.
+ * the render settings' output size, shown fitted to the surface, one pass a tick, until the render
+ * settings' passes are done; the image is saved every N passes when the render settings ask for it.
  */
 using System;
 using System.Diagnostics;
@@ -70,12 +70,12 @@ namespace LanmeZo
             get { return HostDocument.FromServices(m_pHost); }
         }
 
-        // Starts rendering the current view at the size of the image surface.
+        // Starts rendering the current view at the render settings' output size.
         private unsafe void Start_Click(object sender, EventArgs e)
         {
             HostDocument doc = Doc;
-            int x, y;
-            Module1.GetSurfaceSize(m_pRenderDlg, &x, &y);
+            Size size = Module1.OutputSize(doc);
+            int x = size.Width, y = size.Height;
             m_pRenderer = new HostRenderer(doc, doc.GetCurrentView(), x, y);
             int lights = doc.Lights.FindAll(l => l.On).Count;
             fixed (char* res = x + " x " + y)
@@ -102,21 +102,28 @@ namespace LanmeZo
                 Module1.UpdateStartButton(m_pRenderDlg);
         }
 
-        // One pass: the image goes into the surface's pixels, the statistics into the labels.
+        // One pass: the image, scaled to fit, goes into the surface's pixels, the statistics into
+        // the labels.
         private unsafe void timer1_Tick(object sender, EventArgs e)
         {
             HostRenderSettings rs = Doc.RenderSettings;
             if (m_pRenderer == null || displayButton.m_pDibBits == null)
                 return;
             m_pRenderer.RenderPass();
-            m_pRenderer.CopyTo(displayButton.m_pDibBits, displayButton.m_SizeX, displayButton.m_SizeY, displayButton.m_Stride);
+            Bitmap image = m_pRenderer.ToBitmap();
+            int x, y;
+            Module1.GetSurfaceSize(m_pRenderDlg, &x, &y);
+            float scale = Math.Min((float)x / image.Width, (float)y / image.Height);
+            using (Graphics g = Graphics.FromImage(displayButton.m_pBitmap))
+                g.DrawImage(image, (x - image.Width * scale) / 2, (y - image.Height * scale) / 2, image.Width * scale, image.Height * scale);
             Module1.ShowRenderStats(m_pRenderDlg);
             double secs = Math.Max(0.001, m_Clock.Elapsed.TotalSeconds);
             long pixels = (long)m_pRenderer.Width * m_pRenderer.Height * m_pRenderer.Pass;
             fixed (char* pass = m_pRenderer.Pass.ToString(), time = m_Clock.Elapsed.ToString(@"hh\:mm\:ss"), rays = ((long)(m_pRenderer.Rays / secs)).ToString(), px = ((long)(pixels / secs)).ToString())
                 Module1.DisplayStats(m_pRenderDlg, pass, time, rays, px);
             if (rs.Autosave && rs.AutosaveFile.Length > 0 && m_pRenderer.Pass % Math.Max(1, rs.AutosavePasses) == 0)
-                Module1.SaveImage(displayButton.m_pBitmap, rs.AutosaveFile);
+                Module1.SaveImage(image, rs.AutosaveFile);
+            image.Dispose();
             if (m_pRenderer.Pass >= Math.Max(1, rs.Passes))
                 StopRender();
         }

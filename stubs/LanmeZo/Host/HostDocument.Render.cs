@@ -1,7 +1,7 @@
 /*
  * Host stand-in (outside code, not the plug-in's), part of HostDocument: what the host keeps for
- * rendering: the render settings of the control panel, the named views, the saved batch jobs,
- * slide shows, sun studies and animations, and the render farm folder. Plain data only.
+ * rendering: the render settings of the control panel, the viewport's size, the named views, the
+ * saved batch jobs, slide shows, sun studies and animations, and the render farm folder. Plain data.
  */
 using System;
 using System.Collections.Generic;
@@ -15,6 +15,7 @@ public partial class HostDocument
     public readonly Dictionary<string, HostSlideShow> SunStudies = new Dictionary<string, HostSlideShow>(StringComparer.OrdinalIgnoreCase);
     public readonly Dictionary<string, HostSlideShow> Animations = new Dictionary<string, HostSlideShow>(StringComparer.OrdinalIgnoreCase);
     public string FarmFolder;
+    public Size ViewportSize = new Size(480, 360);   // the host's active viewport, in pixels
 
     public HostView FindView(string name)
     {
