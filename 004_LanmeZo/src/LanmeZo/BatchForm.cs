@@ -460,7 +460,7 @@ namespace LanmeZo
 				SetTasks(saved.ConvertAll(t => new HostBatchTask { View = t.View, Passes = t.Passes, Output = t.Output, Lighting = t.Lighting, OverrideResolution = t.OverrideResolution, Width = t.Width, Height = t.Height }));
 		}
 
-		// Renders every job to its output file.
+		// Renders every job to its output file; a file that cannot be read or written stops the batch.
 		private void Start_Click(object sender, EventArgs e)
 		{
 			Cursor = Cursors.WaitCursor;
@@ -468,6 +468,10 @@ namespace LanmeZo
 			{
 				foreach (HostBatchTask task in Tasks())
 					Module1.RenderTask(Doc, task);
+			}
+			catch (Exception ex) when (ex is System.IO.IOException || ex is UnauthorizedAccessException)
+			{
+				MessageBox.Show(this, ex.Message, Text);
 			}
 			finally
 			{
