@@ -258,26 +258,12 @@ namespace LanmeZo
 			SetTaskList();
 		}
 
-		private unsafe void MoveUp_Click(object sender, EventArgs e)
+		private void MoveUp_Click(object sender, EventArgs e)
 		{
-			if (listView1.SelectedIndices.Count > 0 && listView1.SelectedIndices[0] > 0)
-				SwapTasks(listView1.SelectedIndices[0], listView1.SelectedIndices[0] - 1);
 		}
 
-		private unsafe void MoveDown_Click(object sender, EventArgs e)
+		private void MoveDown_Click(object sender, EventArgs e)
 		{
-			if (listView1.SelectedIndices.Count > 0 && listView1.SelectedIndices[0] < m_CurrentTask - 1)
-				SwapTasks(listView1.SelectedIndices[0], listView1.SelectedIndices[0] + 1);
-		}
-
-		private unsafe void SwapTasks(int i, int j)
-		{
-			CTaskInfo t = m_pTask[i];
-			m_pTask[i] = m_pTask[j];
-			m_pTask[j] = t;
-			SetTaskList();
-			listView1.Items[j].Selected = true;
-			BatchList.SelectedIndex = -1;
 		}
 
 		private void listView1_Click(object sender, EventArgs e)
@@ -323,9 +309,6 @@ namespace LanmeZo
 		public BatchForm()
 		{
 			InitializeComponent();
-			ToolStripMenuItem up = new ToolStripMenuItem("Move Up", null, MoveUp_Click);
-			ToolStripMenuItem down = new ToolStripMenuItem("Move Down", null, MoveDown_Click);
-			contextMenuStrip1.Items.AddRange(new ToolStripItem[] { up, down });
 		}
 
 		private unsafe HostDocument Doc
