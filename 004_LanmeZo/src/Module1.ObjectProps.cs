@@ -2,12 +2,13 @@
  * The plug-in's native half for object properties and decals, written in C#: it reads the render
  * flags of the host's selected objects into a CObjPropInfo record (or a CObjPropDlg) and writes a
  * flag the user changed back to them, lists an object's decals as a native CArDecal* array, and
- * adds, places, reorders and removes decals. cgo sets or clears a bit of a decal's flags
+ * adds, edits, places, reorders and removes decals. cgo sets or clears a bit of a decal's flags
  * (1 double sided, 2 mirrored, 4 projects backward, 8 projects forward).
  */
 using System;
 using System.Collections.Generic;
 using System.Drawing;
+using System.Windows.Forms;
 using LanmeZo;
 
 internal unsafe partial class Module1
@@ -35,12 +36,14 @@ internal unsafe partial class Module1
         return objects.Count;
     }
 
-    // Writes the record's state of the flag (on unless 0) to the selected objects.
-    internal static void WriteObjectFlag(HostDocument doc, CObjPropInfo* info, HostObjectFlags flag)
+    // A flag the user changed in box of an object properties form: its state (1 or 0) goes to
+    // *state and to the selected objects.
+    internal static void SetFlag(HostDocument doc, CheckBox box, HostObjectFlags flag, int* state)
     {
-        bool on = *ObjPropState(info, flag) != 0;
+        box.ThreeState = false;
+        *state = box.Checked ? 1 : 0;
         foreach (HostObject o in doc.SelectedObjects())
-            o.Flags = on ? o.Flags | flag : o.Flags & ~flag;
+            o.Flags = box.Checked ? o.Flags | flag : o.Flags & ~flag;
         doc.Notify(HostChange.Objects);
     }
 
@@ -69,13 +72,6 @@ internal unsafe partial class Module1
         return state < 0 ? 2 : state;
     }
 
-    internal static void WriteObjPropDlg(CObjPropDlg* dlg, HostObjectFlags flag, int state)
-    {
-        CObjPropInfo info = default(CObjPropInfo);
-        *ObjPropState(&info, flag) = state;
-        WriteObjectFlag(HostOf(dlg), &info, flag);
-    }
-
     // The object whose decals are shown: the only selected one.
     internal static HostObject DecalObject(HostDocument doc)
     {
@@ -83,13 +79,19 @@ internal unsafe partial class Module1
         return objects.Count == 1 ? objects[0] : null;
     }
 
-    // The object's decals as a native array (freed with free), replacing the old array.
-    internal static CArDecal** GetDecalList(HostObject obj, CArDecal** old, out int count)
+    // The object's decals as a native array (freed with free), replacing the old array, and their
+    // names in a form's decal list.
+    internal static CArDecal** GetDecalList(ListView names, HostObject obj, CArDecal** old, out int count)
     {
         if (old != null) free(old);
         count = obj == null ? 0 : obj.Decals.Count;
         CArDecal** list = (CArDecal**)calloc((uint)Math.Max(1, count), (uint)sizeof(CArDecal*));
-        for (int i = 0; i < count; i++) list[i] = obj.Decals[i].Native;
+        names.Items.Clear();
+        for (int i = 0; i < count; i++)
+        {
+            list[i] = obj.Decals[i].Native;
+            names.Items.Add(obj.Decals[i].Name);
+        }
         return list;
     }
 
@@ -98,16 +100,52 @@ internal unsafe partial class Module1
         return NativeObject.Get<HostDecal>(p);
     }
 
-    // A new decal of the image, planar (mode 0) or cylindrical (mode 1), placed by the user.
-    internal static HostDecal NewDecal(HostDocument doc, HostObject obj, string file, int mode)
+    // The decal menu of the object properties forms; each command works on the only selected
+    // object and the decal selected in the form's list, and does nothing where there is none.
+
+    // A new decal, planar (mode 0) or cylindrical (mode 1), of an image that pick asks for (shown
+    // the last one, path), placed by the user; its index, or -1.
+    internal static int AddDecal(HostDocument doc, Func<string, string> pick, ref string path, int mode)
     {
+        HostObject obj = DecalObject(doc);
+        string file = obj == null ? null : pick(path);
+        if (file == null) return -1;
+        path = file;
         HostDecal decal = new HostDecal(System.IO.Path.GetFileNameWithoutExtension(file));
         decal.File = file;
         decal.Mode = mode;
         obj.Decals.Add(decal);
         PlaceDecal(obj, decal);
         doc.Notify(HostChange.Objects, obj);
-        return decal;
+        return obj.Decals.Count - 1;
+    }
+
+    internal static HostDecal SelectedDecal(HostDocument doc, ListView list)
+    {
+        return list.SelectedIndices.Count == 0 ? null : DecalObject(doc).Decals[list.SelectedIndices[0]];
+    }
+
+    // The decal's properties dialog; what OK keeps is told to the host.
+    internal static void EditDecal(HostDocument doc, ListView list, CCPServices* host)
+    {
+        HostDecal decal = SelectedDecal(doc, list);
+        if (decal == null) return;
+        using (DecalPropForm form = new DecalPropForm())
+        {
+            form.m_pDecal = decal.Native;
+            form.m_pHost = host;
+            form.SetControls();
+            if (form.ShowDialog(list) == DialogResult.OK)
+                doc.Notify(HostChange.Objects, DecalObject(doc));
+        }
+    }
+
+    internal static void PlaceDecal(HostDocument doc, ListView list)
+    {
+        HostDecal decal = SelectedDecal(doc, list);
+        if (decal == null) return;
+        PlaceDecal(DecalObject(doc), decal);
+        doc.Notify(HostChange.Objects, DecalObject(doc));
     }
 
     // The host's placement prompt: the decal goes to the middle of the object's footprint.
@@ -117,18 +155,26 @@ internal unsafe partial class Module1
         decal.Placed = true;
     }
 
-    internal static void MoveDecal(HostDocument doc, HostObject obj, int index, int to)
+    // Moves the decal delta places up (-1) or down (1); its new index, or -1.
+    internal static int MoveDecal(HostDocument doc, ListView list, int delta)
     {
+        if (list.SelectedIndices.Count == 0) return -1;
+        int index = list.SelectedIndices[0];
+        HostObject obj = DecalObject(doc);
         HostDecal decal = obj.Decals[index];
         obj.Decals.RemoveAt(index);
-        obj.Decals.Insert(to, decal);
+        obj.Decals.Insert(index + delta, decal);
         doc.Notify(HostChange.Objects, obj);
+        return index + delta;
     }
 
-    internal static void RemoveDecal(HostDocument doc, HostObject obj, int index)
+    // Whether there was a decal to remove.
+    internal static bool RemoveDecal(HostDocument doc, ListView list)
     {
-        obj.Decals.RemoveAt(index);
-        doc.Notify(HostChange.Objects, obj);
+        if (list.SelectedIndices.Count == 0) return false;
+        DecalObject(doc).Decals.RemoveAt(list.SelectedIndices[0]);
+        doc.Notify(HostChange.Objects, DecalObject(doc));
+        return true;
     }
 
     internal static void cgo(CArDecal* pDecal, int bit, int on)

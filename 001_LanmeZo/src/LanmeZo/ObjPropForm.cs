@@ -382,20 +382,14 @@ namespace LanmeZo
 		private unsafe void GetDecals()
 		{
 		    HostObject obj = m_pObjPropDlg->m_bOnObject == 1 ? Module1.DecalObject(Document) : null;
-		    m_ppDecalList = Module1.GetDecalList(obj, m_ppDecalList, out m_nDecals);
-		    listDecal.Items.Clear();
-		    for (int i = 0; i < m_nDecals; i++)
-		        listDecal.Items.Add(Module1.DecalOf(m_ppDecalList[i]).Name);
+		    m_ppDecalList = Module1.GetDecalList(listDecal, obj, m_ppDecalList, out m_nDecals);
 		}
 
 		// A flag the user changed goes to the selected objects.
 		private unsafe void SetFlag(CheckBox box, HostObjectFlags flag, int* state)
 		{
-		    if (m_bIgnore != 0)
-		        return;
-		    box.ThreeState = false;
-		    *state = box.Checked ? 1 : 0;
-		    Module1.WriteObjPropDlg(m_pObjPropDlg, flag, *state);
+		    if (m_bIgnore == 0)
+		        Module1.SetFlag(Document, box, flag, state);
 		}
 
 		private unsafe void checkThin_CheckedChanged(object sender, System.EventArgs e)
@@ -425,45 +419,28 @@ namespace LanmeZo
 
 		private void newDecal_Click(object sender, System.EventArgs e)
 		{
-		    HostDocument doc = Document;
-		    HostObject obj = Module1.DecalObject(doc);
-		    string file = obj == null ? null : GetDecalFile("");
-		    if (file == null)
-		        return;
-		    Module1.NewDecal(doc, obj, file, 0);
-		    Update();
+		    string path = "";
+		    if (Module1.AddDecal(Document, GetDecalFile, ref path, 0) >= 0)
+		        Update();
 		}
 
 		private unsafe void decalProperties_Click(object sender, System.EventArgs e)
 		{
-		    if (listDecal.SelectedIndices.Count == 0)
-		        return;
-		    using (DecalPropForm form = new DecalPropForm())
-		    {
-		        form.m_pDecal = m_ppDecalList[listDecal.SelectedIndices[0]];
-		        form.SetControls();
-		        if (form.ShowDialog(this) == DialogResult.OK)
-		            Document.Notify(HostChange.Objects, Module1.DecalObject(Document));
-		    }
+		    Module1.EditDecal(Document, listDecal, null);
 		}
 
-		private unsafe void decalEditPosition_Click(object sender, System.EventArgs e)
+		private void decalEditPosition_Click(object sender, System.EventArgs e)
 		{
-		    if (listDecal.SelectedIndices.Count == 0)
-		        return;
-		    HostObject obj = Module1.DecalObject(Document);
-		    Module1.PlaceDecal(obj, Module1.DecalOf(m_ppDecalList[listDecal.SelectedIndices[0]]));
-		    Document.Notify(HostChange.Objects, obj);
+		    Module1.PlaceDecal(Document, listDecal);
 		}
 
 		private void MoveSelectedDecal(int delta)
 		{
-		    if (listDecal.SelectedIndices.Count == 0)
+		    int index = Module1.MoveDecal(Document, listDecal, delta);
+		    if (index < 0)
 		        return;
-		    int index = listDecal.SelectedIndices[0];
-		    Module1.MoveDecal(Document, Module1.DecalObject(Document), index, index + delta);
 		    Update();
-		    listDecal.Items[index + delta].Selected = true;
+		    listDecal.Items[index].Selected = true;
 		}
 
 		private void decalMoveUp_Click(object sender, System.EventArgs e)
@@ -478,10 +455,8 @@ namespace LanmeZo
 
 		private void decalRemove_Click(object sender, System.EventArgs e)
 		{
-		    if (listDecal.SelectedIndices.Count == 0)
-		        return;
-		    Module1.RemoveDecal(Document, Module1.DecalObject(Document), listDecal.SelectedIndices[0]);
-		    Update();
+		    if (Module1.RemoveDecal(Document, listDecal))
+		        Update();
 		}
 
 		private void decalMenu_Opening(object sender, System.ComponentModel.CancelEventArgs e)

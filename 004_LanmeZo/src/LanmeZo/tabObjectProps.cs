@@ -461,13 +461,10 @@ namespace LanmeZo
 		private unsafe void GetDecals()
 		{
 			HostObject obj = Module1.DecalObject(Document);
-			m_ppDecalList = Module1.GetDecalList(obj, m_ppDecalList, out m_nDecals);
 			labelDecal.Visible = listDecal.Visible = obj != null;
 			if (listDecal.Columns.Count == 0)
 				listDecal.Columns.Add("Name", 400);
-			listDecal.Items.Clear();
-			for (int i = 0; i < m_nDecals; i++)
-				listDecal.Items.Add(Module1.DecalOf(m_ppDecalList[i]).Name);
+			m_ppDecalList = Module1.GetDecalList(listDecal, obj, m_ppDecalList, out m_nDecals);
 			if (m_nSelected >= 0 && m_nSelected < m_nDecals)
 				listDecal.Items[m_nSelected].Selected = true;
 			EnableDecalListMenuItems();
@@ -476,11 +473,8 @@ namespace LanmeZo
 		// A flag the user changed goes to the selected objects.
 		private unsafe void SetFlag(CheckBox box, HostObjectFlags flag)
 		{
-			if (m_bIgnore != 0)
-				return;
-			box.ThreeState = false;
-			*Module1.ObjPropState(m_pInfo, flag) = box.Checked ? 1 : 0;
-			Module1.WriteObjectFlag(Document, m_pInfo, flag);
+			if (m_bIgnore == 0)
+				Module1.SetFlag(Document, box, flag, Module1.ObjPropState(m_pInfo, flag));
 		}
 
 		private void luminaireNoLighting_CheckedChanged(object sender, EventArgs e) { SetFlag(luminaireNoLighting, HostObjectFlags.NoLighting); }
@@ -517,16 +511,10 @@ namespace LanmeZo
 
 		private void AddDecal(int mode)
 		{
-			HostDocument doc = Document;
-			HostObject obj = Module1.DecalObject(doc);
-			if (obj == null)
+			int index = Module1.AddDecal(Document, GetDecalFile, ref decalPath, mode);
+			if (index < 0)
 				return;
-			string file = GetDecalFile(decalPath);
-			if (file == null)
-				return;
-			decalPath = file;
-			m_nSelected = obj.Decals.Count;
-			Module1.NewDecal(doc, obj, file, mode);
+			m_nSelected = index;
 			Reset();
 		}
 
@@ -535,35 +523,19 @@ namespace LanmeZo
 
 		private unsafe void decalProperties_Click(object sender, EventArgs e)
 		{
-			if (listDecal.SelectedIndices.Count == 0)
-				return;
-			m_nSelected = listDecal.SelectedIndices[0];
-			using (DecalPropForm form = new DecalPropForm())
-			{
-				form.m_pDecal = m_ppDecalList[m_nSelected];
-				form.m_pHost = m_pHost;
-				form.SetControls();
-				if (form.ShowDialog(this) == DialogResult.OK)
-					Document.Notify(HostChange.Objects, Module1.DecalObject(Document));
-			}
+			if (listDecal.SelectedIndices.Count > 0)
+				m_nSelected = listDecal.SelectedIndices[0];
+			Module1.EditDecal(Document, listDecal, m_pHost);
 		}
 
-		private unsafe void decalEditPosition_Click(object sender, EventArgs e)
-		{
-			if (listDecal.SelectedIndices.Count == 0)
-				return;
-			HostObject obj = Module1.DecalObject(Document);
-			Module1.PlaceDecal(obj, Module1.DecalOf(m_ppDecalList[listDecal.SelectedIndices[0]]));
-			Document.Notify(HostChange.Objects, obj);
-		}
+		private void decalEditPosition_Click(object sender, EventArgs e) { Module1.PlaceDecal(Document, listDecal); }
 
 		private void MoveSelectedDecal(int delta)
 		{
-			if (listDecal.SelectedIndices.Count == 0)
+			int index = Module1.MoveDecal(Document, listDecal, delta);
+			if (index < 0)
 				return;
-			int index = listDecal.SelectedIndices[0];
-			m_nSelected = index + delta;
-			Module1.MoveDecal(Document, Module1.DecalObject(Document), index, m_nSelected);
+			m_nSelected = index;
 			Reset();
 		}
 
@@ -572,9 +544,8 @@ namespace LanmeZo
 
 		private void decalRemove_Click(object sender, EventArgs e)
 		{
-			if (listDecal.SelectedIndices.Count == 0)
+			if (!Module1.RemoveDecal(Document, listDecal))
 				return;
-			Module1.RemoveDecal(Document, Module1.DecalObject(Document), listDecal.SelectedIndices[0]);
 			m_nSelected = -1;
 			Reset();
 		}
