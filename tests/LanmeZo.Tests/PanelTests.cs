@@ -442,10 +442,11 @@ public unsafe class PanelTests : IDisposable
             Field<ComboBox>(f, "maskType").SelectedIndex = 1;
             Field<NumericUpDown>(f, "Blur").Value = 3;
             Field<CheckBox>(f, "reverseCheck").Checked = true;
+            Field<CheckBox>(f, "DoubleSided").Checked = true;
             Field<Button>(f, "cancelButton").PerformClick();
         });
         Click(panel.pTabObjectProps, "decalProperties_Click");
-        Assert.Equal(new object[] { 0, 0f, false }, new object[] { decal.MaskType, decal.MaskBlur, decal.MaskReverse });
+        Assert.Equal(new object[] { 0, 0f, false, 12 }, new object[] { decal.MaskType, decal.MaskBlur, decal.MaskReverse, decal.Flags });
         OnNextDialog<OptionsForm>(f =>
         {
             Field<CheckBox>(f, "embedTextures").Checked = true;

@@ -561,7 +561,8 @@ namespace LanmeZo
 			return Math.Max(box.Minimum, Math.Min(box.Maximum, (decimal)value));
 		}
 
-		// Shows the decal's settings; the opener calls it before showing the dialog.
+		// Shows the decal's settings; the opener calls it before showing the dialog. m_bIgnore
+		// stays raised until OK, so that the flags are written then.
 		public unsafe void SetControls()
 		{
 			HostDecal d = Decal;
@@ -587,7 +588,6 @@ namespace LanmeZo
 			Transparency.Value = Clamp(Transparency, d.Transparency);
 			IOR.Value = Clamp(IOR, d.Ior);
 			EnableMaskControls();
-			m_bIgnore = 0;
 		}
 
 		private void ShowImage()
@@ -661,7 +661,7 @@ namespace LanmeZo
 			EnableMaskControls();
 		}
 
-		// OK keeps the image, strengths, finish, transparency, IOR and mask in the decal.
+		// OK keeps the image, strengths, finish, transparency, IOR, mask and flags in the decal.
 		private void okButton_Click(object sender, EventArgs e)
 		{
 			HostDecal d = Decal;
@@ -680,6 +680,10 @@ namespace LanmeZo
 			d.MaskTransparent = transparentCheck.Checked;
 			d.MaskReverse = reverseCheck.Checked;
 			d.Color = maskColor.BackColor;
+			m_bIgnore = 0;
+			DoubleSided_CheckedChanged(sender, e);
+			Mirror_CheckedChanged(sender, e);
+			ProjectionDir_SelectedIndexChanged(sender, e);
 			DialogResult = DialogResult.OK;
 			Close();
 		}
