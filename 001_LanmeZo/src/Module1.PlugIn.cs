@@ -217,14 +217,8 @@ internal unsafe partial class Module1
                 bda((ei*)((nint)dlg + 120), form);
                 form.m_pHost = doc.Services;
                 d.Form = form;
-                Action fill = () =>
-                {
-                    form.layerList.Items.Clear();
-                    foreach (HostLayer l in doc.Layers)
-                        fixed (char* p = l.Name) fixed (char* q = l.Material) bcw(dlg, p, q);
-                };
-                fill();
-                d.OnChange = (what, item) => { if (what == HostChange.Layers) fill(); };
+                form.ResetLayers();
+                d.OnChange = (what, item) => { if (what == HostChange.Layers) form.ResetLayers(); };
                 break;
             }
             case "MaterialList":

@@ -271,7 +271,6 @@ internal unsafe partial class Module1
         if (window.Text != name)
         {
             window.Text = name;
-            window.ClientSize = new Size(360, 480);
             window.FormClosed += (s, e) => ClosePane(d);
         }
         window.Show();

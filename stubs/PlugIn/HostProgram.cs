@@ -49,8 +49,11 @@ static unsafe class HostProgram
             string pane = name;
             panes.DropDownItems.Add(pane, null, (s, e) =>
             {
-                Form window = new Form { Text = pane, ClientSize = new Size(360, 480), Owner = frame };
-                Control form = PlugInEntry.OpenPane(pane, doc, Window(window));
+                // The pane makes its own window, at the pane's size.
+                Control form = PlugInEntry.OpenPane(pane, doc, null);
+                Form window = form.FindForm();
+                window.Text = pane;
+                window.Owner = frame;
                 window.FormClosing += (s2, e2) => PlugInEntry.ClosePane(form);
                 window.Show();
             });

@@ -168,8 +168,9 @@ public unsafe class HostTests
             doc.Layers.Add(layer);
             doc.Notify(HostChange.Layers, layer);
             doc.AttachLayerMaterial(layer, "Steel");
-            Assert.Equal(new[] { "Floor", "Roof", "Walls" }, Names(form.layerList).OrderBy(n => n));
-            Assert.Equal("Steel", form.layerList.Items.Cast<ListViewItem>().First(i => i.Text == "Roof").SubItems[1].Text);
+            ListView layers = Field<ListView>(form, "layerList");
+            Assert.Equal(new[] { "Floor", "Roof", "Walls" }, Names(layers).OrderBy(n => n));
+            Assert.Equal("Steel", layers.Items.Cast<ListViewItem>().First(i => i.Text == "Roof").SubItems[1].Text);
         }
         finally { frame.Dispose(); }
     }

@@ -113,9 +113,14 @@ public unsafe class LightingTests : IDisposable
     {
         ToolStripComboBox presets = Field<ToolStripComboBox>(tab, "lightingPreset");
         Field<ComboBox>(tab, "Indirect").SelectedIndex = 2;
-        Call(tab, "lightingPreset_DropDown", presets, EventArgs.Empty);
-        Call(tab, "lightingPreset_DropDownClosed", presets, EventArgs.Empty);
-        Assert.Equal(2, doc.Lighting.Indirect);
+        for (int i = 0; i < 2; i++)
+        {
+            // Mono sets the shown index again as the list opens.
+            Call(tab, "lightingPreset_SelectedIndexChanged", presets, EventArgs.Empty);
+            Call(tab, "lightingPreset_DropDown", presets, EventArgs.Empty);
+            Call(tab, "lightingPreset_DropDownClosed", presets, EventArgs.Empty);
+            Assert.Equal(2, doc.Lighting.Indirect);
+        }
         Call(tab, "lightingPreset_DropDown", presets, EventArgs.Empty);
         presets.SelectedIndex = 3;
         Call(tab, "lightingPreset_DropDownClosed", presets, EventArgs.Empty);

@@ -1581,9 +1581,16 @@ namespace LanmeZo
         }
 
         // Presets: the built-in ones set the lighting modes, a saved one its whole scheme.
+        // Mono sets the index again as the list opens: only a change from the index shown counts.
         private void lightingPreset_SelectedIndexChanged(object sender, System.EventArgs e)
         {
-            if (m_bIgnore != 0 || m_bDropped || lightingPreset.SelectedIndex < 0)
+            if (m_bDropped)
+            {
+                return;
+            }
+            int shown = m_PresetShown;
+            m_PresetShown = lightingPreset.SelectedIndex;
+            if (m_bIgnore != 0 || m_PresetShown == shown || m_PresetShown < 0)
             {
                 return;
             }
@@ -1602,7 +1609,6 @@ namespace LanmeZo
         private void lightingPreset_DropDown(object sender, System.EventArgs e)
         {
             m_bDropped = true;
-            m_PresetShown = lightingPreset.SelectedIndex;
         }
 
         // The choice made in a dropped list counts once the list closes; a preset only when

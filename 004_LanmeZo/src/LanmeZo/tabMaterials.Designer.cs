@@ -503,7 +503,7 @@ namespace LanmeZo
         private System.Windows.Forms.ToolStripButton simpleMapping;
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator4;
         private System.Windows.Forms.SplitContainer splitContainer1;
-        public System.Windows.Forms.ListView layerList;
+        private System.Windows.Forms.ListView layerList;
         private System.Windows.Forms.ToolStrip toolStrip1;
         private System.Windows.Forms.ColumnHeader columnLayer;
         private System.Windows.Forms.ColumnHeader columnMaterial;

@@ -267,8 +267,8 @@ public unsafe partial class HostDocument
     }
 
     // Edits a copy of the material with the editor; when it returns 1 the copy becomes the
-    // material (a new name goes to the layers, objects and schemes that use it), else the
-    // material is left as it was. Returns what the editor returned.
+    // material (a new name, kept unique, goes to the layers, objects and schemes that use
+    // it), else the material is left as it was. Returns what the editor returned.
     public int EditMaterial(HostMaterial m, Func<HostMaterial, int> editor)
     {
         HostMaterial copy = m.Clone();
@@ -278,6 +278,7 @@ public unsafe partial class HostDocument
             if (result == 1)
             {
                 string old = m.Name;
+                if (!string.Equals(copy.Name, old, StringComparison.OrdinalIgnoreCase)) copy.Name = NewMaterialName(copy.Name);
                 m.CopyFrom(copy);
                 Func<string, string> rename = n => string.Equals(n, old, StringComparison.OrdinalIgnoreCase) ? m.Name : n;
                 foreach (HostLayer l in Layers) l.Material = rename(l.Material);

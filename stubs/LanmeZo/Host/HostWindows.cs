@@ -61,12 +61,16 @@ public static unsafe class HostWindows
             form.TopLevel = false;
             form.FormBorderStyle = FormBorderStyle.None;
         }
+        Control host = FromWnd(parent);
         if (rect != null)
             control.Bounds = Rectangle.FromLTRB(rect->left, rect->top, rect->right, rect->bottom);
         else
+        {
+            // A top-level dialog window takes the size of the control that fills it.
+            if (host is Form) host.ClientSize = control.Size;
             control.Dock = DockStyle.Fill;
+        }
         control.TabIndex = id;
-        Control host = FromWnd(parent);
         if (host != null)
             host.Controls.Add(control);
         control.Visible = (style & WS_VISIBLE) != 0;
