@@ -26,9 +26,11 @@ namespace LanmeZo {
             }
             if (m_pCol != null) {
                 Module1.free((void*) m_pCol);
+                m_pCol = null;
             }
             if (m_pOldCol != null) {
                 Module1.free((void*) m_pOldCol);
+                m_pOldCol = null;
             }
         }
         private void InitializeComponent()
