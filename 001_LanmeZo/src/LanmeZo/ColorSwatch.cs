@@ -19,7 +19,8 @@ namespace LanmeZo
 		protected override void OnPaint(System.Windows.Forms.PaintEventArgs e)
 		{
 			Rectangle rect = this.ClientRectangle ;
-			e.Graphics.FillRectangle(new SolidBrush(m_Col),rect);
+			using (SolidBrush brush = new SolidBrush(m_Col))
+				e.Graphics.FillRectangle(brush,rect);
 		}
 	}
 }
