@@ -487,6 +487,7 @@ namespace LanmeZo {
                     this.m_TileY = this.m_TileX * num2;
                     this.m_bIgnore = 1;
                     num3 = (decimal) (this.m_TileY / this.m_ToMeters);
+                    num3 = Math.Min(Math.Max(num3, this.TileY.Minimum), this.TileY.Maximum);
                     this.TileY.Value = num3;
                     this.m_bIgnore = 0;
                 }
@@ -506,6 +507,7 @@ namespace LanmeZo {
                     this.m_TileX = this.m_TileY * num2;
                     this.m_bIgnore = 1;
                     num3 = (decimal) (this.m_TileX / this.m_ToMeters);
+                    num3 = Math.Min(Math.Max(num3, this.TileX.Minimum), this.TileX.Maximum);
                     this.TileX.Value = num3;
                     this.m_bIgnore = 0;
                 }
