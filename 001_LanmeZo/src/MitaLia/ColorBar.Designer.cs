@@ -59,7 +59,10 @@ public class ColorSwatch : System.Windows.Forms.Button
     protected override void OnPaint(PaintEventArgs e)
     {
     Rectangle clientRectangle = this.ClientRectangle;
-    e.Graphics.FillRectangle(new SolidBrush(this.m_Col), clientRectangle);
+    using (SolidBrush brush = new SolidBrush(this.m_Col))
+    {
+        e.Graphics.FillRectangle(brush, clientRectangle);
+    }
     }
 
 }
