@@ -577,7 +577,14 @@ internal unsafe partial class Module1
     {
         RaytraceForm raytraceForm;
         raytraceForm = new RaytraceForm();
-        raytraceForm.ShowDialog();
+        try
+        {
+            raytraceForm.ShowDialog();
+        }
+        finally
+        {
+            raytraceForm.Dispose();
+        }
         return 1;
     }
     internal static RTFormRoot* AllocRTForm(RTFormRoot* ptr)
