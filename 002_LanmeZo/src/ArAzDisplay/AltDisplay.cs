@@ -64,7 +64,8 @@ namespace ArAzDisplay
             float dx = (float)((float)Math.Cos(m_Altitude) * (double)radius);
             float dy = (float)(-(float)Math.Sin(m_Altitude) * (double)radius);
             centre = (float)(dial.Width / 2d + 20d);
-            e.Graphics.DrawLine(pen, centre, centre, dx + centre, dy + centre);
+            float centreY = (float)(dial.Height / 2d + 20d);
+            e.Graphics.DrawLine(pen, centre, centreY, dx + centre, dy + centreY);
             pen.Dispose();
             backgroundBrush.Dispose();
         }
