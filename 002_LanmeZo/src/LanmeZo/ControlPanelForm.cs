@@ -545,9 +545,11 @@ namespace LanmeZo
         }
         unsafe private void Options_Click(object sender, EventArgs e)
         {
-            OptionsForm OptionsDialog = new OptionsForm();
-            OptionsDialog.m_pHost = m_pHost;
-            OptionsDialog.ShowDialog(this);
+            using (OptionsForm OptionsDialog = new OptionsForm())
+            {
+                OptionsDialog.m_pHost = m_pHost;
+                OptionsDialog.ShowDialog(this);
+            }
         }
 
         public int EnableNavForms(bool bEnable)
