@@ -38,7 +38,11 @@ namespace LanmeZo
 			decalEditPosition.Enabled = bSelect;
 			decalRemove.Enabled = bSelect;
 			if (!bSelect)
+			{
+				decalMoveUp.Enabled = false;
+				decalMoveDown.Enabled = false;
 				return;
+			}
 			int nPos = listDecal.SelectedIndices[0];
 			decalMoveUp.Enabled = nPos > 0;
 			decalMoveDown.Enabled = nPos < listDecal.Items.Count - 1;
