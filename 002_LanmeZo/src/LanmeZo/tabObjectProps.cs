@@ -437,6 +437,11 @@ namespace LanmeZo
 				bool enabled2 = num < this.listDecal.Items.Count - 1;
 				this.decalMoveDown.Enabled = enabled2;
 			}
+			else
+			{
+				this.decalMoveUp.Enabled = false;
+				this.decalMoveDown.Enabled = false;
+			}
 		}
 
 		private string GetDecalFile(string pFileName)
