@@ -1293,8 +1293,10 @@ internal partial class Module1
 
     internal static unsafe int RunRaytraceForm(CRTDlg* dialog)
     {
-        LanmeZo.RaytraceForm raytraceForm = new LanmeZo.RaytraceForm();
-        raytraceForm.ShowDialog();
+        using (LanmeZo.RaytraceForm raytraceForm = new LanmeZo.RaytraceForm())
+        {
+            raytraceForm.ShowDialog();
+        }
         return 1;
     }
 
