@@ -38,7 +38,8 @@ namespace ArAzDisplay
 			float num2 = -ArWinSin.sin((float)m_Altitude) * num3;
 
 			float num1 = (r.Width / 2f) + 20f;
-			e.Graphics.DrawLine(pen1, (float)0f + num1, (float)0f + num1, (float)num4 + num1, (float)num2 + num1);
+			float num5 = (r.Height / 2f) + 20f;
+			e.Graphics.DrawLine(pen1, (float)0f + num1, (float)0f + num5, (float)num4 + num1, (float)num2 + num5);
 			pen1.Dispose();
 			brush1.Dispose();
 		}
