@@ -433,7 +433,14 @@ private unsafe void Options_Click(object sender, EventArgs e)
     OptionsForm optionsForm = null;
     optionsForm = new OptionsForm();
     optionsForm.m_pHost = this.m_pHost;
-    optionsForm.ShowDialog(this);
+    try
+    {
+        optionsForm.ShowDialog(this);
+    }
+    finally
+    {
+        optionsForm.Dispose();
+    }
 }
 
 public int EnableNavForms(bool bEnable)
