@@ -83,6 +83,7 @@ namespace LanmeZo
             okButton.TabIndex = 16;
             okButton.Text = "Close";
             okButton.UseVisualStyleBackColor = true;
+            okButton.Click += (sender, e) => this.Close();
             // 
             // listView1
             // 
