@@ -297,6 +297,9 @@ public unsafe class RenderTests
             Application.DoEvents();
             OnNextDialog<SelectViewForm>(f => { f.listBox1.SetSelected(0, true); f.listBox1.SetSelected(1, true); f.DialogResult = DialogResult.OK; });
             Click(slides, "AddView_Click");
+            slides.listBox1.SelectedIndex = 0;
+            slides.listBox1.SelectedIndex = -1;
+            Assert.False(Field<ToolStripButton>(slides, "MoveDown").Enabled);
             Find<NumericUpDown>(slides, "Delay").Value = 3;
             Find<NumericUpDown>(slides.pQuality, "ResX").Value = 320;
             OnNextDialog<NameForm>(f => { f.comboBox1.Text = "Tour"; f.DialogResult = DialogResult.OK; });

@@ -485,7 +485,7 @@ namespace LanmeZo
     {
       this.RemoveSlide.Enabled = (this.listBox1.SelectedIndex >= 0);
       this.MoveUp.Enabled = (this.listBox1.SelectedIndex > 0);
-      this.MoveDown.Enabled = (this.listBox1.SelectedIndex != (this.listBox1.Items.Count - 1));
+      this.MoveDown.Enabled = ((this.listBox1.SelectedIndex >= 0) && (this.listBox1.SelectedIndex != (this.listBox1.Items.Count - 1)));
     }
     
     private void removeAll_Click(object sender, EventArgs e)
