@@ -157,6 +157,8 @@ public unsafe class MaterialTests : IDisposable
             OnNextDialog<_MEAdvanced>(a =>
             {
                 Field<NumericUpDown>(a, "specIntensity").Value = 0.5m;
+                Field<TrackBar>(a, "directionSlider").Value = 50;
+                Click(a, "directionSlider_Scroll");
                 a.okButton.PerformClick();
             });
             Field<Button>(f, "Advanced").PerformClick();
@@ -164,6 +166,7 @@ public unsafe class MaterialTests : IDisposable
         Click(list, "materialEdit_Click");
 
         Assert.Equal(0.5f, doc.FindMaterial("White paint").Get("Specular"), 3);
+        Assert.Equal(-0.5f, doc.FindMaterial("White paint").Get("ScatteringDirection"), 3);
     }
 
     [Fact]

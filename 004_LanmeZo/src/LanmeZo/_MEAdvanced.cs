@@ -557,6 +557,8 @@ using System.Windows.Forms;
                 this.bumpStrength.Maximum = num3;
                 decimal num4 = new decimal(-1f);
                 this.tileBump.Minimum = num4;
+                decimal num5 = new decimal(-1f);
+                this.scatteringDirection.Minimum = num5;
                 this.Controls.Add(this.m_pPreview);
                 this.scaleControl = new _MEScaleControl();
                 this.scaleControl.Location = this.scalePlaceholder.Location;
