@@ -317,11 +317,15 @@ namespace LanmeZo
 				// Stops the Y and Z handlers, which these assignments fire, from rescaling the
 				// axes again.
 				m_bIgnore = 1;
+				try
 				{
 					scaleY.Value = ytox * scaleX.Value;
 					scaleZ.Value = ztox * scaleX.Value;
 				}
-				m_bIgnore = 0;
+				finally
+				{
+					m_bIgnore = 0;
+				}
 			}
 
 			// Stored in both locked and unlocked mode, so the next locked edit works from the
