@@ -252,10 +252,14 @@ namespace LanmeZo
 				// Keeps scaleY_ValueChanged from reacting to this assignment and rescaling X in
 				// turn.
 				m_bIgnore = 1;
+				try
 				{
 					scaleY.Value = ytox * scaleX.Value;
 				}
-				m_bIgnore = 0;
+				finally
+				{
+					m_bIgnore = 0;
+				}
 			}
 
 			_X = scaleX.Value;
@@ -283,10 +287,14 @@ namespace LanmeZo
 				xtoy = _Y == 0 ? 1 : _X / _Y;
 
 				m_bIgnore = 1;
+				try
 				{
 					scaleX.Value = xtoy * scaleY.Value;
 				}
-				m_bIgnore = 0;
+				finally
+				{
+					m_bIgnore = 0;
+				}
 			}
 
 			// Stored after every handled change, locked or not, to supply the ratio for the next
