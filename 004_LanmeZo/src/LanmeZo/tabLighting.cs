@@ -1172,6 +1172,7 @@ namespace LanmeZo
                 // Set the column number that is to be sorted; default to ascending.
 
                 icol = e.Column;
+                m_bDescending = false;
             }
 
             // Set the ListViewItemSorter property to a new ListViewColumnSorter
