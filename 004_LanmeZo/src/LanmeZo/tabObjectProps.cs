@@ -404,6 +404,8 @@ namespace LanmeZo
 			this.decalProperties.Enabled = enable;
 			this.decalEditPosition.Enabled = enable;
 			this.decalRemove.Enabled = enable;
+			this.decalMoveUp.Enabled = enable;
+			this.decalMoveDown.Enabled = enable;
 
 			if (!enable)
 				return;
