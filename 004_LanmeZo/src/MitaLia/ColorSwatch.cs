@@ -9,7 +9,7 @@ namespace MitaLia {
 
 		protected override void OnPaint(System.Windows.Forms.PaintEventArgs e){
 			Rectangle r = this.ClientRectangle;
-			e.Graphics.FillRectangle(new SolidBrush(m_Col), r);
+			using (SolidBrush b = new SolidBrush(m_Col)) e.Graphics.FillRectangle(b, r);
 		}
 	}
 }
