@@ -102,7 +102,8 @@ namespace MitaLia
             Rectangle rect = this.ClientRectangle;
             // The whole client area is filled and base painting is not called, so no button face
             // or text is drawn.
-            e.Graphics.FillRectangle(new SolidBrush(m_Col), rect);
+            using (SolidBrush brush = new SolidBrush(m_Col))
+                e.Graphics.FillRectangle(brush, rect);
         }
     }
 }
