@@ -23,7 +23,7 @@ namespace TreeEditor
         }
         private void RegenOpenGL(int bGenTextures)
         {
-            OpenGL.m_bGenTextures = 1;
+            OpenGL.m_bGenTextures = bGenTextures;
             RegenOpenGL();
         }
 		private unsafe void Form1_SizeChanged(System.Object sender, System.EventArgs e)
