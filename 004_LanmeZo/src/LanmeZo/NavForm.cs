@@ -40,7 +40,7 @@ namespace LanmeZo
                 pageHeight.DecimalPlaces = 2;
                 pageDensity.Minimum = (decimal)0;
                 int maxPixels = 10000;
-                pageHeight.Maximum = (decimal)maxPixels;
+                pixelHeight.Maximum = (decimal)maxPixels;
                 pageUnits.Items.Add("Inches");
                 pageUnits.Items.Add("Centimeters");
                 DepthOfField.DecimalPlaces = 3;
