@@ -364,6 +364,8 @@ namespace LanmeZo
 		    decalProperties.Enabled = bEnable;
 		    decalEditPosition.Enabled = bEnable;
 		    decalRemove.Enabled = bEnable;
+		    decalMoveUp.Enabled = bEnable;
+		    decalMoveDown.Enabled = bEnable;
 
 		    if ( !bEnable )
 				return;
