@@ -438,7 +438,10 @@ namespace LanmeZo
             if (e.Column == icol)
                 m_bDescending = !m_bDescending;
             else
+            {
                 icol = e.Column;
+                m_bDescending = false;
+            }
 
             layerList.ListViewItemSorter = new ListViewColumnSorter(icol, m_bDescending);
         }
