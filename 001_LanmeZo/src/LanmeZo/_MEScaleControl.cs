@@ -466,13 +466,19 @@ namespace LanmeZo
 				}
 				// Keeps the Y and Z handlers from running while this method writes them.
 				this.m_bIgnore = 1;
-				decimal value = this.scaleX.Value;
-				decimal value2 = num * value;
-				this.scaleY.Value = value2;
-				decimal value3 = this.scaleX.Value;
-				decimal value4 = num3 * value3;
-				this.scaleZ.Value = value4;
-				this.m_bIgnore = 0;
+				try
+				{
+					decimal value = this.scaleX.Value;
+					decimal value2 = num * value;
+					this.scaleY.Value = value2;
+					decimal value3 = this.scaleX.Value;
+					decimal value4 = num3 * value3;
+					this.scaleZ.Value = value4;
+				}
+				finally
+				{
+					this.m_bIgnore = 0;
+				}
 			}
 			// All three caches are refreshed whether locked or not, then subscribers are notified.
 			decimal value5 = this.scaleX.Value;
@@ -517,13 +523,19 @@ namespace LanmeZo
 					num3 = num4;
 				}
 				this.m_bIgnore = 1;
-				decimal value = this.scaleY.Value;
-				decimal value2 = num * value;
-				this.scaleX.Value = value2;
-				decimal value3 = this.scaleY.Value;
-				decimal value4 = num3 * value3;
-				this.scaleZ.Value = value4;
-				this.m_bIgnore = 0;
+				try
+				{
+					decimal value = this.scaleY.Value;
+					decimal value2 = num * value;
+					this.scaleX.Value = value2;
+					decimal value3 = this.scaleY.Value;
+					decimal value4 = num3 * value3;
+					this.scaleZ.Value = value4;
+				}
+				finally
+				{
+					this.m_bIgnore = 0;
+				}
 			}
 			decimal value5 = this.scaleX.Value;
 			this._X = value5;
@@ -566,13 +578,19 @@ namespace LanmeZo
 					num3 = num4;
 				}
 				this.m_bIgnore = 1;
-				decimal value = this.scaleZ.Value;
-				decimal value2 = num * value;
-				this.scaleY.Value = value2;
-				decimal value3 = this.scaleZ.Value;
-				decimal value4 = num3 * value3;
-				this.scaleX.Value = value4;
-				this.m_bIgnore = 0;
+				try
+				{
+					decimal value = this.scaleZ.Value;
+					decimal value2 = num * value;
+					this.scaleY.Value = value2;
+					decimal value3 = this.scaleZ.Value;
+					decimal value4 = num3 * value3;
+					this.scaleX.Value = value4;
+				}
+				finally
+				{
+					this.m_bIgnore = 0;
+				}
 			}
 			decimal value5 = this.scaleX.Value;
 			this._X = value5;
