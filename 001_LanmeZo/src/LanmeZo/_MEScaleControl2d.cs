@@ -349,10 +349,16 @@ namespace LanmeZo
 				}
 				// Keeps scaleY_ValueChanged from running while Y is written here.
 				this.m_bIgnore = 1;
-				decimal value = this.scaleX.Value;
-				decimal value2 = num * value;
-				this.scaleY.Value = value2;
-				this.m_bIgnore = 0;
+				try
+				{
+					decimal value = this.scaleX.Value;
+					decimal value2 = num * value;
+					this.scaleY.Value = value2;
+				}
+				finally
+				{
+					this.m_bIgnore = 0;
+				}
 			}
 			decimal value3 = this.scaleX.Value;
 			this._X = value3;
@@ -383,10 +389,16 @@ namespace LanmeZo
 					num = num2;
 				}
 				this.m_bIgnore = 1;
-				decimal value = this.scaleY.Value;
-				decimal value2 = num * value;
-				this.scaleX.Value = value2;
-				this.m_bIgnore = 0;
+				try
+				{
+					decimal value = this.scaleY.Value;
+					decimal value2 = num * value;
+					this.scaleX.Value = value2;
+				}
+				finally
+				{
+					this.m_bIgnore = 0;
+				}
 			}
 			decimal value3 = this.scaleX.Value;
 			this._X = value3;
