@@ -79,8 +79,10 @@ namespace LanmeZo
                     components.Dispose();
                 }
                 Module1.delete(m_pInfo);
+                m_pInfo = null;
                 if (m_ppDecalList != null)
                     Module1.free(m_ppDecalList);
+                m_ppDecalList = null;
             }
             base.Dispose(disposing);
         }
