@@ -102,6 +102,7 @@ namespace LanmeZo
 			if (m_pTask != null)
 			{
 				Module1.delete(m_pTask);
+				m_pTask = null;
 			}
 		}
 
