@@ -1,5 +1,5 @@
 /*
- * Adds the animation dialog's dispose path and localizes its text when it loads.
+ * The animation dialog's dispose path, its text localized as it loads, and its handlers.
  */
 using System;
 using System.Collections.Generic;
