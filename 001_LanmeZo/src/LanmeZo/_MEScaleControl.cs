@@ -65,8 +65,7 @@ namespace LanmeZo
 				decimal num;
 				// Starting the caches at 1 makes a locked edit before any SetScale use a ratio of
 				// 1.
-				decimal num2 = (decimal) 1.0;
-				this._X = num2;
+				this._X = (decimal) 1.0;
 				num = (decimal) 1.0;
 				this._Y = num;
 				num = (decimal) 1.0;
@@ -114,60 +113,45 @@ namespace LanmeZo
 			this.scaleX.BeginInit();
 			this.groupBox1.SuspendLayout();
 			base.SuspendLayout();
-			Point location = new Point(56, 84);
-			this.scaleZ.Location = location;
+			this.scaleZ.Location = new Point(56, 84);
 			bits = new int[4];
 			bits[0] = 1000000000;
-			decimal num = new decimal(bits);
-			this.scaleZ.Maximum = num;
+			this.scaleZ.Maximum = new decimal(bits);
 			this.scaleZ.Name = "scaleZ";
-			Size size = new Size(71, 20);
-			this.scaleZ.Size = size;
+			this.scaleZ.Size = new Size(71, 20);
 			this.scaleZ.TabIndex = 57;
 			this.scaleZ.ValueChanged += new EventHandler(this.scaleZ_ValueChanged);
-			Point location2 = new Point(56, 58);
-			this.scaleY.Location = location2;
+			this.scaleY.Location = new Point(56, 58);
 			bits2 = new int[4];
 			bits2[0] = 1000000000;
-			decimal num2 = new decimal(bits2);
-			this.scaleY.Maximum = num2;
+			this.scaleY.Maximum = new decimal(bits2);
 			this.scaleY.Name = "scaleY";
-			Size size2 = new Size(71, 20);
-			this.scaleY.Size = size2;
+			this.scaleY.Size = new Size(71, 20);
 			this.scaleY.TabIndex = 58;
 			this.scaleY.ValueChanged += new EventHandler(this.scaleY_ValueChanged);
-			Point location3 = new Point(56, 32);
-			this.scaleX.Location = location3;
+			this.scaleX.Location = new Point(56, 32);
 			bits3 = new int[4];
 			bits3[0] = 1000000000;
-			decimal num3 = new decimal(bits3);
-			this.scaleX.Maximum = num3;
+			this.scaleX.Maximum = new decimal(bits3);
 			this.scaleX.Name = "scaleX";
-			Size size3 = new Size(71, 20);
-			this.scaleX.Size = size3;
+			this.scaleX.Size = new Size(71, 20);
 			this.scaleX.TabIndex = 56;
 			this.scaleX.ValueChanged += new EventHandler(this.scaleX_ValueChanged);
-			Point location4 = new Point(13, 81);
-			this.zLabel.Location = location4;
+			this.zLabel.Location = new Point(13, 81);
 			this.zLabel.Name = "zLabel";
-			Size size4 = new Size(37, 23);
-			this.zLabel.Size = size4;
+			this.zLabel.Size = new Size(37, 23);
 			this.zLabel.TabIndex = 53;
 			this.zLabel.Text = "Z:";
 			this.zLabel.TextAlign = ContentAlignment.MiddleRight;
-			Point location5 = new Point(10, 55);
-			this.label22.Location = location5;
+			this.label22.Location = new Point(10, 55);
 			this.label22.Name = "label22";
-			Size size5 = new Size(40, 23);
-			this.label22.Size = size5;
+			this.label22.Size = new Size(40, 23);
 			this.label22.TabIndex = 54;
 			this.label22.Text = "Y:";
 			this.label22.TextAlign = ContentAlignment.MiddleRight;
-			Point location6 = new Point(10, 29);
-			this.label21.Location = location6;
+			this.label21.Location = new Point(10, 29);
 			this.label21.Name = "label21";
-			Size size6 = new Size(40, 23);
-			this.label21.Size = size6;
+			this.label21.Size = new Size(40, 23);
 			this.label21.TabIndex = 55;
 			this.label21.Text = "X:";
 			this.label21.TextAlign = ContentAlignment.MiddleRight;
@@ -178,44 +162,35 @@ namespace LanmeZo
 			this.groupBox1.Controls.Add(this.label22);
 			this.groupBox1.Controls.Add(this.scaleY);
 			this.groupBox1.Controls.Add(this.zLabel);
-			Point location7 = new Point(3, 3);
-			this.groupBox1.Location = location7;
+			this.groupBox1.Location = new Point(3, 3);
 			this.groupBox1.Name = "groupBox1";
-			Size size7 = new Size(172, 110);
-			this.groupBox1.Size = size7;
+			this.groupBox1.Size = new Size(172, 110);
 			this.groupBox1.TabIndex = 60;
 			this.groupBox1.TabStop = false;
 			this.groupBox1.Text = "Scale";
 			this.lockButton.Anchor = (((AnchorStyles.Top | AnchorStyles.Bottom) |
 				AnchorStyles.Left) | AnchorStyles.Right);
 			this.lockButton.FlatAppearance.BorderSize = 0;
-			Color mouseDownBackColor = Color.Transparent;
-			this.lockButton.FlatAppearance.MouseDownBackColor = mouseDownBackColor;
-			Color mouseOverBackColor = Color.Transparent;
-			this.lockButton.FlatAppearance.MouseOverBackColor = mouseOverBackColor;
+			this.lockButton.FlatAppearance.MouseDownBackColor = Color.Transparent;
+			this.lockButton.FlatAppearance.MouseOverBackColor = Color.Transparent;
 			this.lockButton.FlatStyle = FlatStyle.Flat;
 			this.lockButton.ImageIndex = 0;
 			this.lockButton.ImageList = this.imageList1;
-			Point location8 = new Point(136, 51);
-			this.lockButton.Location = location8;
+			this.lockButton.Location = new Point(136, 51);
 			this.lockButton.Name = "lockButton";
-			Size size8 = new Size(28, 28);
-			this.lockButton.Size = size8;
+			this.lockButton.Size = new Size(28, 28);
 			this.lockButton.TabIndex = 59;
 			this.lockButton.UseVisualStyleBackColor = true;
 			this.lockButton.Click += new EventHandler(this.lockButton_Click);
 			this.imageList1.ImageStream = (ImageListStreamer) componentResourceManager.GetObject("imageList1.ImageStream");
-			Color transparentColor = Color.Transparent;
-			this.imageList1.TransparentColor = transparentColor;
+			this.imageList1.TransparentColor = Color.Transparent;
 			this.imageList1.Images.SetKeyName(0, "unlocked2.png");
 			this.imageList1.Images.SetKeyName(1, "locked2.png");
-			SizeF autoScaleDimensions = new SizeF(6f, 13f);
-			this.AutoScaleDimensions = autoScaleDimensions;
+			this.AutoScaleDimensions = new SizeF(6f, 13f);
 			this.AutoScaleMode = AutoScaleMode.Font;
 			base.Controls.Add(this.groupBox1);
 			base.Name = "_MEScaleControl";
-			Size size9 = new Size(180, 120);
-			base.Size = size9;
+			base.Size = new Size(180, 120);
 			base.Load += new EventHandler(this._MEScaleControl_Load);
 			this.scaleZ.EndInit();
 			this.scaleY.EndInit();
@@ -247,14 +222,11 @@ namespace LanmeZo
 			if (this.m_ToMeters < 0.009999999776482582)
 			{
 				this.scaleX.DecimalPlaces = 1;
-				decimal coarseX = (decimal) num;
-				this.scaleX.Increment = coarseX;
+				this.scaleX.Increment = (decimal) num;
 				this.scaleY.DecimalPlaces = 1;
-				decimal coarseY = (decimal) num;
-				this.scaleY.Increment = coarseY;
+				this.scaleY.Increment = (decimal) num;
 				this.scaleZ.DecimalPlaces = 1;
-				decimal coarseZ = (decimal) num;
-				this.scaleZ.Increment = coarseZ;
+				this.scaleZ.Increment = (decimal) num;
 				return;
 			}
 			if ((double) this.m_ToMeters < 1.0)
@@ -301,8 +273,7 @@ namespace LanmeZo
 			{
 				num = (double) (*pScale);
 			}
-			decimal value = new decimal(num / (double) this.m_ToMeters);
-			this.scaleX.Value = value;
+			this.scaleX.Value = new decimal(num / (double) this.m_ToMeters);
 			double num2;
 			if (1E-07 > (double) (*(pScale + 1)))
 			{
@@ -312,8 +283,7 @@ namespace LanmeZo
 			{
 				num2 = (double) (*(pScale + 1));
 			}
-			decimal value2 = new decimal(num2 / (double) this.m_ToMeters);
-			this.scaleY.Value = value2;
+			this.scaleY.Value = new decimal(num2 / (double) this.m_ToMeters);
 			double num3;
 			if (1E-07 > (double) (*(pScale + 2)))
 			{
@@ -323,17 +293,13 @@ namespace LanmeZo
 			{
 				num3 = (double) (*(pScale + 2));
 			}
-			decimal value3 = new decimal(num3 / (double) this.m_ToMeters);
-			this.scaleZ.Value = value3;
+			this.scaleZ.Value = new decimal(num3 / (double) this.m_ToMeters);
 			// Caching after the writes makes the loaded values the baseline for the next locked
 			// edit; no ScaleChanged is raised here.
 			this.m_bIgnore = 0;
-			decimal value4 = this.scaleX.Value;
-			this._X = value4;
-			decimal value5 = this.scaleY.Value;
-			this._Y = value5;
-			decimal value6 = this.scaleZ.Value;
-			this._Z = value6;
+			this._X = this.scaleX.Value;
+			this._Y = this.scaleY.Value;
+			this._Z = this.scaleZ.Value;
 		}
 
 		/// <summary>
@@ -451,8 +417,7 @@ namespace LanmeZo
 				}
 				else
 				{
-					decimal num2 = new decimal(1.0);
-					num = num2;
+					num = new decimal(1.0);
 				}
 				decimal num3;
 				if (this._X != 0m)
@@ -461,19 +426,16 @@ namespace LanmeZo
 				}
 				else
 				{
-					decimal num4 = new decimal(1.0);
-					num3 = num4;
+					num3 = new decimal(1.0);
 				}
 				// Keeps the Y and Z handlers from running while this method writes them.
 				this.m_bIgnore = 1;
 				try
 				{
 					decimal value = this.scaleX.Value;
-					decimal value2 = num * value;
-					this.scaleY.Value = value2;
+					this.scaleY.Value = num * value;
 					decimal value3 = this.scaleX.Value;
-					decimal value4 = num3 * value3;
-					this.scaleZ.Value = value4;
+					this.scaleZ.Value = num3 * value3;
 				}
 				finally
 				{
@@ -481,12 +443,9 @@ namespace LanmeZo
 				}
 			}
 			// All three caches are refreshed whether locked or not, then subscribers are notified.
-			decimal value5 = this.scaleX.Value;
-			this._X = value5;
-			decimal value6 = this.scaleY.Value;
-			this._Y = value6;
-			decimal value7 = this.scaleZ.Value;
-			this._Z = value7;
+			this._X = this.scaleX.Value;
+			this._Y = this.scaleY.Value;
+			this._Z = this.scaleZ.Value;
 			this.raise_ScaleChanged(this);
 		}
 
@@ -509,8 +468,7 @@ namespace LanmeZo
 				}
 				else
 				{
-					decimal num2 = new decimal(1.0);
-					num = num2;
+					num = new decimal(1.0);
 				}
 				decimal num3;
 				if (this._Y != 0m)
@@ -519,30 +477,24 @@ namespace LanmeZo
 				}
 				else
 				{
-					decimal num4 = new decimal(1.0);
-					num3 = num4;
+					num3 = new decimal(1.0);
 				}
 				this.m_bIgnore = 1;
 				try
 				{
 					decimal value = this.scaleY.Value;
-					decimal value2 = num * value;
-					this.scaleX.Value = value2;
+					this.scaleX.Value = num * value;
 					decimal value3 = this.scaleY.Value;
-					decimal value4 = num3 * value3;
-					this.scaleZ.Value = value4;
+					this.scaleZ.Value = num3 * value3;
 				}
 				finally
 				{
 					this.m_bIgnore = 0;
 				}
 			}
-			decimal value5 = this.scaleX.Value;
-			this._X = value5;
-			decimal value6 = this.scaleY.Value;
-			this._Y = value6;
-			decimal value7 = this.scaleZ.Value;
-			this._Z = value7;
+			this._X = this.scaleX.Value;
+			this._Y = this.scaleY.Value;
+			this._Z = this.scaleZ.Value;
 			this.raise_ScaleChanged(this);
 		}
 
@@ -564,8 +516,7 @@ namespace LanmeZo
 				}
 				else
 				{
-					decimal num2 = new decimal(1.0);
-					num = num2;
+					num = new decimal(1.0);
 				}
 				decimal num3;
 				if (this._Z != 0m)
@@ -574,30 +525,24 @@ namespace LanmeZo
 				}
 				else
 				{
-					decimal num4 = new decimal(1.0);
-					num3 = num4;
+					num3 = new decimal(1.0);
 				}
 				this.m_bIgnore = 1;
 				try
 				{
 					decimal value = this.scaleZ.Value;
-					decimal value2 = num * value;
-					this.scaleY.Value = value2;
+					this.scaleY.Value = num * value;
 					decimal value3 = this.scaleZ.Value;
-					decimal value4 = num3 * value3;
-					this.scaleX.Value = value4;
+					this.scaleX.Value = num3 * value3;
 				}
 				finally
 				{
 					this.m_bIgnore = 0;
 				}
 			}
-			decimal value5 = this.scaleX.Value;
-			this._X = value5;
-			decimal value6 = this.scaleY.Value;
-			this._Y = value6;
-			decimal value7 = this.scaleZ.Value;
-			this._Z = value7;
+			this._X = this.scaleX.Value;
+			this._Y = this.scaleY.Value;
+			this._Z = this.scaleZ.Value;
 			this.raise_ScaleChanged(this);
 		}
 

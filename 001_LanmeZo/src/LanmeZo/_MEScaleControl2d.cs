@@ -93,54 +93,41 @@ namespace LanmeZo
 			this.lockButton.Anchor = (((AnchorStyles.Top | AnchorStyles.Bottom) |
 				AnchorStyles.Left) | AnchorStyles.Right);
 			this.lockButton.FlatAppearance.BorderSize = 0;
-			Color mouseDownBackColor = Color.Transparent;
-			this.lockButton.FlatAppearance.MouseDownBackColor = mouseDownBackColor;
-			Color mouseOverBackColor = Color.Transparent;
-			this.lockButton.FlatAppearance.MouseOverBackColor = mouseOverBackColor;
+			this.lockButton.FlatAppearance.MouseDownBackColor = Color.Transparent;
+			this.lockButton.FlatAppearance.MouseOverBackColor = Color.Transparent;
 			this.lockButton.FlatStyle = FlatStyle.Flat;
 			this.lockButton.ImageIndex = 0;
 			this.lockButton.ImageList = this.imageList1;
-			Point location = new Point(133, 39);
-			this.lockButton.Location = location;
+			this.lockButton.Location = new Point(133, 39);
 			this.lockButton.Name = "lockButton";
-			Size size = new Size(28, 28);
-			this.lockButton.Size = size;
+			this.lockButton.Size = new Size(28, 28);
 			this.lockButton.TabIndex = 59;
 			this.lockButton.UseVisualStyleBackColor = true;
 			this.lockButton.Click += new EventHandler(this.lockButton_Click);
 			this.imageList1.ImageStream = (ImageListStreamer) componentResourceManager.GetObject("imageList1.ImageStream");
-			Color transparentColor = Color.Transparent;
-			this.imageList1.TransparentColor = transparentColor;
+			this.imageList1.TransparentColor = Color.Transparent;
 			this.imageList1.Images.SetKeyName(0, "unlocked2.png");
 			this.imageList1.Images.SetKeyName(1, "locked2.png");
-			Point location2 = new Point(56, 32);
-			this.scaleX.Location = location2;
+			this.scaleX.Location = new Point(56, 32);
 			bits = new int[4];
 			bits[0] = 1000000000;
-			decimal num = new decimal(bits);
-			this.scaleX.Maximum = num;
+			this.scaleX.Maximum = new decimal(bits);
 			this.scaleX.Name = "scaleX";
-			Size size2 = new Size(71, 20);
-			this.scaleX.Size = size2;
+			this.scaleX.Size = new Size(71, 20);
 			this.scaleX.TabIndex = 56;
 			this.scaleX.ValueChanged += new EventHandler(this.scaleX_ValueChanged);
-			Point location3 = new Point(10, 29);
-			this.label21.Location = location3;
+			this.label21.Location = new Point(10, 29);
 			this.label21.Name = "label21";
-			Size size3 = new Size(40, 23);
-			this.label21.Size = size3;
+			this.label21.Size = new Size(40, 23);
 			this.label21.TabIndex = 55;
 			this.label21.Text = "X:";
 			this.label21.TextAlign = ContentAlignment.MiddleRight;
-			Point location4 = new Point(56, 58);
-			this.scaleY.Location = location4;
+			this.scaleY.Location = new Point(56, 58);
 			bits2 = new int[4];
 			bits2[0] = 1000000000;
-			decimal num2 = new decimal(bits2);
-			this.scaleY.Maximum = num2;
+			this.scaleY.Maximum = new decimal(bits2);
 			this.scaleY.Name = "scaleY";
-			Size size4 = new Size(71, 20);
-			this.scaleY.Size = size4;
+			this.scaleY.Size = new Size(71, 20);
 			this.scaleY.TabIndex = 58;
 			this.scaleY.ValueChanged += new EventHandler(this.scaleY_ValueChanged);
 			this.groupBox1.Controls.Add(this.lockButton);
@@ -148,29 +135,23 @@ namespace LanmeZo
 			this.groupBox1.Controls.Add(this.label21);
 			this.groupBox1.Controls.Add(this.label22);
 			this.groupBox1.Controls.Add(this.scaleY);
-			Point location5 = new Point(4, 5);
-			this.groupBox1.Location = location5;
+			this.groupBox1.Location = new Point(4, 5);
 			this.groupBox1.Name = "groupBox1";
-			Size size5 = new Size(172, 91);
-			this.groupBox1.Size = size5;
+			this.groupBox1.Size = new Size(172, 91);
 			this.groupBox1.TabIndex = 61;
 			this.groupBox1.TabStop = false;
 			this.groupBox1.Text = "Scale";
-			Point location6 = new Point(10, 55);
-			this.label22.Location = location6;
+			this.label22.Location = new Point(10, 55);
 			this.label22.Name = "label22";
-			Size size6 = new Size(40, 23);
-			this.label22.Size = size6;
+			this.label22.Size = new Size(40, 23);
 			this.label22.TabIndex = 54;
 			this.label22.Text = "Y:";
 			this.label22.TextAlign = ContentAlignment.MiddleRight;
-			SizeF autoScaleDimensions = new SizeF(6f, 13f);
-			this.AutoScaleDimensions = autoScaleDimensions;
+			this.AutoScaleDimensions = new SizeF(6f, 13f);
 			this.AutoScaleMode = AutoScaleMode.Font;
 			base.Controls.Add(this.groupBox1);
 			base.Name = "_MEScaleControl2d";
-			Size size7 = new Size(180, 100);
-			base.Size = size7;
+			base.Size = new Size(180, 100);
 			this.scaleX.EndInit();
 			this.scaleY.EndInit();
 			this.groupBox1.ResumeLayout(false);
@@ -195,11 +176,9 @@ namespace LanmeZo
 			if (this.m_ToMeters < 0.009999999776482582)
 			{
 				this.scaleX.DecimalPlaces = 1;
-				decimal coarseX = (decimal) num;
-				this.scaleX.Increment = coarseX;
+				this.scaleX.Increment = (decimal) num;
 				this.scaleY.DecimalPlaces = 1;
-				decimal coarseY = (decimal) num;
-				this.scaleY.Increment = coarseY;
+				this.scaleY.Increment = (decimal) num;
 				return;
 			}
 			if ((double) this.m_ToMeters < 1.0)
@@ -238,8 +217,7 @@ namespace LanmeZo
 			{
 				num = (double) (*pScale);
 			}
-			decimal value = new decimal(num / (double) this.m_ToMeters);
-			this.scaleX.Value = value;
+			this.scaleX.Value = new decimal(num / (double) this.m_ToMeters);
 			double num2;
 			if (1E-07 > (double) (*(pScale + 1)))
 			{
@@ -249,13 +227,10 @@ namespace LanmeZo
 			{
 				num2 = (double) (*(pScale + 1));
 			}
-			decimal value2 = new decimal(num2 / (double) this.m_ToMeters);
-			this.scaleY.Value = value2;
+			this.scaleY.Value = new decimal(num2 / (double) this.m_ToMeters);
 			this.m_bIgnore = 0;
-			decimal value3 = this.scaleX.Value;
-			this._X = value3;
-			decimal value4 = this.scaleY.Value;
-			this._Y = value4;
+			this._X = this.scaleX.Value;
+			this._Y = this.scaleY.Value;
 		}
 
 		/// <summary>
@@ -344,26 +319,22 @@ namespace LanmeZo
 				}
 				else
 				{
-					decimal num2 = new decimal(1.0);
-					num = num2;
+					num = new decimal(1.0);
 				}
 				// Keeps scaleY_ValueChanged from running while Y is written here.
 				this.m_bIgnore = 1;
 				try
 				{
 					decimal value = this.scaleX.Value;
-					decimal value2 = num * value;
-					this.scaleY.Value = value2;
+					this.scaleY.Value = num * value;
 				}
 				finally
 				{
 					this.m_bIgnore = 0;
 				}
 			}
-			decimal value3 = this.scaleX.Value;
-			this._X = value3;
-			decimal value4 = this.scaleY.Value;
-			this._Y = value4;
+			this._X = this.scaleX.Value;
+			this._Y = this.scaleY.Value;
 			this.raise_ScaleChanged(this);
 		}
 
@@ -385,25 +356,21 @@ namespace LanmeZo
 				}
 				else
 				{
-					decimal num2 = new decimal(1.0);
-					num = num2;
+					num = new decimal(1.0);
 				}
 				this.m_bIgnore = 1;
 				try
 				{
 					decimal value = this.scaleY.Value;
-					decimal value2 = num * value;
-					this.scaleX.Value = value2;
+					this.scaleX.Value = num * value;
 				}
 				finally
 				{
 					this.m_bIgnore = 0;
 				}
 			}
-			decimal value3 = this.scaleX.Value;
-			this._X = value3;
-			decimal value4 = this.scaleY.Value;
-			this._Y = value4;
+			this._X = this.scaleX.Value;
+			this._Y = this.scaleY.Value;
 			this.raise_ScaleChanged(this);
 		}
 
