@@ -104,11 +104,9 @@ namespace LanmeZo {
             this.PaletteHolder.Text = "button1";
             this.PaletteHolder.UseVisualStyleBackColor = true;
             this.PaletteHolder.Visible = false;
-            Point point2 = new Point(0xd6, 0x20);
-            this.StaticHueHolder.Location = point2;
+            this.StaticHueHolder.Location = new Point(0xd6, 0x20);
             this.StaticHueHolder.Name = "StaticHueHolder";
-            Size size2 = new Size(0x15, 0xbd);
-            this.StaticHueHolder.Size = size2;
+            this.StaticHueHolder.Size = new Size(0x15, 0xbd);
             this.StaticHueHolder.TabIndex = 1;
             this.StaticHueHolder.Text = "button2";
             this.StaticHueHolder.UseVisualStyleBackColor = true;
@@ -303,8 +301,7 @@ namespace LanmeZo {
             this.Cancel.Text = "Cancel";
             this.Cancel.UseVisualStyleBackColor = true;
             this.Cancel.Click += new EventHandler(this.Cancel_Click);
-            SizeF ef = new SizeF(6f, 13f);
-            base.AutoScaleDimensions = ef;
+            base.AutoScaleDimensions = new SizeF(6f, 13f);
             base.AutoScaleMode = AutoScaleMode.Font;
             base.Controls.Add(this.Cancel);
             base.Controls.Add(this.OK);
@@ -331,8 +328,7 @@ namespace LanmeZo {
             base.Controls.Add(this.StaticHueHolder);
             base.Controls.Add(this.PaletteHolder);
             base.Name = "ColorPicker";
-            Size size3 = new Size(0xf7, 0x1c3);
-            base.Size = size3;
+            base.Size = new Size(0xf7, 0x1c3);
             this.redEdit.EndInit();
             this.greenEdit.EndInit();
             this.blueEdit.EndInit();

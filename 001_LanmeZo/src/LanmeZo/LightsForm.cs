@@ -408,8 +408,7 @@ namespace LanmeZo
 
         private void m_pOutputEdit_ValueChanged(object sender, EventArgs e)
         {
-            decimal d = m_pOutputEdit.Value;
-            BrightnessEdit.Value = d;
+            BrightnessEdit.Value = m_pOutputEdit.Value;
         }
 
         private void m_pFloatingControl_Leave(object sender, EventArgs e)

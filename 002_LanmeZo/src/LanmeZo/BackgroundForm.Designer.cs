@@ -723,8 +723,7 @@ void ImageAzDisplay_MouseMove(object sender, System.Windows.Forms.MouseEventArgs
         int cxClient = rc.Width >> 1;
         int x = e.X - width2;
         int y = cxClient - e.Y;
-        decimal dAz = (decimal)(Module1.atan2(x, y) * 180 / 3.141593);
-        ImageAz.Value = dAz;
+        ImageAz.Value = (decimal)(Module1.atan2(x, y) * 180 / 3.141593);
     }
 }
 
@@ -737,8 +736,7 @@ void ImageAzDisplay_MouseDown(object sender, System.Windows.Forms.MouseEventArgs
         int cxClient = rc.Width >> 1;
         int x = e.X - width2;
         int y = cxClient - e.Y;
-        decimal dAz = (decimal)(Module1.atan2(x, y) * 180 / 3.141593);
-        ImageAz.Value = dAz;
+        ImageAz.Value = (decimal)(Module1.atan2(x, y) * 180 / 3.141593);
     }
 }
 #endregion
@@ -753,8 +751,7 @@ void HdrAzDisplay_MouseMove(object sender, System.Windows.Forms.MouseEventArgs e
         int cxClient = rc.Width >> 1;
         int x = e.X - width2;
         int y = cxClient - e.Y;
-        decimal dAz = (decimal)(Module1.atan2(x, y) * 180 / 3.141593);
-        HdrAz.Value = dAz;
+        HdrAz.Value = (decimal)(Module1.atan2(x, y) * 180 / 3.141593);
     }
 }
 
@@ -767,8 +764,7 @@ void HdrAzDisplay_MouseDown(object sender, System.Windows.Forms.MouseEventArgs e
         int cxClient = rc.Width >> 1;
         int x = e.X - width2;
         int y = cxClient - e.Y;
-        decimal dAz = (decimal)(Module1.atan2(x, y) * 180 / 3.141593);
-        HdrAz.Value = dAz;
+        HdrAz.Value = (decimal)(Module1.atan2(x, y) * 180 / 3.141593);
     }
 }
 

@@ -620,8 +620,7 @@ namespace LanmeZo
 
 		public unsafe void SetColor(float* pCol)
 		{
-			Color c = Color.FromArgb((int)(Math.Max(0f, Math.Min(1f, pCol[0])) * 255f + 0.5f), (int)(Math.Max(0f, Math.Min(1f, pCol[1])) * 255f + 0.5f), (int)(Math.Max(0f, Math.Min(1f, pCol[2])) * 255f + 0.5f));
-			maskColor.BackColor = c;
+			maskColor.BackColor = Color.FromArgb((int)(Math.Max(0f, Math.Min(1f, pCol[0])) * 255f + 0.5f), (int)(Math.Max(0f, Math.Min(1f, pCol[1])) * 255f + 0.5f), (int)(Math.Max(0f, Math.Min(1f, pCol[2])) * 255f + 0.5f));
 		}
 
 		private void imageButton_Click(object sender, EventArgs e)

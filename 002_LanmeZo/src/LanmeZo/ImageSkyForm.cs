@@ -33,8 +33,7 @@ namespace LanmeZo
                 {
                     angle += 360d;
                 }
-                decimal azimuth = Math.Min(new decimal(angle), this.ImageAz.Maximum);
-                this.ImageAz.Value = azimuth;
+                this.ImageAz.Value = Math.Min(new decimal(angle), this.ImageAz.Maximum);
             }
         }
 
@@ -52,8 +51,7 @@ namespace LanmeZo
                 {
                     angle += 360d;
                 }
-                decimal azimuth = Math.Min(new decimal(angle), this.ImageAz.Maximum);
-                this.ImageAz.Value = azimuth;
+                this.ImageAz.Value = Math.Min(new decimal(angle), this.ImageAz.Maximum);
             }
         }
 

@@ -507,29 +507,20 @@ namespace LanmeZo
 		{
 			int num = 0;
 			int num2 = 10000;
-			decimal value = new decimal(0f);
-			this.pageWidth.Minimum = value;
-			decimal value2 = new decimal(1000f);
-			this.pageWidth.Maximum = value2;
+			this.pageWidth.Minimum = new decimal(0f);
+			this.pageWidth.Maximum = new decimal(1000f);
 			this.pageWidth.DecimalPlaces = 2;
-			decimal value3 = new decimal(0f);
-			this.pageHeight.Minimum = value3;
-			decimal value4 = new decimal(1000f);
-			this.pageHeight.Maximum = value4;
+			this.pageHeight.Minimum = new decimal(0f);
+			this.pageHeight.Maximum = new decimal(1000f);
 			this.pageHeight.DecimalPlaces = 2;
-			decimal d = (decimal)num;
-			this.pageDensity.Minimum = d;
-			decimal d2 = (decimal)num2;
-			this.pageDensity.Maximum = d2;
+			this.pageDensity.Minimum = (decimal)num;
+			this.pageDensity.Maximum = (decimal)num2;
 			this.pageUnits.Items.Add("Inches");
 			this.pageUnits.Items.Add("Centimeters");
 			this.DepthOfField.DecimalPlaces = 3;
-			decimal value5 = new decimal(0.01f);
-			this.DepthOfField.Increment = value5;
-			decimal value6 = new decimal(10f);
-			this.DepthOfField.Maximum = value6;
-			decimal value7 = new decimal(1.00000002E+08f);
-			this.FocalDistance.Maximum = value7;
+			this.DepthOfField.Increment = new decimal(0.01f);
+			this.DepthOfField.Maximum = new decimal(10f);
+			this.FocalDistance.Maximum = new decimal(1.00000002E+08f);
 		}
 
 		private bool m_bDropped;

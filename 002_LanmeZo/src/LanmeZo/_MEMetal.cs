@@ -48,8 +48,7 @@ namespace LanmeZo
 				Size size;
 				// The preview copies the placeholder's bounds, 192 by 192 at 336,48, so moving the
 				// placeholder in the designer moves the preview.
-				Point location = PreviewPlaceHolder.Location;
-				this.m_pPreview.Location = location;
+				this.m_pPreview.Location = PreviewPlaceHolder.Location;
 				size = PreviewPlaceHolder.Size;
 				this.m_pPreview.Size = size;
 				this.m_pPreview.m_PreviewGeometryChanged = ((_MEPreview.PreviewGeometryChangedHandler)System.Delegate.Combine(this.m_pPreview.m_PreviewGeometryChanged, new _MEPreview.PreviewGeometryChangedHandler(this.PreviewGeometryChanged)));
@@ -220,8 +219,7 @@ namespace LanmeZo
 			{
 				// A slider value of 37 becomes 0.37, which fits the box's 0 to 1 range and three
 				// decimals.
-				decimal value = (decimal)((double)this.sharpnessSlider.Value / 100.0);
-				this.Sharpness.Value = value;
+				this.Sharpness.Value = (decimal)((double)this.sharpnessSlider.Value / 100.0);
 			}
 		}
 

@@ -19,8 +19,7 @@ namespace LanmeZo
 		
 		public FogForm(){
 			this.InitializeComponent();
-			Decimal single1 = (decimal)-1;
-			this.FogDirection.Minimum = single1;
+			this.FogDirection.Minimum = (decimal)-1;
 		}
 
 		private void ReleaseResources() {

@@ -90,8 +90,7 @@ namespace LanmeZo
 
                 double angle_radians = Module1.atan2((double)dx, (double)dy);
 
-                decimal angle = (decimal)((angle_radians * 180) / 3.141593);
-                HdrRotation.Value = angle;
+                HdrRotation.Value = (decimal)((angle_radians * 180) / 3.141593);
             }
         }
 
@@ -113,8 +112,7 @@ namespace LanmeZo
 
                 double angle_radians = Module1.atan2((double)dx, (double)dy);
 
-                decimal angle = (decimal)((angle_radians * 180) / 3.141593);
-                HdrRotation.Value = angle;
+                HdrRotation.Value = (decimal)((angle_radians * 180) / 3.141593);
             }
         }
         #endregion

@@ -1188,11 +1188,9 @@ namespace LanmeZo {
 
                 System.Windows.Forms.Control parent = sender as System.Windows.Forms.Control;
                 System.Drawing.Point p2 = new System.Drawing.Point(e.X, e.Y);
-                System.Drawing.Point p3 = parent.PointToScreen(p2);
-                regionStartPoint = p3;
+                regionStartPoint = parent.PointToScreen(p2);
 
-                System.Drawing.Rectangle r2 = new System.Drawing.Rectangle(regionStartPoint.X, regionStartPoint.Y, 0, 0);
-                regionRectangle = r2;
+                regionRectangle = new System.Drawing.Rectangle(regionStartPoint.X, regionStartPoint.Y, 0, 0);
             }
         }
 

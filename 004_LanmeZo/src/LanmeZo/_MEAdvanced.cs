@@ -544,21 +544,14 @@ using System.Windows.Forms;
                 this.InitializeComponent();
                 this.m_ToMeters = 1f;
                 this.m_pPreview = new _MEPreview();
-                System.Drawing.Point location = this.PreviewPlaceHolder.Location;
-                this.m_pPreview.Location = location;
-                System.Drawing.Size size = this.PreviewPlaceHolder.Size;
-                this.m_pPreview.Size = size;
+                this.m_pPreview.Location = this.PreviewPlaceHolder.Location;
+                this.m_pPreview.Size = this.PreviewPlaceHolder.Size;
                 this.m_pPreview.m_PreviewGeometryChanged = (_MEPreview.PreviewGeometryChangedHandler)System.Delegate.Combine(this.m_pPreview.m_PreviewGeometryChanged, new _MEPreview.PreviewGeometryChangedHandler(this.PreviewGeometryChanged));
-                decimal num = new decimal(-1f);
-                this.Bump.Minimum = num;
-                decimal num2 = new decimal(-5f);
-                this.bumpStrength.Minimum = num2;
-                decimal num3 = new decimal(5f);
-                this.bumpStrength.Maximum = num3;
-                decimal num4 = new decimal(-1f);
-                this.tileBump.Minimum = num4;
-                decimal num5 = new decimal(-1f);
-                this.scatteringDirection.Minimum = num5;
+                this.Bump.Minimum = new decimal(-1f);
+                this.bumpStrength.Minimum = new decimal(-5f);
+                this.bumpStrength.Maximum = new decimal(5f);
+                this.tileBump.Minimum = new decimal(-1f);
+                this.scatteringDirection.Minimum = new decimal(-1f);
                 this.Controls.Add(this.m_pPreview);
                 this.scaleControl = new _MEScaleControl();
                 this.scaleControl.Location = this.scalePlaceholder.Location;
@@ -2437,8 +2430,7 @@ using System.Windows.Forms;
         {
             if (this.m_bIgnore == 0)
             {
-                decimal num = (decimal)((double)this.proportionSlider.Value / 100.0);
-                this.proportion.Value = num;
+                this.proportion.Value = (decimal)((double)this.proportionSlider.Value / 100.0);
             }
         }
 
@@ -2446,8 +2438,7 @@ using System.Windows.Forms;
         {
             if (this.m_bIgnore == 0)
             {
-                decimal num = (decimal)((double)this.blendSlider.Value / 100.0);
-                this.blend.Value = num;
+                this.blend.Value = (decimal)((double)this.blendSlider.Value / 100.0);
             }
         }
 
@@ -2455,8 +2446,7 @@ using System.Windows.Forms;
         {
             if (this.m_bIgnore == 0)
             {
-                decimal num = (decimal)((double)this.bumpSlider.Value / 100.0 - 1.0);
-                this.Bump.Value = num;
+                this.Bump.Value = (decimal)((double)this.bumpSlider.Value / 100.0 - 1.0);
             }
         }
 
@@ -2464,8 +2454,7 @@ using System.Windows.Forms;
         {
             if (this.m_bIgnore == 0)
             {
-                decimal num = (decimal)((double)this.turbSlider.Value / 200.0);
-                this.turbulence.Value = num;
+                this.turbulence.Value = (decimal)((double)this.turbSlider.Value / 200.0);
             }
         }
 
@@ -2473,8 +2462,7 @@ using System.Windows.Forms;
         {
             if (this.m_bIgnore == 0)
             {
-                decimal num = (decimal)((double)this.specIntensitySlider.Value / 100.0);
-                this.specIntensity.Value = num;
+                this.specIntensity.Value = (decimal)((double)this.specIntensitySlider.Value / 100.0);
             }
         }
 
@@ -2482,8 +2470,7 @@ using System.Windows.Forms;
         {
             if (this.m_bIgnore == 0)
             {
-                decimal num = (decimal)((double)this.sharpnessSlider.Value / 100.0);
-                this.Sharpness.Value = num;
+                this.Sharpness.Value = (decimal)((double)this.sharpnessSlider.Value / 100.0);
             }
         }
 
@@ -2491,8 +2478,7 @@ using System.Windows.Forms;
         {
             if (this.m_bIgnore == 0)
             {
-                decimal num = (decimal)((double)this.fresnelSlider.Value / 100.0);
-                this.Fresnel.Value = num;
+                this.Fresnel.Value = (decimal)((double)this.fresnelSlider.Value / 100.0);
             }
         }
 
@@ -2513,8 +2499,7 @@ using System.Windows.Forms;
         {
             if (this.m_bIgnore == 0)
             {
-                decimal num = (decimal)((double)this.highlightSatSlider.Value / 100.0);
-                this.highlightSat.Value = num;
+                this.highlightSat.Value = (decimal)((double)this.highlightSatSlider.Value / 100.0);
             }
         }
 
@@ -2530,8 +2515,7 @@ using System.Windows.Forms;
         {
             if (this.m_bIgnore == 0)
             {
-                decimal num = (decimal)((double)this.transparencySlider.Value / 100.0);
-                this.transparency.Value = num;
+                this.transparency.Value = (decimal)((double)this.transparencySlider.Value / 100.0);
             }
         }
 
@@ -2539,8 +2523,7 @@ using System.Windows.Forms;
         {
             if (this.m_bIgnore == 0)
             {
-                decimal num = (decimal)((double)this.iorSlider.Value / 100.0);
-                this.ior.Value = num;
+                this.ior.Value = (decimal)((double)this.iorSlider.Value / 100.0);
             }
         }
 
@@ -2548,8 +2531,7 @@ using System.Windows.Forms;
         {
             if (this.m_bIgnore == 0)
             {
-                decimal num = (decimal)((double)this.roughnessSlider.Value / 100.0);
-                this.Roughness.Value = num;
+                this.Roughness.Value = (decimal)((double)this.roughnessSlider.Value / 100.0);
             }
         }
 
@@ -2557,8 +2539,7 @@ using System.Windows.Forms;
         {
             if (this.m_bIgnore == 0)
             {
-                decimal num = (decimal)((double)this.translucencySlider.Value / 100.0);
-                this.translucency.Value = num;
+                this.translucency.Value = (decimal)((double)this.translucencySlider.Value / 100.0);
             }
         }
 
@@ -2566,8 +2547,7 @@ using System.Windows.Forms;
         {
             if (this.m_bIgnore == 0)
             {
-                decimal num = (decimal)((double)this.scatteringSlider.Value / 100.0);
-                this.scattering.Value = num;
+                this.scattering.Value = (decimal)((double)this.scatteringSlider.Value / 100.0);
             }
         }
 
@@ -2575,8 +2555,7 @@ using System.Windows.Forms;
         {
             if (this.m_bIgnore == 0)
             {
-                decimal num = (decimal)((double)this.absorptionSlider.Value / 100.0);
-                this.attenuation.Value = num;
+                this.attenuation.Value = (decimal)((double)this.absorptionSlider.Value / 100.0);
             }
         }
 
@@ -2584,8 +2563,7 @@ using System.Windows.Forms;
         {
             if (this.m_bIgnore == 0)
             {
-                decimal num = (decimal)((double)this.directionSlider.Value / 100.0 - 1.0);
-                this.scatteringDirection.Value = num;
+                this.scatteringDirection.Value = (decimal)((double)this.directionSlider.Value / 100.0 - 1.0);
             }
         }
 
@@ -2593,8 +2571,7 @@ using System.Windows.Forms;
         {
             if (this.m_bIgnore == 0)
             {
-                decimal num = (decimal)((double)this.fresnelDSlider.Value / 100.0);
-                this.fresnelD.Value = num;
+                this.fresnelD.Value = (decimal)((double)this.fresnelDSlider.Value / 100.0);
             }
         }
 
@@ -2602,8 +2579,7 @@ using System.Windows.Forms;
         {
             if (this.m_bIgnore == 0)
             {
-                decimal num = (decimal)((double)this.dispersionSlider.Value / 100.0);
-                this.dispersion.Value = num;
+                this.dispersion.Value = (decimal)((double)this.dispersionSlider.Value / 100.0);
             }
         }
 
@@ -2611,8 +2587,7 @@ using System.Windows.Forms;
         {
             if (this.m_bIgnore == 0)
             {
-                decimal num = (decimal)((double)this.saturationSlider.Value / 100.0);
-                this.saturation.Value = num;
+                this.saturation.Value = (decimal)((double)this.saturationSlider.Value / 100.0);
             }
         }
 
@@ -2620,8 +2595,7 @@ using System.Windows.Forms;
         {
             if (this.m_bIgnore == 0)
             {
-                decimal num = (decimal)((double)this.glowSlider.Value / 100.0);
-                this.glow.Value = num;
+                this.glow.Value = (decimal)((double)this.glowSlider.Value / 100.0);
             }
         }
 

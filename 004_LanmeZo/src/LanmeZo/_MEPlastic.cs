@@ -56,10 +56,8 @@ namespace LanmeZo
 			{
 				this.InitializeComponent();
                 this.m_pPreview = new _MEPreview();
-				Point location = this.PreviewPlaceHolder.Location;
-				this.m_pPreview.Location = location;
-				Size size = this.PreviewPlaceHolder.Size;
-				this.m_pPreview.Size = size;
+				this.m_pPreview.Location = this.PreviewPlaceHolder.Location;
+				this.m_pPreview.Size = this.PreviewPlaceHolder.Size;
 				// Delegate.Combine adds this handler alongside any already on the delegate instead
 				// of replacing them, and it also works when the field is still null.
 				this.m_pPreview.m_PreviewGeometryChanged = (_MEPreview.PreviewGeometryChangedHandler)System.Delegate.Combine(this.m_pPreview.m_PreviewGeometryChanged, new _MEPreview.PreviewGeometryChangedHandler(this.PreviewGeometryChanged));

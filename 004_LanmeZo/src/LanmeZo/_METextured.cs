@@ -272,8 +272,7 @@ namespace LanmeZo
 			{
 				// For example, slider 55 gives 0.55; setting Value raises
 				// specIntensity_ValueChanged when the number actually changes.
-				decimal num = (decimal)((double)this.specIntensitySlider.Value / 100.0);
-				this.specIntensity.Value = num;
+				this.specIntensity.Value = (decimal)((double)this.specIntensitySlider.Value / 100.0);
 			}
         }
 
@@ -282,8 +281,7 @@ namespace LanmeZo
             bool flag = this.m_bIgnore != 0;
 			if (!flag)
 			{
-				decimal num = (decimal)((double)this.sharpnessSlider.Value / 100.0);
-				this.Sharpness.Value = num;
+				this.Sharpness.Value = (decimal)((double)this.sharpnessSlider.Value / 100.0);
 			}
         }
 

@@ -28,8 +28,7 @@ namespace LanmeZo
                 InitializeComponent();
 
                 materialList.LargeImageList = new System.Windows.Forms.ImageList();
-                System.Drawing.Size sz = new Size(50,50);
-                materialList.LargeImageList.ImageSize = sz;
+                materialList.LargeImageList.ImageSize = new Size(50,50);
                 materialList.LargeImageList.ColorDepth = ColorDepth.Depth24Bit;
                 materialList.SmallImageList = materialList.LargeImageList;
 

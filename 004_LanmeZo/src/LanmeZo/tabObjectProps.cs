@@ -63,8 +63,7 @@ namespace LanmeZo
 			m_bIgnore = 0;
             CObjPropInfo* pNew = (CObjPropInfo*)Module1.@new(568);
 			m_pInfo = pNew;
-            decimal increment = (decimal)0.5f;
-            Tesselation.Increment = increment;
+            Tesselation.Increment = (decimal)0.5f;
         }
 
 		/// <summary> 

@@ -126,12 +126,9 @@ namespace MitaLia {
          float* pfRGB = this.m_pNative->GetRGB();
          // Scales the 0..1 component to 0..255 and rounds half up by adding 0.5 before truncating,
          // e.g. 0.5 gives 127.5 + 0.5 = 128.
-         decimal fRed = (decimal)((int)(((double)((float)pfRGB[0]) * 255) + 0.5));
-         this.redEdit.Value = fRed;
-         decimal fGreen = (decimal)((int)(((double)((float)pfRGB[1]) * 255) + 0.5));
-         this.greenEdit.Value = fGreen;
-         decimal fBlue = (decimal)((int)(((double)((float)pfRGB[2]) * 255) + 0.5));
-         this.blueEdit.Value = fBlue;
+         this.redEdit.Value = (decimal)((int)(((double)((float)pfRGB[0]) * 255) + 0.5));
+         this.greenEdit.Value = (decimal)((int)(((double)((float)pfRGB[1]) * 255) + 0.5));
+         this.blueEdit.Value = (decimal)((int)(((double)((float)pfRGB[2]) * 255) + 0.5));
          this.m_Ignore = 0;
       }
 
@@ -141,14 +138,11 @@ namespace MitaLia {
          // Rounds the hue and caps it at 359, the HueEdit maximum, so a hue near 360 is not
          // rejected by the box; e.g. 359.7 rounds to 360 and becomes 359.
          int num = ((359 < ((int)(((double)((float)pfHSV[0])) + 0.5))) ? 359 : ((int)(((double)((float)pfHSV[0])) + 0.5)));
-         decimal fHue = (decimal)num;
-         this.HueEdit.Value = fHue;
+         this.HueEdit.Value = (decimal)num;
          // Saturation and value are 0..1 fractions shown as percentages, e.g. 0.25 gives 25.5,
          // truncated to 25, within the box's default 0..100 range.
-         decimal fSaturation = (decimal)((int)(((double)((float)pfHSV[1]) * 100) + 0.5));
-         this.SaturationEdit.Value = fSaturation;
-         decimal fValue = (decimal)((int)(((double)((float)pfHSV[2]) * 100) + 0.5));
-         this.ValueEdit.Value = fValue;
+         this.SaturationEdit.Value = (decimal)((int)(((double)((float)pfHSV[1]) * 100) + 0.5));
+         this.ValueEdit.Value = (decimal)((int)(((double)((float)pfHSV[2]) * 100) + 0.5));
          this.m_Ignore = 0;
       }
 
@@ -199,8 +193,7 @@ namespace MitaLia {
       public virtual unsafe void SetColor() {
          // Alpha is fixed at 255, and each channel uses the same round-half-up scaling as
          // SetRGBControls, so the swatch matches the numbers in the boxes.
-         Color color = Color.FromArgb(255, (int)(((double)this.m_pNative->GetRGB()[0] * 255) + 0.5), (int)(((double)this.m_pNative->GetRGB()[1] * 255) + 0.5), (int)(((double)this.m_pNative->GetRGB()[2] * 255) + 0.5));
-         this.m_pNewColor.m_Col = color;
+         this.m_pNewColor.m_Col = Color.FromArgb(255, (int)(((double)this.m_pNative->GetRGB()[0] * 255) + 0.5), (int)(((double)this.m_pNative->GetRGB()[1] * 255) + 0.5), (int)(((double)this.m_pNative->GetRGB()[2] * 255) + 0.5));
          this.m_pNewColor.Invalidate();
          this.m_pRedBar.Invalidate();
          this.m_pGreenBar.Invalidate();
