@@ -669,7 +669,7 @@ namespace LanmeZo
 
             for (int n = 1; n < Test.Value; n++)
             {
-                r0 = Module1.sqrt((float)((((double)n + (float)PhotonsAlpha.Value) * r0 * r0) / (float)(n + 1)));
+                r0 = Module1.sqrt((float)((((double)n + (float)PhotonsAlpha.Value) * r0 * r0) / (n + 1)));
             }
 
             radiusLabel.Text = Convert.ToString(r0);

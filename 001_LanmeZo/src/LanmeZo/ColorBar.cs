@@ -26,12 +26,12 @@ namespace LanmeZo
 			if(m_Type == 0) // RGB colorbar
 			{
 				x = Math.Max(0, Math.Min(x, this.ClientRectangle.Width-1));
-				m_pDlg->m_Red[m_Index] =(float) x / (float) (this.ClientRectangle.Width-1);
+				m_pDlg->m_Red[m_Index] = x / (float) (this.ClientRectangle.Width-1);
 			} 
 			else if(m_Type == 1)
 			{
 				x = Math.Max(0, Math.Min(x, this.ClientRectangle.Width-1));
-				m_pDlg->m_HSV[m_Index] =(float) x / (float) (this.ClientRectangle.Width-1);
+				m_pDlg->m_HSV[m_Index] = x / (float) (this.ClientRectangle.Width-1);
 				if(m_Index==0)
 					m_pDlg->m_HSV[0] *= 359.9999f;
 			}
@@ -39,16 +39,16 @@ namespace LanmeZo
 			{
 				y = ((this.ClientRectangle.Height-1)-y);		
 				y = Math.Max(0, Math.Min(y, this.ClientRectangle.Height-1));
-				m_pDlg->m_HSV[0] = (float) y / (float) (this.ClientRectangle.Height-1) * 359.9999f;
+				m_pDlg->m_HSV[0] = y / (float) (this.ClientRectangle.Height-1) * 359.9999f;
 			}
 			else if(m_Type == 3)
 			{
 				x = Math.Max(0, Math.Min(x, this.ClientRectangle.Width-1));
-				m_pDlg->m_HSV[1] =(float) x / (float) (this.ClientRectangle.Width-1);
+				m_pDlg->m_HSV[1] = x / (float) (this.ClientRectangle.Width-1);
 
 				y = ((this.ClientRectangle.Height-1)-y);
 				y = Math.Max(0, Math.Min(y, this.ClientRectangle.Height-1));
-				m_pDlg->m_HSV[2] =(float) y / (float) (this.ClientRectangle.Height-1);
+				m_pDlg->m_HSV[2] = y / (float) (this.ClientRectangle.Height-1);
 			}
 		}
 	}

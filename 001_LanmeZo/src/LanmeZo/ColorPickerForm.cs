@@ -25,11 +25,11 @@ namespace LanmeZo {
                 }
             }
             if (m_pCol != null) {
-                Module1.free((void*) m_pCol);
+                Module1.free(m_pCol);
                 m_pCol = null;
             }
             if (m_pOldCol != null) {
-                Module1.free((void*) m_pOldCol);
+                Module1.free(m_pOldCol);
                 m_pOldCol = null;
             }
         }

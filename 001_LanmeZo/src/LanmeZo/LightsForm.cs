@@ -401,9 +401,9 @@ namespace LanmeZo
 
         private unsafe void Color_BackColorChanged(object sender, EventArgs e)
         {
-            m_pLightsDlg->m_fColor[0] = (float)((float)Color.BackColor.R / 255.0);
-            m_pLightsDlg->m_fColor[1] = (float)((float)Color.BackColor.G / 255.0);
-            m_pLightsDlg->m_fColor[2] = (float)((float)Color.BackColor.B / 255.0);
+            m_pLightsDlg->m_fColor[0] = (float)(Color.BackColor.R / 255.0);
+            m_pLightsDlg->m_fColor[1] = (float)(Color.BackColor.G / 255.0);
+            m_pLightsDlg->m_fColor[2] = (float)(Color.BackColor.B / 255.0);
         }
 
         private void m_pOutputEdit_ValueChanged(object sender, EventArgs e)
@@ -430,12 +430,12 @@ namespace LanmeZo
 
         private void m_pAimButton_MouseHover(object sender, EventArgs e)
         {
-            toolTip1.SetToolTip((Control)m_pAimButton, "Aim Light <");
+            toolTip1.SetToolTip(m_pAimButton, "Aim Light <");
         }
 
         private void m_pPropertiesButton_MouseHover(object sender, EventArgs e)
         {
-            toolTip1.SetToolTip((Control)m_pPropertiesButton, "More Properties...");
+            toolTip1.SetToolTip(m_pPropertiesButton, "More Properties...");
         }
 
 

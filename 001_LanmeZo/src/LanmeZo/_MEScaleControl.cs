@@ -229,7 +229,7 @@ namespace LanmeZo
 				this.scaleZ.Increment = (decimal) num;
 				return;
 			}
-			if ((double) this.m_ToMeters < 1.0)
+			if (this.m_ToMeters < 1.0)
 			{
 				this.scaleX.DecimalPlaces = 3;
 				num9 = (decimal) num2;
@@ -273,7 +273,7 @@ namespace LanmeZo
 			{
 				num = (double) (*pScale);
 			}
-			this.scaleX.Value = new decimal(num / (double) this.m_ToMeters);
+			this.scaleX.Value = new decimal(num / this.m_ToMeters);
 			double num2;
 			if (1E-07 > (double) (*(pScale + 1)))
 			{
@@ -283,7 +283,7 @@ namespace LanmeZo
 			{
 				num2 = (double) (*(pScale + 1));
 			}
-			this.scaleY.Value = new decimal(num2 / (double) this.m_ToMeters);
+			this.scaleY.Value = new decimal(num2 / this.m_ToMeters);
 			double num3;
 			if (1E-07 > (double) (*(pScale + 2)))
 			{
@@ -293,7 +293,7 @@ namespace LanmeZo
 			{
 				num3 = (double) (*(pScale + 2));
 			}
-			this.scaleZ.Value = new decimal(num3 / (double) this.m_ToMeters);
+			this.scaleZ.Value = new decimal(num3 / this.m_ToMeters);
 			// Caching after the writes makes the loaded values the baseline for the next locked
 			// edit; no ScaleChanged is raised here.
 			this.m_bIgnore = 0;
@@ -310,11 +310,11 @@ namespace LanmeZo
 		public unsafe void GetScale(float* pScale)
 		{
 			decimal value = this.scaleX.Value;
-			*(float*) pScale = (float) ((double) ((float) value) * (double) this.m_ToMeters);
+			*pScale = (float) ((double) ((float) value) * this.m_ToMeters);
 			decimal value2 = this.scaleY.Value;
-			*(float*) (pScale + 1) = (float) ((double) ((float) value2) * (double) this.m_ToMeters);
+			*(pScale + 1) = (float) ((double) ((float) value2) * this.m_ToMeters);
 			decimal value3 = this.scaleZ.Value;
-			*(float*) (pScale + 2) = (float) ((double) ((float) value3) * (double) this.m_ToMeters);
+			*(pScale + 2) = (float) ((double) ((float) value3) * this.m_ToMeters);
 		}
 
 		/// <summary>

@@ -181,7 +181,7 @@ namespace LanmeZo
 				this.scaleY.Increment = (decimal) num;
 				return;
 			}
-			if ((double) this.m_ToMeters < 1.0)
+			if (this.m_ToMeters < 1.0)
 			{
 				this.scaleX.DecimalPlaces = 3;
 				num6 = (decimal) num2;
@@ -217,7 +217,7 @@ namespace LanmeZo
 			{
 				num = (double) (*pScale);
 			}
-			this.scaleX.Value = new decimal(num / (double) this.m_ToMeters);
+			this.scaleX.Value = new decimal(num / this.m_ToMeters);
 			double num2;
 			if (1E-07 > (double) (*(pScale + 1)))
 			{
@@ -227,7 +227,7 @@ namespace LanmeZo
 			{
 				num2 = (double) (*(pScale + 1));
 			}
-			this.scaleY.Value = new decimal(num2 / (double) this.m_ToMeters);
+			this.scaleY.Value = new decimal(num2 / this.m_ToMeters);
 			this.m_bIgnore = 0;
 			this._X = this.scaleX.Value;
 			this._Y = this.scaleY.Value;
@@ -240,9 +240,9 @@ namespace LanmeZo
 		public unsafe void GetScale(float* pScale)
 		{
 			decimal value = this.scaleX.Value;
-			*(float*) pScale = (float) ((double) ((float) value) * (double) this.m_ToMeters);
+			*pScale = (float) ((double) ((float) value) * this.m_ToMeters);
 			decimal value2 = this.scaleY.Value;
-			*(float*) (pScale + 1) = (float) ((double) ((float) value2) * (double) this.m_ToMeters);
+			*(pScale + 1) = (float) ((double) ((float) value2) * this.m_ToMeters);
 		}
 
 		/// <summary>

@@ -36,8 +36,8 @@ public partial class FarmBatchForm : System.Windows.Forms.Form
 		if (components != null) 
 		{
 			System.IDisposable __temp0 = components;
-			if (((System.IDisposable)(__temp0)) != null) 
-				((System.IDisposable)(__temp0)).Dispose();
+			if (__temp0 != null)
+				__temp0.Dispose();
 		}
 	}
 

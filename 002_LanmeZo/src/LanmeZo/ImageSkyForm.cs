@@ -28,7 +28,7 @@ namespace LanmeZo
                 int centerY = clientRectangle.Width >> 1;
                 int x = e.X - centerX;
                 int y = centerY - e.Y;
-                double angle = Math.Atan2((double)x, (double)y) * 180d / 3.141593;
+                double angle = Math.Atan2(x, y) * 180d / 3.141593;
                 if (angle < 0d)
                 {
                     angle += 360d;
@@ -46,7 +46,7 @@ namespace LanmeZo
                 int centerY = clientRectangle.Width >> 1;
                 int x = e.X - centerX;
                 int y = centerY - e.Y;
-                double angle = Math.Atan2((double)x, (double)y) * 180d / 3.141593;
+                double angle = Math.Atan2(x, y) * 180d / 3.141593;
                 if (angle < 0d)
                 {
                     angle += 360d;

@@ -513,8 +513,8 @@ namespace LanmeZo
 			this.pageHeight.Minimum = new decimal(0f);
 			this.pageHeight.Maximum = new decimal(1000f);
 			this.pageHeight.DecimalPlaces = 2;
-			this.pageDensity.Minimum = (decimal)num;
-			this.pageDensity.Maximum = (decimal)num2;
+			this.pageDensity.Minimum = num;
+			this.pageDensity.Maximum = num2;
 			this.pageUnits.Items.Add("Inches");
 			this.pageUnits.Items.Add("Centimeters");
 			this.DepthOfField.DecimalPlaces = 3;

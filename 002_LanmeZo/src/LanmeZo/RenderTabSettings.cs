@@ -368,13 +368,13 @@ namespace LanmeZo
                 Point cLoc = this.AutoScrollPosition;
                 C.Location = new Point(4 ,YOffset + cLoc.Y);  
          
-                C.Width = (int)C.Parent.Width - 8 ;
+                C.Width = C.Parent.Width - 8 ;
                 // position where next control begins
                 YOffset += (C.Size.Height + 4);
             }
 
             // leave room for the vertical scrollbar when the stacked controls are taller than the parent
-            if (YOffset > ((int)this.Controls[0].Parent.Height)) {
+            if (YOffset > this.Controls[0].Parent.Height) {
                 removeWidth = SystemInformation.VerticalScrollBarWidth;
             } else {
                 removeWidth = 0;
@@ -382,7 +382,7 @@ namespace LanmeZo
 
             for (i = (this.Controls.Count - 1); i >= 0; i--) {
                 lastControl = this.Controls[i];
-                lastControl.Width = (int)lastControl.Parent.Width - 8 - removeWidth;
+                lastControl.Width = lastControl.Parent.Width - 8 - removeWidth;
             }
         }
         private void WindowShadesControl_SizeChanged(object sender, System.EventArgs e) {
@@ -418,7 +418,7 @@ namespace LanmeZo
                 this.MouseDown += new MouseEventHandler(DownMouse);
                 this.MouseLeave += new EventHandler(LeaveMouse);
 
-                string filename = (string)System.Reflection.Assembly.GetExecutingAssembly().Location;
+                string filename = System.Reflection.Assembly.GetExecutingAssembly().Location;
                 string dir = System.IO.Path.GetDirectoryName(filename);
             }
             catch {
@@ -458,7 +458,7 @@ namespace LanmeZo
             set {
                 if (this.bExpanded != 0)
                     this.expandedSize = this.Height;
-                this.bExpanded = ((bool)value == true ? 1 : 0);
+                this.bExpanded = (value == true ? 1 : 0);
 
                 if (this.bExpanded != 0)
                     this.Height = this.expandedSize;
@@ -466,7 +466,7 @@ namespace LanmeZo
                     this.Height = 24;
             }
             get { 
-                return( (bool)(this.bExpanded == 0 ? false : true) );
+                return this.bExpanded == 0 ? false : true;
             }
         }
 
@@ -481,12 +481,12 @@ namespace LanmeZo
         }
         private void UpMouse(object sender, MouseEventArgs e) {
             WindowShadesControl i3DSWndShdCtrl = null;
-            int parent = (int)0;
+            int parent = 0;
             int nY = e.Location.Y;
 
             if (sender != this)
                 if (sender == this.Parent)
-                    parent = (int)3;
+                    parent = 3;
             if ((MouseButtons.Left == e.Button) && this.overButton) {
                 // Resize the panel
                 if (this.bExpanded != 0)

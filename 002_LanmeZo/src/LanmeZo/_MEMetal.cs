@@ -219,7 +219,7 @@ namespace LanmeZo
 			{
 				// A slider value of 37 becomes 0.37, which fits the box's 0 to 1 range and three
 				// decimals.
-				this.Sharpness.Value = (decimal)((double)this.sharpnessSlider.Value / 100.0);
+				this.Sharpness.Value = (decimal)(this.sharpnessSlider.Value / 100.0);
 			}
 		}
 

@@ -19,7 +19,7 @@ namespace LanmeZo
 		
 		public FogForm(){
 			this.InitializeComponent();
-			this.FogDirection.Minimum = (decimal)-1;
+			this.FogDirection.Minimum = -1;
 		}
 
 		private void ReleaseResources() {

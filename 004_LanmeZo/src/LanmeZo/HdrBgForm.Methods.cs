@@ -88,7 +88,7 @@ namespace LanmeZo
                 int dx = e.X - c_x;
                 int dy = c_y - e.Y;
 
-                double angle_radians = Module1.atan2((double)dx, (double)dy);
+                double angle_radians = Module1.atan2(dx, (double)dy);
 
                 HdrRotation.Value = (decimal)((angle_radians * 180) / 3.141593);
             }
@@ -104,13 +104,13 @@ namespace LanmeZo
             {
                 System.Drawing.Rectangle cr = m_pAzimuthDisplay.ClientRectangle;
 
-                int c_x = (int)(cr.Width  >> 1);
-                int c_y = (int)(cr.Width  >> 1);
+                int c_x = cr.Width >> 1;
+                int c_y = cr.Width >> 1;
 
                 int dx = e.X - c_x;
                 int dy = c_y - e.Y;
 
-                double angle_radians = Module1.atan2((double)dx, (double)dy);
+                double angle_radians = Module1.atan2(dx, (double)dy);
 
                 HdrRotation.Value = (decimal)((angle_radians * 180) / 3.141593);
             }

@@ -38,15 +38,15 @@ namespace LanmeZo
                 pageHeight.Minimum = new decimal(0);
                 pageHeight.Maximum = new decimal(1000);
                 pageHeight.DecimalPlaces = 2;
-                pageDensity.Minimum = (decimal)0;
+                pageDensity.Minimum = 0;
                 int maxPixels = 10000;
-                pixelHeight.Maximum = (decimal)maxPixels;
+                pixelHeight.Maximum = maxPixels;
                 pageUnits.Items.Add("Inches");
                 pageUnits.Items.Add("Centimeters");
                 DepthOfField.DecimalPlaces = 3;
                 DepthOfField.Increment = (decimal)(0.01);
                 DepthOfField.Maximum = new decimal(10);
-                FocalDistance.Maximum = (decimal)100000000;
+                FocalDistance.Maximum = 100000000;
                 FocalDistance.Enabled = true;
                 toolStrip1.Visible = true;
                 toolStrip1.RenderMode = System.Windows.Forms.ToolStripRenderMode.Professional;

@@ -2337,7 +2337,7 @@ using System.Windows.Forms;
 
         public unsafe void* Material()
         {
-            return (void*)this.m_pMaterial;
+            return this.m_pMaterial;
         }
 
         private unsafe void matchSiblingToolStripMenuItem_Click(object sender, EventArgs e)
@@ -2430,7 +2430,7 @@ using System.Windows.Forms;
         {
             if (this.m_bIgnore == 0)
             {
-                this.proportion.Value = (decimal)((double)this.proportionSlider.Value / 100.0);
+                this.proportion.Value = (decimal)(this.proportionSlider.Value / 100.0);
             }
         }
 
@@ -2438,7 +2438,7 @@ using System.Windows.Forms;
         {
             if (this.m_bIgnore == 0)
             {
-                this.blend.Value = (decimal)((double)this.blendSlider.Value / 100.0);
+                this.blend.Value = (decimal)(this.blendSlider.Value / 100.0);
             }
         }
 
@@ -2446,7 +2446,7 @@ using System.Windows.Forms;
         {
             if (this.m_bIgnore == 0)
             {
-                this.Bump.Value = (decimal)((double)this.bumpSlider.Value / 100.0 - 1.0);
+                this.Bump.Value = (decimal)(this.bumpSlider.Value / 100.0 - 1.0);
             }
         }
 
@@ -2454,7 +2454,7 @@ using System.Windows.Forms;
         {
             if (this.m_bIgnore == 0)
             {
-                this.turbulence.Value = (decimal)((double)this.turbSlider.Value / 200.0);
+                this.turbulence.Value = (decimal)(this.turbSlider.Value / 200.0);
             }
         }
 
@@ -2462,7 +2462,7 @@ using System.Windows.Forms;
         {
             if (this.m_bIgnore == 0)
             {
-                this.specIntensity.Value = (decimal)((double)this.specIntensitySlider.Value / 100.0);
+                this.specIntensity.Value = (decimal)(this.specIntensitySlider.Value / 100.0);
             }
         }
 
@@ -2470,7 +2470,7 @@ using System.Windows.Forms;
         {
             if (this.m_bIgnore == 0)
             {
-                this.Sharpness.Value = (decimal)((double)this.sharpnessSlider.Value / 100.0);
+                this.Sharpness.Value = (decimal)(this.sharpnessSlider.Value / 100.0);
             }
         }
 
@@ -2478,7 +2478,7 @@ using System.Windows.Forms;
         {
             if (this.m_bIgnore == 0)
             {
-                this.Fresnel.Value = (decimal)((double)this.fresnelSlider.Value / 100.0);
+                this.Fresnel.Value = (decimal)(this.fresnelSlider.Value / 100.0);
             }
         }
 
@@ -2499,7 +2499,7 @@ using System.Windows.Forms;
         {
             if (this.m_bIgnore == 0)
             {
-                this.highlightSat.Value = (decimal)((double)this.highlightSatSlider.Value / 100.0);
+                this.highlightSat.Value = (decimal)(this.highlightSatSlider.Value / 100.0);
             }
         }
 
@@ -2515,7 +2515,7 @@ using System.Windows.Forms;
         {
             if (this.m_bIgnore == 0)
             {
-                this.transparency.Value = (decimal)((double)this.transparencySlider.Value / 100.0);
+                this.transparency.Value = (decimal)(this.transparencySlider.Value / 100.0);
             }
         }
 
@@ -2523,7 +2523,7 @@ using System.Windows.Forms;
         {
             if (this.m_bIgnore == 0)
             {
-                this.ior.Value = (decimal)((double)this.iorSlider.Value / 100.0);
+                this.ior.Value = (decimal)(this.iorSlider.Value / 100.0);
             }
         }
 
@@ -2531,7 +2531,7 @@ using System.Windows.Forms;
         {
             if (this.m_bIgnore == 0)
             {
-                this.Roughness.Value = (decimal)((double)this.roughnessSlider.Value / 100.0);
+                this.Roughness.Value = (decimal)(this.roughnessSlider.Value / 100.0);
             }
         }
 
@@ -2539,7 +2539,7 @@ using System.Windows.Forms;
         {
             if (this.m_bIgnore == 0)
             {
-                this.translucency.Value = (decimal)((double)this.translucencySlider.Value / 100.0);
+                this.translucency.Value = (decimal)(this.translucencySlider.Value / 100.0);
             }
         }
 
@@ -2547,7 +2547,7 @@ using System.Windows.Forms;
         {
             if (this.m_bIgnore == 0)
             {
-                this.scattering.Value = (decimal)((double)this.scatteringSlider.Value / 100.0);
+                this.scattering.Value = (decimal)(this.scatteringSlider.Value / 100.0);
             }
         }
 
@@ -2555,7 +2555,7 @@ using System.Windows.Forms;
         {
             if (this.m_bIgnore == 0)
             {
-                this.attenuation.Value = (decimal)((double)this.absorptionSlider.Value / 100.0);
+                this.attenuation.Value = (decimal)(this.absorptionSlider.Value / 100.0);
             }
         }
 
@@ -2563,7 +2563,7 @@ using System.Windows.Forms;
         {
             if (this.m_bIgnore == 0)
             {
-                this.scatteringDirection.Value = (decimal)((double)this.directionSlider.Value / 100.0 - 1.0);
+                this.scatteringDirection.Value = (decimal)(this.directionSlider.Value / 100.0 - 1.0);
             }
         }
 
@@ -2571,7 +2571,7 @@ using System.Windows.Forms;
         {
             if (this.m_bIgnore == 0)
             {
-                this.fresnelD.Value = (decimal)((double)this.fresnelDSlider.Value / 100.0);
+                this.fresnelD.Value = (decimal)(this.fresnelDSlider.Value / 100.0);
             }
         }
 
@@ -2579,7 +2579,7 @@ using System.Windows.Forms;
         {
             if (this.m_bIgnore == 0)
             {
-                this.dispersion.Value = (decimal)((double)this.dispersionSlider.Value / 100.0);
+                this.dispersion.Value = (decimal)(this.dispersionSlider.Value / 100.0);
             }
         }
 
@@ -2587,7 +2587,7 @@ using System.Windows.Forms;
         {
             if (this.m_bIgnore == 0)
             {
-                this.saturation.Value = (decimal)((double)this.saturationSlider.Value / 100.0);
+                this.saturation.Value = (decimal)(this.saturationSlider.Value / 100.0);
             }
         }
 
@@ -2595,7 +2595,7 @@ using System.Windows.Forms;
         {
             if (this.m_bIgnore == 0)
             {
-                this.glow.Value = (decimal)((double)this.glowSlider.Value / 100.0);
+                this.glow.Value = (decimal)(this.glowSlider.Value / 100.0);
             }
         }
 

@@ -272,7 +272,7 @@ namespace LanmeZo
 			{
 				// For example, slider 55 gives 0.55; setting Value raises
 				// specIntensity_ValueChanged when the number actually changes.
-				this.specIntensity.Value = (decimal)((double)this.specIntensitySlider.Value / 100.0);
+				this.specIntensity.Value = (decimal)(this.specIntensitySlider.Value / 100.0);
 			}
         }
 
@@ -281,7 +281,7 @@ namespace LanmeZo
             bool flag = this.m_bIgnore != 0;
 			if (!flag)
 			{
-				this.Sharpness.Value = (decimal)((double)this.sharpnessSlider.Value / 100.0);
+				this.Sharpness.Value = (decimal)(this.sharpnessSlider.Value / 100.0);
 			}
         }
 

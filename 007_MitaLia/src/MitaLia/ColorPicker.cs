@@ -126,9 +126,9 @@ namespace MitaLia {
          float* pfRGB = this.m_pNative->GetRGB();
          // Scales the 0..1 component to 0..255 and rounds half up by adding 0.5 before truncating,
          // e.g. 0.5 gives 127.5 + 0.5 = 128.
-         this.redEdit.Value = (decimal)((int)(((double)((float)pfRGB[0]) * 255) + 0.5));
-         this.greenEdit.Value = (decimal)((int)(((double)((float)pfRGB[1]) * 255) + 0.5));
-         this.blueEdit.Value = (decimal)((int)(((double)((float)pfRGB[2]) * 255) + 0.5));
+         this.redEdit.Value = (int)(((double)((float)pfRGB[0]) * 255) + 0.5);
+         this.greenEdit.Value = (int)(((double)((float)pfRGB[1]) * 255) + 0.5);
+         this.blueEdit.Value = (int)(((double)((float)pfRGB[2]) * 255) + 0.5);
          this.m_Ignore = 0;
       }
 
@@ -138,11 +138,11 @@ namespace MitaLia {
          // Rounds the hue and caps it at 359, the HueEdit maximum, so a hue near 360 is not
          // rejected by the box; e.g. 359.7 rounds to 360 and becomes 359.
          int num = ((359 < ((int)(((double)((float)pfHSV[0])) + 0.5))) ? 359 : ((int)(((double)((float)pfHSV[0])) + 0.5)));
-         this.HueEdit.Value = (decimal)num;
+         this.HueEdit.Value = num;
          // Saturation and value are 0..1 fractions shown as percentages, e.g. 0.25 gives 25.5,
          // truncated to 25, within the box's default 0..100 range.
-         this.SaturationEdit.Value = (decimal)((int)(((double)((float)pfHSV[1]) * 100) + 0.5));
-         this.ValueEdit.Value = (decimal)((int)(((double)((float)pfHSV[2]) * 100) + 0.5));
+         this.SaturationEdit.Value = (int)(((double)((float)pfHSV[1]) * 100) + 0.5);
+         this.ValueEdit.Value = (int)(((double)((float)pfHSV[2]) * 100) + 0.5);
          this.m_Ignore = 0;
       }
 

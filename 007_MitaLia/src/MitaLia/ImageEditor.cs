@@ -43,7 +43,7 @@ namespace MitaLia
 
                 // With a client width of 101, max_pixel is 100, so x = 50 gives 0.5, while x = -5
                 // clamps to 0.0 and x = 150 clamps to 1.0.
-                pCol[m_Index] = (float)x / (float)max_pixel;
+                pCol[m_Index] = x / (float)max_pixel;
             }
             else if (m_Type == 1)
             {
@@ -51,7 +51,7 @@ namespace MitaLia
                 x = (max_pixel < x) ? max_pixel : x;
                 x = (0 > x) ? 0 : ((max_pixel < x) ? max_pixel : x);
 
-                pCol[m_Index] = (float)x / (float)max_pixel;
+                pCol[m_Index] = x / (float)max_pixel;
 
                 // Only component 0 is scaled to the 0 to 359.9999 range, so x = 50 of 100 gives
                 // 179.99995.
@@ -67,7 +67,7 @@ namespace MitaLia
                 y = (max_pixel < y) ? max_pixel : y;
                 y = (0 > y) ? 0 : ((max_pixel < y) ? max_pixel : y);
 
-                *pCol = (float)y / (float)max_pixel * 359.9999f;
+                *pCol = y / (float)max_pixel * 359.9999f;
             }
             else if (m_Type == 3)
             {
@@ -77,14 +77,14 @@ namespace MitaLia
 
                 // Type 3 sets two components at once, horizontal into pCol[1] and flipped vertical
                 // into pCol[2].
-                pCol[1] = (float)x / (float)max_pixel;
+                pCol[1] = x / (float)max_pixel;
 
                 max_pixel = this.ClientRectangle.Height - 1;
                 y = max_pixel - y;
                 y = (max_pixel < y) ? max_pixel : y;
                 y = (0 > y) ? 0 : ((max_pixel < y) ? max_pixel : y);
 
-                pCol[2] = (float)y / (float)max_pixel;
+                pCol[2] = y / (float)max_pixel;
             }
         }
     };
