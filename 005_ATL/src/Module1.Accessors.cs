@@ -178,7 +178,7 @@ internal partial class Module1
 
     internal static unsafe int ResolveName(cl_ar_toolkit* toolkit, char* pName, char* pResult)
     {
-        return bma(toolkit, pName, pResult, true);
+        return ResolveFullPath(toolkit, pName, pResult, true);
     }
 
     internal static unsafe void SetMapValue(CMapStringToString* map, sbyte* key, sbyte* newValue)
@@ -204,7 +204,7 @@ internal partial class Module1
 
     internal static unsafe void RegisterExitHandler()
     {
-        _atexit_m((delegate*<void>)(&bmu));
+        _atexit_m((delegate*<void>)(&ReleaseMapStorage));
     }
 
     internal static unsafe void ExchangeData(cl_error_dialog* dialog, CDataExchange* pDX)
@@ -213,7 +213,7 @@ internal partial class Module1
 
     internal static unsafe AFX_MSGMAP* GetErrorMessageMap(cl_error_dialog* dialog)
     {
-        return bng();
+        return GetErrorDialogMessageMap();
     }
 
     internal static unsafe void Initialize(cl_error_dialog* dialog)
@@ -480,7 +480,7 @@ internal partial class Module1
 
     internal static unsafe AFX_MSGMAP* GetHoverMessageMap(CHoverButton* button)
     {
-        return brs();
+        return GetHoverButtonMessageMap();
     }
 
     internal static unsafe int OnMouseEnter(CHoverButton* button, uint wparam, int lparam)
@@ -544,7 +544,7 @@ internal partial class Module1
 
     internal static unsafe void RegisterShutdownHandler()
     {
-        _atexit_m((delegate*<void>)(&bsn));
+        _atexit_m((delegate*<void>)(&ReleaseObjectList));
     }
 
     internal static unsafe void SwapGrayPixels(cl_fast_image* image, en_color_swap_mode swap_mode)
@@ -562,10 +562,10 @@ internal partial class Module1
                 {
                     do
                     {
-                        uint color = bgk(image, i, j);
+                        uint color = GetFastPixel(image, i, j);
                         if ((byte)color == 192 && (byte)(color >> 8) == 192 && (byte)(color >> 16) == 192)
                         {
-                            bgi(image, i, j, (byte)sysColor, (byte)(sysColor >> 8), (byte)(sysColor >> 16));
+                            SetFastPixel(image, i, j, (byte)sysColor, (byte)(sysColor >> 8), (byte)(sysColor >> 16));
                         }
                         j++;
                     }
@@ -661,7 +661,7 @@ internal partial class Module1
 
     internal static unsafe void RegisterShutdownAlt()
     {
-        _atexit_m((delegate*<void>)(&btf));
+        _atexit_m((delegate*<void>)(&ReleaseLanguageHandler));
     }
 
     internal static unsafe void SerializeEntries(CArchive* ar, cl_trace_entry** pElements, int nCount)

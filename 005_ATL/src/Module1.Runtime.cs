@@ -29,33 +29,33 @@ internal unsafe partial class Module1
     private static cl_language_handler languageHandler;
     private static nint jpegCommentMessageMap, licenseInfoMessageMap, errorDialogMessageMap, hoverButtonMessageMap;
 
-    internal static void bhf()
+    internal static void ReleaseConstantTable()
     {
         fixed (cl_constant_table* table = &constantTable) CleanupConstantTable(table);
     }
 
-    internal static void bmu()
+    internal static void ReleaseMapStorage()
     {
         fixed (MapStorage* storage = &mapStorage) CleanupMapStorage(storage);
     }
 
-    internal static void bsn()
+    internal static void ReleaseObjectList()
     {
         fixed (ObjectList* list = &objectList) ClearObjects(list);
     }
 
-    internal static void btf()
+    internal static void ReleaseLanguageHandler()
     {
         fixed (cl_language_handler* handler = &languageHandler) ResetLanguage(handler);
     }
 
-    internal static AFX_MSGMAP* bec() { return (AFX_MSGMAP*)StaticRecord(ref jpegCommentMessageMap, sizeof(AFX_MSGMAP)); }
+    internal static AFX_MSGMAP* GetJpegCommentMessageMap() { return (AFX_MSGMAP*)StaticRecord(ref jpegCommentMessageMap, sizeof(AFX_MSGMAP)); }
 
     internal static AFX_MSGMAP* bmj() { return (AFX_MSGMAP*)StaticRecord(ref licenseInfoMessageMap, sizeof(AFX_MSGMAP)); }
 
-    internal static AFX_MSGMAP* bng() { return (AFX_MSGMAP*)StaticRecord(ref errorDialogMessageMap, sizeof(AFX_MSGMAP)); }
+    internal static AFX_MSGMAP* GetErrorDialogMessageMap() { return (AFX_MSGMAP*)StaticRecord(ref errorDialogMessageMap, sizeof(AFX_MSGMAP)); }
 
-    internal static AFX_MSGMAP* brs() { return (AFX_MSGMAP*)StaticRecord(ref hoverButtonMessageMap, sizeof(AFX_MSGMAP)); }
+    internal static AFX_MSGMAP* GetHoverButtonMessageMap() { return (AFX_MSGMAP*)StaticRecord(ref hoverButtonMessageMap, sizeof(AFX_MSGMAP)); }
 
     // The pixel at (x, y) of the direct view InitFastImageBits set up (bits +48, step +60, pitch +68),
     // stored blue, green, red; read and written as a COLORREF's red, green and blue.
@@ -64,13 +64,13 @@ internal unsafe partial class Module1
         return (byte*)*(nint*)((nint)image + 48) + y * *(int*)((nint)image + 68) + x * *(int*)((nint)image + 60);
     }
 
-    internal static uint bgk(cl_fast_image* image, int x, int y)
+    internal static uint GetFastPixel(cl_fast_image* image, int x, int y)
     {
         byte* pixel = FastPixel(image, x, y);
         return (uint)(pixel[2] | pixel[1] << 8 | pixel[0] << 16);
     }
 
-    internal static void bgi(cl_fast_image* image, int x, int y, byte red, byte green, byte blue)
+    internal static void SetFastPixel(cl_fast_image* image, int x, int y, byte red, byte green, byte blue)
     {
         byte* pixel = FastPixel(image, x, y);
         pixel[0] = blue;
@@ -80,7 +80,7 @@ internal unsafe partial class Module1
 
     // Resolves a file name to its full path (at most MAX_PATH characters with the terminator);
     // returns 1 when the file exists, else 0 with the name copied unchanged.
-    internal static int bma(cl_ar_toolkit* toolkit, char* name, char* result, bool fullPath)
+    internal static int ResolveFullPath(cl_ar_toolkit* toolkit, char* name, char* result, bool fullPath)
     {
         string path = new string(name);
         bool found = File.Exists(path);

@@ -523,7 +523,7 @@ internal partial class Module1
 
     internal unsafe static AFX_MSGMAP* GetMessageMap(cl_jpeg_comment_dlg* dialog)
     {
-        return bec();
+        return GetJpegCommentMessageMap();
     }
 
     internal unsafe static void OnDialogNoOp(cl_jpeg_comment_dlg* dialog)
@@ -1145,11 +1145,11 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Adds bhf to the managed exit list prepared by _initatexit_m.
+    /// Adds ReleaseConstantTable to the managed exit list prepared by _initatexit_m.
     /// </summary>
     internal unsafe static void RegisterAtExitHandler()
     {
-        _atexit_m((delegate*<void>)&bhf);
+        _atexit_m((delegate*<void>)&ReleaseConstantTable);
     }
 
     /// <summary>

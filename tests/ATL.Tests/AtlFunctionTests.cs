@@ -37,8 +37,8 @@ public unsafe class AtlFunctionTests
         cl_fast_image image = default;
         Assert.Equal(1, Module1.CreateImageDefault((CImage*)&image, 3, 2, 24, 0));
         Module1.InitFastImageBits(&image);
-        Module1.bgi(&image, 0, 0, 192, 192, 192);
-        Module1.bgi(&image, 2, 1, 10, 20, 30);
+        Module1.SetFastPixel(&image, 0, 0, 192, 192, 192);
+        Module1.SetFastPixel(&image, 2, 1, 10, 20, 30);
         Module1.SwapGrayPixels(&image, default);
 
         uint system = Module1.GetSysColor(15);
@@ -46,7 +46,7 @@ public unsafe class AtlFunctionTests
         Assert.Equal(new[] { (byte)(system >> 16), (byte)(system >> 8), (byte)system }, new[] { bits[0], bits[1], bits[2] });
         byte* last = bits + Module1.GetImagePitch((CImage*)&image) + 6;
         Assert.Equal(new byte[] { 30, 20, 10 }, new[] { last[0], last[1], last[2] });
-        Assert.Equal(0x1E140Au, Module1.bgk(&image, 2, 1));
+        Assert.Equal(0x1E140Au, Module1.GetFastPixel(&image, 2, 1));
         Module1.ResetFastImage(&image);
     }
 
