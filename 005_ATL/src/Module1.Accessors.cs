@@ -74,7 +74,7 @@ internal partial class Module1
         int num;
         int num2 = *(int*)((nint)rect + 4);
         num = *(int*)rect;
-        return bkw(image, hdc, num, num2, *(int*)((nint)rect + 8) - num, *(int*)((nint)rect + 12) - num2, pClipRect);
+        return DrawScaled(image, hdc, num, num2, *(int*)((nint)rect + 8) - num, *(int*)((nint)rect + 12) - num2, pClipRect);
     }
 
     internal static unsafe int DrawInRect(CxImage* image, HDC__* hdc, tagRECT* rect)
@@ -82,7 +82,7 @@ internal partial class Module1
         int num;
         int num2 = *(int*)((nint)rect + 4);
         num = *(int*)rect;
-        return bkx(image, hdc, num, num2, *(int*)((nint)rect + 8) - num, *(int*)((nint)rect + 12) - num2);
+        return DrawScaledUnclipped(image, hdc, num, num2, *(int*)((nint)rect + 8) - num, *(int*)((nint)rect + 12) - num2);
     }
 
     internal static unsafe int DrawTiled(CxImage* image, HDC__* hdc, tagRECT* rect)
@@ -90,7 +90,7 @@ internal partial class Module1
         int num;
         int num2 = *(int*)((nint)rect + 4);
         num = *(int*)rect;
-        return bky(image, hdc, num, num2, *(int*)((nint)rect + 8) - num, *(int*)((nint)rect + 12) - num2);
+        return TileImage(image, hdc, num, num2, *(int*)((nint)rect + 8) - num, *(int*)((nint)rect + 12) - num2);
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
@@ -112,7 +112,7 @@ internal partial class Module1
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool CropTo(CxImage* image, tagRECT* rect, CxImage* iDst)
     {
-        return blc(image, *(int*)rect, *(int*)((nint)rect + 4), *(int*)((nint)rect + 8), *(int*)((nint)rect + 12), iDst);
+        return CropImage(image, *(int*)rect, *(int*)((nint)rect + 4), *(int*)((nint)rect + 8), *(int*)((nint)rect + 12), iDst);
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
@@ -168,12 +168,12 @@ internal partial class Module1
 
     internal static unsafe void Reset(CxImage* image)
     {
-        cqc(image, 0u);
+        ConstructImage(image, 0u);
     }
 
     internal static unsafe void AssignFrom(CxImage* image, CxImage* source)
     {
-        cqc(image, source, true, true, true);
+        ConstructImage(image, source, true, true, true);
     }
 
     internal static unsafe int ResolveName(cl_ar_toolkit* toolkit, char* pName, char* pResult)

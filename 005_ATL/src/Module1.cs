@@ -1153,36 +1153,36 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Every light-specific destroy method forwards to cam on the common light base.
+    /// Every light-specific destroy method forwards to DestroyLight on the common light base.
     /// </summary>
     internal unsafe static void DestroySpotLight(CArSpotLight* light)
     {
-        cam((CArLight*)light);
+        DestroyLight((CArLight*)light);
     }
 
     internal unsafe static void DestroyPointLight(CArPointLight* light)
     {
-        cam((CArLight*)light);
+        DestroyLight((CArLight*)light);
     }
 
     internal unsafe static void DestroyRectangularLight(CArRectangularLight* light)
     {
-        cam((CArLight*)light);
+        DestroyLight((CArLight*)light);
     }
 
     internal unsafe static void DestroyLinearLight(CArLinearLight* light)
     {
-        cam((CArLight*)light);
+        DestroyLight((CArLight*)light);
     }
 
     internal unsafe static void DestroyGoniometricLight(CArGoniometricLight* light)
     {
-        cam((CArLight*)light);
+        DestroyLight((CArLight*)light);
     }
 
     internal unsafe static void DestroyDaylightSource(CArDaylightSource* light)
     {
-        cam((CArLight*)light);
+        DestroyLight((CArLight*)light);
     }
 
     /// <summary>

@@ -9,7 +9,7 @@ internal unsafe partial class Module1
     private static Bitmap ImagePixels(CxImage* image) { return GdiBitmap(*(int*)((nint)image + 4)); }
 
     // CxImage(imageType): an empty image with the default JPEG quality (90) and alpha maximum (255).
-    internal static void cqc(CxImage* image, uint imageType)
+    internal static void ConstructImage(CxImage* image, uint imageType)
     {
         for (int i = 0; i < sizeof(CxImage); i++) ((byte*)image)[i] = 0;
         *(int*)((nint)image + 404) = 90;
@@ -18,7 +18,7 @@ internal unsafe partial class Module1
 
     // CxImage(source, copyPixels, copySelection, copyAlpha): the settings of source, with a copy of its
     // pixels when asked (without alpha unless asked); the source's thumbnail, alpha and bits stay its own.
-    internal static void cqc(CxImage* image, CxImage* source, bool copyPixels, bool copySelection, bool copyAlpha)
+    internal static void ConstructImage(CxImage* image, CxImage* source, bool copyPixels, bool copySelection, bool copyAlpha)
     {
         for (int i = 0; i < sizeof(CxImage); i++) ((byte*)image)[i] = ((byte*)source)[i];
         Bitmap pixels = ImagePixels(source);
@@ -34,7 +34,7 @@ internal unsafe partial class Module1
     }
 
     // Draw: scaled to width x height at (x, y), the image's own size where a size is negative.
-    internal static int bkw(CxImage* image, HDC__* dc, int x, int y, int width, int height, tagRECT* clip)
+    internal static int DrawScaled(CxImage* image, HDC__* dc, int x, int y, int width, int height, tagRECT* clip)
     {
         Bitmap pixels = ImagePixels(image), destination = GdiBitmap((nint)dc);
         if (pixels == null || destination == null) return 0;
@@ -46,10 +46,10 @@ internal unsafe partial class Module1
         return 1;
     }
 
-    internal static int bkx(CxImage* image, HDC__* dc, int x, int y, int width, int height) { return bkw(image, dc, x, y, width, height, null); }
+    internal static int DrawScaledUnclipped(CxImage* image, HDC__* dc, int x, int y, int width, int height) { return DrawScaled(image, dc, x, y, width, height, null); }
 
     // Tile: fills the rectangle with copies of the image.
-    internal static int bky(CxImage* image, HDC__* dc, int x, int y, int width, int height)
+    internal static int TileImage(CxImage* image, HDC__* dc, int x, int y, int width, int height)
     {
         Bitmap pixels = ImagePixels(image), destination = GdiBitmap((nint)dc);
         if (pixels == null || destination == null) return 0;
@@ -62,7 +62,7 @@ internal unsafe partial class Module1
     }
 
     // Crop: the part inside the image goes to destination, or replaces the image when destination is null.
-    internal static bool blc(CxImage* image, int left, int top, int right, int bottom, CxImage* destination)
+    internal static bool CropImage(CxImage* image, int left, int top, int right, int bottom, CxImage* destination)
     {
         Bitmap pixels = ImagePixels(image);
         if (pixels == null) return false;

@@ -2,7 +2,7 @@
 // light holds no resources, so destroying it clears its storage.
 internal unsafe partial class Module1
 {
-    internal static void cam(CArLight* light)
+    internal static void DestroyLight(CArLight* light)
     {
         for (int i = 0; i < sizeof(CArLight); i++) ((byte*)light)[i] = 0;
     }
