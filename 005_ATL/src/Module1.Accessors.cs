@@ -183,7 +183,7 @@ internal partial class Module1
 
     internal static unsafe void SetMapValue(CMapStringToString* map, sbyte* key, sbyte* newValue)
     {
-        bxu(cqr(map, key), newValue);
+        AssignString(cqr(map, key), newValue);
     }
 
     internal static unsafe CRuntimeClass* GetRuntimeClass()
@@ -365,7 +365,7 @@ internal partial class Module1
 
     internal static unsafe void ResetString(cl_variable_string* variable)
     {
-        bxu((StringHandle*)((nint)variable + 28), (StringHandle*)((nint)variable + 32));
+        AssignString((StringHandle*)((nint)variable + 28), (StringHandle*)((nint)variable + 32));
     }
 
     internal static unsafe void ResetDouble(cl_variable_double* variable)
@@ -395,7 +395,7 @@ internal partial class Module1
 
     internal static unsafe void SetDoubleFromString(cl_variable_double* variable, StringHandle* newvalue)
     {
-        *(double*)((nint)variable + 32) = atof(bxv((StringBuffer*)newvalue));
+        *(double*)((nint)variable + 32) = atof(GetStringData((StringBuffer*)newvalue));
     }
 
     internal static unsafe void SetDoubleMinimum(cl_variable_double* variable, double newvalue)
@@ -435,27 +435,27 @@ internal partial class Module1
 
     internal static unsafe int GetStringAsInt(cl_variable_string* variable)
     {
-        return (int)strtoul(bxv((StringBuffer*)((nint)variable + 28)), 0, 10);
+        return (int)strtoul(GetStringData((StringBuffer*)((nint)variable + 28)), 0, 10);
     }
 
     internal static unsafe sbyte* GetStringText(cl_variable_string* variable)
     {
-        return bxv((StringBuffer*)((nint)variable + 28));
+        return GetStringData((StringBuffer*)((nint)variable + 28));
     }
 
     internal static unsafe double GetStringAsDouble(cl_variable_string* variable)
     {
-        return atof(bxv((StringBuffer*)((nint)variable + 28)));
+        return atof(GetStringData((StringBuffer*)((nint)variable + 28)));
     }
 
     internal static unsafe void SetStringText(cl_variable_string* variable, StringHandle* newvalue)
     {
-        bxu((StringHandle*)((nint)variable + 28), newvalue);
+        AssignString((StringHandle*)((nint)variable + 28), newvalue);
     }
 
     internal static unsafe void SetStringAlt(cl_variable_string* variable, StringHandle* newvalue)
     {
-        bxu((StringHandle*)((nint)variable + 32), newvalue);
+        AssignString((StringHandle*)((nint)variable + 32), newvalue);
     }
 
     internal static unsafe double GetIntValue(cl_variable_int* variable)
@@ -465,7 +465,7 @@ internal partial class Module1
 
     internal static unsafe void SetIntFromString(cl_variable_int* variable, StringHandle* newvalue)
     {
-        *(int*)((nint)variable + 28) = (int)strtoul(bxv((StringBuffer*)newvalue), 0, 10);
+        *(int*)((nint)variable + 28) = (int)strtoul(GetStringData((StringBuffer*)newvalue), 0, 10);
     }
 
     internal static unsafe void SetIntFromDouble(cl_variable_int* variable, double newvalue)
@@ -617,14 +617,14 @@ internal partial class Module1
 
     internal static unsafe void AppendBackslash(PathBuffer* path)
     {
-        PathAddBackslashA(byo((StringBuffer*)path, bxk((StringBuffer*)path) + 1));
-        byq((StringBuffer*)path, -1);
+        PathAddBackslashA(GetStringBuffer((StringBuffer*)path, GetStringLength((StringBuffer*)path) + 1));
+        ReleaseStringBuffer((StringBuffer*)path, -1);
     }
 
     internal static unsafe int RemoveFileSpec(PathBuffer* path)
     {
-        int result = PathRemoveFileSpecA(byo((StringBuffer*)path, bxk((StringBuffer*)path)));
-        byq((StringBuffer*)path, -1);
+        int result = PathRemoveFileSpecA(GetStringBuffer((StringBuffer*)path, GetStringLength((StringBuffer*)path)));
+        ReleaseStringBuffer((StringBuffer*)path, -1);
         return result;
     }
 
@@ -637,7 +637,7 @@ internal partial class Module1
             {
                 do
                 {
-                    bya((StringHandle*)(i * 4 + *(nint*)((nint)list + 4)));
+                    DestroyString((StringHandle*)(i * 4 + *(nint*)((nint)list + 4)));
                     i++;
                 }
                 while (i < *(int*)((nint)list + 12));
@@ -745,15 +745,15 @@ internal partial class Module1
     internal static unsafe void ResetTrace(cl_trace* trace)
     {
         cl_trace_source* ptr = (cl_trace_source*)((nint)trace + 8);
-        crj((StringBuffer*)ptr);
-        crj((StringBuffer*)((nint)ptr + 8));
+        DestroyString((StringBuffer*)ptr);
+        DestroyString((StringBuffer*)((nint)ptr + 8));
         *(int*)((nint)ptr + 4) = -1;
-        crj((StringBuffer*)((nint)trace + 24));
-        crj((StringBuffer*)((nint)trace + 28));
-        crj((StringBuffer*)((nint)trace + 32));
-        crj((StringBuffer*)((nint)trace + 36));
-        crj((StringBuffer*)((nint)trace + 40));
-        crj((StringBuffer*)((nint)trace + 44));
-        crj((StringBuffer*)((nint)trace + 48));
+        DestroyString((StringBuffer*)((nint)trace + 24));
+        DestroyString((StringBuffer*)((nint)trace + 28));
+        DestroyString((StringBuffer*)((nint)trace + 32));
+        DestroyString((StringBuffer*)((nint)trace + 36));
+        DestroyString((StringBuffer*)((nint)trace + 40));
+        DestroyString((StringBuffer*)((nint)trace + 44));
+        DestroyString((StringBuffer*)((nint)trace + 48));
     }
 }

@@ -94,7 +94,7 @@ internal unsafe partial class Module1
     // "r, g, b" (any separators) gives RGB(r, g, b); a single number is the COLORREF itself.
     internal static uint get_color_value_from_string(StringHandle* text)
     {
-        MatchCollection numbers = Regex.Matches(new string(bxv((StringBuffer*)text)), @"\d+");
+        MatchCollection numbers = Regex.Matches(new string(GetStringData((StringBuffer*)text)), @"\d+");
         if (numbers.Count >= 3)
         {
             return (uint)(int.Parse(numbers[0].Value) & 0xFF | (int.Parse(numbers[1].Value) & 0xFF) << 8 | (int.Parse(numbers[2].Value) & 0xFF) << 16);

@@ -531,13 +531,13 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Returns true when bxd returns a nonzero value. IsNameMatch returns the opposite.
+    /// Returns true when CompareString returns a nonzero value. IsNameMatch returns the opposite.
     /// </summary>
     [return: MarshalAs(UnmanagedType.U1)]
     internal unsafe static bool IsStringMatch(StringHandle* text, sbyte* other)
     {
         int result;
-        if (bxd(text, other) == 0)
+        if (CompareString(text, other) == 0)
         {
             result = 0;
         }
@@ -974,7 +974,7 @@ internal partial class Module1
     [return: MarshalAs(UnmanagedType.U1)]
     internal unsafe static bool IsNameMatch(StringHandle* text, sbyte* other)
     {
-        return (byte)((bxd(text, other) == 0) ? 1 : 0) != 0;
+        return (byte)((CompareString(text, other) == 0) ? 1 : 0) != 0;
     }
 
     internal unsafe static void OnDataExchangeNoOp(CWnd* window, CDataExchange* dataExchange)
@@ -1201,30 +1201,30 @@ internal partial class Module1
 
     internal unsafe static void ResetPathBuffer(PathBuffer* path)
     {
-        bya((StringHandle*)path);
+        DestroyString((StringHandle*)path);
     }
 
     internal unsafe static PathBuffer* AssignPath(PathBuffer* path, sbyte* text)
     {
-        buf((StringHandle*)path, text);
+        ConstructString((StringHandle*)path, text);
         return path;
     }
 
     /// <summary>
-    /// Strips the extension in place inside the writable buffer that byo returns for the current
-    /// length, then calls byq with -1 once the shorter text is written. StripPathName follows the
+    /// Strips the extension in place inside the writable buffer that GetStringBuffer returns for the current
+    /// length, then calls ReleaseStringBuffer with -1 once the shorter text is written. StripPathName follows the
     /// same order.
     /// </summary>
     internal unsafe static void RemovePathExtension(PathBuffer* path)
     {
-        PathRemoveExtensionA(byo((StringBuffer*)path, bxk((StringBuffer*)path)));
-        byq((StringBuffer*)path, -1);
+        PathRemoveExtensionA(GetStringBuffer((StringBuffer*)path, GetStringLength((StringBuffer*)path)));
+        ReleaseStringBuffer((StringBuffer*)path, -1);
     }
 
     internal unsafe static void StripPathName(PathBuffer* path)
     {
-        PathStripPathA(byo((StringBuffer*)path, bxk((StringBuffer*)path)));
-        byq((StringBuffer*)path, -1);
+        PathStripPathA(GetStringBuffer((StringBuffer*)path, GetStringLength((StringBuffer*)path)));
+        ReleaseStringBuffer((StringBuffer*)path, -1);
     }
 
     internal unsafe static CxFile* PassThroughFile(CxFile* file, CxFile* other)

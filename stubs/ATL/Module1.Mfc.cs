@@ -53,24 +53,24 @@ internal unsafe partial class Module1
         *(int*)text = 0;
     }
 
-    internal static void buf(StringHandle* target, StringHandle* source) { buf(target, StringText(source)); }
+    internal static void ConstructString(StringHandle* target, StringHandle* source) { ConstructString(target, StringText(source)); }
 
-    internal static void buf(StringHandle* target, sbyte* text) { NewString(target, text, lstrlenA(text)); }
+    internal static void ConstructString(StringHandle* target, sbyte* text) { NewString(target, text, lstrlenA(text)); }
 
-    internal static void bya(StringHandle* text) { FreeString(text); }
+    internal static void DestroyString(StringHandle* text) { FreeString(text); }
 
-    internal static void crj(StringBuffer* text) { FreeString(text); }
+    internal static void DestroyString(StringBuffer* text) { FreeString(text); }
 
-    internal static void bxu(StringHandle* target, StringHandle* source) { bxu(target, StringText(source)); }
+    internal static void AssignString(StringHandle* target, StringHandle* source) { AssignString(target, StringText(source)); }
 
-    internal static void bxu(StringHandle* target, sbyte* text)
+    internal static void AssignString(StringHandle* target, sbyte* text)
     {
         int old = *(int*)target;
         NewString(target, text, lstrlenA(text));
         FreeString(&old);
     }
 
-    internal static int bxd(StringHandle* text, sbyte* other)
+    internal static int CompareString(StringHandle* text, sbyte* other)
     {
         sbyte* data = StringText(text);
         int i = 0;
@@ -78,12 +78,12 @@ internal unsafe partial class Module1
         return (byte)data[i] - (byte)other[i];
     }
 
-    internal static int bxk(StringBuffer* text) { return lstrlenA(StringText(text)); }
+    internal static int GetStringLength(StringBuffer* text) { return lstrlenA(StringText(text)); }
 
-    internal static sbyte* bxv(StringBuffer* text) { return StringText(text); }
+    internal static sbyte* GetStringData(StringBuffer* text) { return StringText(text); }
 
     // GetBuffer: a writable copy that holds at least minimumLength characters.
-    internal static sbyte* byo(StringBuffer* text, int minimumLength)
+    internal static sbyte* GetStringBuffer(StringBuffer* text, int minimumLength)
     {
         int old = *(int*)text;
         sbyte* data = StringText(text);
@@ -93,7 +93,7 @@ internal unsafe partial class Module1
     }
 
     // ReleaseBuffer: -1 keeps the text up to its terminator, any other length cuts it there.
-    internal static void byq(StringBuffer* text, int newLength)
+    internal static void ReleaseStringBuffer(StringBuffer* text, int newLength)
     {
         sbyte* data = StringText(text);
         if (newLength >= 0 && data != emptyString) data[newLength] = 0;
@@ -115,7 +115,7 @@ internal unsafe partial class Module1
         if (!maps.TryGetValue((nint)map, out entries)) return;
         foreach (IntPtr value in entries.Values)
         {
-            bya((StringHandle*)value);
+            DestroyString((StringHandle*)value);
             free((void*)value);
         }
         maps.Remove((nint)map);
@@ -158,15 +158,15 @@ internal unsafe partial class Module1
             StringBuffer* text = (StringBuffer*)(data + i * 4);
             if ((*(int*)((nint)archive + 24) & 1) == 0)
             {
-                uint length = (uint)bxk(text);
+                uint length = (uint)GetStringLength(text);
                 crf(archive, length);
-                cri(archive, bxv(text), length);
+                cri(archive, GetStringData(text), length);
             }
             else
             {
                 uint length = crg(archive);
-                if (crh(archive, byo(text, (int)length), length) != length) AfxThrowArchiveException(3, 0);
-                byq(text, (int)length);
+                if (crh(archive, GetStringBuffer(text, (int)length), length) != length) AfxThrowArchiveException(3, 0);
+                ReleaseStringBuffer(text, (int)length);
             }
         }
     }
@@ -186,7 +186,7 @@ internal unsafe partial class Module1
 
     internal static void bsh(ObjectList* list, int count, int growBy)
     {
-        for (int i = count; i < *(int*)((nint)list + 12); i++) bya((StringHandle*)(*(nint*)((nint)list + 4) + i * 4));
+        for (int i = count; i < *(int*)((nint)list + 12); i++) DestroyString((StringHandle*)(*(nint*)((nint)list + 4) + i * 4));
         SetArraySize(list, count, 4);
     }
 
@@ -253,7 +253,7 @@ internal unsafe partial class Module1
             return;
         }
         IntPtr value = Marshal.StringToHGlobalAnsi(item.Text);
-        bxu(text, (sbyte*)value);
+        AssignString(text, (sbyte*)value);
         Marshal.FreeHGlobal(value);
     }
 

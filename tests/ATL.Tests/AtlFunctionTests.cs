@@ -82,7 +82,7 @@ public unsafe class AtlFunctionTests
             byte* fields = (byte*)&dialog;
             *(int*)(fields + 32) = (int)form.Handle;
             IntPtr comment = Marshal.StringToHGlobalAnsi("a comment");
-            Module1.buf((StringHandle*)(fields + 296), (sbyte*)comment);
+            Module1.ConstructString((StringHandle*)(fields + 296), (sbyte*)comment);
             Marshal.FreeHGlobal(comment);
             *(int*)(fields + 664) = 1;
             CDataExchange exchange = default;
@@ -97,7 +97,7 @@ public unsafe class AtlFunctionTests
             check.Checked = false;
             *(int*)&exchange = 1; // saving
             Module1.DoDataExchange(&dialog, &exchange);
-            Assert.Equal("edited", new string(Module1.bxv((StringBuffer*)(fields + 288))));
+            Assert.Equal("edited", new string(Module1.GetStringData((StringBuffer*)(fields + 288))));
             Assert.Equal(0, *(int*)(fields + 664));
         }
     }

@@ -13,13 +13,13 @@ namespace ATL
 		[SpecialName]
 		public unsafe static void CopyFrom(StringHandle* target, StringHandle* source)
 		{
-			Module1.buf(target, source);
+			Module1.ConstructString(target, source);
 		}
 
 		[SpecialName]
 		public unsafe static void Release(StringHandle* handle)
 		{
-			Module1.bya(handle);
+			Module1.DestroyString(handle);
 		}
 	}
 }
