@@ -183,7 +183,7 @@ internal partial class Module1
 
     internal static unsafe void SetMapValue(CMapStringToString* map, sbyte* key, sbyte* newValue)
     {
-        AssignString(cqr(map, key), newValue);
+        AssignString(GetMapEntry(map, key), newValue);
     }
 
     internal static unsafe CRuntimeClass* GetRuntimeClass()
@@ -244,7 +244,7 @@ internal partial class Module1
                         num2 = 178956970u;
                     }
                     uint num3 = num2 * 12u;
-                    cri(ar, (void*)ptr, num3);
+                    WriteArchive(ar, (void*)ptr, num3);
                     num -= num2;
                     ptr = (cl_trace_source*)((int)num3 + (nint)ptr);
                 }
@@ -270,7 +270,7 @@ internal partial class Module1
                     }
                     uint num6 = num5 * 12u;
                     uint num7 = num6;
-                    if (crh(ar, (void*)ptr2, num7) != num7)
+                    if (ReadArchive(ar, (void*)ptr2, num7) != num7)
                     {
                         break;
                     }
@@ -290,12 +290,12 @@ internal partial class Module1
     {
         if ((*(int*)((nint)archive + 24) & 1) == 0)
         {
-            crf(archive, (uint)(*(int*)((nint)array + 12)));
+            WriteArchiveCount(archive, (uint)(*(int*)((nint)array + 12)));
         }
         else
         {
-            uint num = crg(archive);
-            bnr(array, (int)num, -1);
+            uint num = ReadArchiveCount(archive);
+            SetSourceArraySize(array, (int)num, -1);
         }
         SerializeSources(archive, (cl_trace_source*)*(nint*)((nint)array + 4), *(int*)((nint)array + 12));
     }
@@ -527,14 +527,14 @@ internal partial class Module1
     {
         if ((*(int*)((nint)archive + 24) & 1) == 0)
         {
-            crf(archive, (uint)(*(int*)((nint)list + 12)));
+            WriteArchiveCount(archive, (uint)(*(int*)((nint)list + 12)));
         }
         else
         {
-            uint num = crg(archive);
-            bsh(list, (int)num, -1);
+            uint num = ReadArchiveCount(archive);
+            SetObjectListSize(list, (int)num, -1);
         }
-        csl(archive, *(nint*)((nint)list + 4), *(int*)((nint)list + 12));
+        SerializeStrings(archive, *(nint*)((nint)list + 4), *(int*)((nint)list + 12));
     }
 
     internal static unsafe sbyte* _tcsncpy(sbyte* _Dst, sbyte* _Source, uint _Count)
@@ -642,7 +642,7 @@ internal partial class Module1
                 }
                 while (i < *(int*)((nint)list + 12));
             }
-            bxz(*(nint*)((nint)list + 4));
+            DeleteArrayData(*(nint*)((nint)list + 4));
             *(nint*)((nint)list + 4) = 0;
         }
         *(int*)((nint)list + 16) = 0;
@@ -651,7 +651,7 @@ internal partial class Module1
 
     internal static unsafe void ResetLanguage(cl_language_handler* handler)
     {
-        cqz((CMapStringToString*)handler);
+        DestroyStringMap((CMapStringToString*)handler);
     }
 
     internal static unsafe sbyte* _tcsrchr(sbyte* _S, uint _C)
@@ -687,7 +687,7 @@ internal partial class Module1
                     {
                         num2 = 536870911u;
                     }
-                    cri(ar, (void*)ptr, num2 * 4u);
+                    WriteArchive(ar, (void*)ptr, num2 * 4u);
                     num -= num2;
                     ptr = (cl_trace_entry**)((int)(num2 * 4u) + (nint)ptr);
                 }
@@ -712,7 +712,7 @@ internal partial class Module1
                         num4 = 536870911u;
                     }
                     uint num5 = num4 * 4u;
-                    if (crh(ar, (void*)ptr2, num5) != num5)
+                    if (ReadArchive(ar, (void*)ptr2, num5) != num5)
                     {
                         break;
                     }
@@ -732,12 +732,12 @@ internal partial class Module1
     {
         if ((*(int*)((nint)archive + 24) & 1) == 0)
         {
-            crf(archive, (uint)(*(int*)((nint)array + 12)));
+            WriteArchiveCount(archive, (uint)(*(int*)((nint)array + 12)));
         }
         else
         {
-            uint num = crg(archive);
-            btn(array, (int)num, -1);
+            uint num = ReadArchiveCount(archive);
+            SetPointerArraySize(array, (int)num, -1);
         }
         SerializeEntries(archive, (cl_trace_entry**)*(nint*)((nint)array + 4), *(int*)((nint)array + 12));
     }

@@ -1187,16 +1187,16 @@ internal partial class Module1
 
     /// <summary>
     /// Both the constant table and the map storage are cleaned up as string-to-pointer maps through
-    /// cla.
+    /// DestroyPointerMap.
     /// </summary>
     internal unsafe static void CleanupConstantTable(cl_constant_table* table)
     {
-        cla((CMapStringToPtr*)table);
+        DestroyPointerMap((CMapStringToPtr*)table);
     }
 
     internal unsafe static void CleanupMapStorage(MapStorage* storage)
     {
-        cla((CMapStringToPtr*)storage);
+        DestroyPointerMap((CMapStringToPtr*)storage);
     }
 
     internal unsafe static void ResetPathBuffer(PathBuffer* path)

@@ -99,7 +99,7 @@ internal unsafe partial class Module1
         if (newLength >= 0 && data != emptyString) data[newLength] = 0;
     }
 
-    internal static StringHandle* cqr(CMapStringToString* map, sbyte* key)
+    internal static StringHandle* GetMapEntry(CMapStringToString* map, sbyte* key)
     {
         Dictionary<string, IntPtr> entries;
         if (!maps.TryGetValue((nint)map, out entries)) maps[(nint)map] = entries = new Dictionary<string, IntPtr>();
@@ -109,7 +109,7 @@ internal unsafe partial class Module1
         return (StringHandle*)value;
     }
 
-    internal static void cqz(CMapStringToString* map)
+    internal static void DestroyStringMap(CMapStringToString* map)
     {
         Dictionary<string, IntPtr> entries;
         if (!maps.TryGetValue((nint)map, out entries)) return;
@@ -122,18 +122,18 @@ internal unsafe partial class Module1
     }
 
     // The pointers a string-to-pointer map holds are not its own.
-    internal static void cla(CMapStringToPtr* map) { maps.Remove((nint)map); }
+    internal static void DestroyPointerMap(CMapStringToPtr* map) { maps.Remove((nint)map); }
 
     private static Stream ArchiveStream(CArchive* archive) { return (Stream)GCHandle.FromIntPtr(*(nint*)archive).Target; }
 
-    internal static void cri(CArchive* archive, void* data, uint count)
+    internal static void WriteArchive(CArchive* archive, void* data, uint count)
     {
         byte[] bytes = new byte[count];
         Marshal.Copy((IntPtr)data, bytes, 0, bytes.Length);
         ArchiveStream(archive).Write(bytes, 0, bytes.Length);
     }
 
-    internal static uint crh(CArchive* archive, void* data, uint count)
+    internal static uint ReadArchive(CArchive* archive, void* data, uint count)
     {
         byte[] bytes = new byte[count];
         int read = ArchiveStream(archive).Read(bytes, 0, bytes.Length);
@@ -141,17 +141,17 @@ internal unsafe partial class Module1
         return (uint)read;
     }
 
-    internal static void crf(CArchive* archive, uint count) { cri(archive, &count, 4); }
+    internal static void WriteArchiveCount(CArchive* archive, uint count) { WriteArchive(archive, &count, 4); }
 
-    internal static uint crg(CArchive* archive)
+    internal static uint ReadArchiveCount(CArchive* archive)
     {
         uint count = 0;
-        if (crh(archive, &count, 4) != 4) AfxThrowArchiveException(3, 0);
+        if (ReadArchive(archive, &count, 4) != 4) AfxThrowArchiveException(3, 0);
         return count;
     }
 
     // SerializeElements of a CString array: each text as its length and its characters.
-    internal static void csl(CArchive* archive, nint data, int count)
+    internal static void SerializeStrings(CArchive* archive, nint data, int count)
     {
         for (int i = 0; i < count; i++)
         {
@@ -159,13 +159,13 @@ internal unsafe partial class Module1
             if ((*(int*)((nint)archive + 24) & 1) == 0)
             {
                 uint length = (uint)GetStringLength(text);
-                crf(archive, length);
-                cri(archive, GetStringData(text), length);
+                WriteArchiveCount(archive, length);
+                WriteArchive(archive, GetStringData(text), length);
             }
             else
             {
-                uint length = crg(archive);
-                if (crh(archive, GetStringBuffer(text, (int)length), length) != length) AfxThrowArchiveException(3, 0);
+                uint length = ReadArchiveCount(archive);
+                if (ReadArchive(archive, GetStringBuffer(text, (int)length), length) != length) AfxThrowArchiveException(3, 0);
                 ReleaseStringBuffer(text, (int)length);
             }
         }
@@ -180,18 +180,18 @@ internal unsafe partial class Module1
         fields[3] = count;
     }
 
-    internal static void bnr(SourceArray* array, int count, int growBy) { SetArraySize(array, count, sizeof(cl_trace_source)); }
+    internal static void SetSourceArraySize(SourceArray* array, int count, int growBy) { SetArraySize(array, count, sizeof(cl_trace_source)); }
 
-    internal static void btn(PointerArray* array, int count, int growBy) { SetArraySize(array, count, 4); }
+    internal static void SetPointerArraySize(PointerArray* array, int count, int growBy) { SetArraySize(array, count, 4); }
 
-    internal static void bsh(ObjectList* list, int count, int growBy)
+    internal static void SetObjectListSize(ObjectList* list, int count, int growBy)
     {
         for (int i = count; i < *(int*)((nint)list + 12); i++) DestroyString((StringHandle*)(*(nint*)((nint)list + 4) + i * 4));
         SetArraySize(list, count, 4);
     }
 
     // operator delete[] of an array's data.
-    internal static void bxz(nint data) { free((void*)data); }
+    internal static void DeleteArrayData(nint data) { free((void*)data); }
 
     private static Control Window(CWnd* window) { return window == null ? null : Control.FromHandle((IntPtr)(*(int*)((nint)window + 32))); }
 
