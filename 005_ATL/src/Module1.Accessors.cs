@@ -188,7 +188,7 @@ internal partial class Module1
 
     internal static unsafe CRuntimeClass* GetRuntimeClass()
     {
-        return byn();
+        return GetDialogRuntimeClass();
     }
 
     internal static unsafe void ExchangeFields(cl_email_license_info* info, CDataExchange* pDX)
@@ -475,7 +475,7 @@ internal partial class Module1
 
     internal static unsafe CRuntimeClass* GetDialogClass()
     {
-        return csd();
+        return GetButtonRuntimeClass();
     }
 
     internal static unsafe AFX_MSGMAP* GetHoverMessageMap(CHoverButton* button)
@@ -512,9 +512,9 @@ internal partial class Module1
 
     internal static unsafe int StretchPixels(CImage* image, HDC__* hDestDC, int xDest, int yDest, int nDestWidth, int nDestHeight, int xSrc, int ySrc, int nSrcWidth, int nSrcHeight, uint dwROP)
     {
-        bft(image);
+        GetImageDC(image);
         int num = StretchBlt(hDestDC, xDest, yDest, nDestWidth, nDestHeight, *(int*)((nint)image + 40), xSrc, ySrc, nSrcWidth, nSrcHeight, dwROP);
-        bfv(image);
+        ReleaseImageDC(image);
         return num;
     }
 

@@ -501,12 +501,12 @@ internal partial class Module1
 
     internal unsafe static CRuntimeClass* GetRuntimeClass2()
     {
-        return byn();
+        return GetDialogRuntimeClass();
     }
 
     /// <summary>
     /// Binds two controls and two text fields at fixed offsets inside the dialog. The check box
-    /// with ID 1540 is exchanged only when bxy finds that child, so a dialog template without it
+    /// with ID 1540 is exchanged only when GetDialogItem finds that child, so a dialog template without it
     /// still works.
     /// </summary>
     internal unsafe static void DoDataExchange(cl_jpeg_comment_dlg* dialog, CDataExchange* dataExchange)
@@ -515,7 +515,7 @@ internal partial class Module1
         DDX_Control(dataExchange, 45084, (CWnd*)((nint)dialog + 200));
         DDX_Text(dataExchange, 5605, (StringHandle*)((nint)dialog + 296));
         DDX_Text(dataExchange, 45090, (StringHandle*)((nint)dialog + 288));
-        if (bxy((CWnd*)dialog, 1540) != null)
+        if (GetDialogItem((CWnd*)dialog, 1540) != null)
         {
             DDX_Check(dataExchange, 1540, (int*)((nint)dialog + 664));
         }
@@ -553,7 +553,7 @@ internal partial class Module1
     /// </summary>
     internal unsafe static int CreateDialogByResourceId(CDialog* dialog, uint templateId, CWnd* parentWindow)
     {
-        return bep(dialog, (ushort)templateId, parentWindow);
+        return CreateDialogWindow(dialog, (ushort)templateId, parentWindow);
     }
 
     /// <summary>
@@ -721,7 +721,7 @@ internal partial class Module1
 
     internal unsafe static int CreateImageDefault(CImage* image, int width, int height, int bitsPerPixel, uint flags)
     {
-        return bfl(image, width, height, bitsPerPixel, 0u, 0, flags);
+        return CreateImageEx(image, width, height, bitsPerPixel, 0u, 0, flags);
     }
 
     /// <summary>
@@ -929,7 +929,7 @@ internal partial class Module1
         sourceLeft = *(int*)sourceRect;
         destinationTop = *(int*)((nint)destinationRect + 4);
         destinationLeft = *(int*)destinationRect;
-        return bgf(image, destinationDc, destinationLeft, destinationTop, *(int*)((nint)destinationRect + 8) - destinationLeft, *(int*)((nint)destinationRect + 12) - destinationTop, sourceLeft, sourceTop, *(int*)((nint)sourceRect + 8) - sourceLeft, *(int*)((nint)sourceRect + 12) - sourceTop);
+        return DrawImageStretched(image, destinationDc, destinationLeft, destinationTop, *(int*)((nint)destinationRect + 8) - destinationLeft, *(int*)((nint)destinationRect + 12) - destinationTop, sourceLeft, sourceTop, *(int*)((nint)sourceRect + 8) - sourceLeft, *(int*)((nint)sourceRect + 12) - sourceTop);
     }
 
     internal unsafe static CRect* SetRectValues(CRect* rect, int left, int top, int right, int bottom)

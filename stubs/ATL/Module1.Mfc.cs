@@ -208,14 +208,14 @@ internal unsafe partial class Module1
     }
 
     // CDialog::Create: a modeless dialog window owned by the parent's form.
-    internal static int bep(CDialog* dialog, ushort templateId, CWnd* parentWindow)
+    internal static int CreateDialogWindow(CDialog* dialog, ushort templateId, CWnd* parentWindow)
     {
         Form form = new Form { Name = templateId.ToString(), Owner = Window(parentWindow) as Form };
         *(int*)((nint)dialog + 32) = (int)form.Handle;
         return 1;
     }
 
-    internal static CWnd* bxy(CWnd* window, int id)
+    internal static CWnd* GetDialogItem(CWnd* window, int id)
     {
         Control item = Window(window)?.Controls[id.ToString()];
         return item == null ? null : TemporaryWindow(item.Handle);
@@ -276,9 +276,9 @@ internal unsafe partial class Module1
         return (CRuntimeClass*)record;
     }
 
-    internal static CRuntimeClass* byn() { return RuntimeClass(ref dialogClass, "CDialog", sizeof(CDialog)); }
+    internal static CRuntimeClass* GetDialogRuntimeClass() { return RuntimeClass(ref dialogClass, "CDialog", sizeof(CDialog)); }
 
-    internal static CRuntimeClass* csd() { return RuntimeClass(ref buttonClass, "CButton", 116); }
+    internal static CRuntimeClass* GetButtonRuntimeClass() { return RuntimeClass(ref buttonClass, "CButton", 116); }
 
     // A zeroed block made on first use, for the static records (message maps) of the module's classes.
     internal static void* StaticRecord(ref nint record, int size)
@@ -288,7 +288,7 @@ internal unsafe partial class Module1
     }
 
     // CImage::CreateEx: a top-down DIB section; flag 1 asks for an alpha channel.
-    internal static int bfl(CImage* image, int width, int height, int bitsPerPixel, uint compression, int bitfields, uint flags)
+    internal static int CreateImageEx(CImage* image, int width, int height, int bitsPerPixel, uint compression, int bitfields, uint flags)
     {
         PixelFormat format = bitsPerPixel == 32 ? ((flags & 1) != 0 ? PixelFormat.Format32bppArgb : PixelFormat.Format32bppRgb)
             : bitsPerPixel == 24 ? PixelFormat.Format24bppRgb : bitsPerPixel == 16 ? PixelFormat.Format16bppRgb555
@@ -311,16 +311,16 @@ internal unsafe partial class Module1
     }
 
     // CImage::GetDC: the image's DC is its own bitmap.
-    internal static HDC__* bft(CImage* image)
+    internal static HDC__* GetImageDC(CImage* image)
     {
         if (*(int*)((nint)image + 40) == 0) *(int*)((nint)image + 40) = *(int*)((nint)image + 4);
         return (HDC__*)*(int*)((nint)image + 40);
     }
 
-    internal static void bfv(CImage* image) { *(int*)((nint)image + 40) = 0; }
+    internal static void ReleaseImageDC(CImage* image) { *(int*)((nint)image + 40) = 0; }
 
     // CImage::Draw: a plain copy (SRCCOPY) scaled into the destination.
-    internal static int bgf(CImage* image, HDC__* destinationDc, int x, int y, int width, int height, int sourceX, int sourceY, int sourceWidth, int sourceHeight)
+    internal static int DrawImageStretched(CImage* image, HDC__* destinationDc, int x, int y, int width, int height, int sourceX, int sourceY, int sourceWidth, int sourceHeight)
     {
         return StretchPixels(image, destinationDc, x, y, width, height, sourceX, sourceY, sourceWidth, sourceHeight, 0x00CC0020u);
     }
