@@ -75,14 +75,14 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Because &amp;&amp; binds tighter than ||, this is true either when bce() holds and hn is
-    /// false, or when bcf() holds, hp is false and native start-up is still uninitialized.
+    /// Because &amp;&amp; binds tighter than ||, this is true either when HasPerProcess() holds and hn is
+    /// false, or when HasNative() holds, hp is false and native start-up is still uninitialized.
     /// </summary>
     [return: MarshalAs(UnmanagedType.U1)]
     internal static bool IsStartupRequired()
     {
         int result;
-        if (bce() && !hn || bcf() && !hp && __native_startup_state == __enative_startup_state.__uninitialized)
+        if (HasPerProcess() && !hn || HasNative() && !hp && __native_startup_state == __enative_startup_state.__uninitialized)
         {
             result = 1;
         }
@@ -139,22 +139,22 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Sets the failure message before calling bch, so a later GetErrorMessage reports this stage.
+    /// Sets the failure message before calling InitializeDefaultDomain, so a later GetErrorMessage reports this stage.
     /// </summary>
     internal unsafe static void OnInitAppDomainFailed(c.LanguageSupport* languageSupport)
     {
         SetErrorMessage((ErrorHandle*)languageSupport, "The C++ module failed to load while attempting to initialize the default appdomain.\n");
-        bch();
+        InitializeDefaultDomain();
     }
 
     /// <summary>
-    /// Sets the stage message first, then registers OnDomainUnload through btw.
+    /// Sets the stage message first, then registers OnDomainUnload through RegisterModuleUninitializer.
     /// </summary>
     [DebuggerStepThrough]
     internal unsafe static void RegisterUnloadHandler(c.LanguageSupport* languageSupport)
     {
         SetErrorMessage((ErrorHandle*)languageSupport, "The C++ module failed to load during registration for the unload events.\n");
-        btw(new EventHandler(OnDomainUnload));
+        RegisterModuleUninitializer(new EventHandler(OnDomainUnload));
     }
 
     internal static void RunAppExitCallback()
@@ -190,20 +190,20 @@ internal partial class Module1
     {
         if (hf != 0 && Interlocked.Exchange(ref gv, 1) == 0)
         {
-            // The reference count is decremented before the callback runs, and bcy runs only for
+            // The reference count is decremented before the callback runs, and UninitializeDefaultDomain runs only for
             // the caller that brought hq to zero.
             bool lastReference = Interlocked.Decrement(ref hq) == 0;
             _app_exit_callback();
             if (lastReference)
             {
-                bcy();
+                UninitializeDefaultDomain();
             }
         }
     }
 
     /// <summary>
     /// Undoes the reference taken by LoadModuleSafely after a failed load. Any exception thrown
-    /// while doing so goes to btv together with the original load exception, which may be null.
+    /// while doing so goes to ThrowNestedLoadException together with the original load exception, which may be null.
     /// </summary>
     [ReliabilityContract(Consistency.WillNotCorruptState, Cer.Success)]
     [DebuggerStepThrough]
@@ -215,22 +215,22 @@ internal partial class Module1
             RunAppExitCallback();
             if (lastReference)
             {
-                bcy();
+                UninitializeDefaultDomain();
             }
         }
         catch (Exception ex)
         {
-            btv(innerException, ex);
+            ThrowNestedLoadException(innerException, ex);
         }
         catch
         {
-            btv(innerException, null);
+            ThrowNestedLoadException(innerException, null);
         }
     }
 
     /// <summary>
-    /// Takes a reference on hq, then loads the module through bcv. On any failure it gives the
-    /// reference back and raises btt with the message of the last stage that was reached.
+    /// Takes a reference on hq, then loads the module through InitializeLanguageSupport. On any failure it gives the
+    /// reference back and raises ThrowModuleLoadException with the message of the last stage that was reached.
     /// </summary>
     [ReliabilityContract(Consistency.WillNotCorruptState, Cer.Success)]
     [DebuggerStepThrough]
@@ -253,7 +253,7 @@ internal partial class Module1
                 Interlocked.Increment(ref hq);
                 referenceTaken = true;
             }
-            bcv(languageSupport);
+            InitializeLanguageSupport(languageSupport);
         }
         catch (Exception ex)
         {
@@ -263,9 +263,9 @@ internal partial class Module1
             {
                 ReleaseOnFailure(languageSupport, ex);
             }
-            // The message is whatever SetErrorMessage stored last, possibly during bcv, so it
+            // The message is whatever SetErrorMessage stored last, possibly during InitializeLanguageSupport, so it
             // names the failing stage.
-            btt(GetErrorMessage((ErrorHandle*)languageSupport), ex);
+            ThrowModuleLoadException(GetErrorMessage((ErrorHandle*)languageSupport), ex);
         }
         catch
         {
@@ -273,7 +273,7 @@ internal partial class Module1
             {
                 ReleaseOnFailure(languageSupport, null);
             }
-            btt(GetErrorMessage((ErrorHandle*)languageSupport), null);
+            ThrowModuleLoadException(GetErrorMessage((ErrorHandle*)languageSupport), null);
         }
     }
 
@@ -352,14 +352,14 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// True whenever bdl() returns an object. EnsureStoredHandle and the lock helpers depend on it.
+    /// True whenever GetLockObject() returns an object. EnsureStoredHandle and the lock helpers depend on it.
     /// </summary>
     [DebuggerStepThrough]
     [return: MarshalAs(UnmanagedType.U1)]
     internal static bool HasStoredHandle()
     {
         int result;
-        if (bdl() == null)
+        if (GetLockObject() == null)
         {
             result = 0;
         }
@@ -371,7 +371,7 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Creates the shared lock object through bdk only when none exists, resetting ib and the count
+    /// Creates the shared lock object through StoreLockObject only when none exists, resetting ib and the count
     /// ic at that moment. Every call then adds one to ic, so two calls leave ic at 2.
     /// ReleaseLockCount must be called once for each call here.
     /// </summary>
@@ -382,7 +382,7 @@ internal partial class Module1
         {
             object value = new object();
             ib = 0;
-            bdk(value);
+            StoreLockObject(value);
             ic = 0;
         }
         ic++;
@@ -399,7 +399,7 @@ internal partial class Module1
         bool result = false;
         if (HasStoredHandle())
         {
-            Monitor.Enter(bdl());
+            Monitor.Enter(GetLockObject());
             result = true;
         }
         return result;
@@ -412,7 +412,7 @@ internal partial class Module1
         bool result = false;
         if (HasStoredHandle())
         {
-            Monitor.Exit(bdl());
+            Monitor.Exit(GetLockObject());
             result = true;
         }
         return result;
@@ -427,7 +427,7 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// When the count goes from 1 to 0, bdm runs once to drop the shared object.
+    /// When the count goes from 1 to 0, FreeLockObject runs once to drop the shared object.
     /// </summary>
     [DebuggerStepThrough]
     internal static void ReleaseLockCount()
@@ -435,7 +435,7 @@ internal partial class Module1
         ic--;
         if (ic == 0)
         {
-            bdm();
+            FreeLockObject();
         }
     }
 

@@ -35,22 +35,22 @@ internal unsafe partial class Module1
     internal static void* _decode_pointer(void* pointer) { return (void*)((nint)pointer ^ pointerCookie); }
 
     // HasPerProcess: the module has per-process initializers to run.
-    internal static bool bce() { return perProcessInitializers.Length != 0; }
+    internal static bool HasPerProcess() { return perProcessInitializers.Length != 0; }
 
     // HasNative: the native entry point has run, so native start-up belongs to this module.
-    internal static bool bcf() { return __native_dllmain_reason != uint.MaxValue; }
+    internal static bool HasNative() { return __native_dllmain_reason != uint.MaxValue; }
 
     // DefaultDomain::Initialize: native start-up, then the per-process initializers, once each.
-    internal static void bch()
+    internal static void InitializeDefaultDomain()
     {
-        if (bcf() && !hp && __native_startup_state == __enative_startup_state.__uninitialized)
+        if (HasNative() && !hp && __native_startup_state == __enative_startup_state.__uninitialized)
         {
             __native_startup_state = __enative_startup_state.__initialized;
             hu = true;
         }
         hp = true;
         hd = c.Progress.State.Finished;
-        if (bce() && !hn)
+        if (HasPerProcess() && !hn)
         {
             hl = c.Progress.State.Started;
             _initatexit_m();
@@ -61,7 +61,7 @@ internal unsafe partial class Module1
     }
 
     // LanguageSupport::_Initialize: each stage runs under its own failure message.
-    internal static void bcv(c.LanguageSupport* languageSupport)
+    internal static void InitializeLanguageSupport(c.LanguageSupport* languageSupport)
     {
         ha = true;
         SetErrorMessage((ErrorHandle*)languageSupport, "The C++ module failed to load during vtable initialization.\n");
@@ -76,13 +76,13 @@ internal unsafe partial class Module1
     }
 
     // DefaultDomain::Uninitialize.
-    internal static void bcy() { ExitCleanup(null); }
+    internal static void UninitializeDefaultDomain() { ExitCleanup(null); }
 
-    internal static void bdk(object value) { ib = GCHandle.ToIntPtr(GCHandle.Alloc(value)); }
+    internal static void StoreLockObject(object value) { ib = GCHandle.ToIntPtr(GCHandle.Alloc(value)); }
 
-    internal static object bdl() { return ib == 0 ? null : GCHandle.FromIntPtr(ib).Target; }
+    internal static object GetLockObject() { return ib == 0 ? null : GCHandle.FromIntPtr(ib).Target; }
 
-    internal static void bdm()
+    internal static void FreeLockObject()
     {
         if (ib != 0) GCHandle.FromIntPtr(ib).Free();
         ib = 0;
@@ -126,15 +126,15 @@ internal unsafe partial class Module1
     }
 
     // ModuleUninitializer: the handler runs when the domain unloads or the process exits.
-    internal static void btw(EventHandler handler)
+    internal static void RegisterModuleUninitializer(EventHandler handler)
     {
         AppDomain.CurrentDomain.DomainUnload += handler;
         AppDomain.CurrentDomain.ProcessExit += handler;
     }
 
-    internal static void btt(string message, Exception innerException) { throw new c.ModuleLoadException(message, innerException); }
+    internal static void ThrowModuleLoadException(string message, Exception innerException) { throw new c.ModuleLoadException(message, innerException); }
 
-    internal static void btv(Exception innerException, Exception nestedException)
+    internal static void ThrowNestedLoadException(Exception innerException, Exception nestedException)
     {
         throw new AggregateException("A nested exception occurred after the primary exception that caused the C++ module to fail to load.\n",
             new[] { innerException, nestedException }.Where(e => e != null));
