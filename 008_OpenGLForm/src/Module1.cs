@@ -26,21 +26,21 @@ internal unsafe partial class Module1
 			_invalid_parameter_noinfo();
 		}
 		std.eb._Node** current = (std.eb._Node**)((nint)iterator + 4);
-		if (*afl(*current) != 0)
+		if (*NodeIsNil(*current) != 0)
 		{
 			_invalid_parameter_noinfo();
 		}
-		else if (*afl(*afo(*current)) == 0)
+		else if (*NodeIsNil(*NodeLeft(*current)) == 0)
 		{
-			*current = aft(*afo(*current));
+			*current = TreeMax(*NodeLeft(*current));
 		}
 		else
 		{
 			std.eb._Node* parent;
 			while (true)
 			{
-				parent = *afn(*current);
-				if (*afl(parent) != 0 || *current != *afo(parent))
+				parent = *NodeParent(*current);
+				if (*NodeIsNil(parent) != 0 || *current != *NodeLeft(parent))
 				{
 					break;
 				}
@@ -57,21 +57,21 @@ internal unsafe partial class Module1
 			_invalid_parameter_noinfo();
 		}
 		std.ef._Node** current = (std.ef._Node**)((nint)iterator + 4);
-		if (*aga(*current) != 0)
+		if (*NodeIsNil(*current) != 0)
 		{
 			_invalid_parameter_noinfo();
 		}
-		else if (*aga(*agd(*current)) == 0)
+		else if (*NodeIsNil(*NodeLeft(*current)) == 0)
 		{
-			*current = agi(*agd(*current));
+			*current = TreeMax(*NodeLeft(*current));
 		}
 		else
 		{
 			std.ef._Node* parent;
 			while (true)
 			{
-				parent = *agc(*current);
-				if (*aga(parent) != 0 || *current != *agd(parent))
+				parent = *NodeParent(*current);
+				if (*NodeIsNil(parent) != 0 || *current != *NodeLeft(parent))
 				{
 					break;
 				}
@@ -83,12 +83,12 @@ internal unsafe partial class Module1
 
 	internal static std.bw* UninitializedCopy(std.cp* allocator, std.ay _First, std.ay _Last, std.bw* _Ptr)
 	{
-		return aju(_First, _Last, _Ptr, (std.cu*)allocator);
+		return CopyConstructRange(_First, _Last, _Ptr, (std.cu*)allocator);
 	}
 
 	internal static std.bw* UninitializedCopy(std.cp* allocator, std.bw* _First, std.bw* _Last, std.bw* _Ptr)
 	{
-		return ajz(_First, _Last, _Ptr, (std.cu*)allocator);
+		return CopyConstructRange(_First, _Last, _Ptr, (std.cu*)allocator);
 	}
 
 	internal static std.ea* RebindAllocator(std.ea* allocator, std.cu* other)
@@ -169,7 +169,7 @@ internal unsafe partial class Module1
 
 	internal static void* DeletingDestructor(std.bw* element, uint flags)
 	{
-		aoi(element);
+		DestroyElement(element);
 		if ((flags & 1u) != 0u)
 		{
 			@delete(element);
@@ -195,12 +195,12 @@ internal unsafe partial class Module1
 
 	internal static void DestructNode(std.ef._Node* node)
 	{
-		ain((std.ek*)((nint)node + 12));
+		DestroyValue((std.ek*)((nint)node + 12));
 	}
 
 	internal static std.ep* AssignDequeIterator(std.ep* target, std.ep* _Right)
 	{
-		afa((std.dy*)target);
+		ResetIteratorBase((std.dy*)target);
 		*(int*)((nint)target + 4) = *(int*)((nint)_Right + 4);
 		*(int*)((nint)target + 8) = *(int*)((nint)_Right + 8);
 		return target;
@@ -246,7 +246,7 @@ internal unsafe partial class Module1
 	{
 		for (; _First != _Last; _First = (std.bw*)((nint)_First + 28))
 		{
-			ahb(_Al, _First);
+			AllocatorDestroy(_Al, _First);
 		}
 	}
 
@@ -290,17 +290,17 @@ internal unsafe partial class Module1
 
 	internal static void Construct(std.cu* allocator, std.bw* _Ptr, std.bw* _Val)
 	{
-		alo(_Ptr, _Val);
+		CopyConstruct(_Ptr, _Val);
 	}
 
 	internal static std.bw* Dereference(std.cy* iterator)
 	{
-		return ako((std.cx*)iterator);
+		return DequeElement((std.cx*)iterator);
 	}
 
 	internal static std.cy* MoveBack(std.cy* iterator, int _Off)
 	{
-		return ahw(iterator, -_Off);
+		return AdvanceIterator(iterator, -_Off);
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
@@ -315,12 +315,12 @@ internal unsafe partial class Module1
 
 	internal static uint MaxSize(std.cq* container)
 	{
-		return ahc((std.cu*)((nint)container + 1));
+		return AllocatorMaxSize((std.cu*)((nint)container + 1));
 	}
 
 	internal static std.bw** Allocate(std.ea* allocator, uint _Count)
 	{
-		return als(_Count, null);
+		return AllocatePointers(_Count, null);
 	}
 
 	internal static std.bw* CheckedBase(std.ay* _It)
@@ -342,7 +342,7 @@ internal unsafe partial class Module1
 	{
 		for (; _First != _Last; _First = (std.bw*)((nint)_First + 28))
 		{
-			aoj(_Dest, _First);
+			AssignElement(_Dest, _First);
 			_Dest = (std.bw*)((nint)_Dest + 28);
 		}
 		return _Dest;
@@ -350,7 +350,7 @@ internal unsafe partial class Module1
 
 	internal static std.ep* CheckedBase(std.ep* result, std.cx* _It, std._Different_checked_iterator_base_type_tag tag)
 	{
-		alu(_It, result);
+		CopyIterator(_It, result);
 		return result;
 	}
 
@@ -358,7 +358,7 @@ internal unsafe partial class Module1
 	{
 		while (NotEqual(_First, _Last))
 		{
-			aoj(Dereference(_Dest), alv(_First));
+			AssignElement(Dereference(_Dest), DequeElement(_First));
 			Increment(_Dest);
 			Increment(_First);
 		}
@@ -368,7 +368,7 @@ internal unsafe partial class Module1
 
 	internal static std.eq* CheckedBase(std.eq* result, std.cy* _It, std._Different_checked_iterator_base_type_tag tag)
 	{
-		alt(_It, result);
+		CopyIterator(_It, result);
 		return result;
 	}
 
@@ -376,7 +376,7 @@ internal unsafe partial class Module1
 	{
 		while (NotEqual((std.ep*)_First, (std.ep*)_Last))
 		{
-			aoj(Dereference(Decrement(_Dest)), Dereference(Decrement(_Last)));
+			AssignElement(Dereference(Decrement(_Dest)), Dereference(Decrement(_Last)));
 		}
 		AssignDequeIterator(result, _Dest);
 		return result;
@@ -386,7 +386,7 @@ internal unsafe partial class Module1
 	{
 		while (NotEqual((std.ep*)_First, (std.ep*)_Last))
 		{
-			aoj(Dereference(_Dest), Dereference(_First));
+			AssignElement(Dereference(_Dest), Dereference(_First));
 			Increment(_Dest);
 			Increment(_First);
 		}
@@ -408,7 +408,7 @@ internal unsafe partial class Module1
 
 	internal static std.bw* Dereference(std.eq* iterator)
 	{
-		return alv((std.ep*)iterator);
+		return DequeElement((std.ep*)iterator);
 	}
 
 	internal static std.eq* Increment(std.eq* iterator)
@@ -425,7 +425,7 @@ internal unsafe partial class Module1
 
 	internal static std.ep* InitializeDequeIterator(std.ep* iterator, uint _Off, std._Container_base* _Pdeque)
 	{
-		afa((std.dy*)iterator);
+		ResetIteratorBase((std.dy*)iterator);
 		*(std._Container_base**)((nint)iterator + 4) = _Pdeque;
 		*(int*)((nint)iterator + 8) = (int)_Off;
 		return iterator;
@@ -456,12 +456,12 @@ internal unsafe partial class Module1
 
 	internal static void Distance(std.cx* _First, std.cx* _Last, uint* _Off, std.random_access_iterator_tag tag)
 	{
-		*_Off = *_Off + (uint)ahx(_Last, _First);
+		*_Off = *_Off + (uint)IteratorDifference(_Last, _First);
 	}
 
 	internal static void Advance(std.cx* _Where, uint _Off, std.random_access_iterator_tag tag)
 	{
-		ags(_Where, (int)_Off);
+		AdvanceIterator(_Where, (int)_Off);
 	}
 
 	internal static std.bw** CheckedBase(std.bw*** _It)
@@ -487,7 +487,7 @@ internal unsafe partial class Module1
 
 	internal static void FillN(std.bw** _First, uint _Count, std.bw** _Val, std.ea* allocator, std._Scalar_ptr_iterator_tag pointerTag, std._Range_checked_iterator_tag rangeTag)
 	{
-		aml(_First, _Count, _Val);
+		FillPointers(_First, _Count, _Val);
 	}
 
 	internal static void DestroyRange(std.bw** _First, std.bw** _Last, std.ea* _Al, std._Scalar_ptr_iterator_tag tag)

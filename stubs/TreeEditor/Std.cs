@@ -38,29 +38,29 @@ namespace std
 internal unsafe partial class Module1
 {
 	// tree nodes: _Isnil, _Left, _Max, _Parent
-	internal static sbyte* afl(std.eb._Node* node) { return &node->_Isnil; }
-	internal static std.eb._Node** afo(std.eb._Node* node) { return &node->_Left; }
-	internal static std.eb._Node** afn(std.eb._Node* node) { return &node->_Parent; }
-	internal static std.eb._Node* aft(std.eb._Node* node)
+	internal static sbyte* NodeIsNil(std.eb._Node* node) { return &node->_Isnil; }
+	internal static std.eb._Node** NodeLeft(std.eb._Node* node) { return &node->_Left; }
+	internal static std.eb._Node** NodeParent(std.eb._Node* node) { return &node->_Parent; }
+	internal static std.eb._Node* TreeMax(std.eb._Node* node)
 	{
 		while (node->_Right->_Isnil == 0) node = node->_Right;
 		return node;
 	}
-	internal static sbyte* aga(std.ef._Node* node) { return &node->_Isnil; }
-	internal static std.ef._Node** agd(std.ef._Node* node) { return &node->_Left; }
-	internal static std.ef._Node** agc(std.ef._Node* node) { return &node->_Parent; }
-	internal static std.ef._Node* agi(std.ef._Node* node)
+	internal static sbyte* NodeIsNil(std.ef._Node* node) { return &node->_Isnil; }
+	internal static std.ef._Node** NodeLeft(std.ef._Node* node) { return &node->_Left; }
+	internal static std.ef._Node** NodeParent(std.ef._Node* node) { return &node->_Parent; }
+	internal static std.ef._Node* TreeMax(std.ef._Node* node)
 	{
 		while (node->_Right->_Isnil == 0) node = node->_Right;
 		return node;
 	}
-	internal static void ain(std.ek* value) { *value = default(std.ek); }
+	internal static void DestroyValue(std.ek* value) { *value = default(std.ek); }
 
 	// 28-byte records: copy-construct, assign, destroy; uninitialized copies; allocator
-	internal static std.bw* alo(std.bw* _Ptr, std.bw* _Val) { *_Ptr = *_Val; return _Ptr; }
-	internal static std.bw* aoj(std.bw* _Left, std.bw* _Right) { *_Left = *_Right; return _Left; }
-	internal static void aoi(std.bw* _Ptr) { *_Ptr = default(std.bw); }
-	internal static std.bw* ajz(std.bw* _First, std.bw* _Last, std.bw* _Dest, std.cu* _Al)
+	internal static std.bw* CopyConstruct(std.bw* _Ptr, std.bw* _Val) { *_Ptr = *_Val; return _Ptr; }
+	internal static std.bw* AssignElement(std.bw* _Left, std.bw* _Right) { *_Left = *_Right; return _Left; }
+	internal static void DestroyElement(std.bw* _Ptr) { *_Ptr = default(std.bw); }
+	internal static std.bw* CopyConstructRange(std.bw* _First, std.bw* _Last, std.bw* _Dest, std.cu* _Al)
 	{
 		for (; _First != _Last; _First = (std.bw*)((nint)_First + 28), _Dest = (std.bw*)((nint)_Dest + 28))
 		{
@@ -68,26 +68,26 @@ internal unsafe partial class Module1
 		}
 		return _Dest;
 	}
-	internal static std.bw* aju(std.ay _First, std.ay _Last, std.bw* _Dest, std.cu* _Al)
+	internal static std.bw* CopyConstructRange(std.ay _First, std.ay _Last, std.bw* _Dest, std.cu* _Al)
 	{
-		return ajz(GetIteratorPointer(&_First), GetIteratorPointer(&_Last), _Dest, _Al);
+		return CopyConstructRange(GetIteratorPointer(&_First), GetIteratorPointer(&_Last), _Dest, _Al);
 	}
-	internal static void ahb(std.cu* _Al, std.bw* _Ptr) { Destroy(_Ptr); }
-	internal static uint ahc(std.cu* _Al) { return uint.MaxValue / 28u; }
-	internal static std.bw** als(uint _Count, std.bw** _Type) { return (std.bw**)malloc((nuint)_Count * (nuint)sizeof(std.bw*)); }
-	internal static void aml(std.bw** _First, uint _Count, std.bw** _Val) { FillN(_First, _Count, _Val, default(std._Range_checked_iterator_tag)); }
+	internal static void AllocatorDestroy(std.cu* _Al, std.bw* _Ptr) { Destroy(_Ptr); }
+	internal static uint AllocatorMaxSize(std.cu* _Al) { return uint.MaxValue / 28u; }
+	internal static std.bw** AllocatePointers(uint _Count, std.bw** _Type) { return (std.bw**)malloc((nuint)_Count * (nuint)sizeof(std.bw*)); }
+	internal static void FillPointers(std.bw** _First, uint _Count, std.bw** _Val) { FillN(_First, _Count, _Val, default(std._Range_checked_iterator_tag)); }
 
 	// deque iterators
-	internal static std.dy* afa(std.dy* iterator) { iterator->_Mycont = 0; return iterator; }
-	internal static std.bw* alv(std.ep* iterator)
+	internal static std.dy* ResetIteratorBase(std.dy* iterator) { iterator->_Mycont = 0; return iterator; }
+	internal static std.bw* DequeElement(std.ep* iterator)
 	{
 		std.cq* deque = *(std.cq**)((nint)iterator + 4);
 		return deque->_Map[*(uint*)((nint)iterator + 8) % deque->_Mapsize];
 	}
-	internal static std.bw* ako(std.cx* iterator) { return alv((std.ep*)iterator); }
-	internal static std.ep* alu(std.cx* iterator, std.ep* result) { *result = *(std.ep*)iterator; return result; }
-	internal static std.eq* alt(std.cy* iterator, std.eq* result) { *result = *(std.eq*)iterator; return result; }
-	internal static std.cx* ags(std.cx* iterator, int _Off) { *(int*)((nint)iterator + 8) += _Off; return iterator; }
-	internal static std.cy* ahw(std.cy* iterator, int _Off) { *(int*)((nint)iterator + 8) += _Off; return iterator; }
-	internal static int ahx(std.cx* _Last, std.cx* _First) { return Difference((std.ep*)_Last, (std.ep*)_First); }
+	internal static std.bw* DequeElement(std.cx* iterator) { return DequeElement((std.ep*)iterator); }
+	internal static std.ep* CopyIterator(std.cx* iterator, std.ep* result) { *result = *(std.ep*)iterator; return result; }
+	internal static std.eq* CopyIterator(std.cy* iterator, std.eq* result) { *result = *(std.eq*)iterator; return result; }
+	internal static std.cx* AdvanceIterator(std.cx* iterator, int _Off) { *(int*)((nint)iterator + 8) += _Off; return iterator; }
+	internal static std.cy* AdvanceIterator(std.cy* iterator, int _Off) { *(int*)((nint)iterator + 8) += _Off; return iterator; }
+	internal static int IteratorDifference(std.cx* _Last, std.cx* _First) { return Difference((std.ep*)_Last, (std.ep*)_First); }
 }
