@@ -562,17 +562,17 @@ internal unsafe partial class Module1
 
 	internal static void DestructToolkit(CMyArToolkit* toolkit)
 	{
-		axw((CArToolkit*)toolkit);
+		DestructToolkitBase((CArToolkit*)toolkit);
 	}
 
 	internal static void DestructView(CMyArView* view)
 	{
-		bag((CArView*)view);
+		DestructViewBase((CArView*)view);
 	}
 
 	internal static void DestructView(CMyThumbnailView* view)
 	{
-		bag((CArView*)view);
+		DestructViewBase((CArView*)view);
 	}
 
 	internal static float cosf(float _X)
@@ -607,7 +607,7 @@ internal unsafe partial class Module1
 
 	internal static MyVec3* Add(MyVec3* result, MyVec3* left, MyVec3* right)
 	{
-		acm(result,
+		ConstructVec3(result,
 			(float)((double)(*(float*)left) + (double)(*(float*)right)),
 			(float)((double)(*(float*)((nint)left + 4)) + (double)(*(float*)((nint)right + 4))),
 			(float)((double)(*(float*)((nint)left + 8)) + (double)(*(float*)((nint)right + 8))));
@@ -616,7 +616,7 @@ internal unsafe partial class Module1
 
 	internal static MyVec3* Scale(MyVec3* result, MyVec3* vector, float factor)
 	{
-		acm(result,
+		ConstructVec3(result,
 			(float)((double)(*(float*)vector) * (double)factor),
 			(float)((double)(*(float*)((nint)vector + 4)) * (double)factor),
 			(float)((double)(*(float*)((nint)vector + 8)) * (double)factor));
@@ -633,10 +633,10 @@ internal unsafe partial class Module1
 
 	internal static void* DeletingDestructor(CArPlantMesh* mesh, uint flags)
 	{
-		bdo(mesh);
+		DestructPlantMesh(mesh);
 		if ((flags & 1u) != 0u)
 		{
-			aws(mesh);
+			DeleteMemory(mesh);
 		}
 		return mesh;
 	}

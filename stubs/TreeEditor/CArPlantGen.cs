@@ -81,9 +81,9 @@ internal unsafe struct CMyArPlantGen
 
 internal unsafe partial class Module1
 {
-	internal static MyVec3* acm(MyVec3* result, float x, float y, float z) { *result = new MyVec3(x, y, z); return result; }
-	internal static float* bej(MyVec3* vector, int index) { return (float*)vector + index; }
-	internal static void bdo(CArPlantMesh* mesh) { free(mesh->Verts); free(mesh->Normals); free(mesh->Tris); }
+	internal static MyVec3* ConstructVec3(MyVec3* result, float x, float y, float z) { *result = new MyVec3(x, y, z); return result; }
+	internal static float* Vec3Component(MyVec3* vector, int index) { return (float*)vector + index; }
+	internal static void DestructPlantMesh(CArPlantMesh* mesh) { free(mesh->Verts); free(mesh->Normals); free(mesh->Tris); }
 }
 
 internal sealed unsafe class PlantBuilder

@@ -21,7 +21,7 @@ internal unsafe partial class Module1
 
 	internal static void* @new(uint size, void* where) { return where; }
 	internal static void @delete(void* ptr) { free(ptr); }
-	internal static void aws(void* ptr) { free(ptr); }
+	internal static void DeleteMemory(void* ptr) { free(ptr); }
 
 	internal static int memmove_s(void* dest, uint destSize, void* src, uint count)
 	{

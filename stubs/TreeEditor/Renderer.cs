@@ -11,6 +11,6 @@ using System.Runtime.CompilerServices;
 
 internal unsafe partial class Module1
 {
-	internal static void axw(CArToolkit* toolkit) { *toolkit = default(CArToolkit); }
-	internal static void bag(CArView* view) { *view = default(CArView); }
+	internal static void DestructToolkitBase(CArToolkit* toolkit) { *toolkit = default(CArToolkit); }
+	internal static void DestructViewBase(CArView* view) { *view = default(CArView); }
 }

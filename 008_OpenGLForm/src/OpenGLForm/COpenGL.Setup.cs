@@ -35,7 +35,7 @@ namespace OpenGLForm
 		public unsafe void Restore()
 		{
 			MyVec3 eye, target;
-			Restore(Module1.acm(&eye, 0f, -22f, 6f), Module1.acm(&target, 0f, 0f, 5f));
+			Restore(Module1.ConstructVec3(&eye, 0f, -22f, 6f), Module1.ConstructVec3(&target, 0f, 0f, 5f));
 		}
 
 		private unsafe void SetView()

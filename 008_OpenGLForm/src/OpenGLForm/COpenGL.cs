@@ -114,12 +114,12 @@ namespace OpenGLForm
 		}
 		public unsafe void Restore(MyVec3* Eye, MyVec3* Target)
 		{
-			*Module1.bej(m_Eye, 0) = *Module1.bej(Eye, 0);
-			*Module1.bej(m_Eye, 1) = *Module1.bej(Eye, 1);
-			*Module1.bej(m_Eye, 2) = *Module1.bej(Eye, 2);
-			*Module1.bej(m_Target, 0) = *Module1.bej(Target, 0);
-			*Module1.bej(m_Target, 1) = *Module1.bej(Target, 1);
-			*Module1.bej(m_Target, 2) = *Module1.bej(Target, 2);
+			*Module1.Vec3Component(m_Eye, 0) = *Module1.Vec3Component(Eye, 0);
+			*Module1.Vec3Component(m_Eye, 1) = *Module1.Vec3Component(Eye, 1);
+			*Module1.Vec3Component(m_Eye, 2) = *Module1.Vec3Component(Eye, 2);
+			*Module1.Vec3Component(m_Target, 0) = *Module1.Vec3Component(Target, 0);
+			*Module1.Vec3Component(m_Target, 1) = *Module1.Vec3Component(Target, 1);
+			*Module1.Vec3Component(m_Target, 2) = *Module1.Vec3Component(Target, 2);
 			SetView();
 			Render();
 			SwapOpenGLBuffers();
