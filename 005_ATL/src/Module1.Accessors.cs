@@ -74,7 +74,7 @@ internal partial class Module1
         int num;
         int num2 = *(int*)((nint)rect + 4);
         num = *(int*)rect;
-        return bkw(image, hdc, num, num2, *(int*)((nint)rect + 8) - num, *(int*)((nint)rect + 12) - num2, pClipRect);
+        return DrawScaled(image, hdc, num, num2, *(int*)((nint)rect + 8) - num, *(int*)((nint)rect + 12) - num2, pClipRect);
     }
 
     internal static unsafe int DrawInRect(CxImage* image, HDC__* hdc, tagRECT* rect)
@@ -82,7 +82,7 @@ internal partial class Module1
         int num;
         int num2 = *(int*)((nint)rect + 4);
         num = *(int*)rect;
-        return bkx(image, hdc, num, num2, *(int*)((nint)rect + 8) - num, *(int*)((nint)rect + 12) - num2);
+        return DrawScaledUnclipped(image, hdc, num, num2, *(int*)((nint)rect + 8) - num, *(int*)((nint)rect + 12) - num2);
     }
 
     internal static unsafe int DrawTiled(CxImage* image, HDC__* hdc, tagRECT* rect)
@@ -90,7 +90,7 @@ internal partial class Module1
         int num;
         int num2 = *(int*)((nint)rect + 4);
         num = *(int*)rect;
-        return bky(image, hdc, num, num2, *(int*)((nint)rect + 8) - num, *(int*)((nint)rect + 12) - num2);
+        return TileImage(image, hdc, num, num2, *(int*)((nint)rect + 8) - num, *(int*)((nint)rect + 12) - num2);
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
@@ -112,7 +112,7 @@ internal partial class Module1
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool CropTo(CxImage* image, tagRECT* rect, CxImage* iDst)
     {
-        return blc(image, *(int*)rect, *(int*)((nint)rect + 4), *(int*)((nint)rect + 8), *(int*)((nint)rect + 12), iDst);
+        return CropImage(image, *(int*)rect, *(int*)((nint)rect + 4), *(int*)((nint)rect + 8), *(int*)((nint)rect + 12), iDst);
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
@@ -168,27 +168,27 @@ internal partial class Module1
 
     internal static unsafe void Reset(CxImage* image)
     {
-        cqc(image, 0u);
+        ConstructImage(image, 0u);
     }
 
     internal static unsafe void AssignFrom(CxImage* image, CxImage* source)
     {
-        cqc(image, source, true, true, true);
+        ConstructImage(image, source, true, true, true);
     }
 
     internal static unsafe int ResolveName(cl_ar_toolkit* toolkit, char* pName, char* pResult)
     {
-        return bma(toolkit, pName, pResult, true);
+        return ResolveFullPath(toolkit, pName, pResult, true);
     }
 
     internal static unsafe void SetMapValue(CMapStringToString* map, sbyte* key, sbyte* newValue)
     {
-        bxu(cqr(map, key), newValue);
+        AssignString(GetMapEntry(map, key), newValue);
     }
 
     internal static unsafe CRuntimeClass* GetRuntimeClass()
     {
-        return byn();
+        return GetDialogRuntimeClass();
     }
 
     internal static unsafe void ExchangeFields(cl_email_license_info* info, CDataExchange* pDX)
@@ -204,7 +204,7 @@ internal partial class Module1
 
     internal static unsafe void RegisterExitHandler()
     {
-        _atexit_m((delegate*<void>)(&bmu));
+        _atexit_m((delegate*<void>)(&ReleaseMapStorage));
     }
 
     internal static unsafe void ExchangeData(cl_error_dialog* dialog, CDataExchange* pDX)
@@ -213,7 +213,7 @@ internal partial class Module1
 
     internal static unsafe AFX_MSGMAP* GetErrorMessageMap(cl_error_dialog* dialog)
     {
-        return bng();
+        return GetErrorDialogMessageMap();
     }
 
     internal static unsafe void Initialize(cl_error_dialog* dialog)
@@ -244,7 +244,7 @@ internal partial class Module1
                         num2 = 178956970u;
                     }
                     uint num3 = num2 * 12u;
-                    cri(ar, (void*)ptr, num3);
+                    WriteArchive(ar, (void*)ptr, num3);
                     num -= num2;
                     ptr = (cl_trace_source*)((int)num3 + (nint)ptr);
                 }
@@ -270,7 +270,7 @@ internal partial class Module1
                     }
                     uint num6 = num5 * 12u;
                     uint num7 = num6;
-                    if (crh(ar, (void*)ptr2, num7) != num7)
+                    if (ReadArchive(ar, (void*)ptr2, num7) != num7)
                     {
                         break;
                     }
@@ -290,12 +290,12 @@ internal partial class Module1
     {
         if ((*(int*)((nint)archive + 24) & 1) == 0)
         {
-            crf(archive, (uint)(*(int*)((nint)array + 12)));
+            WriteArchiveCount(archive, (uint)(*(int*)((nint)array + 12)));
         }
         else
         {
-            uint num = crg(archive);
-            bnr(array, (int)num, -1);
+            uint num = ReadArchiveCount(archive);
+            SetSourceArraySize(array, (int)num, -1);
         }
         SerializeSources(archive, (cl_trace_source*)*(nint*)((nint)array + 4), *(int*)((nint)array + 12));
     }
@@ -365,7 +365,7 @@ internal partial class Module1
 
     internal static unsafe void ResetString(cl_variable_string* variable)
     {
-        bxu((StringHandle*)((nint)variable + 28), (StringHandle*)((nint)variable + 32));
+        AssignString((StringHandle*)((nint)variable + 28), (StringHandle*)((nint)variable + 32));
     }
 
     internal static unsafe void ResetDouble(cl_variable_double* variable)
@@ -395,7 +395,7 @@ internal partial class Module1
 
     internal static unsafe void SetDoubleFromString(cl_variable_double* variable, StringHandle* newvalue)
     {
-        *(double*)((nint)variable + 32) = atof(bxv((StringBuffer*)newvalue));
+        *(double*)((nint)variable + 32) = atof(GetStringData((StringBuffer*)newvalue));
     }
 
     internal static unsafe void SetDoubleMinimum(cl_variable_double* variable, double newvalue)
@@ -435,27 +435,27 @@ internal partial class Module1
 
     internal static unsafe int GetStringAsInt(cl_variable_string* variable)
     {
-        return (int)strtoul(bxv((StringBuffer*)((nint)variable + 28)), 0, 10);
+        return (int)strtoul(GetStringData((StringBuffer*)((nint)variable + 28)), 0, 10);
     }
 
     internal static unsafe sbyte* GetStringText(cl_variable_string* variable)
     {
-        return bxv((StringBuffer*)((nint)variable + 28));
+        return GetStringData((StringBuffer*)((nint)variable + 28));
     }
 
     internal static unsafe double GetStringAsDouble(cl_variable_string* variable)
     {
-        return atof(bxv((StringBuffer*)((nint)variable + 28)));
+        return atof(GetStringData((StringBuffer*)((nint)variable + 28)));
     }
 
     internal static unsafe void SetStringText(cl_variable_string* variable, StringHandle* newvalue)
     {
-        bxu((StringHandle*)((nint)variable + 28), newvalue);
+        AssignString((StringHandle*)((nint)variable + 28), newvalue);
     }
 
     internal static unsafe void SetStringAlt(cl_variable_string* variable, StringHandle* newvalue)
     {
-        bxu((StringHandle*)((nint)variable + 32), newvalue);
+        AssignString((StringHandle*)((nint)variable + 32), newvalue);
     }
 
     internal static unsafe double GetIntValue(cl_variable_int* variable)
@@ -465,7 +465,7 @@ internal partial class Module1
 
     internal static unsafe void SetIntFromString(cl_variable_int* variable, StringHandle* newvalue)
     {
-        *(int*)((nint)variable + 28) = (int)strtoul(bxv((StringBuffer*)newvalue), 0, 10);
+        *(int*)((nint)variable + 28) = (int)strtoul(GetStringData((StringBuffer*)newvalue), 0, 10);
     }
 
     internal static unsafe void SetIntFromDouble(cl_variable_int* variable, double newvalue)
@@ -475,12 +475,12 @@ internal partial class Module1
 
     internal static unsafe CRuntimeClass* GetDialogClass()
     {
-        return csd();
+        return GetButtonRuntimeClass();
     }
 
     internal static unsafe AFX_MSGMAP* GetHoverMessageMap(CHoverButton* button)
     {
-        return brs();
+        return GetHoverButtonMessageMap();
     }
 
     internal static unsafe int OnMouseEnter(CHoverButton* button, uint wparam, int lparam)
@@ -512,9 +512,9 @@ internal partial class Module1
 
     internal static unsafe int StretchPixels(CImage* image, HDC__* hDestDC, int xDest, int yDest, int nDestWidth, int nDestHeight, int xSrc, int ySrc, int nSrcWidth, int nSrcHeight, uint dwROP)
     {
-        bft(image);
+        GetImageDC(image);
         int num = StretchBlt(hDestDC, xDest, yDest, nDestWidth, nDestHeight, *(int*)((nint)image + 40), xSrc, ySrc, nSrcWidth, nSrcHeight, dwROP);
-        bfv(image);
+        ReleaseImageDC(image);
         return num;
     }
 
@@ -527,14 +527,14 @@ internal partial class Module1
     {
         if ((*(int*)((nint)archive + 24) & 1) == 0)
         {
-            crf(archive, (uint)(*(int*)((nint)list + 12)));
+            WriteArchiveCount(archive, (uint)(*(int*)((nint)list + 12)));
         }
         else
         {
-            uint num = crg(archive);
-            bsh(list, (int)num, -1);
+            uint num = ReadArchiveCount(archive);
+            SetObjectListSize(list, (int)num, -1);
         }
-        csl(archive, *(nint*)((nint)list + 4), *(int*)((nint)list + 12));
+        SerializeStrings(archive, *(nint*)((nint)list + 4), *(int*)((nint)list + 12));
     }
 
     internal static unsafe sbyte* _tcsncpy(sbyte* _Dst, sbyte* _Source, uint _Count)
@@ -544,7 +544,7 @@ internal partial class Module1
 
     internal static unsafe void RegisterShutdownHandler()
     {
-        _atexit_m((delegate*<void>)(&bsn));
+        _atexit_m((delegate*<void>)(&ReleaseObjectList));
     }
 
     internal static unsafe void SwapGrayPixels(cl_fast_image* image, en_color_swap_mode swap_mode)
@@ -562,10 +562,10 @@ internal partial class Module1
                 {
                     do
                     {
-                        uint color = bgk(image, i, j);
+                        uint color = GetFastPixel(image, i, j);
                         if ((byte)color == 192 && (byte)(color >> 8) == 192 && (byte)(color >> 16) == 192)
                         {
-                            bgi(image, i, j, (byte)sysColor, (byte)(sysColor >> 8), (byte)(sysColor >> 16));
+                            SetFastPixel(image, i, j, (byte)sysColor, (byte)(sysColor >> 8), (byte)(sysColor >> 16));
                         }
                         j++;
                     }
@@ -617,14 +617,14 @@ internal partial class Module1
 
     internal static unsafe void AppendBackslash(PathBuffer* path)
     {
-        PathAddBackslashA(byo((StringBuffer*)path, bxk((StringBuffer*)path) + 1));
-        byq((StringBuffer*)path, -1);
+        PathAddBackslashA(GetStringBuffer((StringBuffer*)path, GetStringLength((StringBuffer*)path) + 1));
+        ReleaseStringBuffer((StringBuffer*)path, -1);
     }
 
     internal static unsafe int RemoveFileSpec(PathBuffer* path)
     {
-        int result = PathRemoveFileSpecA(byo((StringBuffer*)path, bxk((StringBuffer*)path)));
-        byq((StringBuffer*)path, -1);
+        int result = PathRemoveFileSpecA(GetStringBuffer((StringBuffer*)path, GetStringLength((StringBuffer*)path)));
+        ReleaseStringBuffer((StringBuffer*)path, -1);
         return result;
     }
 
@@ -637,12 +637,12 @@ internal partial class Module1
             {
                 do
                 {
-                    bya((StringHandle*)(i * 4 + *(nint*)((nint)list + 4)));
+                    DestroyString((StringHandle*)(i * 4 + *(nint*)((nint)list + 4)));
                     i++;
                 }
                 while (i < *(int*)((nint)list + 12));
             }
-            bxz(*(nint*)((nint)list + 4));
+            DeleteArrayData(*(nint*)((nint)list + 4));
             *(nint*)((nint)list + 4) = 0;
         }
         *(int*)((nint)list + 16) = 0;
@@ -651,7 +651,7 @@ internal partial class Module1
 
     internal static unsafe void ResetLanguage(cl_language_handler* handler)
     {
-        cqz((CMapStringToString*)handler);
+        DestroyStringMap((CMapStringToString*)handler);
     }
 
     internal static unsafe sbyte* _tcsrchr(sbyte* _S, uint _C)
@@ -661,7 +661,7 @@ internal partial class Module1
 
     internal static unsafe void RegisterShutdownAlt()
     {
-        _atexit_m((delegate*<void>)(&btf));
+        _atexit_m((delegate*<void>)(&ReleaseLanguageHandler));
     }
 
     internal static unsafe void SerializeEntries(CArchive* ar, cl_trace_entry** pElements, int nCount)
@@ -687,7 +687,7 @@ internal partial class Module1
                     {
                         num2 = 536870911u;
                     }
-                    cri(ar, (void*)ptr, num2 * 4u);
+                    WriteArchive(ar, (void*)ptr, num2 * 4u);
                     num -= num2;
                     ptr = (cl_trace_entry**)((int)(num2 * 4u) + (nint)ptr);
                 }
@@ -712,7 +712,7 @@ internal partial class Module1
                         num4 = 536870911u;
                     }
                     uint num5 = num4 * 4u;
-                    if (crh(ar, (void*)ptr2, num5) != num5)
+                    if (ReadArchive(ar, (void*)ptr2, num5) != num5)
                     {
                         break;
                     }
@@ -732,12 +732,12 @@ internal partial class Module1
     {
         if ((*(int*)((nint)archive + 24) & 1) == 0)
         {
-            crf(archive, (uint)(*(int*)((nint)array + 12)));
+            WriteArchiveCount(archive, (uint)(*(int*)((nint)array + 12)));
         }
         else
         {
-            uint num = crg(archive);
-            btn(array, (int)num, -1);
+            uint num = ReadArchiveCount(archive);
+            SetPointerArraySize(array, (int)num, -1);
         }
         SerializeEntries(archive, (cl_trace_entry**)*(nint*)((nint)array + 4), *(int*)((nint)array + 12));
     }
@@ -745,15 +745,15 @@ internal partial class Module1
     internal static unsafe void ResetTrace(cl_trace* trace)
     {
         cl_trace_source* ptr = (cl_trace_source*)((nint)trace + 8);
-        crj((StringBuffer*)ptr);
-        crj((StringBuffer*)((nint)ptr + 8));
+        DestroyString((StringBuffer*)ptr);
+        DestroyString((StringBuffer*)((nint)ptr + 8));
         *(int*)((nint)ptr + 4) = -1;
-        crj((StringBuffer*)((nint)trace + 24));
-        crj((StringBuffer*)((nint)trace + 28));
-        crj((StringBuffer*)((nint)trace + 32));
-        crj((StringBuffer*)((nint)trace + 36));
-        crj((StringBuffer*)((nint)trace + 40));
-        crj((StringBuffer*)((nint)trace + 44));
-        crj((StringBuffer*)((nint)trace + 48));
+        DestroyString((StringBuffer*)((nint)trace + 24));
+        DestroyString((StringBuffer*)((nint)trace + 28));
+        DestroyString((StringBuffer*)((nint)trace + 32));
+        DestroyString((StringBuffer*)((nint)trace + 36));
+        DestroyString((StringBuffer*)((nint)trace + 40));
+        DestroyString((StringBuffer*)((nint)trace + 44));
+        DestroyString((StringBuffer*)((nint)trace + 48));
     }
 }

@@ -75,14 +75,14 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Because &amp;&amp; binds tighter than ||, this is true either when bce() holds and hn is
-    /// false, or when bcf() holds, hp is false and native start-up is still uninitialized.
+    /// Because &amp;&amp; binds tighter than ||, this is true either when HasPerProcess() holds and hn is
+    /// false, or when HasNative() holds, hp is false and native start-up is still uninitialized.
     /// </summary>
     [return: MarshalAs(UnmanagedType.U1)]
     internal static bool IsStartupRequired()
     {
         int result;
-        if (bce() && !hn || bcf() && !hp && __native_startup_state == __enative_startup_state.__uninitialized)
+        if (HasPerProcess() && !hn || HasNative() && !hp && __native_startup_state == __enative_startup_state.__uninitialized)
         {
             result = 1;
         }
@@ -139,22 +139,22 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Sets the failure message before calling bch, so a later GetErrorMessage reports this stage.
+    /// Sets the failure message before calling InitializeDefaultDomain, so a later GetErrorMessage reports this stage.
     /// </summary>
     internal unsafe static void OnInitAppDomainFailed(c.LanguageSupport* languageSupport)
     {
         SetErrorMessage((ErrorHandle*)languageSupport, "The C++ module failed to load while attempting to initialize the default appdomain.\n");
-        bch();
+        InitializeDefaultDomain();
     }
 
     /// <summary>
-    /// Sets the stage message first, then registers OnDomainUnload through btw.
+    /// Sets the stage message first, then registers OnDomainUnload through RegisterModuleUninitializer.
     /// </summary>
     [DebuggerStepThrough]
     internal unsafe static void RegisterUnloadHandler(c.LanguageSupport* languageSupport)
     {
         SetErrorMessage((ErrorHandle*)languageSupport, "The C++ module failed to load during registration for the unload events.\n");
-        btw(new EventHandler(OnDomainUnload));
+        RegisterModuleUninitializer(new EventHandler(OnDomainUnload));
     }
 
     internal static void RunAppExitCallback()
@@ -190,20 +190,20 @@ internal partial class Module1
     {
         if (hf != 0 && Interlocked.Exchange(ref gv, 1) == 0)
         {
-            // The reference count is decremented before the callback runs, and bcy runs only for
+            // The reference count is decremented before the callback runs, and UninitializeDefaultDomain runs only for
             // the caller that brought hq to zero.
             bool lastReference = Interlocked.Decrement(ref hq) == 0;
             _app_exit_callback();
             if (lastReference)
             {
-                bcy();
+                UninitializeDefaultDomain();
             }
         }
     }
 
     /// <summary>
     /// Undoes the reference taken by LoadModuleSafely after a failed load. Any exception thrown
-    /// while doing so goes to btv together with the original load exception, which may be null.
+    /// while doing so goes to ThrowNestedLoadException together with the original load exception, which may be null.
     /// </summary>
     [ReliabilityContract(Consistency.WillNotCorruptState, Cer.Success)]
     [DebuggerStepThrough]
@@ -215,22 +215,22 @@ internal partial class Module1
             RunAppExitCallback();
             if (lastReference)
             {
-                bcy();
+                UninitializeDefaultDomain();
             }
         }
         catch (Exception ex)
         {
-            btv(innerException, ex);
+            ThrowNestedLoadException(innerException, ex);
         }
         catch
         {
-            btv(innerException, null);
+            ThrowNestedLoadException(innerException, null);
         }
     }
 
     /// <summary>
-    /// Takes a reference on hq, then loads the module through bcv. On any failure it gives the
-    /// reference back and raises btt with the message of the last stage that was reached.
+    /// Takes a reference on hq, then loads the module through InitializeLanguageSupport. On any failure it gives the
+    /// reference back and raises ThrowModuleLoadException with the message of the last stage that was reached.
     /// </summary>
     [ReliabilityContract(Consistency.WillNotCorruptState, Cer.Success)]
     [DebuggerStepThrough]
@@ -253,7 +253,7 @@ internal partial class Module1
                 Interlocked.Increment(ref hq);
                 referenceTaken = true;
             }
-            bcv(languageSupport);
+            InitializeLanguageSupport(languageSupport);
         }
         catch (Exception ex)
         {
@@ -263,9 +263,9 @@ internal partial class Module1
             {
                 ReleaseOnFailure(languageSupport, ex);
             }
-            // The message is whatever SetErrorMessage stored last, possibly during bcv, so it
+            // The message is whatever SetErrorMessage stored last, possibly during InitializeLanguageSupport, so it
             // names the failing stage.
-            btt(GetErrorMessage((ErrorHandle*)languageSupport), ex);
+            ThrowModuleLoadException(GetErrorMessage((ErrorHandle*)languageSupport), ex);
         }
         catch
         {
@@ -273,7 +273,7 @@ internal partial class Module1
             {
                 ReleaseOnFailure(languageSupport, null);
             }
-            btt(GetErrorMessage((ErrorHandle*)languageSupport), null);
+            ThrowModuleLoadException(GetErrorMessage((ErrorHandle*)languageSupport), null);
         }
     }
 
@@ -352,14 +352,14 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// True whenever bdl() returns an object. EnsureStoredHandle and the lock helpers depend on it.
+    /// True whenever GetLockObject() returns an object. EnsureStoredHandle and the lock helpers depend on it.
     /// </summary>
     [DebuggerStepThrough]
     [return: MarshalAs(UnmanagedType.U1)]
     internal static bool HasStoredHandle()
     {
         int result;
-        if (bdl() == null)
+        if (GetLockObject() == null)
         {
             result = 0;
         }
@@ -371,7 +371,7 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Creates the shared lock object through bdk only when none exists, resetting ib and the count
+    /// Creates the shared lock object through StoreLockObject only when none exists, resetting ib and the count
     /// ic at that moment. Every call then adds one to ic, so two calls leave ic at 2.
     /// ReleaseLockCount must be called once for each call here.
     /// </summary>
@@ -382,7 +382,7 @@ internal partial class Module1
         {
             object value = new object();
             ib = 0;
-            bdk(value);
+            StoreLockObject(value);
             ic = 0;
         }
         ic++;
@@ -399,7 +399,7 @@ internal partial class Module1
         bool result = false;
         if (HasStoredHandle())
         {
-            Monitor.Enter(bdl());
+            Monitor.Enter(GetLockObject());
             result = true;
         }
         return result;
@@ -412,7 +412,7 @@ internal partial class Module1
         bool result = false;
         if (HasStoredHandle())
         {
-            Monitor.Exit(bdl());
+            Monitor.Exit(GetLockObject());
             result = true;
         }
         return result;
@@ -427,7 +427,7 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// When the count goes from 1 to 0, bdm runs once to drop the shared object.
+    /// When the count goes from 1 to 0, FreeLockObject runs once to drop the shared object.
     /// </summary>
     [DebuggerStepThrough]
     internal static void ReleaseLockCount()
@@ -435,7 +435,7 @@ internal partial class Module1
         ic--;
         if (ic == 0)
         {
-            bdm();
+            FreeLockObject();
         }
     }
 
@@ -501,12 +501,12 @@ internal partial class Module1
 
     internal unsafe static CRuntimeClass* GetRuntimeClass2()
     {
-        return byn();
+        return GetDialogRuntimeClass();
     }
 
     /// <summary>
     /// Binds two controls and two text fields at fixed offsets inside the dialog. The check box
-    /// with ID 1540 is exchanged only when bxy finds that child, so a dialog template without it
+    /// with ID 1540 is exchanged only when GetDialogItem finds that child, so a dialog template without it
     /// still works.
     /// </summary>
     internal unsafe static void DoDataExchange(cl_jpeg_comment_dlg* dialog, CDataExchange* dataExchange)
@@ -515,7 +515,7 @@ internal partial class Module1
         DDX_Control(dataExchange, 45084, (CWnd*)((nint)dialog + 200));
         DDX_Text(dataExchange, 5605, (StringHandle*)((nint)dialog + 296));
         DDX_Text(dataExchange, 45090, (StringHandle*)((nint)dialog + 288));
-        if (bxy((CWnd*)dialog, 1540) != null)
+        if (GetDialogItem((CWnd*)dialog, 1540) != null)
         {
             DDX_Check(dataExchange, 1540, (int*)((nint)dialog + 664));
         }
@@ -523,7 +523,7 @@ internal partial class Module1
 
     internal unsafe static AFX_MSGMAP* GetMessageMap(cl_jpeg_comment_dlg* dialog)
     {
-        return bec();
+        return GetJpegCommentMessageMap();
     }
 
     internal unsafe static void OnDialogNoOp(cl_jpeg_comment_dlg* dialog)
@@ -531,13 +531,13 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Returns true when bxd returns a nonzero value. IsNameMatch returns the opposite.
+    /// Returns true when CompareString returns a nonzero value. IsNameMatch returns the opposite.
     /// </summary>
     [return: MarshalAs(UnmanagedType.U1)]
     internal unsafe static bool IsStringMatch(StringHandle* text, sbyte* other)
     {
         int result;
-        if (bxd(text, other) == 0)
+        if (CompareString(text, other) == 0)
         {
             result = 0;
         }
@@ -553,7 +553,7 @@ internal partial class Module1
     /// </summary>
     internal unsafe static int CreateDialogByResourceId(CDialog* dialog, uint templateId, CWnd* parentWindow)
     {
-        return bep(dialog, (ushort)templateId, parentWindow);
+        return CreateDialogWindow(dialog, (ushort)templateId, parentWindow);
     }
 
     /// <summary>
@@ -721,7 +721,7 @@ internal partial class Module1
 
     internal unsafe static int CreateImageDefault(CImage* image, int width, int height, int bitsPerPixel, uint flags)
     {
-        return bfl(image, width, height, bitsPerPixel, 0u, 0, flags);
+        return CreateImageEx(image, width, height, bitsPerPixel, 0u, 0, flags);
     }
 
     /// <summary>
@@ -929,7 +929,7 @@ internal partial class Module1
         sourceLeft = *(int*)sourceRect;
         destinationTop = *(int*)((nint)destinationRect + 4);
         destinationLeft = *(int*)destinationRect;
-        return bgf(image, destinationDc, destinationLeft, destinationTop, *(int*)((nint)destinationRect + 8) - destinationLeft, *(int*)((nint)destinationRect + 12) - destinationTop, sourceLeft, sourceTop, *(int*)((nint)sourceRect + 8) - sourceLeft, *(int*)((nint)sourceRect + 12) - sourceTop);
+        return DrawImageStretched(image, destinationDc, destinationLeft, destinationTop, *(int*)((nint)destinationRect + 8) - destinationLeft, *(int*)((nint)destinationRect + 12) - destinationTop, sourceLeft, sourceTop, *(int*)((nint)sourceRect + 8) - sourceLeft, *(int*)((nint)sourceRect + 12) - sourceTop);
     }
 
     internal unsafe static CRect* SetRectValues(CRect* rect, int left, int top, int right, int bottom)
@@ -974,7 +974,7 @@ internal partial class Module1
     [return: MarshalAs(UnmanagedType.U1)]
     internal unsafe static bool IsNameMatch(StringHandle* text, sbyte* other)
     {
-        return (byte)((bxd(text, other) == 0) ? 1 : 0) != 0;
+        return (byte)((CompareString(text, other) == 0) ? 1 : 0) != 0;
     }
 
     internal unsafe static void OnDataExchangeNoOp(CWnd* window, CDataExchange* dataExchange)
@@ -1145,86 +1145,86 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Adds bhf to the managed exit list prepared by _initatexit_m.
+    /// Adds ReleaseConstantTable to the managed exit list prepared by _initatexit_m.
     /// </summary>
     internal unsafe static void RegisterAtExitHandler()
     {
-        _atexit_m((delegate*<void>)&bhf);
+        _atexit_m((delegate*<void>)&ReleaseConstantTable);
     }
 
     /// <summary>
-    /// Every light-specific destroy method forwards to cam on the common light base.
+    /// Every light-specific destroy method forwards to DestroyLight on the common light base.
     /// </summary>
     internal unsafe static void DestroySpotLight(CArSpotLight* light)
     {
-        cam((CArLight*)light);
+        DestroyLight((CArLight*)light);
     }
 
     internal unsafe static void DestroyPointLight(CArPointLight* light)
     {
-        cam((CArLight*)light);
+        DestroyLight((CArLight*)light);
     }
 
     internal unsafe static void DestroyRectangularLight(CArRectangularLight* light)
     {
-        cam((CArLight*)light);
+        DestroyLight((CArLight*)light);
     }
 
     internal unsafe static void DestroyLinearLight(CArLinearLight* light)
     {
-        cam((CArLight*)light);
+        DestroyLight((CArLight*)light);
     }
 
     internal unsafe static void DestroyGoniometricLight(CArGoniometricLight* light)
     {
-        cam((CArLight*)light);
+        DestroyLight((CArLight*)light);
     }
 
     internal unsafe static void DestroyDaylightSource(CArDaylightSource* light)
     {
-        cam((CArLight*)light);
+        DestroyLight((CArLight*)light);
     }
 
     /// <summary>
     /// Both the constant table and the map storage are cleaned up as string-to-pointer maps through
-    /// cla.
+    /// DestroyPointerMap.
     /// </summary>
     internal unsafe static void CleanupConstantTable(cl_constant_table* table)
     {
-        cla((CMapStringToPtr*)table);
+        DestroyPointerMap((CMapStringToPtr*)table);
     }
 
     internal unsafe static void CleanupMapStorage(MapStorage* storage)
     {
-        cla((CMapStringToPtr*)storage);
+        DestroyPointerMap((CMapStringToPtr*)storage);
     }
 
     internal unsafe static void ResetPathBuffer(PathBuffer* path)
     {
-        bya((StringHandle*)path);
+        DestroyString((StringHandle*)path);
     }
 
     internal unsafe static PathBuffer* AssignPath(PathBuffer* path, sbyte* text)
     {
-        buf((StringHandle*)path, text);
+        ConstructString((StringHandle*)path, text);
         return path;
     }
 
     /// <summary>
-    /// Strips the extension in place inside the writable buffer that byo returns for the current
-    /// length, then calls byq with -1 once the shorter text is written. StripPathName follows the
+    /// Strips the extension in place inside the writable buffer that GetStringBuffer returns for the current
+    /// length, then calls ReleaseStringBuffer with -1 once the shorter text is written. StripPathName follows the
     /// same order.
     /// </summary>
     internal unsafe static void RemovePathExtension(PathBuffer* path)
     {
-        PathRemoveExtensionA(byo((StringBuffer*)path, bxk((StringBuffer*)path)));
-        byq((StringBuffer*)path, -1);
+        PathRemoveExtensionA(GetStringBuffer((StringBuffer*)path, GetStringLength((StringBuffer*)path)));
+        ReleaseStringBuffer((StringBuffer*)path, -1);
     }
 
     internal unsafe static void StripPathName(PathBuffer* path)
     {
-        PathStripPathA(byo((StringBuffer*)path, bxk((StringBuffer*)path)));
-        byq((StringBuffer*)path, -1);
+        PathStripPathA(GetStringBuffer((StringBuffer*)path, GetStringLength((StringBuffer*)path)));
+        ReleaseStringBuffer((StringBuffer*)path, -1);
     }
 
     internal unsafe static CxFile* PassThroughFile(CxFile* file, CxFile* other)

@@ -53,24 +53,24 @@ internal unsafe partial class Module1
         *(int*)text = 0;
     }
 
-    internal static void buf(StringHandle* target, StringHandle* source) { buf(target, StringText(source)); }
+    internal static void ConstructString(StringHandle* target, StringHandle* source) { ConstructString(target, StringText(source)); }
 
-    internal static void buf(StringHandle* target, sbyte* text) { NewString(target, text, lstrlenA(text)); }
+    internal static void ConstructString(StringHandle* target, sbyte* text) { NewString(target, text, lstrlenA(text)); }
 
-    internal static void bya(StringHandle* text) { FreeString(text); }
+    internal static void DestroyString(StringHandle* text) { FreeString(text); }
 
-    internal static void crj(StringBuffer* text) { FreeString(text); }
+    internal static void DestroyString(StringBuffer* text) { FreeString(text); }
 
-    internal static void bxu(StringHandle* target, StringHandle* source) { bxu(target, StringText(source)); }
+    internal static void AssignString(StringHandle* target, StringHandle* source) { AssignString(target, StringText(source)); }
 
-    internal static void bxu(StringHandle* target, sbyte* text)
+    internal static void AssignString(StringHandle* target, sbyte* text)
     {
         int old = *(int*)target;
         NewString(target, text, lstrlenA(text));
         FreeString(&old);
     }
 
-    internal static int bxd(StringHandle* text, sbyte* other)
+    internal static int CompareString(StringHandle* text, sbyte* other)
     {
         sbyte* data = StringText(text);
         int i = 0;
@@ -78,12 +78,12 @@ internal unsafe partial class Module1
         return (byte)data[i] - (byte)other[i];
     }
 
-    internal static int bxk(StringBuffer* text) { return lstrlenA(StringText(text)); }
+    internal static int GetStringLength(StringBuffer* text) { return lstrlenA(StringText(text)); }
 
-    internal static sbyte* bxv(StringBuffer* text) { return StringText(text); }
+    internal static sbyte* GetStringData(StringBuffer* text) { return StringText(text); }
 
     // GetBuffer: a writable copy that holds at least minimumLength characters.
-    internal static sbyte* byo(StringBuffer* text, int minimumLength)
+    internal static sbyte* GetStringBuffer(StringBuffer* text, int minimumLength)
     {
         int old = *(int*)text;
         sbyte* data = StringText(text);
@@ -93,13 +93,13 @@ internal unsafe partial class Module1
     }
 
     // ReleaseBuffer: -1 keeps the text up to its terminator, any other length cuts it there.
-    internal static void byq(StringBuffer* text, int newLength)
+    internal static void ReleaseStringBuffer(StringBuffer* text, int newLength)
     {
         sbyte* data = StringText(text);
         if (newLength >= 0 && data != emptyString) data[newLength] = 0;
     }
 
-    internal static StringHandle* cqr(CMapStringToString* map, sbyte* key)
+    internal static StringHandle* GetMapEntry(CMapStringToString* map, sbyte* key)
     {
         Dictionary<string, IntPtr> entries;
         if (!maps.TryGetValue((nint)map, out entries)) maps[(nint)map] = entries = new Dictionary<string, IntPtr>();
@@ -109,31 +109,31 @@ internal unsafe partial class Module1
         return (StringHandle*)value;
     }
 
-    internal static void cqz(CMapStringToString* map)
+    internal static void DestroyStringMap(CMapStringToString* map)
     {
         Dictionary<string, IntPtr> entries;
         if (!maps.TryGetValue((nint)map, out entries)) return;
         foreach (IntPtr value in entries.Values)
         {
-            bya((StringHandle*)value);
+            DestroyString((StringHandle*)value);
             free((void*)value);
         }
         maps.Remove((nint)map);
     }
 
     // The pointers a string-to-pointer map holds are not its own.
-    internal static void cla(CMapStringToPtr* map) { maps.Remove((nint)map); }
+    internal static void DestroyPointerMap(CMapStringToPtr* map) { maps.Remove((nint)map); }
 
     private static Stream ArchiveStream(CArchive* archive) { return (Stream)GCHandle.FromIntPtr(*(nint*)archive).Target; }
 
-    internal static void cri(CArchive* archive, void* data, uint count)
+    internal static void WriteArchive(CArchive* archive, void* data, uint count)
     {
         byte[] bytes = new byte[count];
         Marshal.Copy((IntPtr)data, bytes, 0, bytes.Length);
         ArchiveStream(archive).Write(bytes, 0, bytes.Length);
     }
 
-    internal static uint crh(CArchive* archive, void* data, uint count)
+    internal static uint ReadArchive(CArchive* archive, void* data, uint count)
     {
         byte[] bytes = new byte[count];
         int read = ArchiveStream(archive).Read(bytes, 0, bytes.Length);
@@ -141,32 +141,32 @@ internal unsafe partial class Module1
         return (uint)read;
     }
 
-    internal static void crf(CArchive* archive, uint count) { cri(archive, &count, 4); }
+    internal static void WriteArchiveCount(CArchive* archive, uint count) { WriteArchive(archive, &count, 4); }
 
-    internal static uint crg(CArchive* archive)
+    internal static uint ReadArchiveCount(CArchive* archive)
     {
         uint count = 0;
-        if (crh(archive, &count, 4) != 4) AfxThrowArchiveException(3, 0);
+        if (ReadArchive(archive, &count, 4) != 4) AfxThrowArchiveException(3, 0);
         return count;
     }
 
     // SerializeElements of a CString array: each text as its length and its characters.
-    internal static void csl(CArchive* archive, nint data, int count)
+    internal static void SerializeStrings(CArchive* archive, nint data, int count)
     {
         for (int i = 0; i < count; i++)
         {
             StringBuffer* text = (StringBuffer*)(data + i * 4);
             if ((*(int*)((nint)archive + 24) & 1) == 0)
             {
-                uint length = (uint)bxk(text);
-                crf(archive, length);
-                cri(archive, bxv(text), length);
+                uint length = (uint)GetStringLength(text);
+                WriteArchiveCount(archive, length);
+                WriteArchive(archive, GetStringData(text), length);
             }
             else
             {
-                uint length = crg(archive);
-                if (crh(archive, byo(text, (int)length), length) != length) AfxThrowArchiveException(3, 0);
-                byq(text, (int)length);
+                uint length = ReadArchiveCount(archive);
+                if (ReadArchive(archive, GetStringBuffer(text, (int)length), length) != length) AfxThrowArchiveException(3, 0);
+                ReleaseStringBuffer(text, (int)length);
             }
         }
     }
@@ -180,18 +180,18 @@ internal unsafe partial class Module1
         fields[3] = count;
     }
 
-    internal static void bnr(SourceArray* array, int count, int growBy) { SetArraySize(array, count, sizeof(cl_trace_source)); }
+    internal static void SetSourceArraySize(SourceArray* array, int count, int growBy) { SetArraySize(array, count, sizeof(cl_trace_source)); }
 
-    internal static void btn(PointerArray* array, int count, int growBy) { SetArraySize(array, count, 4); }
+    internal static void SetPointerArraySize(PointerArray* array, int count, int growBy) { SetArraySize(array, count, 4); }
 
-    internal static void bsh(ObjectList* list, int count, int growBy)
+    internal static void SetObjectListSize(ObjectList* list, int count, int growBy)
     {
-        for (int i = count; i < *(int*)((nint)list + 12); i++) bya((StringHandle*)(*(nint*)((nint)list + 4) + i * 4));
+        for (int i = count; i < *(int*)((nint)list + 12); i++) DestroyString((StringHandle*)(*(nint*)((nint)list + 4) + i * 4));
         SetArraySize(list, count, 4);
     }
 
     // operator delete[] of an array's data.
-    internal static void bxz(nint data) { free((void*)data); }
+    internal static void DeleteArrayData(nint data) { free((void*)data); }
 
     private static Control Window(CWnd* window) { return window == null ? null : Control.FromHandle((IntPtr)(*(int*)((nint)window + 32))); }
 
@@ -208,14 +208,14 @@ internal unsafe partial class Module1
     }
 
     // CDialog::Create: a modeless dialog window owned by the parent's form.
-    internal static int bep(CDialog* dialog, ushort templateId, CWnd* parentWindow)
+    internal static int CreateDialogWindow(CDialog* dialog, ushort templateId, CWnd* parentWindow)
     {
         Form form = new Form { Name = templateId.ToString(), Owner = Window(parentWindow) as Form };
         *(int*)((nint)dialog + 32) = (int)form.Handle;
         return 1;
     }
 
-    internal static CWnd* bxy(CWnd* window, int id)
+    internal static CWnd* GetDialogItem(CWnd* window, int id)
     {
         Control item = Window(window)?.Controls[id.ToString()];
         return item == null ? null : TemporaryWindow(item.Handle);
@@ -253,7 +253,7 @@ internal unsafe partial class Module1
             return;
         }
         IntPtr value = Marshal.StringToHGlobalAnsi(item.Text);
-        bxu(text, (sbyte*)value);
+        AssignString(text, (sbyte*)value);
         Marshal.FreeHGlobal(value);
     }
 
@@ -276,9 +276,9 @@ internal unsafe partial class Module1
         return (CRuntimeClass*)record;
     }
 
-    internal static CRuntimeClass* byn() { return RuntimeClass(ref dialogClass, "CDialog", sizeof(CDialog)); }
+    internal static CRuntimeClass* GetDialogRuntimeClass() { return RuntimeClass(ref dialogClass, "CDialog", sizeof(CDialog)); }
 
-    internal static CRuntimeClass* csd() { return RuntimeClass(ref buttonClass, "CButton", 116); }
+    internal static CRuntimeClass* GetButtonRuntimeClass() { return RuntimeClass(ref buttonClass, "CButton", 116); }
 
     // A zeroed block made on first use, for the static records (message maps) of the module's classes.
     internal static void* StaticRecord(ref nint record, int size)
@@ -288,7 +288,7 @@ internal unsafe partial class Module1
     }
 
     // CImage::CreateEx: a top-down DIB section; flag 1 asks for an alpha channel.
-    internal static int bfl(CImage* image, int width, int height, int bitsPerPixel, uint compression, int bitfields, uint flags)
+    internal static int CreateImageEx(CImage* image, int width, int height, int bitsPerPixel, uint compression, int bitfields, uint flags)
     {
         PixelFormat format = bitsPerPixel == 32 ? ((flags & 1) != 0 ? PixelFormat.Format32bppArgb : PixelFormat.Format32bppRgb)
             : bitsPerPixel == 24 ? PixelFormat.Format24bppRgb : bitsPerPixel == 16 ? PixelFormat.Format16bppRgb555
@@ -311,16 +311,16 @@ internal unsafe partial class Module1
     }
 
     // CImage::GetDC: the image's DC is its own bitmap.
-    internal static HDC__* bft(CImage* image)
+    internal static HDC__* GetImageDC(CImage* image)
     {
         if (*(int*)((nint)image + 40) == 0) *(int*)((nint)image + 40) = *(int*)((nint)image + 4);
         return (HDC__*)*(int*)((nint)image + 40);
     }
 
-    internal static void bfv(CImage* image) { *(int*)((nint)image + 40) = 0; }
+    internal static void ReleaseImageDC(CImage* image) { *(int*)((nint)image + 40) = 0; }
 
     // CImage::Draw: a plain copy (SRCCOPY) scaled into the destination.
-    internal static int bgf(CImage* image, HDC__* destinationDc, int x, int y, int width, int height, int sourceX, int sourceY, int sourceWidth, int sourceHeight)
+    internal static int DrawImageStretched(CImage* image, HDC__* destinationDc, int x, int y, int width, int height, int sourceX, int sourceY, int sourceWidth, int sourceHeight)
     {
         return StretchPixels(image, destinationDc, x, y, width, height, sourceX, sourceY, sourceWidth, sourceHeight, 0x00CC0020u);
     }
