@@ -244,7 +244,7 @@ internal partial class Module1
                         num2 = 178956970u;
                     }
                     uint num3 = num2 * 12u;
-                    WriteArchive(ar, (void*)ptr, num3);
+                    WriteArchive(ar, ptr, num3);
                     num -= num2;
                     ptr = (cl_trace_source*)((int)num3 + (nint)ptr);
                 }
@@ -270,7 +270,7 @@ internal partial class Module1
                     }
                     uint num6 = num5 * 12u;
                     uint num7 = num6;
-                    if (ReadArchive(ar, (void*)ptr2, num7) != num7)
+                    if (ReadArchive(ar, ptr2, num7) != num7)
                     {
                         break;
                     }
@@ -585,7 +585,7 @@ internal partial class Module1
             int num10 = *(int*)((nint)src + 12) - *(int*)((nint)src + 4);
             if (num10 != 0)
             {
-                double num = (double)(*(int*)((nint)src + 8) - *(int*)src) / (double)num10;
+                double num = (*(int*)((nint)src + 8) - *(int*)src) / (double)num10;
                 int num2 = *(int*)((nint)dest + 8);
                 double num3 = num2 - *(int*)dest;
                 int num4 = *(int*)((nint)dest + 12);
@@ -687,7 +687,7 @@ internal partial class Module1
                     {
                         num2 = 536870911u;
                     }
-                    WriteArchive(ar, (void*)ptr, num2 * 4u);
+                    WriteArchive(ar, ptr, num2 * 4u);
                     num -= num2;
                     ptr = (cl_trace_entry**)((int)(num2 * 4u) + (nint)ptr);
                 }
@@ -712,7 +712,7 @@ internal partial class Module1
                         num4 = 536870911u;
                     }
                     uint num5 = num4 * 4u;
-                    if (ReadArchive(ar, (void*)ptr2, num5) != num5)
+                    if (ReadArchive(ar, ptr2, num5) != num5)
                     {
                         break;
                     }

@@ -346,7 +346,7 @@ internal partial class Module1
         if ((void*)ib != null)
         {
             nint value = new IntPtr(ib);
-            return (ValueType)GCHandle.FromIntPtr(value);
+            return GCHandle.FromIntPtr(value);
         }
         return null;
     }

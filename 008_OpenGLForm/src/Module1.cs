@@ -141,7 +141,7 @@ internal unsafe partial class Module1
 
 	internal static void Construct(std.eb._Node** _Ptr, std.eb._Node** _Val)
 	{
-		std.eb._Node** slot = (std.eb._Node**)@new(4u, (void*)_Ptr);
+		std.eb._Node** slot = (std.eb._Node**)@new(4u, _Ptr);
 		if (slot != null)
 		{
 			*slot = *_Val;
@@ -160,7 +160,7 @@ internal unsafe partial class Module1
 
 	internal static void Construct(std.ef._Node** _Ptr, std.ef._Node** _Val)
 	{
-		std.ef._Node** slot = (std.ef._Node**)@new(4u, (void*)_Ptr);
+		std.ef._Node** slot = (std.ef._Node**)@new(4u, _Ptr);
 		if (slot != null)
 		{
 			*slot = *_Val;

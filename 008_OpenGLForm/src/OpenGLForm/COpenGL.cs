@@ -82,7 +82,7 @@ namespace OpenGLForm
 						i++;
 					}
 				}
-				Module1.glBindTexture(3553u, (uint)m_pTexture[m_CurrentTexture]);
+				Module1.glBindTexture(3553u, m_pTexture[m_CurrentTexture]);
 				Module1.glTexEnvf(8960u, 8704u, 8448f);
 				if (ptr != null)
 				{
@@ -109,7 +109,7 @@ namespace OpenGLForm
 				height = 1;
 			}
 			Module1.glViewport(0, 0, width, height);
-			m_Aspect = (float)((double)width / (double)height);
+			m_Aspect = (float)(width / (double)height);
 			SetView();
 		}
 		public unsafe void Restore(MyVec3* Eye, MyVec3* Target)

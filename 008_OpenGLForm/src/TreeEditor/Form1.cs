@@ -32,7 +32,7 @@ namespace TreeEditor
 
             unsafe
             {
-                Module1.SetWindowPos((void*)this.OpenGL.Handle.ToPointer(), 0, 4, tabControl1.Location.Y, 
+                Module1.SetWindowPos(this.OpenGL.Handle.ToPointer(), 0, 4, tabControl1.Location.Y, 
                     tabControl1.Location.X - 8, tabControl1.Location.Y + tabControl1.Size.Height - tabControl1.Location.Y,
                     Module1.SWP_NOZORDER);
             }
@@ -516,7 +516,7 @@ namespace TreeEditor
             m_pPlantDef->LeafWidth = (float)Decimal.ToDouble(foliageLeafWidth.Value) / 1000.0f;
             if (foliageLeaf.Image != null)
             {
-                m_pPlantDef->LeafLength = (float)((double)m_pPlantDef->LeafWidth * (float)foliageLeaf.Image.Height / (float)foliageLeaf.Image.Width);
+                m_pPlantDef->LeafLength = (float)((double)m_pPlantDef->LeafWidth * foliageLeaf.Image.Height / foliageLeaf.Image.Width);
             }
             RegenOpenGL();
         }
@@ -562,7 +562,7 @@ namespace TreeEditor
         {
             if (m_bIgnore != 0) return;
 
-            m_pPalmPlantDef->LeafLength = (float)Decimal.ToInt32(palmLeafLength.Value) * 0.001f;
+            m_pPalmPlantDef->LeafLength = Decimal.ToInt32(palmLeafLength.Value) * 0.001f;
             RegenOpenGL();
         }
 
@@ -658,7 +658,7 @@ namespace TreeEditor
         {
             if (m_bIgnore != 0) return;
 
-            m_pPalmPlantDef->LeafSpacing = (float)Decimal.ToInt32(palmLeafSpacing.Value) * 0.001f;
+            m_pPalmPlantDef->LeafSpacing = Decimal.ToInt32(palmLeafSpacing.Value) * 0.001f;
             RegenOpenGL();
         }
 
