@@ -882,7 +882,7 @@ internal partial class Module1
 
 	internal unsafe static CGenericFormPtr* ayq(CGenericFormPtr* pThis)
 	{
-		azz((dn*)pThis);
+		AllocGenericForm((dn*)pThis);
 		return pThis;
 	}
 
@@ -934,7 +934,7 @@ internal partial class Module1
 
 	internal unsafe static CControlPanelPtr* aze(CControlPanelPtr* pThis)
 	{
-		bab((dp*)pThis);
+		AllocControlPanelForm((dp*)pThis);
 		return pThis;
 	}
 }

@@ -147,8 +147,8 @@ internal unsafe partial class Module1
     // Destructors of the form holders.
     internal static void atn(CAmbientDlgControl* p) { aue((cl*)p); }
     internal static void aww(CColorPickerDlgControl* p) { axk((df*)p); }
-    internal static void ayt(CControlPanelPtr* p) { bac((dp*)p); }
-    internal static void bat(CCPInput* p) { bac((dp*)((nint)p + 4)); }
+    internal static void ayt(CControlPanelPtr* p) { FreeControlPanelForm((dp*)p); }
+    internal static void bat(CCPInput* p) { FreeControlPanelForm((dp*)((nint)p + 4)); }
     internal static void bcj(CLayerDlgControl* p) { bcz((ei*)p); }
     internal static void bdo(CLightsDlgControl* p) { bei((em*)p); }
     internal static void beu(CMaterialListDlgControl* p) { bfk((eq*)p); }

@@ -8,15 +8,15 @@ using LanmeZo;
 
 internal unsafe partial class Module1
 {
-  internal static unsafe void azf(CControlPanelDlg* e, uint nType, int cx, int cy)
+  internal static unsafe void OnControlPanelDlgSize(CControlPanelDlg* e, uint nType, int cx, int cy)
   {
     aun((CWnd*)e, nType, cx, cy);
-    if (*(int*)((nint)e + 116) != 0 && bae((dp*)((nint)e + 116)) != null && IsWindow(*(HWND__**)((nint)e + 32)) != 0)
+    if (*(int*)((nint)e + 116) != 0 && ReadControlPanelForm((dp*)((nint)e + 116)) != null && IsWindow(*(HWND__**)((nint)e + 32)) != 0)
     {
       System.Drawing.Point k = new System.Drawing.Point(0, 0);
-      baf((dp*)((nint)e + 116)).Location = k;
+      GetControlPanelForm((dp*)((nint)e + 116)).Location = k;
       System.Drawing.Size m = new System.Drawing.Size(cx, cy);
-      baf((dp*)((nint)e + 116)).Size = m;
+      GetControlPanelForm((dp*)((nint)e + 116)).Size = m;
     }
   }
 
@@ -28,75 +28,75 @@ internal unsafe partial class Module1
   {
   }
 
-  internal static unsafe int azi(CControlPanelDlg* e, char* pName, CArMaterial* pMat, int bSelected)
+  internal static unsafe int AddControlPanelDlgItem(CControlPanelDlg* e, char* pName, CArMaterial* pMat, int bSelected)
   {
     return 0;
   }
 
-  internal static unsafe void azj(CControlPanelDlg* e)
+  internal static unsafe void ResetControlPanelDlg(CControlPanelDlg* e)
   {
-    baf((dp*)((nint)e + 116)).Reset();
+    GetControlPanelForm((dp*)((nint)e + 116)).Reset();
   }
 
-  internal static unsafe void azk(CControlPanelDlg* e)
+  internal static unsafe void UpdateControlPanelMaterials(CControlPanelDlg* e)
   {
-    baf((dp*)((nint)e + 116)).UpdateMaterials();
+    GetControlPanelForm((dp*)((nint)e + 116)).UpdateMaterials();
   }
 
-  internal static unsafe void azl(CControlPanelDlg* e)
+  internal static unsafe void UpdateControlPanelLayers(CControlPanelDlg* e)
   {
-    baf((dp*)((nint)e + 116)).UpdateLayers();
+    GetControlPanelForm((dp*)((nint)e + 116)).UpdateLayers();
   }
 
-  internal static unsafe void azm(CControlPanelDlg* e)
+  internal static unsafe void UpdateControlPanelObjectProperties(CControlPanelDlg* e)
   {
-    baf((dp*)((nint)e + 116)).UpdateObjectProperties();
+    GetControlPanelForm((dp*)((nint)e + 116)).UpdateObjectProperties();
   }
 
-  internal static unsafe void azn(CControlPanelDlg* e)
+  internal static unsafe void UpdateControlPanelGroundPlane(CControlPanelDlg* e)
   {
-    baf((dp*)((nint)e + 116)).UpdateGroundPlane();
+    GetControlPanelForm((dp*)((nint)e + 116)).UpdateGroundPlane();
   }
 
-  internal static unsafe void azo(CControlPanelDlg* e, CArLight* pLight, int Id)
+  internal static unsafe void AddControlPanelLight(CControlPanelDlg* e, CArLight* pLight, int Id)
   {
-    baf((dp*)((nint)e + 116)).AddLight(pLight, Id);
+    GetControlPanelForm((dp*)((nint)e + 116)).AddLight(pLight, Id);
   }
 
-  internal static unsafe int azp(CControlPanelDlg* e, char* pName)
+  internal static unsafe int AddControlPanelLightingScheme(CControlPanelDlg* e, char* pName)
   {
-    baf((dp*)((nint)e + 116)).AddLightingScheme(pName);
+    GetControlPanelForm((dp*)((nint)e + 116)).AddLightingScheme(pName);
     return 1;
   }
 
-  internal static unsafe void azq(CControlPanelDlg* e)
+  internal static unsafe void UpdateControlPanelLights(CControlPanelDlg* e)
   {
-    baf((dp*)((nint)e + 116)).UpdateLights();
+    GetControlPanelForm((dp*)((nint)e + 116)).UpdateLights();
   }
 
-  internal static unsafe void azr(CControlPanelDlg* e, int Id)
+  internal static unsafe void RemoveControlPanelLight(CControlPanelDlg* e, int Id)
   {
-    baf((dp*)((nint)e + 116)).RemoveLight(Id);
+    GetControlPanelForm((dp*)((nint)e + 116)).RemoveLight(Id);
   }
 
-  internal static unsafe void azs(CControlPanelDlg* e, int bSelect)
+  internal static unsafe void SelectAllControlPanelLights(CControlPanelDlg* e, int bSelect)
   {
-    baf((dp*)((nint)e + 116)).SelectAllLights(bSelect);
+    GetControlPanelForm((dp*)((nint)e + 116)).SelectAllLights(bSelect);
   }
 
-  internal static unsafe void azt(CControlPanelDlg* e, int Id, int bSelect)
+  internal static unsafe void SelectControlPanelLight(CControlPanelDlg* e, int Id, int bSelect)
   {
-    baf((dp*)((nint)e + 116)).SelectLight(Id, bSelect);
+    GetControlPanelForm((dp*)((nint)e + 116)).SelectLight(Id, bSelect);
   }
 
-  internal static unsafe void azu(CControlPanelDlg* e, CGenericFormPtr* pForm)
+  internal static unsafe void CloseControlPanelGenericForm(CControlPanelDlg* e, CGenericFormPtr* pForm)
   {
-    baf((dp*)((nint)e + 116)).CloseForm(pForm);
+    GetControlPanelForm((dp*)((nint)e + 116)).CloseForm(pForm);
   }
 
-  internal static unsafe void azv(CControlPanelDlg* e, CGenericFormPtr* pForm)
+  internal static unsafe void ShowControlPanelGenericForm(CControlPanelDlg* e, CGenericFormPtr* pForm)
   {
-    baf((dp*)((nint)e + 116)).ShowForm(pForm);
+    GetControlPanelForm((dp*)((nint)e + 116)).ShowForm(pForm);
   }
 
   internal static unsafe int azw(CControlPanelDlg* e, int nObjects, int* pObject)
@@ -104,20 +104,20 @@ internal unsafe partial class Module1
     return 0;
   }
 
-  internal static unsafe int azy(CControlPanelDlg* e, [MarshalAs(UnmanagedType.U1)] bool bEnable)
+  internal static unsafe int EnableControlPanelNavForms(CControlPanelDlg* e, [MarshalAs(UnmanagedType.U1)] bool bEnable)
   {
-    return baf((dp*)((nint)e + 116)).EnableNavForms(bEnable);
+    return GetControlPanelForm((dp*)((nint)e + 116)).EnableNavForms(bEnable);
   }
 
   [DebuggerStepThrough]
-  internal static unsafe dn* azz(dn* e)
+  internal static unsafe dn* AllocGenericForm(dn* e)
   {
     *(int*)e = (int)GCHandle.ToIntPtr(GCHandle.Alloc((object)null));
     return e;
   }
 
   [DebuggerStepThrough]
-  internal static unsafe dn* baa(dn* e, Form t)
+  internal static unsafe dn* SetGenericForm(dn* e, Form t)
   {
     GCHandle handle = GCHandle.FromIntPtr(new System.IntPtr(*(int*)e));
     handle.Target = (object)t;
@@ -125,14 +125,14 @@ internal unsafe partial class Module1
   }
 
   [DebuggerStepThrough]
-  internal static unsafe dp* bab(dp* e)
+  internal static unsafe dp* AllocControlPanelForm(dp* e)
   {
     *(int*)e = (int)GCHandle.ToIntPtr(GCHandle.Alloc((object)null));
     return e;
   }
 
   [DebuggerStepThrough]
-  internal static unsafe void bac(dp* e)
+  internal static unsafe void FreeControlPanelForm(dp* e)
   {
     GCHandle handle = GCHandle.FromIntPtr(new System.IntPtr(*(int*)e));
     handle.Free();
@@ -140,19 +140,19 @@ internal unsafe partial class Module1
   }
 
   [DebuggerStepThrough]
-  internal static unsafe dp* bad(dp* e, ControlPanelForm t)
+  internal static unsafe dp* SetControlPanelForm(dp* e, ControlPanelForm t)
   {
     GCHandle handle = GCHandle.FromIntPtr(new System.IntPtr(*(int*)e));
     handle.Target = (object)t;
     return e;
   }
 
-  internal static unsafe ControlPanelForm bae(dp* e)
+  internal static unsafe ControlPanelForm ReadControlPanelForm(dp* e)
   {
     return (ControlPanelForm)GCHandle.FromIntPtr(new System.IntPtr(*(int*)e)).Target;
   }
 
-  internal static unsafe ControlPanelForm baf(dp* e)
+  internal static unsafe ControlPanelForm GetControlPanelForm(dp* e)
   {
     return (ControlPanelForm)GCHandle.FromIntPtr(new System.IntPtr(*(int*)e)).Target;
   }
@@ -167,7 +167,7 @@ internal unsafe partial class Module1
     return wcscat_s((char*)_Dest, 260U, _Source);
   }
 
-  internal static unsafe ControlPanelForm baj(Microsoft.VisualC.MFC.dr* e)
+  internal static unsafe ControlPanelForm GetHostedControlPanelForm(Microsoft.VisualC.MFC.dr* e)
   {
     ControlPanelForm controlPanelForm = (ControlPanelForm)null;
     Microsoft.VisualC.MFC.CWinFormsControlSite* controlSite = *(Microsoft.VisualC.MFC.CWinFormsControlSite**)((nint)e + 80);
@@ -184,12 +184,12 @@ internal unsafe partial class Module1
     return bak(e, typeof (ControlPanelForm), dwStyle, rect, pParentWnd, nID);
   }
 
-  internal static unsafe void bam(Microsoft.VisualC.MFC.dr* e)
+  internal static unsafe void PreSubclassControlPanelFormWindow(Microsoft.VisualC.MFC.dr* e)
   {
     brb((CWnd*)e);
   }
 
-  internal static unsafe Form bao(dn* e)
+  internal static unsafe Form GetGenericForm(dn* e)
   {
     return (Form)GCHandle.FromIntPtr(new System.IntPtr(*(int*)e)).Target;
   }
@@ -222,14 +222,14 @@ internal unsafe partial class Module1
     return num;
   }
 
-  internal static unsafe int bau(CCPInput* e, char* pName, CArMaterial* pMat, int bSelected)
+  internal static unsafe int AddControlPanelInputItem(CCPInput* e, char* pName, CArMaterial* pMat, int bSelected)
   {
-    return baf((dp*)((nint)e + 4)).AddItem(pName, pMat, bSelected);
+    return GetControlPanelForm((dp*)((nint)e + 4)).AddItem(pName, pMat, bSelected);
   }
 
-  internal static unsafe int bav(CCPInput* e, char* pName, char* pMat)
+  internal static unsafe int AddControlPanelInputLayer(CCPInput* e, char* pName, char* pMat)
   {
-    return baf((dp*)((nint)e + 4)).AddLayer(pName, pMat);
+    return GetControlPanelForm((dp*)((nint)e + 4)).AddLayer(pName, pMat);
   }
 
   internal static unsafe int baw(CCPServices* e, char* pKey)

@@ -119,18 +119,18 @@ internal unsafe partial class Module1
         tagRECT rect;
         atb((CWnd*)dlg, &rect);
         bak(ctrl, HostWindows.WS_CHILD | HostWindows.WS_VISIBLE, &rect, (CWnd*)dlg, 1000);
-        ControlPanelForm form = baj(ctrl);
-        bad((dp*)((nint)dlg + 116), form);
+        ControlPanelForm form = GetHostedControlPanelForm(ctrl);
+        SetControlPanelForm((dp*)((nint)dlg + 116), form);
         d.Form = form;
         d.Input = (CCPInput*)calloc(1u, (uint)sizeof(CCPInput));
-        bad(bab((dp*)((nint)d.Input + 4)), form);
+        SetControlPanelForm(AllocControlPanelForm((dp*)((nint)d.Input + 4)), form);
         form.m_pHost = doc.Services;
         form.m_pInput = d.Input;
         Control window = HostWindows.FromWnd((CWnd*)dlg);
-        window.Resize += (s, e) => azf(dlg, 0u, window.ClientSize.Width, window.ClientSize.Height);
-        azf(dlg, 0u, window.ClientSize.Width, window.ClientSize.Height);
-        azj(dlg);
-        azl(dlg);
+        window.Resize += (s, e) => OnControlPanelDlgSize(dlg, 0u, window.ClientSize.Width, window.ClientSize.Height);
+        OnControlPanelDlgSize(dlg, 0u, window.ClientSize.Width, window.ClientSize.Height);
+        ResetControlPanelDlg(dlg);
+        UpdateControlPanelLayers(dlg);
         d.OnChange = (what, item) => ControlPanelChanged(dlg, doc, what, item);
         doc.Changed += d.OnChange;
         return form;
@@ -140,27 +140,27 @@ internal unsafe partial class Module1
     {
         switch (what)
         {
-            case HostChange.Materials: azk(dlg); break;
-            case HostChange.Layers: azl(dlg); break;
-            case HostChange.Objects: azm(dlg); break;
-            case HostChange.GroundPlane: azn(dlg); break;
+            case HostChange.Materials: UpdateControlPanelMaterials(dlg); break;
+            case HostChange.Layers: UpdateControlPanelLayers(dlg); break;
+            case HostChange.Objects: UpdateControlPanelObjectProperties(dlg); break;
+            case HostChange.GroundPlane: UpdateControlPanelGroundPlane(dlg); break;
             case HostChange.Lights:
-                if (item is HostLight light && doc.Lights.Contains(light)) azo(dlg, light.Native, light.Id);
-                else if (item is int id) azr(dlg, id);
-                else azq(dlg);
+                if (item is HostLight light && doc.Lights.Contains(light)) AddControlPanelLight(dlg, light.Native, light.Id);
+                else if (item is int id) RemoveControlPanelLight(dlg, id);
+                else UpdateControlPanelLights(dlg);
                 break;
             case HostChange.Selection:
-                if (item is HostLight sel) azt(dlg, sel.Id, sel.Selected ? 1 : 0);
-                else if (item is HostObject) azm(dlg);
-                else azs(dlg, doc.Lights.TrueForAll(l => l.Selected) ? 1 : 0);
+                if (item is HostLight sel) SelectControlPanelLight(dlg, sel.Id, sel.Selected ? 1 : 0);
+                else if (item is HostObject) UpdateControlPanelObjectProperties(dlg);
+                else SelectAllControlPanelLights(dlg, doc.Lights.TrueForAll(l => l.Selected) ? 1 : 0);
                 break;
             case HostChange.Presets:
-                if (item is string name) fixed (char* p = name) azp(dlg, p);
-                else azj(dlg);
+                if (item is string name) fixed (char* p = name) AddControlPanelLightingScheme(dlg, p);
+                else ResetControlPanelDlg(dlg);
                 break;
-            case HostChange.Busy: azy(dlg, !(bool)item); break;
+            case HostChange.Busy: EnableControlPanelNavForms(dlg, !(bool)item); break;
             case HostChange.Status: break; // the object section words its own status
-            default: azj(dlg); break;
+            default: ResetControlPanelDlg(dlg); break;
         }
     }
 
