@@ -94,7 +94,7 @@ internal unsafe partial class Module1
     internal static CHdrDlg* bbk(CHdrDlg* p, nint pParentWnd)
     {
         aus((CArWinFormDlg*)p, pParentWnd);
-        bbs((CHdrDlgControl*)((nint)p + 120));
+        ConstructorCHdrDlgControl((CHdrDlgControl*)((nint)p + 120));
         return p;
     }
     internal static CLayerDlg* bcn(CLayerDlg* p, nint pParentWnd)

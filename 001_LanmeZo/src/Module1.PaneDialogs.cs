@@ -262,19 +262,19 @@ internal unsafe partial class Module1
     biu(e, 0);
   }
 
-  internal static unsafe void bbf(CHdrDlg* e)
+  internal static unsafe void DoInitHdrDlg(CHdrDlg* e)
   {
     bbk(e, 0);
   }
 
-  internal static unsafe CRuntimeClass* bbh()
+  internal static unsafe CRuntimeClass* GetRuntimeClassOfHdrDlg()
   {
     return auq();
   }
 
-  internal static unsafe void* bbm(CHdrDlgControl* e, uint i)
+  internal static unsafe void* DestructorCHdrDlgControl(CHdrDlgControl* e, uint i)
   {
-    bbn(e);
+    FreeHdrDlgControl(e);
     if ((i & 1) != 0)
     {
       delete((void*)e);
@@ -282,33 +282,33 @@ internal unsafe partial class Module1
     return (void*)e;
   }
 
-  internal static unsafe void bbn(CHdrDlgControl* e)
+  internal static unsafe void FreeHdrDlgControl(CHdrDlgControl* e)
   {
-    bby((ef*)e);
+    FreeHdrSkyForm((ef*)e);
   }
 
-  internal static unsafe void bbo(CHdrDlg* e, CDataExchange* pDX)
+  internal static unsafe void DoDataExchangeOfHdrDlg(CHdrDlg* e, CDataExchange* pDX)
   {
     auu((CArWinFormDlg*)e, pDX);
   }
 
-  internal static unsafe AFX_MSGMAP* bbp(CHdrDlg* e)
+  internal static unsafe AFX_MSGMAP* GetMessageMapOfHdrDlg(CHdrDlg* e)
   {
     return bbq();
   }
 
-  internal static unsafe CHdrDlgControl* bbs(CHdrDlgControl* e)
+  internal static unsafe CHdrDlgControl* ConstructorCHdrDlgControl(CHdrDlgControl* e)
   {
-    bbx((ef*)e);
+    AllocHdrSkyForm((ef*)e);
     return e;
   }
 
-  internal static unsafe void bbt(CHdrDlg* e)
+  internal static unsafe void OnHdrDlgOK(CHdrDlg* e)
   {
     bud((CDialog*)e);
   }
 
-  internal static unsafe void bbu(CHdrDlg* e)
+  internal static unsafe void OnHdrDlgCancel(CHdrDlg* e)
   {
     buc((CDialog*)e);
   }
@@ -318,20 +318,20 @@ internal unsafe partial class Module1
     return 1;
   }
 
-  internal static unsafe void bbw(CHdrDlg* e)
+  internal static unsafe void ResetHdrDlg(CHdrDlg* e)
   {
-    bca((ef*)((nint)e + 120)).Reset();
+    GetHdrSkyForm((ef*)((nint)e + 120)).Reset();
   }
 
   [DebuggerStepThrough]
-  internal static unsafe ef* bbx(ef* e)
+  internal static unsafe ef* AllocHdrSkyForm(ef* e)
   {
     *(int*)e = (int)GCHandle.ToIntPtr(GCHandle.Alloc((object)null));
     return e;
   }
 
   [DebuggerStepThrough]
-  internal static unsafe void bby(ef* e)
+  internal static unsafe void FreeHdrSkyForm(ef* e)
   {
     GCHandle handle = GCHandle.FromIntPtr(new System.IntPtr(*(int*)e));
     handle.Free();
@@ -339,19 +339,19 @@ internal unsafe partial class Module1
   }
 
   [DebuggerStepThrough]
-  internal static unsafe ef* bbz(ef* e, HdrSkyForm t)
+  internal static unsafe ef* SetHdrSkyForm(ef* e, HdrSkyForm t)
   {
     GCHandle handle = GCHandle.FromIntPtr(new System.IntPtr(*(int*)e));
     handle.Target = (object)t;
     return e;
   }
 
-  internal static unsafe HdrSkyForm bca(ef* e)
+  internal static unsafe HdrSkyForm GetHdrSkyForm(ef* e)
   {
     return (HdrSkyForm)GCHandle.FromIntPtr(new System.IntPtr(*(int*)e)).Target;
   }
 
-  internal static unsafe HdrSkyForm bcc(Microsoft.VisualC.MFC.eg* e)
+  internal static unsafe HdrSkyForm GetHostedHdrSkyForm(Microsoft.VisualC.MFC.eg* e)
   {
     HdrSkyForm hdrForm = (HdrSkyForm)null;
     Microsoft.VisualC.MFC.CWinFormsControlSite* controlSite = *(Microsoft.VisualC.MFC.CWinFormsControlSite**)((nint)e + 80);
@@ -368,7 +368,7 @@ internal unsafe partial class Module1
     return bcd(e, typeof (HdrSkyForm), dwStyle, rect, pParentWnd, nID);
   }
 
-  internal static unsafe void bcf(Microsoft.VisualC.MFC.eg* e)
+  internal static unsafe void PreSubclassHdrSkyFormWindow(Microsoft.VisualC.MFC.eg* e)
   {
     brb((CWnd*)e);
   }

@@ -302,15 +302,15 @@ internal unsafe partial class Module1
             case "Hdr":
             {
                 CHdrDlg* dlg = (CHdrDlg*)NewDialog(d, sizeof(CHdrDlg), pParent);
-                bbf(dlg);
+                DoInitHdrDlg(dlg);
                 eg* ctrl = (eg*)InitPane(d, sizeof(eg));
                 bcd(ctrl, HostWindows.WS_CHILD | HostWindows.WS_VISIBLE, null, (CWnd*)dlg, 1007);
-                HdrSkyForm form = bcc(ctrl);
-                bbz((ef*)((nint)dlg + 120), form);
+                HdrSkyForm form = GetHostedHdrSkyForm(ctrl);
+                SetHdrSkyForm((ef*)((nint)dlg + 120), form);
                 form.m_pHost = doc.Services;
                 d.Form = form;
-                bbw(dlg);
-                d.OnChange = (what, item) => { if (what == HostChange.Background) bbw(dlg); };
+                ResetHdrDlg(dlg);
+                d.OnChange = (what, item) => { if (what == HostChange.Background) ResetHdrDlg(dlg); };
                 break;
             }
             case "Ambient":
