@@ -100,7 +100,7 @@ internal unsafe partial class Module1
     internal static CLayerDlg* bcn(CLayerDlg* p, nint pParentWnd)
     {
         aus((CArWinFormDlg*)p, pParentWnd);
-        bcu((CLayerDlgControl*)((nint)p + 120));
+        ConstructorCLayerDlgControl((CLayerDlgControl*)((nint)p + 120));
         return p;
     }
     internal static CLightsDlg* bds(CLightsDlg* p, nint pParentWnd)
@@ -149,7 +149,7 @@ internal unsafe partial class Module1
     internal static void aww(CColorPickerDlgControl* p) { axk((df*)p); }
     internal static void ayt(CControlPanelPtr* p) { FreeControlPanelForm((dp*)p); }
     internal static void bat(CCPInput* p) { FreeControlPanelForm((dp*)((nint)p + 4)); }
-    internal static void bcj(CLayerDlgControl* p) { bcz((ei*)p); }
+    internal static void bcj(CLayerDlgControl* p) { FreeLayerForm((ei*)p); }
     internal static void bdo(CLightsDlgControl* p) { bei((em*)p); }
     internal static void beu(CMaterialListDlgControl* p) { bfk((eq*)p); }
     internal static void DestroyRaytraceFormPtr(CRaytraceFormPtr* e) { FreeRaytraceForm((RaytraceFormRoot*)e); }

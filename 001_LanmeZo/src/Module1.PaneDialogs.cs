@@ -373,17 +373,17 @@ internal unsafe partial class Module1
     brb((CWnd*)e);
   }
 
-  internal static unsafe void bch(CLayerDlg* e)
+  internal static unsafe void DoInitLayerDlg(CLayerDlg* e)
   {
     bcn(e, 0);
   }
 
-  internal static unsafe CRuntimeClass* bck()
+  internal static unsafe CRuntimeClass* GetRuntimeClassOfLayerDlg()
   {
     return auq();
   }
 
-  internal static unsafe void* bcp(CLayerDlgControl* e, uint i)
+  internal static unsafe void* DestructorCLayerDlgControl(CLayerDlgControl* e, uint i)
   {
     bcj(e);
     if ((i & 1) != 0)
@@ -393,19 +393,19 @@ internal unsafe partial class Module1
     return (void*)e;
   }
 
-  internal static unsafe void bcq(CLayerDlg* e, CDataExchange* pDX)
+  internal static unsafe void DoDataExchangeOfLayerDlg(CLayerDlg* e, CDataExchange* pDX)
   {
     auu((CArWinFormDlg*)e, pDX);
   }
 
-  internal static unsafe AFX_MSGMAP* bcr(CLayerDlg* e)
+  internal static unsafe AFX_MSGMAP* GetMessageMapOfLayerDlg(CLayerDlg* e)
   {
     return bcs();
   }
 
-  internal static unsafe CLayerDlgControl* bcu(CLayerDlgControl* e)
+  internal static unsafe CLayerDlgControl* ConstructorCLayerDlgControl(CLayerDlgControl* e)
   {
-    bcy((ei*)e);
+    AllocLayerForm((ei*)e);
     return e;
   }
 
@@ -414,20 +414,20 @@ internal unsafe partial class Module1
     return 1;
   }
 
-  internal static unsafe void bcw(CLayerDlg* e, char* pLayer, char* pMaterial)
+  internal static unsafe void AddLayerDlgLayer(CLayerDlg* e, char* pLayer, char* pMaterial)
   {
-    bdb((ei*)((nint)e + 120)).AddLayer(pLayer, pMaterial);
+    GetLayerForm((ei*)((nint)e + 120)).AddLayer(pLayer, pMaterial);
   }
 
   [DebuggerStepThrough]
-  internal static unsafe ei* bcy(ei* e)
+  internal static unsafe ei* AllocLayerForm(ei* e)
   {
     *(int*)e = (int)GCHandle.ToIntPtr(GCHandle.Alloc((object)null));
     return e;
   }
 
   [DebuggerStepThrough]
-  internal static unsafe void bcz(ei* e)
+  internal static unsafe void FreeLayerForm(ei* e)
   {
     GCHandle handle = GCHandle.FromIntPtr(new System.IntPtr(*(int*)e));
     handle.Free();
@@ -435,19 +435,19 @@ internal unsafe partial class Module1
   }
 
   [DebuggerStepThrough]
-  internal static unsafe ei* bda(ei* e, tabMaterials t)
+  internal static unsafe ei* SetLayerForm(ei* e, tabMaterials t)
   {
     GCHandle handle = GCHandle.FromIntPtr(new System.IntPtr(*(int*)e));
     handle.Target = (object)t;
     return e;
   }
 
-  internal static unsafe tabMaterials bdb(ei* e)
+  internal static unsafe tabMaterials GetLayerForm(ei* e)
   {
     return (tabMaterials)GCHandle.FromIntPtr(new System.IntPtr(*(int*)e)).Target;
   }
 
-  internal static unsafe tabMaterials bdd(Microsoft.VisualC.MFC.ej* e)
+  internal static unsafe tabMaterials GetHostedLayerForm(Microsoft.VisualC.MFC.ej* e)
   {
     tabMaterials layerForm = (tabMaterials)null;
     Microsoft.VisualC.MFC.CWinFormsControlSite* controlSite = *(Microsoft.VisualC.MFC.CWinFormsControlSite**)((nint)e + 80);
@@ -464,7 +464,7 @@ internal unsafe partial class Module1
     return bde(e, typeof (tabMaterials), dwStyle, rect, pParentWnd, nID);
   }
 
-  internal static unsafe void bdg(Microsoft.VisualC.MFC.ej* e)
+  internal static unsafe void PreSubclassLayerFormWindow(Microsoft.VisualC.MFC.ej* e)
   {
     brb((CWnd*)e);
   }

@@ -210,11 +210,11 @@ internal unsafe partial class Module1
             case "Layers":
             {
                 CLayerDlg* dlg = (CLayerDlg*)NewDialog(d, sizeof(CLayerDlg), pParent);
-                bch(dlg);
+                DoInitLayerDlg(dlg);
                 ej* ctrl = (ej*)InitPane(d, sizeof(ej));
                 bde(ctrl, HostWindows.WS_CHILD | HostWindows.WS_VISIBLE, null, (CWnd*)dlg, 1002);
-                tabMaterials form = bdd(ctrl);
-                bda((ei*)((nint)dlg + 120), form);
+                tabMaterials form = GetHostedLayerForm(ctrl);
+                SetLayerForm((ei*)((nint)dlg + 120), form);
                 form.m_pHost = doc.Services;
                 d.Form = form;
                 form.ResetLayers();
