@@ -106,8 +106,8 @@ internal unsafe partial class Module1
     internal static CLightsDlg* bds(CLightsDlg* p, nint pParentWnd)
     {
         aus((CArWinFormDlg*)p, pParentWnd);
-        bdt(p);
-        bea((CLightsDlgControl*)((nint)p + 680));
+        InitLightsDlgDefaults(p);
+        ConstructorCLightsDlgControl((CLightsDlgControl*)((nint)p + 680));
         return p;
     }
     internal static CMaterialListDlg* bey(CMaterialListDlg* p, nint pParentWnd)
@@ -150,7 +150,7 @@ internal unsafe partial class Module1
     internal static void ayt(CControlPanelPtr* p) { FreeControlPanelForm((dp*)p); }
     internal static void bat(CCPInput* p) { FreeControlPanelForm((dp*)((nint)p + 4)); }
     internal static void bcj(CLayerDlgControl* p) { FreeLayerForm((ei*)p); }
-    internal static void bdo(CLightsDlgControl* p) { bei((em*)p); }
+    internal static void bdo(CLightsDlgControl* p) { FreeLightsForm((em*)p); }
     internal static void beu(CMaterialListDlgControl* p) { bfk((eq*)p); }
     internal static void DestroyRaytraceFormPtr(CRaytraceFormPtr* e) { FreeRaytraceForm((RaytraceFormRoot*)e); }
     internal static void DestroyRenderDlgControl(CRenderDlgControl* e) { FreeRenderForm((RenderFormRoot*)e); }

@@ -479,17 +479,17 @@ internal unsafe partial class Module1
     ((LightPropsForm)GCHandle.FromIntPtr(new System.IntPtr(*(int*)((nint)e + 4))).Target).SetColor(pCol);
   }
 
-  internal static unsafe void bdl(CLightsDlg* e)
+  internal static unsafe void DoInitLightsDlg(CLightsDlg* e)
   {
     bds(e, 0);
   }
 
-  internal static unsafe CRuntimeClass* bdp()
+  internal static unsafe CRuntimeClass* GetRuntimeClassOfLightsDlg()
   {
     return auq();
   }
 
-  internal static unsafe void bdt(CLightsDlg* e)
+  internal static unsafe void InitLightsDlgDefaults(CLightsDlg* e)
   {
     *(int*)((nint)e + 680) = 0;
     *(float*)((nint)e + 644) = 1700f;
@@ -507,7 +507,7 @@ internal unsafe partial class Module1
     *(int*)((nint)e + 668) = 0;
   }
 
-  internal static unsafe void* bdv(CLightsDlgControl* e, uint i)
+  internal static unsafe void* DestructorCLightsDlgControl(CLightsDlgControl* e, uint i)
   {
     bdo(e);
     if ((i & 1) != 0)
@@ -517,28 +517,28 @@ internal unsafe partial class Module1
     return (void*)e;
   }
 
-  internal static unsafe void bdw(CLightsDlg* e, CDataExchange* pDX)
+  internal static unsafe void DoDataExchangeOfLightsDlg(CLightsDlg* e, CDataExchange* pDX)
   {
     auu((CArWinFormDlg*)e, pDX);
   }
 
-  internal static unsafe AFX_MSGMAP* bdx(CLightsDlg* e)
+  internal static unsafe AFX_MSGMAP* GetMessageMapOfLightsDlg(CLightsDlg* e)
   {
     return bdy();
   }
 
-  internal static unsafe CLightsDlgControl* bea(CLightsDlgControl* e)
+  internal static unsafe CLightsDlgControl* ConstructorCLightsDlgControl(CLightsDlgControl* e)
   {
-    beh((em*)e);
+    AllocLightsForm((em*)e);
     return e;
   }
 
-  internal static unsafe void bec(CLightsDlg* e)
+  internal static unsafe void ClearLightsDlgSelection(CLightsDlg* e)
   {
-    bek((em*)((nint)e + 680)).LightList.SelectedItems.Clear();
+    GetLightsForm((em*)((nint)e + 680)).LightList.SelectedItems.Clear();
   }
 
-  internal static unsafe int bed(CLightsDlg* e, int m_Id, int bDeselect)
+  internal static unsafe int SelectLightsDlgLight(CLightsDlg* e, int m_Id, int bDeselect)
   {
     System.Windows.Forms.ListViewItem listViewItem = (System.Windows.Forms.ListViewItem)null;
     System.Windows.Forms.ListView listView = (System.Windows.Forms.ListView)null;
@@ -550,39 +550,39 @@ internal unsafe partial class Module1
     }
     else
     {
-      listView = bek((em*)((nint)e + 680)).LightList;
+      listView = GetLightsForm((em*)((nint)e + 680)).LightList;
       listViewItem = listView.Items[index];
-      bek((em*)((nint)e + 680)).m_bIgnore = 1;
+      GetLightsForm((em*)((nint)e + 680)).m_bIgnore = 1;
       listViewItem.Selected = bDeselect == 0;
-      bek((em*)((nint)e + 680)).m_bIgnore = 0;
-      bek((em*)((nint)e + 680)).ResetLightSettings();
+      GetLightsForm((em*)((nint)e + 680)).m_bIgnore = 0;
+      GetLightsForm((em*)((nint)e + 680)).ResetLightSettings();
       num = index;
     }
     return num;
   }
 
-  internal static unsafe void bef(CLightsDlg* e)
+  internal static unsafe void ResetLightsDlg(CLightsDlg* e)
   {
-    bek((em*)((nint)e + 680)).Reset();
+    GetLightsForm((em*)((nint)e + 680)).Reset();
   }
 
-  internal static unsafe void beg(CLightsDlg* e, float* pColor)
+  internal static unsafe void SetLightsDlgColor(CLightsDlg* e, float* pColor)
   {
     *(float*)((nint)e + 632) = *pColor;
     *(float*)((nint)e + 636) = pColor[1];
     *(float*)((nint)e + 640) = pColor[2];
-    bek((em*)((nint)e + 680)).SetColor();
+    GetLightsForm((em*)((nint)e + 680)).SetColor();
   }
 
   [DebuggerStepThrough]
-  internal static unsafe em* beh(em* e)
+  internal static unsafe em* AllocLightsForm(em* e)
   {
     *(int*)e = (int)GCHandle.ToIntPtr(GCHandle.Alloc((object)null));
     return e;
   }
 
   [DebuggerStepThrough]
-  internal static unsafe void bei(em* e)
+  internal static unsafe void FreeLightsForm(em* e)
   {
     GCHandle handle = GCHandle.FromIntPtr(new System.IntPtr(*(int*)e));
     handle.Free();
@@ -590,19 +590,19 @@ internal unsafe partial class Module1
   }
 
   [DebuggerStepThrough]
-  internal static unsafe em* bej(em* e, LightsForm t)
+  internal static unsafe em* SetLightsForm(em* e, LightsForm t)
   {
     GCHandle handle = GCHandle.FromIntPtr(new System.IntPtr(*(int*)e));
     handle.Target = (object)t;
     return e;
   }
 
-  internal static unsafe LightsForm bek(em* e)
+  internal static unsafe LightsForm GetLightsForm(em* e)
   {
     return (LightsForm)GCHandle.FromIntPtr(new System.IntPtr(*(int*)e)).Target;
   }
 
-  internal static unsafe LightsForm bem(Microsoft.VisualC.MFC.en* e)
+  internal static unsafe LightsForm GetHostedLightsForm(Microsoft.VisualC.MFC.en* e)
   {
     LightsForm lightsForm = (LightsForm)null;
     Microsoft.VisualC.MFC.CWinFormsControlSite* controlSite = *(Microsoft.VisualC.MFC.CWinFormsControlSite**)((nint)e + 80);
@@ -619,7 +619,7 @@ internal unsafe partial class Module1
     return ben(e, typeof (LightsForm), dwStyle, rect, pParentWnd, nID);
   }
 
-  internal static unsafe void bep(Microsoft.VisualC.MFC.en* e)
+  internal static unsafe void PreSubclassLightsFormWindow(Microsoft.VisualC.MFC.en* e)
   {
     brb((CWnd*)e);
   }

@@ -186,23 +186,23 @@ internal unsafe partial class Module1
             case "Lights":
             {
                 CLightsDlg* dlg = (CLightsDlg*)NewDialog(d, sizeof(CLightsDlg), pParent);
-                bdl(dlg);
+                DoInitLightsDlg(dlg);
                 en* ctrl = (en*)InitPane(d, sizeof(en));
                 ben(ctrl, HostWindows.WS_CHILD | HostWindows.WS_VISIBLE, null, (CWnd*)dlg, 1001);
-                LightsForm form = bem(ctrl);
-                bej((em*)((nint)dlg + 680), form);
+                LightsForm form = GetHostedLightsForm(ctrl);
+                SetLightsForm((em*)((nint)dlg + 680), form);
                 form.m_pLightsDlg = dlg;
                 d.Form = form;
-                bef(dlg);
+                ResetLightsDlg(dlg);
                 d.OnChange = (what, item) =>
                 {
-                    if (what == HostChange.Lights) bef(dlg);
-                    else if (what == HostChange.Selection && item is HostLight l) bed(dlg, l.Id, l.Selected ? 0 : 1);
-                    else if (what == HostChange.Selection && item == null) bec(dlg);
+                    if (what == HostChange.Lights) ResetLightsDlg(dlg);
+                    else if (what == HostChange.Selection && item is HostLight l) SelectLightsDlgLight(dlg, l.Id, l.Selected ? 0 : 1);
+                    else if (what == HostChange.Selection && item == null) ClearLightsDlgSelection(dlg);
                     else if (what == HostChange.LightColor && item is HostLight c)
                     {
                         float* col = stackalloc float[3] { c.Color.R / 255f, c.Color.G / 255f, c.Color.B / 255f };
-                        beg(dlg, col);
+                        SetLightsDlgColor(dlg, col);
                     }
                 };
                 break;
