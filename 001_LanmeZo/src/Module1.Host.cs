@@ -113,7 +113,7 @@ internal unsafe partial class Module1
     internal static CMaterialListDlg* bey(CMaterialListDlg* p, nint pParentWnd)
     {
         aus((CArWinFormDlg*)p, pParentWnd);
-        bff((CMaterialListDlgControl*)((nint)p + 120));
+        ConstructorCMaterialListDlgControl((CMaterialListDlgControl*)((nint)p + 120));
         return p;
     }
     internal static CSunDlg* bmh(CSunDlg* p, nint pParentWnd)
@@ -151,7 +151,7 @@ internal unsafe partial class Module1
     internal static void bat(CCPInput* p) { FreeControlPanelForm((dp*)((nint)p + 4)); }
     internal static void bcj(CLayerDlgControl* p) { FreeLayerForm((ei*)p); }
     internal static void bdo(CLightsDlgControl* p) { FreeLightsForm((em*)p); }
-    internal static void beu(CMaterialListDlgControl* p) { bfk((eq*)p); }
+    internal static void beu(CMaterialListDlgControl* p) { FreeMaterialListForm((eq*)p); }
     internal static void DestroyRaytraceFormPtr(CRaytraceFormPtr* e) { FreeRaytraceForm((RaytraceFormRoot*)e); }
     internal static void DestroyRenderDlgControl(CRenderDlgControl* e) { FreeRenderForm((RenderFormRoot*)e); }
     internal static void DestroyRenderSettingsDlgControl(CRenderSettingsDlgControl* e) { FreeRenderSettings((RenderSettingsRoot*)e); }

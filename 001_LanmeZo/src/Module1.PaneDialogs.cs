@@ -629,17 +629,17 @@ internal unsafe partial class Module1
     ScreenToClient(*(HWND__**)((nint)e + 32), lpPoint);
   }
 
-  internal static unsafe void bes(CMaterialListDlg* e)
+  internal static unsafe void DoInitMaterialListDlg(CMaterialListDlg* e)
   {
     bey(e, 0);
   }
 
-  internal static unsafe CRuntimeClass* bev()
+  internal static unsafe CRuntimeClass* GetRuntimeClassOfMaterialListDlg()
   {
     return auq();
   }
 
-  internal static unsafe void* bfa(CMaterialListDlgControl* e, uint i)
+  internal static unsafe void* DestructorCMaterialListDlgControl(CMaterialListDlgControl* e, uint i)
   {
     beu(e);
     if ((i & 1) != 0)
@@ -649,28 +649,28 @@ internal unsafe partial class Module1
     return (void*)e;
   }
 
-  internal static unsafe void bfb(CMaterialListDlg* e, CDataExchange* pDX)
+  internal static unsafe void DoDataExchangeOfMaterialListDlg(CMaterialListDlg* e, CDataExchange* pDX)
   {
     atc((CWnd*)e, pDX);
   }
 
-  internal static unsafe AFX_MSGMAP* bfc(CMaterialListDlg* e)
+  internal static unsafe AFX_MSGMAP* GetMessageMapOfMaterialListDlg(CMaterialListDlg* e)
   {
     return bfd();
   }
 
-  internal static unsafe CMaterialListDlgControl* bff(CMaterialListDlgControl* e)
+  internal static unsafe CMaterialListDlgControl* ConstructorCMaterialListDlgControl(CMaterialListDlgControl* e)
   {
-    bfj((eq*)e);
+    AllocMaterialListForm((eq*)e);
     return e;
   }
 
-  internal static unsafe int bfh(CMaterialListDlg* e, char* pName, CArMaterial* pMat, int bSelected)
+  internal static unsafe int AddMaterialListDlgItem(CMaterialListDlg* e, char* pName, CArMaterial* pMat, int bSelected)
   {
     System.Windows.Forms.ListView listView = (System.Windows.Forms.ListView)null;
     System.Windows.Forms.ListViewItem listViewItem = (System.Windows.Forms.ListViewItem)null;
     System.Drawing.Image image = (System.Drawing.Image)null;
-    listView = bfm((eq*)((nint)e + 120)).materialList;
+    listView = GetMaterialListForm((eq*)((nint)e + 120)).materialList;
     listViewItem = listView.Items.Add(new string(pName));
     int num;
     if (bSelected != 0)
@@ -684,7 +684,7 @@ internal unsafe partial class Module1
     }
     else
     {
-      image = bfm((eq*)((nint)e + 120)).GetMaterialThumbnail((CArMaterial*)pMat);
+      image = GetMaterialListForm((eq*)((nint)e + 120)).GetMaterialThumbnail((CArMaterial*)pMat);
       if (image != null)
       {
         listView.LargeImageList.Images.Add(image);
@@ -695,26 +695,26 @@ internal unsafe partial class Module1
     return num;
   }
 
-  internal static unsafe void bfi(CMaterialListDlg* e)
+  internal static unsafe void ClearMaterialListDlg(CMaterialListDlg* e)
   {
     System.Drawing.Size size;
-    bfm((eq*)((nint)e + 120)).materialList.Clear();
-    bfm((eq*)((nint)e + 120)).materialList.LargeImageList = (System.Windows.Forms.ImageList)null;
-    bfm((eq*)((nint)e + 120)).materialList.LargeImageList = new System.Windows.Forms.ImageList();
+    GetMaterialListForm((eq*)((nint)e + 120)).materialList.Clear();
+    GetMaterialListForm((eq*)((nint)e + 120)).materialList.LargeImageList = (System.Windows.Forms.ImageList)null;
+    GetMaterialListForm((eq*)((nint)e + 120)).materialList.LargeImageList = new System.Windows.Forms.ImageList();
     size = new System.Drawing.Size(50, 50);
-    bfm((eq*)((nint)e + 120)).materialList.LargeImageList.ImageSize = size;
-    bfm((eq*)((nint)e + 120)).materialList.LargeImageList.ColorDepth = System.Windows.Forms.ColorDepth.Depth24Bit;
+    GetMaterialListForm((eq*)((nint)e + 120)).materialList.LargeImageList.ImageSize = size;
+    GetMaterialListForm((eq*)((nint)e + 120)).materialList.LargeImageList.ColorDepth = System.Windows.Forms.ColorDepth.Depth24Bit;
   }
 
   [DebuggerStepThrough]
-  internal static unsafe eq* bfj(eq* e)
+  internal static unsafe eq* AllocMaterialListForm(eq* e)
   {
     *(int*)e = (int)GCHandle.ToIntPtr(GCHandle.Alloc((object)null));
     return e;
   }
 
   [DebuggerStepThrough]
-  internal static unsafe void bfk(eq* e)
+  internal static unsafe void FreeMaterialListForm(eq* e)
   {
     GCHandle handle = GCHandle.FromIntPtr(new System.IntPtr(*(int*)e));
     handle.Free();
@@ -722,19 +722,19 @@ internal unsafe partial class Module1
   }
 
   [DebuggerStepThrough]
-  internal static unsafe eq* bfl(eq* e, tabMaterials t)
+  internal static unsafe eq* SetMaterialListForm(eq* e, tabMaterials t)
   {
     GCHandle handle = GCHandle.FromIntPtr(new System.IntPtr(*(int*)e));
     handle.Target = (object)t;
     return e;
   }
 
-  internal static unsafe tabMaterials bfm(eq* e)
+  internal static unsafe tabMaterials GetMaterialListForm(eq* e)
   {
     return (tabMaterials)GCHandle.FromIntPtr(new System.IntPtr(*(int*)e)).Target;
   }
 
-  internal static unsafe tabMaterials bfo(Microsoft.VisualC.MFC.er* e)
+  internal static unsafe tabMaterials GetHostedMaterialListForm(Microsoft.VisualC.MFC.er* e)
   {
     tabMaterials materialListForm = (tabMaterials)null;
     Microsoft.VisualC.MFC.CWinFormsControlSite* controlSite = *(Microsoft.VisualC.MFC.CWinFormsControlSite**)((nint)e + 80);
@@ -751,7 +751,7 @@ internal unsafe partial class Module1
     return bfp(e, typeof (tabMaterials), dwStyle, rect, pParentWnd, nID);
   }
 
-  internal static unsafe void bfr(Microsoft.VisualC.MFC.er* e)
+  internal static unsafe void PreSubclassMaterialListFormWindow(Microsoft.VisualC.MFC.er* e)
   {
     brb((CWnd*)e);
   }

@@ -224,19 +224,19 @@ internal unsafe partial class Module1
             case "MaterialList":
             {
                 CMaterialListDlg* dlg = (CMaterialListDlg*)NewDialog(d, sizeof(CMaterialListDlg), pParent);
-                bes(dlg);
+                DoInitMaterialListDlg(dlg);
                 er* ctrl = (er*)InitPane(d, sizeof(er));
                 bfp(ctrl, HostWindows.WS_CHILD | HostWindows.WS_VISIBLE, null, (CWnd*)dlg, 1003);
-                tabMaterials form = bfo(ctrl);
-                bfl((eq*)((nint)dlg + 120), form);
+                tabMaterials form = GetHostedMaterialListForm(ctrl);
+                SetMaterialListForm((eq*)((nint)dlg + 120), form);
                 form.m_pHost = doc.Services;
                 d.Form = form;
                 Action fill = () =>
                 {
-                    bfi(dlg);
+                    ClearMaterialListDlg(dlg);
                     form.materialList.Columns.Add("Name", 500);
                     foreach (HostMaterial m in doc.Materials)
-                        fixed (char* p = m.Name) bfh(dlg, p, m.Native, m.Name == doc.CurrentMaterial ? 1 : 0);
+                        fixed (char* p = m.Name) AddMaterialListDlgItem(dlg, p, m.Native, m.Name == doc.CurrentMaterial ? 1 : 0);
                 };
                 fill();
                 d.OnChange = (what, item) => { if (what == HostChange.Materials) fill(); };
