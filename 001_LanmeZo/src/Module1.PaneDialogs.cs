@@ -247,17 +247,17 @@ internal unsafe partial class Module1
     ((DecalPropForm)GCHandle.FromIntPtr(new System.IntPtr(*(int*)((nint)e + 4))).Target).SetColor(pCol);
   }
 
-  internal static unsafe void bba(CObjPropDlg* e)
+  internal static unsafe void DoInitObjPropDlg(CObjPropDlg* e)
   {
     aut((CArWinFormDlg*)e);
   }
 
-  internal static unsafe void bbd(CSunDlg* e)
+  internal static unsafe void DoInitSunDlg(CSunDlg* e)
   {
     bmh(e, 0);
   }
 
-  internal static unsafe void bbe(CRenderDlg* e)
+  internal static unsafe void DoInitRenderDlg(CRenderDlg* e)
   {
     biu(e, 0);
   }
@@ -812,36 +812,36 @@ internal unsafe partial class Module1
     ((BatchForm)GCHandle.FromIntPtr(new System.IntPtr(*(int*)((nint)e + 4))).Target).BatchList.Items.Add((object)new string(pName));
   }
 
-  internal static unsafe CRuntimeClass* bfz()
+  internal static unsafe CRuntimeClass* GetRuntimeClassOfObjPropDlg()
   {
     return auq();
   }
 
   internal static unsafe CObjPropDlgControl* bgd(CObjPropDlgControl* e)
   {
-    bgg((es*)e);
+    AllocObjPropForm((es*)e);
     return e;
   }
 
-  internal static unsafe void bge(CObjPropDlg* e, char* pMessage)
+  internal static unsafe void SetObjPropDlgStatus(CObjPropDlg* e, char* pMessage)
   {
     bgi((es*)((nint)e + 144)).Status.Text = new string(pMessage);
   }
 
-  internal static unsafe void bgf(CObjPropDlg* e)
+  internal static unsafe void UpdateObjPropDlg(CObjPropDlg* e)
   {
     bgi((es*)((nint)e + 144)).Update();
   }
 
   [DebuggerStepThrough]
-  internal static unsafe es* bgg(es* e)
+  internal static unsafe es* AllocObjPropForm(es* e)
   {
     *(int*)e = (int)GCHandle.ToIntPtr(GCHandle.Alloc((object)null));
     return e;
   }
 
   [DebuggerStepThrough]
-  internal static unsafe es* bgh(es* e, ObjPropForm t)
+  internal static unsafe es* SetObjPropForm(es* e, ObjPropForm t)
   {
     GCHandle handle = GCHandle.FromIntPtr(new System.IntPtr(*(int*)e));
     handle.Target = (object)t;

@@ -245,28 +245,28 @@ internal unsafe partial class Module1
             case "ObjectProperties":
             {
                 CObjPropDlg* dlg = (CObjPropDlg*)NewDialog(d, sizeof(CObjPropDlg), pParent);
-                bba(dlg);
+                DoInitObjPropDlg(dlg);
                 bgd((CObjPropDlgControl*)((nint)dlg + 144));
                 ObjPropFormControl* ctrl = (ObjPropFormControl*)InitPane(d, sizeof(ObjPropFormControl));
                 Create(ctrl, HostWindows.WS_CHILD | HostWindows.WS_VISIBLE, null, (CWnd*)dlg, 1004);
                 ObjPropForm form = gFormObj(ctrl);
-                bgh((es*)((nint)dlg + 144), form);
+                SetObjPropForm((es*)((nint)dlg + 144), form);
                 form.Init(dlg);
                 ReadObjPropDlg(dlg);
-                bgf(dlg);
-                fixed (char* p = doc.SelectionStatus()) bge(dlg, p);
+                UpdateObjPropDlg(dlg);
+                fixed (char* p = doc.SelectionStatus()) SetObjPropDlgStatus(dlg, p);
                 d.Form = form;
                 d.OnChange = (what, item) =>
                 {
-                    if (what == HostChange.Objects || what == HostChange.Selection) { ReadObjPropDlg(dlg); bgf(dlg); }
-                    else if (what == HostChange.Status) fixed (char* p = (string)item) bge(dlg, p);
+                    if (what == HostChange.Objects || what == HostChange.Selection) { ReadObjPropDlg(dlg); UpdateObjPropDlg(dlg); }
+                    else if (what == HostChange.Status) fixed (char* p = (string)item) SetObjPropDlgStatus(dlg, p);
                 };
                 break;
             }
             case "Sun":
             {
                 CSunDlg* dlg = (CSunDlg*)NewDialog(d, sizeof(CSunDlg), pParent);
-                bbd(dlg);
+                DoInitSunDlg(dlg);
                 SunFormControl* ctrl = (SunFormControl*)InitPane(d, sizeof(SunFormControl));
                 Create(ctrl, HostWindows.WS_CHILD | HostWindows.WS_VISIBLE, null, (CWnd*)dlg, 1005);
                 ArSunForm.SunForm form = gFormObj(ctrl);
