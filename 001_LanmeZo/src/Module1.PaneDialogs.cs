@@ -157,12 +157,12 @@ internal unsafe partial class Module1
     return (ControlPanelForm)GCHandle.FromIntPtr(new System.IntPtr(*(int*)e)).Target;
   }
 
-  internal static unsafe int bag(a.dq* _Dest, char* _Source)
+  internal static unsafe int CopyToWideBuffer(a.dq* _Dest, char* _Source)
   {
     return wcscpy_s((char*)_Dest, 256U, _Source);
   }
 
-  internal static unsafe int bah(a.ce* _Dest, char* _Source)
+  internal static unsafe int AppendToPathBuffer(a.ce* _Dest, char* _Source)
   {
     return wcscat_s((char*)_Dest, 260U, _Source);
   }
@@ -194,7 +194,7 @@ internal unsafe partial class Module1
     return (Form)GCHandle.FromIntPtr(new System.IntPtr(*(int*)e)).Target;
   }
 
-  internal static unsafe int bar(CMyConvertLibNotify* e, int Action, int m_nCompleted, int m_nTotal)
+  internal static unsafe int NotifyConvertLibProgress(CMyConvertLibNotify* e, int Action, int m_nCompleted, int m_nTotal)
   {
     ConvertMaterialLib target = (ConvertMaterialLib)GCHandle.FromIntPtr(new System.IntPtr(*(int*)((nint)e + 4))).Target;
     if (Action == 2)
@@ -237,12 +237,12 @@ internal unsafe partial class Module1
     return 0;
   }
 
-  internal static unsafe void bax(CDecalColorPickerCB* e, float* pCol)
+  internal static unsafe void GetDecalPickerColor(CDecalColorPickerCB* e, float* pCol)
   {
     ((DecalPropForm)GCHandle.FromIntPtr(new System.IntPtr(*(int*)((nint)e + 4))).Target).GetColor(pCol);
   }
 
-  internal static unsafe void bay(CDecalColorPickerCB* e, float* pCol)
+  internal static unsafe void SetDecalPickerColor(CDecalColorPickerCB* e, float* pCol)
   {
     ((DecalPropForm)GCHandle.FromIntPtr(new System.IntPtr(*(int*)((nint)e + 4))).Target).SetColor(pCol);
   }
@@ -469,12 +469,12 @@ internal unsafe partial class Module1
     brb((CWnd*)e);
   }
 
-  internal static unsafe void bdj(CLightColorPickerCB* e, float* pCol)
+  internal static unsafe void GetLightPickerColor(CLightColorPickerCB* e, float* pCol)
   {
     ((LightPropsForm)GCHandle.FromIntPtr(new System.IntPtr(*(int*)((nint)e + 4))).Target).GetColor(pCol);
   }
 
-  internal static unsafe void bdk(CLightColorPickerCB* e, float* pCol)
+  internal static unsafe void SetLightPickerColor(CLightColorPickerCB* e, float* pCol)
   {
     ((LightPropsForm)GCHandle.FromIntPtr(new System.IntPtr(*(int*)((nint)e + 4))).Target).SetColor(pCol);
   }
@@ -624,7 +624,7 @@ internal unsafe partial class Module1
     brb((CWnd*)e);
   }
 
-  internal static unsafe void ber(CWnd* e, tagPOINT* lpPoint)
+  internal static unsafe void WndScreenToClient(CWnd* e, tagPOINT* lpPoint)
   {
     ScreenToClient(*(HWND__**)((nint)e + 32), lpPoint);
   }
@@ -782,32 +782,32 @@ internal unsafe partial class Module1
     return num;
   }
 
-  internal static unsafe void bft(CNavViewCB* e, char* pName)
+  internal static unsafe void AddNavViewName(CNavViewCB* e, char* pName)
   {
     ((NavForm)GCHandle.FromIntPtr(new System.IntPtr(*(int*)((nint)e + 4))).Target).AddView(pName);
   }
 
-  internal static unsafe void bfu(CSelectViewCB* e, char* pName)
+  internal static unsafe void AddSelectViewName(CSelectViewCB* e, char* pName)
   {
     ((SelectViewForm)GCHandle.FromIntPtr(new System.IntPtr(*(int*)((nint)e + 4))).Target).listBox1.Items.Add((object)new string(pName));
   }
 
-  internal static unsafe void bfv(CSelectSlideCB* e, char* pName)
+  internal static unsafe void AddSelectSlideName(CSelectSlideCB* e, char* pName)
   {
     ((SlideShowForm)GCHandle.FromIntPtr(new System.IntPtr(*(int*)((nint)e + 4))).Target).listBox1.Items.Add((object)new string(pName));
   }
 
-  internal static unsafe void bfw(CGetSlidesCB* e, char* pName)
+  internal static unsafe void AddSlideShowName(CGetSlidesCB* e, char* pName)
   {
     ((SlideShowForm)GCHandle.FromIntPtr(new System.IntPtr(*(int*)((nint)e + 4))).Target).SlideShowList.Items.Add((object)new string(pName));
   }
 
-  internal static unsafe void bfx(CGetSunStudiesCB* e, char* pName)
+  internal static unsafe void AddSunStudyName(CGetSunStudiesCB* e, char* pName)
   {
     ((SunStudy)GCHandle.FromIntPtr(new System.IntPtr(*(int*)((nint)e + 4))).Target).SunStudyList.Items.Add((object)new string(pName));
   }
 
-  internal static unsafe void bfy(CGetBatchJobCB* e, char* pName)
+  internal static unsafe void AddBatchJobName(CGetBatchJobCB* e, char* pName)
   {
     ((BatchForm)GCHandle.FromIntPtr(new System.IntPtr(*(int*)((nint)e + 4))).Target).BatchList.Items.Add((object)new string(pName));
   }

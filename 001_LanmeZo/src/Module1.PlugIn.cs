@@ -62,13 +62,13 @@ internal unsafe partial class Module1
         *(int*)((nint)cb + 4) = (int)GCHandle.ToIntPtr(GCHandle.Alloc(form));
         try
         {
-            if (form is DecalPropForm) bax((CDecalColorPickerCB*)cb, col);
-            else bdj((CLightColorPickerCB*)cb, col);
+            if (form is DecalPropForm) GetDecalPickerColor((CDecalColorPickerCB*)cb, col);
+            else GetLightPickerColor((CLightColorPickerCB*)cb, col);
             int ok = PickColor(col, pParent);
             if (ok != 0)
             {
-                if (form is DecalPropForm) bay((CDecalColorPickerCB*)cb, col);
-                else bdk((CLightColorPickerCB*)cb, col);
+                if (form is DecalPropForm) SetDecalPickerColor((CDecalColorPickerCB*)cb, col);
+                else SetLightPickerColor((CLightColorPickerCB*)cb, col);
             }
             return ok;
         }

@@ -978,7 +978,7 @@ partial class Module1
     /// valid for the whole call, and returns an int.
     /// </summary>
     [SuppressUnmanagedCodeSecurity]
-    public static unsafe int ToolkitConvertMaterialLib(CArToolkit* p0, char* p1, int p2, int p3, CConvertMaterialLibNotify* p4) { nint n = (nint)p4; return HostToolkit.ConvertMaterialLib(new string(p1), p2 != 0, p3 != 0, (a, c, t) => bar((CMyConvertLibNotify*)n, a, c, t)); }
+    public static unsafe int ToolkitConvertMaterialLib(CArToolkit* p0, char* p1, int p2, int p3, CConvertMaterialLibNotify* p4) { nint n = (nint)p4; return HostToolkit.ConvertMaterialLib(new string(p1), p2 != 0, p3 != 0, (a, c, t) => NotifyConvertLibProgress((CMyConvertLibNotify*)n, a, c, t)); }
 
     /// <summary>
     /// DecalCreate has two-pointer and one-pointer overloads chosen by argument count. DecalAssign

@@ -96,42 +96,42 @@ internal unsafe partial class Module1
     internal static void GetNavViews(NavForm form, HostDocument doc)
     {
         CNavViewCB* cb = NewCallback<CNavViewCB>(form);
-        foreach (string n in ViewNames(doc)) fixed (char* p = n) bft(cb, p);
+        foreach (string n in ViewNames(doc)) fixed (char* p = n) AddNavViewName(cb, p);
         FreeCallback(cb);
     }
 
     internal static void GetSelectViews(SelectViewForm form, HostDocument doc)
     {
         CSelectViewCB* cb = NewCallback<CSelectViewCB>(form);
-        foreach (string n in ViewNames(doc)) fixed (char* p = n) bfu(cb, p);
+        foreach (string n in ViewNames(doc)) fixed (char* p = n) AddSelectViewName(cb, p);
         FreeCallback(cb);
     }
 
     internal static void AddSlides(SlideShowForm form, IEnumerable<string> views)
     {
         CSelectSlideCB* cb = NewCallback<CSelectSlideCB>(form);
-        foreach (string n in views) fixed (char* p = n) bfv(cb, p);
+        foreach (string n in views) fixed (char* p = n) AddSelectSlideName(cb, p);
         FreeCallback(cb);
     }
 
     internal static void GetSlideShows(SlideShowForm form, HostDocument doc)
     {
         CGetSlidesCB* cb = NewCallback<CGetSlidesCB>(form);
-        foreach (string n in doc.SlideShows.Keys) fixed (char* p = n) bfw(cb, p);
+        foreach (string n in doc.SlideShows.Keys) fixed (char* p = n) AddSlideShowName(cb, p);
         FreeCallback(cb);
     }
 
     internal static void GetSunStudies(SunStudy form, HostDocument doc)
     {
         CGetSunStudiesCB* cb = NewCallback<CGetSunStudiesCB>(form);
-        foreach (string n in doc.SunStudies.Keys) fixed (char* p = n) bfx(cb, p);
+        foreach (string n in doc.SunStudies.Keys) fixed (char* p = n) AddSunStudyName(cb, p);
         FreeCallback(cb);
     }
 
     internal static void GetBatchJobs(BatchForm form, HostDocument doc)
     {
         CGetBatchJobCB* cb = NewCallback<CGetBatchJobCB>(form);
-        foreach (string n in doc.BatchJobs.Keys) fixed (char* p = n) bfy(cb, p);
+        foreach (string n in doc.BatchJobs.Keys) fixed (char* p = n) AddBatchJobName(cb, p);
         FreeCallback(cb);
     }
 

@@ -1,6 +1,6 @@
 /*
  * Progress window of a legacy material library conversion. The conversion's notify callback
- * (Module1.bar) sets the bar's range and position and closes the window at the end; Cancel sets
+ * (Module1.NotifyConvertLibProgress) sets the bar's range and position and closes the window at the end; Cancel sets
  * the notify object's stop flag, so the next callback stops the conversion.
  */
 using System;
