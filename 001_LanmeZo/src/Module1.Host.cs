@@ -94,26 +94,26 @@ internal unsafe partial class Module1
     internal static CHdrDlg* bbk(CHdrDlg* p, nint pParentWnd)
     {
         aus((CArWinFormDlg*)p, pParentWnd);
-        bbs((CHdrDlgControl*)((nint)p + 120));
+        ConstructorCHdrDlgControl((CHdrDlgControl*)((nint)p + 120));
         return p;
     }
     internal static CLayerDlg* bcn(CLayerDlg* p, nint pParentWnd)
     {
         aus((CArWinFormDlg*)p, pParentWnd);
-        bcu((CLayerDlgControl*)((nint)p + 120));
+        ConstructorCLayerDlgControl((CLayerDlgControl*)((nint)p + 120));
         return p;
     }
     internal static CLightsDlg* bds(CLightsDlg* p, nint pParentWnd)
     {
         aus((CArWinFormDlg*)p, pParentWnd);
-        bdt(p);
-        bea((CLightsDlgControl*)((nint)p + 680));
+        InitLightsDlgDefaults(p);
+        ConstructorCLightsDlgControl((CLightsDlgControl*)((nint)p + 680));
         return p;
     }
     internal static CMaterialListDlg* bey(CMaterialListDlg* p, nint pParentWnd)
     {
         aus((CArWinFormDlg*)p, pParentWnd);
-        bff((CMaterialListDlgControl*)((nint)p + 120));
+        ConstructorCMaterialListDlgControl((CMaterialListDlgControl*)((nint)p + 120));
         return p;
     }
     internal static CSunDlg* bmh(CSunDlg* p, nint pParentWnd)
@@ -147,11 +147,11 @@ internal unsafe partial class Module1
     // Destructors of the form holders.
     internal static void atn(CAmbientDlgControl* p) { aue((cl*)p); }
     internal static void aww(CColorPickerDlgControl* p) { axk((df*)p); }
-    internal static void ayt(CControlPanelPtr* p) { bac((dp*)p); }
-    internal static void bat(CCPInput* p) { bac((dp*)((nint)p + 4)); }
-    internal static void bcj(CLayerDlgControl* p) { bcz((ei*)p); }
-    internal static void bdo(CLightsDlgControl* p) { bei((em*)p); }
-    internal static void beu(CMaterialListDlgControl* p) { bfk((eq*)p); }
+    internal static void ayt(CControlPanelPtr* p) { FreeControlPanelForm((dp*)p); }
+    internal static void bat(CCPInput* p) { FreeControlPanelForm((dp*)((nint)p + 4)); }
+    internal static void bcj(CLayerDlgControl* p) { FreeLayerForm((ei*)p); }
+    internal static void bdo(CLightsDlgControl* p) { FreeLightsForm((em*)p); }
+    internal static void beu(CMaterialListDlgControl* p) { FreeMaterialListForm((eq*)p); }
     internal static void DestroyRaytraceFormPtr(CRaytraceFormPtr* e) { FreeRaytraceForm((RaytraceFormRoot*)e); }
     internal static void DestroyRenderDlgControl(CRenderDlgControl* e) { FreeRenderForm((RenderFormRoot*)e); }
     internal static void DestroyRenderSettingsDlgControl(CRenderSettingsDlgControl* e) { FreeRenderSettings((RenderSettingsRoot*)e); }

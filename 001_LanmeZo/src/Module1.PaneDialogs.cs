@@ -8,15 +8,15 @@ using LanmeZo;
 
 internal unsafe partial class Module1
 {
-  internal static unsafe void azf(CControlPanelDlg* e, uint nType, int cx, int cy)
+  internal static unsafe void OnControlPanelDlgSize(CControlPanelDlg* e, uint nType, int cx, int cy)
   {
     aun((CWnd*)e, nType, cx, cy);
-    if (*(int*)((nint)e + 116) != 0 && bae((dp*)((nint)e + 116)) != null && IsWindow(*(HWND__**)((nint)e + 32)) != 0)
+    if (*(int*)((nint)e + 116) != 0 && ReadControlPanelForm((dp*)((nint)e + 116)) != null && IsWindow(*(HWND__**)((nint)e + 32)) != 0)
     {
       System.Drawing.Point k = new System.Drawing.Point(0, 0);
-      baf((dp*)((nint)e + 116)).Location = k;
+      GetControlPanelForm((dp*)((nint)e + 116)).Location = k;
       System.Drawing.Size m = new System.Drawing.Size(cx, cy);
-      baf((dp*)((nint)e + 116)).Size = m;
+      GetControlPanelForm((dp*)((nint)e + 116)).Size = m;
     }
   }
 
@@ -28,75 +28,75 @@ internal unsafe partial class Module1
   {
   }
 
-  internal static unsafe int azi(CControlPanelDlg* e, char* pName, CArMaterial* pMat, int bSelected)
+  internal static unsafe int AddControlPanelDlgItem(CControlPanelDlg* e, char* pName, CArMaterial* pMat, int bSelected)
   {
     return 0;
   }
 
-  internal static unsafe void azj(CControlPanelDlg* e)
+  internal static unsafe void ResetControlPanelDlg(CControlPanelDlg* e)
   {
-    baf((dp*)((nint)e + 116)).Reset();
+    GetControlPanelForm((dp*)((nint)e + 116)).Reset();
   }
 
-  internal static unsafe void azk(CControlPanelDlg* e)
+  internal static unsafe void UpdateControlPanelMaterials(CControlPanelDlg* e)
   {
-    baf((dp*)((nint)e + 116)).UpdateMaterials();
+    GetControlPanelForm((dp*)((nint)e + 116)).UpdateMaterials();
   }
 
-  internal static unsafe void azl(CControlPanelDlg* e)
+  internal static unsafe void UpdateControlPanelLayers(CControlPanelDlg* e)
   {
-    baf((dp*)((nint)e + 116)).UpdateLayers();
+    GetControlPanelForm((dp*)((nint)e + 116)).UpdateLayers();
   }
 
-  internal static unsafe void azm(CControlPanelDlg* e)
+  internal static unsafe void UpdateControlPanelObjectProperties(CControlPanelDlg* e)
   {
-    baf((dp*)((nint)e + 116)).UpdateObjectProperties();
+    GetControlPanelForm((dp*)((nint)e + 116)).UpdateObjectProperties();
   }
 
-  internal static unsafe void azn(CControlPanelDlg* e)
+  internal static unsafe void UpdateControlPanelGroundPlane(CControlPanelDlg* e)
   {
-    baf((dp*)((nint)e + 116)).UpdateGroundPlane();
+    GetControlPanelForm((dp*)((nint)e + 116)).UpdateGroundPlane();
   }
 
-  internal static unsafe void azo(CControlPanelDlg* e, CArLight* pLight, int Id)
+  internal static unsafe void AddControlPanelLight(CControlPanelDlg* e, CArLight* pLight, int Id)
   {
-    baf((dp*)((nint)e + 116)).AddLight(pLight, Id);
+    GetControlPanelForm((dp*)((nint)e + 116)).AddLight(pLight, Id);
   }
 
-  internal static unsafe int azp(CControlPanelDlg* e, char* pName)
+  internal static unsafe int AddControlPanelLightingScheme(CControlPanelDlg* e, char* pName)
   {
-    baf((dp*)((nint)e + 116)).AddLightingScheme(pName);
+    GetControlPanelForm((dp*)((nint)e + 116)).AddLightingScheme(pName);
     return 1;
   }
 
-  internal static unsafe void azq(CControlPanelDlg* e)
+  internal static unsafe void UpdateControlPanelLights(CControlPanelDlg* e)
   {
-    baf((dp*)((nint)e + 116)).UpdateLights();
+    GetControlPanelForm((dp*)((nint)e + 116)).UpdateLights();
   }
 
-  internal static unsafe void azr(CControlPanelDlg* e, int Id)
+  internal static unsafe void RemoveControlPanelLight(CControlPanelDlg* e, int Id)
   {
-    baf((dp*)((nint)e + 116)).RemoveLight(Id);
+    GetControlPanelForm((dp*)((nint)e + 116)).RemoveLight(Id);
   }
 
-  internal static unsafe void azs(CControlPanelDlg* e, int bSelect)
+  internal static unsafe void SelectAllControlPanelLights(CControlPanelDlg* e, int bSelect)
   {
-    baf((dp*)((nint)e + 116)).SelectAllLights(bSelect);
+    GetControlPanelForm((dp*)((nint)e + 116)).SelectAllLights(bSelect);
   }
 
-  internal static unsafe void azt(CControlPanelDlg* e, int Id, int bSelect)
+  internal static unsafe void SelectControlPanelLight(CControlPanelDlg* e, int Id, int bSelect)
   {
-    baf((dp*)((nint)e + 116)).SelectLight(Id, bSelect);
+    GetControlPanelForm((dp*)((nint)e + 116)).SelectLight(Id, bSelect);
   }
 
-  internal static unsafe void azu(CControlPanelDlg* e, CGenericFormPtr* pForm)
+  internal static unsafe void CloseControlPanelGenericForm(CControlPanelDlg* e, CGenericFormPtr* pForm)
   {
-    baf((dp*)((nint)e + 116)).CloseForm(pForm);
+    GetControlPanelForm((dp*)((nint)e + 116)).CloseForm(pForm);
   }
 
-  internal static unsafe void azv(CControlPanelDlg* e, CGenericFormPtr* pForm)
+  internal static unsafe void ShowControlPanelGenericForm(CControlPanelDlg* e, CGenericFormPtr* pForm)
   {
-    baf((dp*)((nint)e + 116)).ShowForm(pForm);
+    GetControlPanelForm((dp*)((nint)e + 116)).ShowForm(pForm);
   }
 
   internal static unsafe int azw(CControlPanelDlg* e, int nObjects, int* pObject)
@@ -104,20 +104,20 @@ internal unsafe partial class Module1
     return 0;
   }
 
-  internal static unsafe int azy(CControlPanelDlg* e, [MarshalAs(UnmanagedType.U1)] bool bEnable)
+  internal static unsafe int EnableControlPanelNavForms(CControlPanelDlg* e, [MarshalAs(UnmanagedType.U1)] bool bEnable)
   {
-    return baf((dp*)((nint)e + 116)).EnableNavForms(bEnable);
+    return GetControlPanelForm((dp*)((nint)e + 116)).EnableNavForms(bEnable);
   }
 
   [DebuggerStepThrough]
-  internal static unsafe dn* azz(dn* e)
+  internal static unsafe dn* AllocGenericForm(dn* e)
   {
     *(int*)e = (int)GCHandle.ToIntPtr(GCHandle.Alloc((object)null));
     return e;
   }
 
   [DebuggerStepThrough]
-  internal static unsafe dn* baa(dn* e, Form t)
+  internal static unsafe dn* SetGenericForm(dn* e, Form t)
   {
     GCHandle handle = GCHandle.FromIntPtr(new System.IntPtr(*(int*)e));
     handle.Target = (object)t;
@@ -125,14 +125,14 @@ internal unsafe partial class Module1
   }
 
   [DebuggerStepThrough]
-  internal static unsafe dp* bab(dp* e)
+  internal static unsafe dp* AllocControlPanelForm(dp* e)
   {
     *(int*)e = (int)GCHandle.ToIntPtr(GCHandle.Alloc((object)null));
     return e;
   }
 
   [DebuggerStepThrough]
-  internal static unsafe void bac(dp* e)
+  internal static unsafe void FreeControlPanelForm(dp* e)
   {
     GCHandle handle = GCHandle.FromIntPtr(new System.IntPtr(*(int*)e));
     handle.Free();
@@ -140,34 +140,34 @@ internal unsafe partial class Module1
   }
 
   [DebuggerStepThrough]
-  internal static unsafe dp* bad(dp* e, ControlPanelForm t)
+  internal static unsafe dp* SetControlPanelForm(dp* e, ControlPanelForm t)
   {
     GCHandle handle = GCHandle.FromIntPtr(new System.IntPtr(*(int*)e));
     handle.Target = (object)t;
     return e;
   }
 
-  internal static unsafe ControlPanelForm bae(dp* e)
+  internal static unsafe ControlPanelForm ReadControlPanelForm(dp* e)
   {
     return (ControlPanelForm)GCHandle.FromIntPtr(new System.IntPtr(*(int*)e)).Target;
   }
 
-  internal static unsafe ControlPanelForm baf(dp* e)
+  internal static unsafe ControlPanelForm GetControlPanelForm(dp* e)
   {
     return (ControlPanelForm)GCHandle.FromIntPtr(new System.IntPtr(*(int*)e)).Target;
   }
 
-  internal static unsafe int bag(a.dq* _Dest, char* _Source)
+  internal static unsafe int CopyToWideBuffer(a.dq* _Dest, char* _Source)
   {
     return wcscpy_s((char*)_Dest, 256U, _Source);
   }
 
-  internal static unsafe int bah(a.ce* _Dest, char* _Source)
+  internal static unsafe int AppendToPathBuffer(a.ce* _Dest, char* _Source)
   {
     return wcscat_s((char*)_Dest, 260U, _Source);
   }
 
-  internal static unsafe ControlPanelForm baj(Microsoft.VisualC.MFC.dr* e)
+  internal static unsafe ControlPanelForm GetHostedControlPanelForm(Microsoft.VisualC.MFC.dr* e)
   {
     ControlPanelForm controlPanelForm = (ControlPanelForm)null;
     Microsoft.VisualC.MFC.CWinFormsControlSite* controlSite = *(Microsoft.VisualC.MFC.CWinFormsControlSite**)((nint)e + 80);
@@ -184,17 +184,17 @@ internal unsafe partial class Module1
     return bak(e, typeof (ControlPanelForm), dwStyle, rect, pParentWnd, nID);
   }
 
-  internal static unsafe void bam(Microsoft.VisualC.MFC.dr* e)
+  internal static unsafe void PreSubclassControlPanelFormWindow(Microsoft.VisualC.MFC.dr* e)
   {
     brb((CWnd*)e);
   }
 
-  internal static unsafe Form bao(dn* e)
+  internal static unsafe Form GetGenericForm(dn* e)
   {
     return (Form)GCHandle.FromIntPtr(new System.IntPtr(*(int*)e)).Target;
   }
 
-  internal static unsafe int bar(CMyConvertLibNotify* e, int Action, int m_nCompleted, int m_nTotal)
+  internal static unsafe int NotifyConvertLibProgress(CMyConvertLibNotify* e, int Action, int m_nCompleted, int m_nTotal)
   {
     ConvertMaterialLib target = (ConvertMaterialLib)GCHandle.FromIntPtr(new System.IntPtr(*(int*)((nint)e + 4))).Target;
     if (Action == 2)
@@ -222,14 +222,14 @@ internal unsafe partial class Module1
     return num;
   }
 
-  internal static unsafe int bau(CCPInput* e, char* pName, CArMaterial* pMat, int bSelected)
+  internal static unsafe int AddControlPanelInputItem(CCPInput* e, char* pName, CArMaterial* pMat, int bSelected)
   {
-    return baf((dp*)((nint)e + 4)).AddItem(pName, pMat, bSelected);
+    return GetControlPanelForm((dp*)((nint)e + 4)).AddItem(pName, pMat, bSelected);
   }
 
-  internal static unsafe int bav(CCPInput* e, char* pName, char* pMat)
+  internal static unsafe int AddControlPanelInputLayer(CCPInput* e, char* pName, char* pMat)
   {
-    return baf((dp*)((nint)e + 4)).AddLayer(pName, pMat);
+    return GetControlPanelForm((dp*)((nint)e + 4)).AddLayer(pName, pMat);
   }
 
   internal static unsafe int baw(CCPServices* e, char* pKey)
@@ -237,44 +237,44 @@ internal unsafe partial class Module1
     return 0;
   }
 
-  internal static unsafe void bax(CDecalColorPickerCB* e, float* pCol)
+  internal static unsafe void GetDecalPickerColor(CDecalColorPickerCB* e, float* pCol)
   {
     ((DecalPropForm)GCHandle.FromIntPtr(new System.IntPtr(*(int*)((nint)e + 4))).Target).GetColor(pCol);
   }
 
-  internal static unsafe void bay(CDecalColorPickerCB* e, float* pCol)
+  internal static unsafe void SetDecalPickerColor(CDecalColorPickerCB* e, float* pCol)
   {
     ((DecalPropForm)GCHandle.FromIntPtr(new System.IntPtr(*(int*)((nint)e + 4))).Target).SetColor(pCol);
   }
 
-  internal static unsafe void bba(CObjPropDlg* e)
+  internal static unsafe void DoInitObjPropDlg(CObjPropDlg* e)
   {
     aut((CArWinFormDlg*)e);
   }
 
-  internal static unsafe void bbd(CSunDlg* e)
+  internal static unsafe void DoInitSunDlg(CSunDlg* e)
   {
     bmh(e, 0);
   }
 
-  internal static unsafe void bbe(CRenderDlg* e)
+  internal static unsafe void DoInitRenderDlg(CRenderDlg* e)
   {
     biu(e, 0);
   }
 
-  internal static unsafe void bbf(CHdrDlg* e)
+  internal static unsafe void DoInitHdrDlg(CHdrDlg* e)
   {
     bbk(e, 0);
   }
 
-  internal static unsafe CRuntimeClass* bbh()
+  internal static unsafe CRuntimeClass* GetRuntimeClassOfHdrDlg()
   {
     return auq();
   }
 
-  internal static unsafe void* bbm(CHdrDlgControl* e, uint i)
+  internal static unsafe void* DestructorCHdrDlgControl(CHdrDlgControl* e, uint i)
   {
-    bbn(e);
+    FreeHdrDlgControl(e);
     if ((i & 1) != 0)
     {
       delete((void*)e);
@@ -282,33 +282,33 @@ internal unsafe partial class Module1
     return (void*)e;
   }
 
-  internal static unsafe void bbn(CHdrDlgControl* e)
+  internal static unsafe void FreeHdrDlgControl(CHdrDlgControl* e)
   {
-    bby((ef*)e);
+    FreeHdrSkyForm((ef*)e);
   }
 
-  internal static unsafe void bbo(CHdrDlg* e, CDataExchange* pDX)
+  internal static unsafe void DoDataExchangeOfHdrDlg(CHdrDlg* e, CDataExchange* pDX)
   {
     auu((CArWinFormDlg*)e, pDX);
   }
 
-  internal static unsafe AFX_MSGMAP* bbp(CHdrDlg* e)
+  internal static unsafe AFX_MSGMAP* GetMessageMapOfHdrDlg(CHdrDlg* e)
   {
     return bbq();
   }
 
-  internal static unsafe CHdrDlgControl* bbs(CHdrDlgControl* e)
+  internal static unsafe CHdrDlgControl* ConstructorCHdrDlgControl(CHdrDlgControl* e)
   {
-    bbx((ef*)e);
+    AllocHdrSkyForm((ef*)e);
     return e;
   }
 
-  internal static unsafe void bbt(CHdrDlg* e)
+  internal static unsafe void OnHdrDlgOK(CHdrDlg* e)
   {
     bud((CDialog*)e);
   }
 
-  internal static unsafe void bbu(CHdrDlg* e)
+  internal static unsafe void OnHdrDlgCancel(CHdrDlg* e)
   {
     buc((CDialog*)e);
   }
@@ -318,20 +318,20 @@ internal unsafe partial class Module1
     return 1;
   }
 
-  internal static unsafe void bbw(CHdrDlg* e)
+  internal static unsafe void ResetHdrDlg(CHdrDlg* e)
   {
-    bca((ef*)((nint)e + 120)).Reset();
+    GetHdrSkyForm((ef*)((nint)e + 120)).Reset();
   }
 
   [DebuggerStepThrough]
-  internal static unsafe ef* bbx(ef* e)
+  internal static unsafe ef* AllocHdrSkyForm(ef* e)
   {
     *(int*)e = (int)GCHandle.ToIntPtr(GCHandle.Alloc((object)null));
     return e;
   }
 
   [DebuggerStepThrough]
-  internal static unsafe void bby(ef* e)
+  internal static unsafe void FreeHdrSkyForm(ef* e)
   {
     GCHandle handle = GCHandle.FromIntPtr(new System.IntPtr(*(int*)e));
     handle.Free();
@@ -339,19 +339,19 @@ internal unsafe partial class Module1
   }
 
   [DebuggerStepThrough]
-  internal static unsafe ef* bbz(ef* e, HdrSkyForm t)
+  internal static unsafe ef* SetHdrSkyForm(ef* e, HdrSkyForm t)
   {
     GCHandle handle = GCHandle.FromIntPtr(new System.IntPtr(*(int*)e));
     handle.Target = (object)t;
     return e;
   }
 
-  internal static unsafe HdrSkyForm bca(ef* e)
+  internal static unsafe HdrSkyForm GetHdrSkyForm(ef* e)
   {
     return (HdrSkyForm)GCHandle.FromIntPtr(new System.IntPtr(*(int*)e)).Target;
   }
 
-  internal static unsafe HdrSkyForm bcc(Microsoft.VisualC.MFC.eg* e)
+  internal static unsafe HdrSkyForm GetHostedHdrSkyForm(Microsoft.VisualC.MFC.eg* e)
   {
     HdrSkyForm hdrForm = (HdrSkyForm)null;
     Microsoft.VisualC.MFC.CWinFormsControlSite* controlSite = *(Microsoft.VisualC.MFC.CWinFormsControlSite**)((nint)e + 80);
@@ -368,22 +368,22 @@ internal unsafe partial class Module1
     return bcd(e, typeof (HdrSkyForm), dwStyle, rect, pParentWnd, nID);
   }
 
-  internal static unsafe void bcf(Microsoft.VisualC.MFC.eg* e)
+  internal static unsafe void PreSubclassHdrSkyFormWindow(Microsoft.VisualC.MFC.eg* e)
   {
     brb((CWnd*)e);
   }
 
-  internal static unsafe void bch(CLayerDlg* e)
+  internal static unsafe void DoInitLayerDlg(CLayerDlg* e)
   {
     bcn(e, 0);
   }
 
-  internal static unsafe CRuntimeClass* bck()
+  internal static unsafe CRuntimeClass* GetRuntimeClassOfLayerDlg()
   {
     return auq();
   }
 
-  internal static unsafe void* bcp(CLayerDlgControl* e, uint i)
+  internal static unsafe void* DestructorCLayerDlgControl(CLayerDlgControl* e, uint i)
   {
     bcj(e);
     if ((i & 1) != 0)
@@ -393,19 +393,19 @@ internal unsafe partial class Module1
     return (void*)e;
   }
 
-  internal static unsafe void bcq(CLayerDlg* e, CDataExchange* pDX)
+  internal static unsafe void DoDataExchangeOfLayerDlg(CLayerDlg* e, CDataExchange* pDX)
   {
     auu((CArWinFormDlg*)e, pDX);
   }
 
-  internal static unsafe AFX_MSGMAP* bcr(CLayerDlg* e)
+  internal static unsafe AFX_MSGMAP* GetMessageMapOfLayerDlg(CLayerDlg* e)
   {
     return bcs();
   }
 
-  internal static unsafe CLayerDlgControl* bcu(CLayerDlgControl* e)
+  internal static unsafe CLayerDlgControl* ConstructorCLayerDlgControl(CLayerDlgControl* e)
   {
-    bcy((ei*)e);
+    AllocLayerForm((ei*)e);
     return e;
   }
 
@@ -414,20 +414,20 @@ internal unsafe partial class Module1
     return 1;
   }
 
-  internal static unsafe void bcw(CLayerDlg* e, char* pLayer, char* pMaterial)
+  internal static unsafe void AddLayerDlgLayer(CLayerDlg* e, char* pLayer, char* pMaterial)
   {
-    bdb((ei*)((nint)e + 120)).AddLayer(pLayer, pMaterial);
+    GetLayerForm((ei*)((nint)e + 120)).AddLayer(pLayer, pMaterial);
   }
 
   [DebuggerStepThrough]
-  internal static unsafe ei* bcy(ei* e)
+  internal static unsafe ei* AllocLayerForm(ei* e)
   {
     *(int*)e = (int)GCHandle.ToIntPtr(GCHandle.Alloc((object)null));
     return e;
   }
 
   [DebuggerStepThrough]
-  internal static unsafe void bcz(ei* e)
+  internal static unsafe void FreeLayerForm(ei* e)
   {
     GCHandle handle = GCHandle.FromIntPtr(new System.IntPtr(*(int*)e));
     handle.Free();
@@ -435,19 +435,19 @@ internal unsafe partial class Module1
   }
 
   [DebuggerStepThrough]
-  internal static unsafe ei* bda(ei* e, tabMaterials t)
+  internal static unsafe ei* SetLayerForm(ei* e, tabMaterials t)
   {
     GCHandle handle = GCHandle.FromIntPtr(new System.IntPtr(*(int*)e));
     handle.Target = (object)t;
     return e;
   }
 
-  internal static unsafe tabMaterials bdb(ei* e)
+  internal static unsafe tabMaterials GetLayerForm(ei* e)
   {
     return (tabMaterials)GCHandle.FromIntPtr(new System.IntPtr(*(int*)e)).Target;
   }
 
-  internal static unsafe tabMaterials bdd(Microsoft.VisualC.MFC.ej* e)
+  internal static unsafe tabMaterials GetHostedLayerForm(Microsoft.VisualC.MFC.ej* e)
   {
     tabMaterials layerForm = (tabMaterials)null;
     Microsoft.VisualC.MFC.CWinFormsControlSite* controlSite = *(Microsoft.VisualC.MFC.CWinFormsControlSite**)((nint)e + 80);
@@ -464,32 +464,32 @@ internal unsafe partial class Module1
     return bde(e, typeof (tabMaterials), dwStyle, rect, pParentWnd, nID);
   }
 
-  internal static unsafe void bdg(Microsoft.VisualC.MFC.ej* e)
+  internal static unsafe void PreSubclassLayerFormWindow(Microsoft.VisualC.MFC.ej* e)
   {
     brb((CWnd*)e);
   }
 
-  internal static unsafe void bdj(CLightColorPickerCB* e, float* pCol)
+  internal static unsafe void GetLightPickerColor(CLightColorPickerCB* e, float* pCol)
   {
     ((LightPropsForm)GCHandle.FromIntPtr(new System.IntPtr(*(int*)((nint)e + 4))).Target).GetColor(pCol);
   }
 
-  internal static unsafe void bdk(CLightColorPickerCB* e, float* pCol)
+  internal static unsafe void SetLightPickerColor(CLightColorPickerCB* e, float* pCol)
   {
     ((LightPropsForm)GCHandle.FromIntPtr(new System.IntPtr(*(int*)((nint)e + 4))).Target).SetColor(pCol);
   }
 
-  internal static unsafe void bdl(CLightsDlg* e)
+  internal static unsafe void DoInitLightsDlg(CLightsDlg* e)
   {
     bds(e, 0);
   }
 
-  internal static unsafe CRuntimeClass* bdp()
+  internal static unsafe CRuntimeClass* GetRuntimeClassOfLightsDlg()
   {
     return auq();
   }
 
-  internal static unsafe void bdt(CLightsDlg* e)
+  internal static unsafe void InitLightsDlgDefaults(CLightsDlg* e)
   {
     *(int*)((nint)e + 680) = 0;
     *(float*)((nint)e + 644) = 1700f;
@@ -507,7 +507,7 @@ internal unsafe partial class Module1
     *(int*)((nint)e + 668) = 0;
   }
 
-  internal static unsafe void* bdv(CLightsDlgControl* e, uint i)
+  internal static unsafe void* DestructorCLightsDlgControl(CLightsDlgControl* e, uint i)
   {
     bdo(e);
     if ((i & 1) != 0)
@@ -517,28 +517,28 @@ internal unsafe partial class Module1
     return (void*)e;
   }
 
-  internal static unsafe void bdw(CLightsDlg* e, CDataExchange* pDX)
+  internal static unsafe void DoDataExchangeOfLightsDlg(CLightsDlg* e, CDataExchange* pDX)
   {
     auu((CArWinFormDlg*)e, pDX);
   }
 
-  internal static unsafe AFX_MSGMAP* bdx(CLightsDlg* e)
+  internal static unsafe AFX_MSGMAP* GetMessageMapOfLightsDlg(CLightsDlg* e)
   {
     return bdy();
   }
 
-  internal static unsafe CLightsDlgControl* bea(CLightsDlgControl* e)
+  internal static unsafe CLightsDlgControl* ConstructorCLightsDlgControl(CLightsDlgControl* e)
   {
-    beh((em*)e);
+    AllocLightsForm((em*)e);
     return e;
   }
 
-  internal static unsafe void bec(CLightsDlg* e)
+  internal static unsafe void ClearLightsDlgSelection(CLightsDlg* e)
   {
-    bek((em*)((nint)e + 680)).LightList.SelectedItems.Clear();
+    GetLightsForm((em*)((nint)e + 680)).LightList.SelectedItems.Clear();
   }
 
-  internal static unsafe int bed(CLightsDlg* e, int m_Id, int bDeselect)
+  internal static unsafe int SelectLightsDlgLight(CLightsDlg* e, int m_Id, int bDeselect)
   {
     System.Windows.Forms.ListViewItem listViewItem = (System.Windows.Forms.ListViewItem)null;
     System.Windows.Forms.ListView listView = (System.Windows.Forms.ListView)null;
@@ -550,39 +550,39 @@ internal unsafe partial class Module1
     }
     else
     {
-      listView = bek((em*)((nint)e + 680)).LightList;
+      listView = GetLightsForm((em*)((nint)e + 680)).LightList;
       listViewItem = listView.Items[index];
-      bek((em*)((nint)e + 680)).m_bIgnore = 1;
+      GetLightsForm((em*)((nint)e + 680)).m_bIgnore = 1;
       listViewItem.Selected = bDeselect == 0;
-      bek((em*)((nint)e + 680)).m_bIgnore = 0;
-      bek((em*)((nint)e + 680)).ResetLightSettings();
+      GetLightsForm((em*)((nint)e + 680)).m_bIgnore = 0;
+      GetLightsForm((em*)((nint)e + 680)).ResetLightSettings();
       num = index;
     }
     return num;
   }
 
-  internal static unsafe void bef(CLightsDlg* e)
+  internal static unsafe void ResetLightsDlg(CLightsDlg* e)
   {
-    bek((em*)((nint)e + 680)).Reset();
+    GetLightsForm((em*)((nint)e + 680)).Reset();
   }
 
-  internal static unsafe void beg(CLightsDlg* e, float* pColor)
+  internal static unsafe void SetLightsDlgColor(CLightsDlg* e, float* pColor)
   {
     *(float*)((nint)e + 632) = *pColor;
     *(float*)((nint)e + 636) = pColor[1];
     *(float*)((nint)e + 640) = pColor[2];
-    bek((em*)((nint)e + 680)).SetColor();
+    GetLightsForm((em*)((nint)e + 680)).SetColor();
   }
 
   [DebuggerStepThrough]
-  internal static unsafe em* beh(em* e)
+  internal static unsafe em* AllocLightsForm(em* e)
   {
     *(int*)e = (int)GCHandle.ToIntPtr(GCHandle.Alloc((object)null));
     return e;
   }
 
   [DebuggerStepThrough]
-  internal static unsafe void bei(em* e)
+  internal static unsafe void FreeLightsForm(em* e)
   {
     GCHandle handle = GCHandle.FromIntPtr(new System.IntPtr(*(int*)e));
     handle.Free();
@@ -590,19 +590,19 @@ internal unsafe partial class Module1
   }
 
   [DebuggerStepThrough]
-  internal static unsafe em* bej(em* e, LightsForm t)
+  internal static unsafe em* SetLightsForm(em* e, LightsForm t)
   {
     GCHandle handle = GCHandle.FromIntPtr(new System.IntPtr(*(int*)e));
     handle.Target = (object)t;
     return e;
   }
 
-  internal static unsafe LightsForm bek(em* e)
+  internal static unsafe LightsForm GetLightsForm(em* e)
   {
     return (LightsForm)GCHandle.FromIntPtr(new System.IntPtr(*(int*)e)).Target;
   }
 
-  internal static unsafe LightsForm bem(Microsoft.VisualC.MFC.en* e)
+  internal static unsafe LightsForm GetHostedLightsForm(Microsoft.VisualC.MFC.en* e)
   {
     LightsForm lightsForm = (LightsForm)null;
     Microsoft.VisualC.MFC.CWinFormsControlSite* controlSite = *(Microsoft.VisualC.MFC.CWinFormsControlSite**)((nint)e + 80);
@@ -619,27 +619,27 @@ internal unsafe partial class Module1
     return ben(e, typeof (LightsForm), dwStyle, rect, pParentWnd, nID);
   }
 
-  internal static unsafe void bep(Microsoft.VisualC.MFC.en* e)
+  internal static unsafe void PreSubclassLightsFormWindow(Microsoft.VisualC.MFC.en* e)
   {
     brb((CWnd*)e);
   }
 
-  internal static unsafe void ber(CWnd* e, tagPOINT* lpPoint)
+  internal static unsafe void WndScreenToClient(CWnd* e, tagPOINT* lpPoint)
   {
     ScreenToClient(*(HWND__**)((nint)e + 32), lpPoint);
   }
 
-  internal static unsafe void bes(CMaterialListDlg* e)
+  internal static unsafe void DoInitMaterialListDlg(CMaterialListDlg* e)
   {
     bey(e, 0);
   }
 
-  internal static unsafe CRuntimeClass* bev()
+  internal static unsafe CRuntimeClass* GetRuntimeClassOfMaterialListDlg()
   {
     return auq();
   }
 
-  internal static unsafe void* bfa(CMaterialListDlgControl* e, uint i)
+  internal static unsafe void* DestructorCMaterialListDlgControl(CMaterialListDlgControl* e, uint i)
   {
     beu(e);
     if ((i & 1) != 0)
@@ -649,28 +649,28 @@ internal unsafe partial class Module1
     return (void*)e;
   }
 
-  internal static unsafe void bfb(CMaterialListDlg* e, CDataExchange* pDX)
+  internal static unsafe void DoDataExchangeOfMaterialListDlg(CMaterialListDlg* e, CDataExchange* pDX)
   {
     atc((CWnd*)e, pDX);
   }
 
-  internal static unsafe AFX_MSGMAP* bfc(CMaterialListDlg* e)
+  internal static unsafe AFX_MSGMAP* GetMessageMapOfMaterialListDlg(CMaterialListDlg* e)
   {
     return bfd();
   }
 
-  internal static unsafe CMaterialListDlgControl* bff(CMaterialListDlgControl* e)
+  internal static unsafe CMaterialListDlgControl* ConstructorCMaterialListDlgControl(CMaterialListDlgControl* e)
   {
-    bfj((eq*)e);
+    AllocMaterialListForm((eq*)e);
     return e;
   }
 
-  internal static unsafe int bfh(CMaterialListDlg* e, char* pName, CArMaterial* pMat, int bSelected)
+  internal static unsafe int AddMaterialListDlgItem(CMaterialListDlg* e, char* pName, CArMaterial* pMat, int bSelected)
   {
     System.Windows.Forms.ListView listView = (System.Windows.Forms.ListView)null;
     System.Windows.Forms.ListViewItem listViewItem = (System.Windows.Forms.ListViewItem)null;
     System.Drawing.Image image = (System.Drawing.Image)null;
-    listView = bfm((eq*)((nint)e + 120)).materialList;
+    listView = GetMaterialListForm((eq*)((nint)e + 120)).materialList;
     listViewItem = listView.Items.Add(new string(pName));
     int num;
     if (bSelected != 0)
@@ -684,7 +684,7 @@ internal unsafe partial class Module1
     }
     else
     {
-      image = bfm((eq*)((nint)e + 120)).GetMaterialThumbnail((CArMaterial*)pMat);
+      image = GetMaterialListForm((eq*)((nint)e + 120)).GetMaterialThumbnail((CArMaterial*)pMat);
       if (image != null)
       {
         listView.LargeImageList.Images.Add(image);
@@ -695,26 +695,26 @@ internal unsafe partial class Module1
     return num;
   }
 
-  internal static unsafe void bfi(CMaterialListDlg* e)
+  internal static unsafe void ClearMaterialListDlg(CMaterialListDlg* e)
   {
     System.Drawing.Size size;
-    bfm((eq*)((nint)e + 120)).materialList.Clear();
-    bfm((eq*)((nint)e + 120)).materialList.LargeImageList = (System.Windows.Forms.ImageList)null;
-    bfm((eq*)((nint)e + 120)).materialList.LargeImageList = new System.Windows.Forms.ImageList();
+    GetMaterialListForm((eq*)((nint)e + 120)).materialList.Clear();
+    GetMaterialListForm((eq*)((nint)e + 120)).materialList.LargeImageList = (System.Windows.Forms.ImageList)null;
+    GetMaterialListForm((eq*)((nint)e + 120)).materialList.LargeImageList = new System.Windows.Forms.ImageList();
     size = new System.Drawing.Size(50, 50);
-    bfm((eq*)((nint)e + 120)).materialList.LargeImageList.ImageSize = size;
-    bfm((eq*)((nint)e + 120)).materialList.LargeImageList.ColorDepth = System.Windows.Forms.ColorDepth.Depth24Bit;
+    GetMaterialListForm((eq*)((nint)e + 120)).materialList.LargeImageList.ImageSize = size;
+    GetMaterialListForm((eq*)((nint)e + 120)).materialList.LargeImageList.ColorDepth = System.Windows.Forms.ColorDepth.Depth24Bit;
   }
 
   [DebuggerStepThrough]
-  internal static unsafe eq* bfj(eq* e)
+  internal static unsafe eq* AllocMaterialListForm(eq* e)
   {
     *(int*)e = (int)GCHandle.ToIntPtr(GCHandle.Alloc((object)null));
     return e;
   }
 
   [DebuggerStepThrough]
-  internal static unsafe void bfk(eq* e)
+  internal static unsafe void FreeMaterialListForm(eq* e)
   {
     GCHandle handle = GCHandle.FromIntPtr(new System.IntPtr(*(int*)e));
     handle.Free();
@@ -722,19 +722,19 @@ internal unsafe partial class Module1
   }
 
   [DebuggerStepThrough]
-  internal static unsafe eq* bfl(eq* e, tabMaterials t)
+  internal static unsafe eq* SetMaterialListForm(eq* e, tabMaterials t)
   {
     GCHandle handle = GCHandle.FromIntPtr(new System.IntPtr(*(int*)e));
     handle.Target = (object)t;
     return e;
   }
 
-  internal static unsafe tabMaterials bfm(eq* e)
+  internal static unsafe tabMaterials GetMaterialListForm(eq* e)
   {
     return (tabMaterials)GCHandle.FromIntPtr(new System.IntPtr(*(int*)e)).Target;
   }
 
-  internal static unsafe tabMaterials bfo(Microsoft.VisualC.MFC.er* e)
+  internal static unsafe tabMaterials GetHostedMaterialListForm(Microsoft.VisualC.MFC.er* e)
   {
     tabMaterials materialListForm = (tabMaterials)null;
     Microsoft.VisualC.MFC.CWinFormsControlSite* controlSite = *(Microsoft.VisualC.MFC.CWinFormsControlSite**)((nint)e + 80);
@@ -751,7 +751,7 @@ internal unsafe partial class Module1
     return bfp(e, typeof (tabMaterials), dwStyle, rect, pParentWnd, nID);
   }
 
-  internal static unsafe void bfr(Microsoft.VisualC.MFC.er* e)
+  internal static unsafe void PreSubclassMaterialListFormWindow(Microsoft.VisualC.MFC.er* e)
   {
     brb((CWnd*)e);
   }
@@ -782,66 +782,66 @@ internal unsafe partial class Module1
     return num;
   }
 
-  internal static unsafe void bft(CNavViewCB* e, char* pName)
+  internal static unsafe void AddNavViewName(CNavViewCB* e, char* pName)
   {
     ((NavForm)GCHandle.FromIntPtr(new System.IntPtr(*(int*)((nint)e + 4))).Target).AddView(pName);
   }
 
-  internal static unsafe void bfu(CSelectViewCB* e, char* pName)
+  internal static unsafe void AddSelectViewName(CSelectViewCB* e, char* pName)
   {
     ((SelectViewForm)GCHandle.FromIntPtr(new System.IntPtr(*(int*)((nint)e + 4))).Target).listBox1.Items.Add((object)new string(pName));
   }
 
-  internal static unsafe void bfv(CSelectSlideCB* e, char* pName)
+  internal static unsafe void AddSelectSlideName(CSelectSlideCB* e, char* pName)
   {
     ((SlideShowForm)GCHandle.FromIntPtr(new System.IntPtr(*(int*)((nint)e + 4))).Target).listBox1.Items.Add((object)new string(pName));
   }
 
-  internal static unsafe void bfw(CGetSlidesCB* e, char* pName)
+  internal static unsafe void AddSlideShowName(CGetSlidesCB* e, char* pName)
   {
     ((SlideShowForm)GCHandle.FromIntPtr(new System.IntPtr(*(int*)((nint)e + 4))).Target).SlideShowList.Items.Add((object)new string(pName));
   }
 
-  internal static unsafe void bfx(CGetSunStudiesCB* e, char* pName)
+  internal static unsafe void AddSunStudyName(CGetSunStudiesCB* e, char* pName)
   {
     ((SunStudy)GCHandle.FromIntPtr(new System.IntPtr(*(int*)((nint)e + 4))).Target).SunStudyList.Items.Add((object)new string(pName));
   }
 
-  internal static unsafe void bfy(CGetBatchJobCB* e, char* pName)
+  internal static unsafe void AddBatchJobName(CGetBatchJobCB* e, char* pName)
   {
     ((BatchForm)GCHandle.FromIntPtr(new System.IntPtr(*(int*)((nint)e + 4))).Target).BatchList.Items.Add((object)new string(pName));
   }
 
-  internal static unsafe CRuntimeClass* bfz()
+  internal static unsafe CRuntimeClass* GetRuntimeClassOfObjPropDlg()
   {
     return auq();
   }
 
   internal static unsafe CObjPropDlgControl* bgd(CObjPropDlgControl* e)
   {
-    bgg((es*)e);
+    AllocObjPropForm((es*)e);
     return e;
   }
 
-  internal static unsafe void bge(CObjPropDlg* e, char* pMessage)
+  internal static unsafe void SetObjPropDlgStatus(CObjPropDlg* e, char* pMessage)
   {
     bgi((es*)((nint)e + 144)).Status.Text = new string(pMessage);
   }
 
-  internal static unsafe void bgf(CObjPropDlg* e)
+  internal static unsafe void UpdateObjPropDlg(CObjPropDlg* e)
   {
     bgi((es*)((nint)e + 144)).Update();
   }
 
   [DebuggerStepThrough]
-  internal static unsafe es* bgg(es* e)
+  internal static unsafe es* AllocObjPropForm(es* e)
   {
     *(int*)e = (int)GCHandle.ToIntPtr(GCHandle.Alloc((object)null));
     return e;
   }
 
   [DebuggerStepThrough]
-  internal static unsafe es* bgh(es* e, ObjPropForm t)
+  internal static unsafe es* SetObjPropForm(es* e, ObjPropForm t)
   {
     GCHandle handle = GCHandle.FromIntPtr(new System.IntPtr(*(int*)e));
     handle.Target = (object)t;

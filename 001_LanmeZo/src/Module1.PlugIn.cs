@@ -62,13 +62,13 @@ internal unsafe partial class Module1
         *(int*)((nint)cb + 4) = (int)GCHandle.ToIntPtr(GCHandle.Alloc(form));
         try
         {
-            if (form is DecalPropForm) bax((CDecalColorPickerCB*)cb, col);
-            else bdj((CLightColorPickerCB*)cb, col);
+            if (form is DecalPropForm) GetDecalPickerColor((CDecalColorPickerCB*)cb, col);
+            else GetLightPickerColor((CLightColorPickerCB*)cb, col);
             int ok = PickColor(col, pParent);
             if (ok != 0)
             {
-                if (form is DecalPropForm) bay((CDecalColorPickerCB*)cb, col);
-                else bdk((CLightColorPickerCB*)cb, col);
+                if (form is DecalPropForm) SetDecalPickerColor((CDecalColorPickerCB*)cb, col);
+                else SetLightPickerColor((CLightColorPickerCB*)cb, col);
             }
             return ok;
         }
@@ -119,18 +119,18 @@ internal unsafe partial class Module1
         tagRECT rect;
         atb((CWnd*)dlg, &rect);
         bak(ctrl, HostWindows.WS_CHILD | HostWindows.WS_VISIBLE, &rect, (CWnd*)dlg, 1000);
-        ControlPanelForm form = baj(ctrl);
-        bad((dp*)((nint)dlg + 116), form);
+        ControlPanelForm form = GetHostedControlPanelForm(ctrl);
+        SetControlPanelForm((dp*)((nint)dlg + 116), form);
         d.Form = form;
         d.Input = (CCPInput*)calloc(1u, (uint)sizeof(CCPInput));
-        bad(bab((dp*)((nint)d.Input + 4)), form);
+        SetControlPanelForm(AllocControlPanelForm((dp*)((nint)d.Input + 4)), form);
         form.m_pHost = doc.Services;
         form.m_pInput = d.Input;
         Control window = HostWindows.FromWnd((CWnd*)dlg);
-        window.Resize += (s, e) => azf(dlg, 0u, window.ClientSize.Width, window.ClientSize.Height);
-        azf(dlg, 0u, window.ClientSize.Width, window.ClientSize.Height);
-        azj(dlg);
-        azl(dlg);
+        window.Resize += (s, e) => OnControlPanelDlgSize(dlg, 0u, window.ClientSize.Width, window.ClientSize.Height);
+        OnControlPanelDlgSize(dlg, 0u, window.ClientSize.Width, window.ClientSize.Height);
+        ResetControlPanelDlg(dlg);
+        UpdateControlPanelLayers(dlg);
         d.OnChange = (what, item) => ControlPanelChanged(dlg, doc, what, item);
         doc.Changed += d.OnChange;
         return form;
@@ -140,27 +140,27 @@ internal unsafe partial class Module1
     {
         switch (what)
         {
-            case HostChange.Materials: azk(dlg); break;
-            case HostChange.Layers: azl(dlg); break;
-            case HostChange.Objects: azm(dlg); break;
-            case HostChange.GroundPlane: azn(dlg); break;
+            case HostChange.Materials: UpdateControlPanelMaterials(dlg); break;
+            case HostChange.Layers: UpdateControlPanelLayers(dlg); break;
+            case HostChange.Objects: UpdateControlPanelObjectProperties(dlg); break;
+            case HostChange.GroundPlane: UpdateControlPanelGroundPlane(dlg); break;
             case HostChange.Lights:
-                if (item is HostLight light && doc.Lights.Contains(light)) azo(dlg, light.Native, light.Id);
-                else if (item is int id) azr(dlg, id);
-                else azq(dlg);
+                if (item is HostLight light && doc.Lights.Contains(light)) AddControlPanelLight(dlg, light.Native, light.Id);
+                else if (item is int id) RemoveControlPanelLight(dlg, id);
+                else UpdateControlPanelLights(dlg);
                 break;
             case HostChange.Selection:
-                if (item is HostLight sel) azt(dlg, sel.Id, sel.Selected ? 1 : 0);
-                else if (item is HostObject) azm(dlg);
-                else azs(dlg, doc.Lights.TrueForAll(l => l.Selected) ? 1 : 0);
+                if (item is HostLight sel) SelectControlPanelLight(dlg, sel.Id, sel.Selected ? 1 : 0);
+                else if (item is HostObject) UpdateControlPanelObjectProperties(dlg);
+                else SelectAllControlPanelLights(dlg, doc.Lights.TrueForAll(l => l.Selected) ? 1 : 0);
                 break;
             case HostChange.Presets:
-                if (item is string name) fixed (char* p = name) azp(dlg, p);
-                else azj(dlg);
+                if (item is string name) fixed (char* p = name) AddControlPanelLightingScheme(dlg, p);
+                else ResetControlPanelDlg(dlg);
                 break;
-            case HostChange.Busy: azy(dlg, !(bool)item); break;
+            case HostChange.Busy: EnableControlPanelNavForms(dlg, !(bool)item); break;
             case HostChange.Status: break; // the object section words its own status
-            default: azj(dlg); break;
+            default: ResetControlPanelDlg(dlg); break;
         }
     }
 
@@ -186,23 +186,23 @@ internal unsafe partial class Module1
             case "Lights":
             {
                 CLightsDlg* dlg = (CLightsDlg*)NewDialog(d, sizeof(CLightsDlg), pParent);
-                bdl(dlg);
+                DoInitLightsDlg(dlg);
                 en* ctrl = (en*)InitPane(d, sizeof(en));
                 ben(ctrl, HostWindows.WS_CHILD | HostWindows.WS_VISIBLE, null, (CWnd*)dlg, 1001);
-                LightsForm form = bem(ctrl);
-                bej((em*)((nint)dlg + 680), form);
+                LightsForm form = GetHostedLightsForm(ctrl);
+                SetLightsForm((em*)((nint)dlg + 680), form);
                 form.m_pLightsDlg = dlg;
                 d.Form = form;
-                bef(dlg);
+                ResetLightsDlg(dlg);
                 d.OnChange = (what, item) =>
                 {
-                    if (what == HostChange.Lights) bef(dlg);
-                    else if (what == HostChange.Selection && item is HostLight l) bed(dlg, l.Id, l.Selected ? 0 : 1);
-                    else if (what == HostChange.Selection && item == null) bec(dlg);
+                    if (what == HostChange.Lights) ResetLightsDlg(dlg);
+                    else if (what == HostChange.Selection && item is HostLight l) SelectLightsDlgLight(dlg, l.Id, l.Selected ? 0 : 1);
+                    else if (what == HostChange.Selection && item == null) ClearLightsDlgSelection(dlg);
                     else if (what == HostChange.LightColor && item is HostLight c)
                     {
                         float* col = stackalloc float[3] { c.Color.R / 255f, c.Color.G / 255f, c.Color.B / 255f };
-                        beg(dlg, col);
+                        SetLightsDlgColor(dlg, col);
                     }
                 };
                 break;
@@ -210,11 +210,11 @@ internal unsafe partial class Module1
             case "Layers":
             {
                 CLayerDlg* dlg = (CLayerDlg*)NewDialog(d, sizeof(CLayerDlg), pParent);
-                bch(dlg);
+                DoInitLayerDlg(dlg);
                 ej* ctrl = (ej*)InitPane(d, sizeof(ej));
                 bde(ctrl, HostWindows.WS_CHILD | HostWindows.WS_VISIBLE, null, (CWnd*)dlg, 1002);
-                tabMaterials form = bdd(ctrl);
-                bda((ei*)((nint)dlg + 120), form);
+                tabMaterials form = GetHostedLayerForm(ctrl);
+                SetLayerForm((ei*)((nint)dlg + 120), form);
                 form.m_pHost = doc.Services;
                 d.Form = form;
                 form.ResetLayers();
@@ -224,19 +224,19 @@ internal unsafe partial class Module1
             case "MaterialList":
             {
                 CMaterialListDlg* dlg = (CMaterialListDlg*)NewDialog(d, sizeof(CMaterialListDlg), pParent);
-                bes(dlg);
+                DoInitMaterialListDlg(dlg);
                 er* ctrl = (er*)InitPane(d, sizeof(er));
                 bfp(ctrl, HostWindows.WS_CHILD | HostWindows.WS_VISIBLE, null, (CWnd*)dlg, 1003);
-                tabMaterials form = bfo(ctrl);
-                bfl((eq*)((nint)dlg + 120), form);
+                tabMaterials form = GetHostedMaterialListForm(ctrl);
+                SetMaterialListForm((eq*)((nint)dlg + 120), form);
                 form.m_pHost = doc.Services;
                 d.Form = form;
                 Action fill = () =>
                 {
-                    bfi(dlg);
+                    ClearMaterialListDlg(dlg);
                     form.materialList.Columns.Add("Name", 500);
                     foreach (HostMaterial m in doc.Materials)
-                        fixed (char* p = m.Name) bfh(dlg, p, m.Native, m.Name == doc.CurrentMaterial ? 1 : 0);
+                        fixed (char* p = m.Name) AddMaterialListDlgItem(dlg, p, m.Native, m.Name == doc.CurrentMaterial ? 1 : 0);
                 };
                 fill();
                 d.OnChange = (what, item) => { if (what == HostChange.Materials) fill(); };
@@ -245,28 +245,28 @@ internal unsafe partial class Module1
             case "ObjectProperties":
             {
                 CObjPropDlg* dlg = (CObjPropDlg*)NewDialog(d, sizeof(CObjPropDlg), pParent);
-                bba(dlg);
+                DoInitObjPropDlg(dlg);
                 bgd((CObjPropDlgControl*)((nint)dlg + 144));
                 ObjPropFormControl* ctrl = (ObjPropFormControl*)InitPane(d, sizeof(ObjPropFormControl));
                 Create(ctrl, HostWindows.WS_CHILD | HostWindows.WS_VISIBLE, null, (CWnd*)dlg, 1004);
                 ObjPropForm form = gFormObj(ctrl);
-                bgh((es*)((nint)dlg + 144), form);
+                SetObjPropForm((es*)((nint)dlg + 144), form);
                 form.Init(dlg);
                 ReadObjPropDlg(dlg);
-                bgf(dlg);
-                fixed (char* p = doc.SelectionStatus()) bge(dlg, p);
+                UpdateObjPropDlg(dlg);
+                fixed (char* p = doc.SelectionStatus()) SetObjPropDlgStatus(dlg, p);
                 d.Form = form;
                 d.OnChange = (what, item) =>
                 {
-                    if (what == HostChange.Objects || what == HostChange.Selection) { ReadObjPropDlg(dlg); bgf(dlg); }
-                    else if (what == HostChange.Status) fixed (char* p = (string)item) bge(dlg, p);
+                    if (what == HostChange.Objects || what == HostChange.Selection) { ReadObjPropDlg(dlg); UpdateObjPropDlg(dlg); }
+                    else if (what == HostChange.Status) fixed (char* p = (string)item) SetObjPropDlgStatus(dlg, p);
                 };
                 break;
             }
             case "Sun":
             {
                 CSunDlg* dlg = (CSunDlg*)NewDialog(d, sizeof(CSunDlg), pParent);
-                bbd(dlg);
+                DoInitSunDlg(dlg);
                 SunFormControl* ctrl = (SunFormControl*)InitPane(d, sizeof(SunFormControl));
                 Create(ctrl, HostWindows.WS_CHILD | HostWindows.WS_VISIBLE, null, (CWnd*)dlg, 1005);
                 ArSunForm.SunForm form = gFormObj(ctrl);
@@ -302,15 +302,15 @@ internal unsafe partial class Module1
             case "Hdr":
             {
                 CHdrDlg* dlg = (CHdrDlg*)NewDialog(d, sizeof(CHdrDlg), pParent);
-                bbf(dlg);
+                DoInitHdrDlg(dlg);
                 eg* ctrl = (eg*)InitPane(d, sizeof(eg));
                 bcd(ctrl, HostWindows.WS_CHILD | HostWindows.WS_VISIBLE, null, (CWnd*)dlg, 1007);
-                HdrSkyForm form = bcc(ctrl);
-                bbz((ef*)((nint)dlg + 120), form);
+                HdrSkyForm form = GetHostedHdrSkyForm(ctrl);
+                SetHdrSkyForm((ef*)((nint)dlg + 120), form);
                 form.m_pHost = doc.Services;
                 d.Form = form;
-                bbw(dlg);
-                d.OnChange = (what, item) => { if (what == HostChange.Background) bbw(dlg); };
+                ResetHdrDlg(dlg);
+                d.OnChange = (what, item) => { if (what == HostChange.Background) ResetHdrDlg(dlg); };
                 break;
             }
             case "Ambient":
