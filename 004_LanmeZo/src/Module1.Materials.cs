@@ -44,18 +44,12 @@ internal unsafe partial class Module1
         pCol[0] = c.R / 255f; pCol[1] = c.G / 255f; pCol[2] = c.B / 255f;
     }
 
-    // Highlight saturation, emitter and reflective caustics (the advanced editor's short names).
-    internal static void arm(CArMaterial* p, float saturation) { MaterialSetFloat(p, "HighlightSaturation", saturation); }
-    internal static float arl(CArMaterial* p) { return MaterialGetFloat(p, "HighlightSaturation", 1f); }
-    internal static void arx(CArMaterial* p, int emit) { MaterialSetFloat(p, "Emitter", emit); }
-    internal static void arv(CArMaterial* p, int causticify) { MaterialSetFloat(p, "ReflectiveCaustics", causticify); }
-
     // The pattern-node tree: the type of a node (-1 for a surface), a new node of a type made of
     // two copies of the surface, a node made to match its sibling (index: the node's own place),
     // and a node taken out (its first material takes its place).
-    internal static int arn(CArMaterial* p) { return Mat(p).NodeType; }
+    internal static int MaterialNodeGetType(CArMaterial* p) { return Mat(p).NodeType; }
 
-    internal static void aro(CArMaterial* p, int type, int flags)
+    internal static void MaterialNodeCreate(CArMaterial* p, int type, int flags)
     {
         HostMaterial m = Mat(p);
         if (m.NodeType < 0)
@@ -74,7 +68,7 @@ internal unsafe partial class Module1
         m.Set("ScaleX", m.Get("ScaleX", 0.25f));
     }
 
-    internal static void arr(CArMaterial* p, int index)
+    internal static void MaterialNodeMatchSibling(CArMaterial* p, int index)
     {
         HostMaterial m = Mat(p), parent = m.Parent;
         if (parent == null || parent.Children.Count < 2) return;
@@ -175,12 +169,6 @@ internal unsafe partial class Module1
         using (Image img = Image.FromStream(ms))
             return new Bitmap(img);
     }
-
-    // The colour pickers' native state (ColorPickerNative): the colour, and setting it.
-    internal static float* bpg(MitaLia.CColorPickerNative* p) { return ColorPickerNativeColor(p); }
-    internal static void bpg(MitaLia.CColorPickerNative* p, float* pCol) { ColorPickerNativeColor(p, pCol); }
-    internal static void aob(MitaLia.CColorPickerNative* p, float* pCol) { ColorPickerNativeColor(p, pCol); }
-    internal static void bph(MitaLia.CColorPickerNative* p, float* pCol) { ColorPickerNativeApplyColor(p, pCol); }
 
     // A colour picker's colour c (ColorPickerNative, or CColorPickerDlg from m_Red on): RGB (0..1),
     // then hue (0..360), saturation and value (0..1). A component set (0..2 RGB, 3..5 HSV) brings
@@ -283,9 +271,6 @@ internal unsafe partial class Module1
             else g.DrawEllipse(pen, x - 3, y - 3, 6, 6);
         }
     }
-
-    // The colour picker's buttons end its dialog: 1 OK, 2 Cancel.
-    internal static void brq(CDialog* pDlg, int nResult) { DialogEnd(pDlg, nResult); }
 
     // CColorPickerDlg::DoModal: the dialog window with LanmeZo.ColorPicker in it, started on the
     // colour pCol; on OK the colour picked is written back to pCol. Returns 1 for OK, else 0.

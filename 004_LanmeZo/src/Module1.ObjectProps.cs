@@ -2,7 +2,7 @@
  * The plug-in's native half for object properties and decals, written in C#: it reads the render
  * flags of the host's selected objects into a CObjPropInfo record (or a CObjPropDlg) and writes a
  * flag the user changed back to them, lists an object's decals as a native CArDecal* array, and
- * adds, edits, places, reorders and removes decals. cgo sets or clears a bit of a decal's flags
+ * adds, edits, places, reorders and removes decals. SetDecalFlag sets or clears a bit of a decal's flags
  * (1 double sided, 2 mirrored, 4 projects backward, 8 projects forward).
  */
 using System;
@@ -177,7 +177,7 @@ internal unsafe partial class Module1
         return true;
     }
 
-    internal static void cgo(CArDecal* pDecal, int bit, int on)
+    internal static void SetDecalFlag(CArDecal* pDecal, int bit, int on)
     {
         HostDecal decal = DecalOf(pDecal);
         decal.Flags = on != 0 ? decal.Flags | bit : decal.Flags & ~bit;

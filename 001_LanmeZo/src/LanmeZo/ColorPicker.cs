@@ -364,11 +364,11 @@ namespace LanmeZo {
         }
     
         private unsafe void OK_Click(object sender, EventArgs e) {
-            Module1.brq((CDialog*) this.m_pColorPickerDlg, 1);
+            Module1.DialogEnd((CDialog*) this.m_pColorPickerDlg, 1);
         }
     
         private unsafe void Cancel_Click(object sender, EventArgs e) {
-            Module1.brq((CDialog*) this.m_pColorPickerDlg, 2);
+            Module1.DialogEnd((CDialog*) this.m_pColorPickerDlg, 2);
         }
     
         private unsafe void RedBar_MouseMove(object sender, MouseEventArgs e) {

@@ -713,17 +713,17 @@ namespace LanmeZo
 
 			if (ProjectionDir.SelectedIndex == 0)
 			{
-				Module1.cgo(m_pDecal, 12, 1);
+				Module1.SetDecalFlag(m_pDecal, 12, 1);
 			}
 			else if (ProjectionDir.SelectedIndex == 1)
 			{
-				Module1.cgo(m_pDecal, 8, 1);
-				Module1.cgo(m_pDecal, 4, 0);
+				Module1.SetDecalFlag(m_pDecal, 8, 1);
+				Module1.SetDecalFlag(m_pDecal, 4, 0);
 			}
 			else
 			{
-				Module1.cgo(m_pDecal, 8, 0);
-				Module1.cgo(m_pDecal, 4, 1);
+				Module1.SetDecalFlag(m_pDecal, 8, 0);
+				Module1.SetDecalFlag(m_pDecal, 4, 1);
 			}
 		}
 		
@@ -733,7 +733,7 @@ namespace LanmeZo
 			{
 				return;
 			}
-			Module1.cgo(m_pDecal, 2, (Mirror.Checked == true ? 1 : 0));
+			Module1.SetDecalFlag(m_pDecal, 2, (Mirror.Checked == true ? 1 : 0));
 		}
 		
 		private unsafe void DoubleSided_CheckedChanged(object sender, EventArgs e)
@@ -742,7 +742,7 @@ namespace LanmeZo
 			{
 				return;
 			}
-			Module1.cgo(m_pDecal, 1, (DoubleSided.Checked == true ? 1 : 0));
+			Module1.SetDecalFlag(m_pDecal, 1, (DoubleSided.Checked == true ? 1 : 0));
 		}
 		
 		private void Transparency_ValueChanged(object sender, EventArgs e)

@@ -72,7 +72,7 @@ namespace LanmeZo
 
         public virtual unsafe void GetColor(float* pCol)
         {
-            Module1.aob(this.m_pNative, pCol);
+            Module1.ColorPickerNativeColor(this.m_pNative, pCol);
         }
 
         private System.Windows.Forms.Button blueHolder;

@@ -63,7 +63,7 @@ namespace LanmeZo
 		{
 			m_bIgnore = 1;
 
-			float* fRGB = Module1.bpg(m_pNative);
+			float* fRGB = Module1.ColorPickerNativeColor(m_pNative);
 
 			this.redEdit.Value = (int)(*(fRGB  + 0)*255.0 + 0.5);
 			this.greenEdit.Value = (int)(*(fRGB + 1)*255.0 + 0.5);
@@ -75,12 +75,12 @@ namespace LanmeZo
 		public virtual unsafe void SetColor(float* pCol,
 			[MarshalAs(UnmanagedType.U1)] bool raiseEvent)
 		{
-			Module1.bph(m_pNative, pCol);
+			Module1.ColorPickerNativeApplyColor(m_pNative, pCol);
 
 			System.Drawing.Color c = System.Drawing.Color.FromArgb(255,
-										(int)(0.5+(*(Module1.bpg(m_pNative) + (0))*255.0)),
-										(int)(0.5+(*(Module1.bpg(m_pNative) + (1))*255.0)),
-										(int)(0.5+(*(Module1.bpg(m_pNative) + (2))*255.0)));
+										(int)(0.5+(*(Module1.ColorPickerNativeColor(m_pNative) + (0))*255.0)),
+										(int)(0.5+(*(Module1.ColorPickerNativeColor(m_pNative) + (1))*255.0)),
+										(int)(0.5+(*(Module1.ColorPickerNativeColor(m_pNative) + (2))*255.0)));
 			m_pNewColor.m_Col = c;
 			m_pNewColor.Invalidate();
 

@@ -69,7 +69,7 @@ namespace LanmeZo
 
         private unsafe TreeNode AddTreeNode(TreeNodeCollection nodes, CArMaterial* p, string name)
         {
-            int type = Module1.arn(p);
+            int type = Module1.MaterialNodeGetType(p);
             TreeNode node = nodes.Add(type >= 0 ? NodeNames[type] : name);
             node.Tag = (IntPtr)p;
             TreeNode selected = p == this.m_pMaterial ? node : null;
@@ -92,7 +92,7 @@ namespace LanmeZo
         // The tabs of the node's kind.
         private unsafe void ShowTabs()
         {
-            int type = Module1.arn(this.m_pMaterial);
+            int type = Module1.MaterialNodeGetType(this.m_pMaterial);
             TabPage[] pages;
             if (type < 0) pages = new TabPage[] { this.mainTab, this.transTab, this.textureTab, this.lightingTab, this.bumpsTab };
             else if (type == 3) pages = new TabPage[] { this.tileTab };
@@ -166,7 +166,7 @@ namespace LanmeZo
             this.Box(this.octaves, this.Get("Octaves", 2f));
             this.veneer.Checked = this.Get("Veneer") != 0f;
             this.absCheck.Checked = this.Get("Absolute") != 0f;
-            this.veneer.Enabled = Module1.arn(this.m_pMaterial) == 2;
+            this.veneer.Enabled = Module1.MaterialNodeGetType(this.m_pMaterial) == 2;
             this.turbulence.Enabled = this.turbSlider.Enabled = this.IsOrganicFractal() || this.IsFractal();
             this.octaves.Enabled = this.absCheck.Enabled = this.IsFractal();
             float* v = stackalloc float[3];
@@ -337,13 +337,13 @@ namespace LanmeZo
         {
             TreeNode node = this.treeView1.SelectedNode;
             this.matchSiblingToolStripMenuItem.Enabled = node != null && node.Parent != null;
-            this.removeToolStripMenuItem.Enabled = Module1.arn(this.m_pMaterial) >= 0;
+            this.removeToolStripMenuItem.Enabled = Module1.MaterialNodeGetType(this.m_pMaterial) >= 0;
             this.removeProc.Enabled = this.removeToolStripMenuItem.Enabled;
         }
 
         private unsafe void removeToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            if (Module1.arn(this.m_pMaterial) < 0) return;
+            if (Module1.MaterialNodeGetType(this.m_pMaterial) < 0) return;
             Module1.MaterialNodeRemove(this.m_pMaterial);
             this.MakeTree();
             this.m_pPreview.Change(this.m_pMaterial, 0);

@@ -2359,14 +2359,14 @@ using System.Windows.Forms;
                 num = 1;
             }
             int type = num;
-            Module1.arr(this.m_pMaterial, type);
+            Module1.MaterialNodeMatchSibling(this.m_pMaterial, type);
             this.MakeTree();
             this.m_pPreview.Change(this.m_pMaterial, 0);
         }
 
         private unsafe void NewTreeNode(int Type)
         {
-            Module1.aro(this.m_pMaterial, Type, 0);
+            Module1.MaterialNodeCreate(this.m_pMaterial, Type, 0);
             this.MakeTree();
             this.m_pPreview.Change(this.m_pMaterial, 0);
         }
@@ -2414,7 +2414,7 @@ using System.Windows.Forms;
         [return: MarshalAs(UnmanagedType.U1)]
         private unsafe bool IsOrganicFractal()
         {
-            int num = Module1.arn(this.m_pMaterial);
+            int num = Module1.MaterialNodeGetType(this.m_pMaterial);
             int num2;
             if (num >= 0 && num <= 2)
             {
@@ -2430,7 +2430,7 @@ using System.Windows.Forms;
         [return: MarshalAs(UnmanagedType.U1)]
         private unsafe bool IsFractal()
         {
-            return Module1.arn(this.m_pMaterial) == 11;
+            return Module1.MaterialNodeGetType(this.m_pMaterial) == 11;
         }
 
         private void proportionSlider_Scroll(object sender, EventArgs e)
@@ -2501,10 +2501,10 @@ using System.Windows.Forms;
             if (this.m_bIgnore == 0)
             {
                 decimal value = this.highlightSat.Value;
-                Module1.arm(this.m_pMaterial, (float)value);
+                Module1.MaterialSetFloat(this.m_pMaterial, "HighlightSaturation", (float)value);
                 this.m_pPreview.Change(this.m_pMaterial, 0);
                 this.m_bIgnore = 1;
-                this.highlightSatSlider.Value = (int)((double)Module1.arl(this.m_pMaterial) * 100.0 + 0.5);
+                this.highlightSatSlider.Value = (int)((double)Module1.MaterialGetFloat(this.m_pMaterial, "HighlightSaturation", 1f) * 100.0 + 0.5);
                 this.m_bIgnore = 0;
             }
         }
@@ -2792,7 +2792,7 @@ using System.Windows.Forms;
                 {
                     emit = 0;
                 }
-                Module1.arx(this.m_pMaterial, emit);
+                Module1.MaterialSetFloat(this.m_pMaterial, "Emitter", emit);
                 this.m_bDirty = 1;
             }
         }
@@ -2826,7 +2826,7 @@ using System.Windows.Forms;
                 {
                     causticify = 0;
                 }
-                Module1.arv(this.m_pMaterial, causticify);
+                Module1.MaterialSetFloat(this.m_pMaterial, "ReflectiveCaustics", causticify);
                 this.m_pPreview.Change(this.m_pMaterial, 0);
             }
         }
