@@ -32,13 +32,13 @@ internal partial class Module1
 
 	internal static unsafe sbyte* ase(std.logic_error* _Arg)
 	{
-		sbyte* result = bpm((std.exception*)((nint)_Arg + 12));
+		sbyte* result = ExceptionWhat((std.exception*)((nint)_Arg + 12));
 		return result;
 	}
 
 	internal static unsafe void* aso(CMaterialPreview* pThis, uint flags)
 	{
-		bqr(pThis);
+		MaterialPreviewDestroy(pThis);
 		if ((flags & 1u) != 0)
 		{
 			delete(pThis);
@@ -61,7 +61,7 @@ internal partial class Module1
 			}
 			if (aMEAdvanced.m_pPreview.m_pThumbnail != null)
 			{
-				bqm(Material, aMEAdvanced.m_pPreview.m_pThumbnail, aMEAdvanced.m_pPreview.m_ThumbnailLength);
+				MaterialSetData(Material, aMEAdvanced.m_pPreview.m_pThumbnail, aMEAdvanced.m_pPreview.m_ThumbnailLength);
 			}
 			return 1;
 		}
@@ -93,7 +93,7 @@ internal partial class Module1
 			}
 			if (aMEMetal.m_pPreview.m_pThumbnail != null)
 			{
-				bqm(pMat, aMEMetal.m_pPreview.m_pThumbnail, aMEMetal.m_pPreview.m_ThumbnailLength);
+				MaterialSetData(pMat, aMEMetal.m_pPreview.m_pThumbnail, aMEMetal.m_pPreview.m_ThumbnailLength);
 			}
 			return 1;
 		}
@@ -125,7 +125,7 @@ internal partial class Module1
 			}
 			if (aMETextureSet.m_pPreview.m_pThumbnail != null)
 			{
-				bqm(pMat, aMETextureSet.m_pPreview.m_pThumbnail, aMETextureSet.m_pPreview.m_ThumbnailLength);
+				MaterialSetData(pMat, aMETextureSet.m_pPreview.m_pThumbnail, aMETextureSet.m_pPreview.m_ThumbnailLength);
 			}
 			return 1;
 		}
@@ -251,7 +251,7 @@ internal partial class Module1
 
 	internal unsafe static CControlCreationInfoEx* ati(CControlCreationInfoEx* pThis)
 	{
-		brc((CControlCreationInfo*)pThis);
+		ControlCreationInfoCreate((CControlCreationInfo*)pThis);
 		*(int*)((nint)pThis + 4) = (int)(IntPtr)GCHandle.Alloc(null);
 		return pThis;
 	}
@@ -276,7 +276,7 @@ internal partial class Module1
 
 	internal unsafe static CRuntimeClass* ato()
 	{
-		CRuntimeClass* result = auq();
+		CRuntimeClass* result = GetThisClass();
 		return result;
 	}
 
@@ -394,12 +394,12 @@ internal partial class Module1
 
 	internal unsafe static void aun(CWnd* pThis, uint nType, int cx, int cy)
 	{
-		brf(pThis);
+		WndDefault(pThis);
 	}
 
 	internal unsafe static CRuntimeClass* aup()
 	{
-		CRuntimeClass* result = brg();
+		CRuntimeClass* result = WndRuntimeClass();
 		return result;
 	}
 
@@ -416,7 +416,7 @@ internal partial class Module1
 
 	internal unsafe static int aux(CArWinFormDlg* pThis)
 	{
-		brd((CDialog*)pThis);
+		DialogInitialize((CDialog*)pThis);
 		int result = 1;
 		return result;
 	}
@@ -464,7 +464,7 @@ internal partial class Module1
 
 	internal unsafe static CRuntimeClass* ave()
 	{
-		CRuntimeClass* result = auq();
+		CRuntimeClass* result = GetThisClass();
 		return result;
 	}
 
@@ -686,7 +686,7 @@ internal partial class Module1
 
 	internal unsafe static CRuntimeClass* awx()
 	{
-		CRuntimeClass* result = auq();
+		CRuntimeClass* result = GetThisClass();
 		return result;
 	}
 
@@ -830,37 +830,37 @@ internal partial class Module1
 
 	internal unsafe static void aya(CArSpotLight* pThis)
 	{
-		brx((CArLight*)pThis);
+		LightDestroy((CArLight*)pThis);
 	}
 
 	internal unsafe static void ayc(CArPointLight* pThis)
 	{
-		brx((CArLight*)pThis);
+		LightDestroy((CArLight*)pThis);
 	}
 
 	internal unsafe static void aye(CArRectangularLight* pThis)
 	{
-		brx((CArLight*)pThis);
+		LightDestroy((CArLight*)pThis);
 	}
 
 	internal unsafe static void ayg(CArLinearLight* pThis)
 	{
-		brx((CArLight*)pThis);
+		LightDestroy((CArLight*)pThis);
 	}
 
 	internal unsafe static void ayi(CArGoniometricLight* pThis)
 	{
-		brx((CArLight*)pThis);
+		LightDestroy((CArLight*)pThis);
 	}
 
 	internal unsafe static void ayk(CArDaylightSource* pThis)
 	{
-		brx((CArLight*)pThis);
+		LightDestroy((CArLight*)pThis);
 	}
 
 	internal unsafe static CRaytraceView* ayn(CRaytraceView* pThis, CRaytraceView* pOther)
 	{
-		bqd((CArView*)pThis, (CArView*)pOther);
+		ViewAssign((CArView*)pThis, (CArView*)pOther);
 		*(int*)((nint)pThis + 1016) = *(int*)((nint)pOther + 1016);
 		*(int*)((nint)pThis + 1020) = *(int*)((nint)pOther + 1020);
 		*(int*)((nint)pThis + 1024) = *(int*)((nint)pOther + 1024);
@@ -888,10 +888,10 @@ internal partial class Module1
 
 	internal unsafe static void* ayr(CArLegacyLib* pThis, uint flags)
 	{
-		btb(pThis);
+		LegacyLibDestroy(pThis);
 		if ((flags & 1u) != 0)
 		{
-			bpx(pThis);
+			ReleaseMemory(pThis);
 		}
 		return pThis;
 	}
@@ -908,7 +908,7 @@ internal partial class Module1
 
 	internal unsafe static CRuntimeClass* ayu()
 	{
-		CRuntimeClass* result = auq();
+		CRuntimeClass* result = GetThisClass();
 		return result;
 	}
 

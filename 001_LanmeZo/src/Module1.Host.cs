@@ -13,30 +13,19 @@ using Microsoft.VisualC.MFC;
 internal unsafe partial class Module1
 {
     // std::exception::what(): the message the exception holds after its vtable.
-    internal static sbyte* bpm(std.exception* e) { return *(sbyte**)((nint)e + 4); }
+    internal static sbyte* ExceptionWhat(std.exception* e) { return *(sbyte**)((nint)e + 4); }
 
     // Renderer calls.
-    internal static void bqr(CMaterialPreview* p) { MaterialPreviewDestroy(p); }
-    internal static void bqm(CArMaterial* pMat, void* pData, int nLength) { MaterialSetData(pMat, pData, nLength); }
     internal static void SetMaterialThumbnail(CArMaterial* pMat, void* pData, int nLength) { MaterialSetData(pMat, pData, nLength); }
-    internal static void brx(CArLight* p) { LightDestroy(p); }
-    internal static CArView* bqd(CArView* pThis, CArView* pOther) { return ViewAssign(pThis, pOther); }
-    internal static void btb(CArLegacyLib* p) { LegacyLibDestroy(p); }
-    internal static void bpx(CArLegacyLib* p) { ReleaseMemory(p); }
 
     // MFC calls.
-    internal static CControlCreationInfo* brc(CControlCreationInfo* p) { return ControlCreationInfoCreate(p); }
     internal static CRuntimeClass* GetThisClass() { return DialogRuntimeClass(); }
-    internal static CRuntimeClass* auq() { return GetThisClass(); }
-    internal static CRuntimeClass* brg() { return HostWindows.RuntimeClass("CWnd"); }
-    internal static int brd(CDialog* p) { return DialogInitialize(p); }
-    internal static void brf(CWnd* p) { HostWindows.Default(p); }
+    internal static CRuntimeClass* WndRuntimeClass() { return HostWindows.RuntimeClass("CWnd"); }
+    internal static void WndDefault(CWnd* p) { HostWindows.Default(p); }
     // CWnd::PreSubclassWindow: MFC's own code, not here; the stand-in's hosted controls are not subclassed.
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     internal static extern void brb(CWnd* p);
     internal static void PreSubclassWindow(CWnd* p) { brb(p); }
-    internal static void bud(CDialog* p) { DialogOnOK(p); }
-    internal static void buc(CDialog* p) { DialogOnCancel(p); }
     internal static void OnSize(CWnd* p, uint nType, int cx, int cy) { aun(p, nType, cx, cy); }
     internal static void Update(CDialog* p) { UpdateWindow((CWnd*)p); }
     internal static void DestroyWindow(CDialog* p) { HostWindows.DestroyWindow((CWnd*)p); }
@@ -158,8 +147,6 @@ internal unsafe partial class Module1
     internal static void DestroyRTFormPtr(CRTFormPtr* e) { FreeRTForm((RTFormRoot*)e); }
 
     // Form getters.
-    internal static ObjPropForm bgi(es* e) { return GetObjPropForm((ObjPropFormRoot*)e); }
-    internal static int bee(CLightsDlg* e, int m_Id) { return GetLightListIndex(e, m_Id); }
 
     // CWinFormsControl<T>::CreateManagedControl(typeof(T), ...)
     internal static int auj(cm* e, Type t, uint dwStyle, tagRECT* rect, CWnd* pParentWnd, int nID) { return HostWindows.CreateControl((CWnd*)e, t, dwStyle, rect, pParentWnd, nID); }

@@ -269,7 +269,7 @@ internal unsafe partial class Module1
 
   internal static unsafe CRuntimeClass* bbh()
   {
-    return auq();
+    return GetThisClass();
   }
 
   internal static unsafe void* bbm(CHdrDlgControl* e, uint i)
@@ -305,12 +305,12 @@ internal unsafe partial class Module1
 
   internal static unsafe void bbt(CHdrDlg* e)
   {
-    bud((CDialog*)e);
+    DialogOnOK((CDialog*)e);
   }
 
   internal static unsafe void bbu(CHdrDlg* e)
   {
-    buc((CDialog*)e);
+    DialogOnCancel((CDialog*)e);
   }
 
   internal static unsafe int bbv(CHdrDlg* e)
@@ -380,7 +380,7 @@ internal unsafe partial class Module1
 
   internal static unsafe CRuntimeClass* bck()
   {
-    return auq();
+    return GetThisClass();
   }
 
   internal static unsafe void* bcp(CLayerDlgControl* e, uint i)
@@ -486,7 +486,7 @@ internal unsafe partial class Module1
 
   internal static unsafe CRuntimeClass* bdp()
   {
-    return auq();
+    return GetThisClass();
   }
 
   internal static unsafe void bdt(CLightsDlg* e)
@@ -542,7 +542,7 @@ internal unsafe partial class Module1
   {
     System.Windows.Forms.ListViewItem listViewItem = (System.Windows.Forms.ListViewItem)null;
     System.Windows.Forms.ListView listView = (System.Windows.Forms.ListView)null;
-    int index = bee(e, m_Id);
+    int index = GetLightListIndex(e, m_Id);
     int num;
     if (index < 0)
     {
@@ -636,7 +636,7 @@ internal unsafe partial class Module1
 
   internal static unsafe CRuntimeClass* bev()
   {
-    return auq();
+    return GetThisClass();
   }
 
   internal static unsafe void* bfa(CMaterialListDlgControl* e, uint i)
@@ -814,7 +814,7 @@ internal unsafe partial class Module1
 
   internal static unsafe CRuntimeClass* bfz()
   {
-    return auq();
+    return GetThisClass();
   }
 
   internal static unsafe CObjPropDlgControl* bgd(CObjPropDlgControl* e)
@@ -825,12 +825,12 @@ internal unsafe partial class Module1
 
   internal static unsafe void bge(CObjPropDlg* e, char* pMessage)
   {
-    bgi((es*)((nint)e + 144)).Status.Text = new string(pMessage);
+    GetObjPropForm((ObjPropFormRoot*)((nint)e + 144)).Status.Text = new string(pMessage);
   }
 
   internal static unsafe void bgf(CObjPropDlg* e)
   {
-    bgi((es*)((nint)e + 144)).Update();
+    GetObjPropForm((ObjPropFormRoot*)((nint)e + 144)).Update();
   }
 
   [DebuggerStepThrough]

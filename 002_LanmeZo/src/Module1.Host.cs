@@ -11,23 +11,8 @@ internal partial class Module1
     internal static float atanf(float _X) { return (float)Math.Atan(_X); }
 
     // CArSpinlock(): starts unlocked.
-    internal static unsafe CArSpinlock* bfn(CArSpinlock* spinlock) { *(int*)spinlock = 0; return spinlock; }
-    internal static unsafe void bgd(CMaterialPreview* preview) { bqr(preview); }
-    internal static unsafe void bga(CTransferMaterial* material) { MaterialDestroy((CArMaterial*)material); }
-    internal static unsafe void cda(void* p) { ReleaseMemory(p); }
-    internal static unsafe void cep(CArLight* light) { brx(light); }
-    internal static unsafe void cft(CArLegacyLib* library) { btb(library); }
+    internal static unsafe CArSpinlock* SetSpinlockUnlocked(CArSpinlock* spinlock) { *(int*)spinlock = 0; return spinlock; }
     internal static unsafe CNavViewCB* bka(CNavViewCB* target, CNavViewCB* source) { return awd(target, source); }
-
-    // MFC calls.
-    internal static unsafe int bhc(CDialog* dialog, char* lpszTemplateName, CWnd* pParentWnd) { return DialogCreateWindow(dialog, lpszTemplateName, pParentWnd); }
-    internal static unsafe CRuntimeClass* bin() { return auq(); }
-    internal static unsafe CRuntimeClass* cdy() { return brg(); }
-    internal static unsafe void cdt(CWnd* wnd) { brb(wnd); }
-    internal static unsafe int cdv(CDialog* dialog) { return brd(dialog); }
-    internal static unsafe void cdx(CWnd* wnd) { brf(wnd); }
-    internal static unsafe void cgu(CDialog* dialog) { buc(dialog); }
-    internal static unsafe void cgv(CDialog* dialog) { bud(dialog); }
 
     // Constructors.
     internal static unsafe void bip(CArWinFormDlg* dialog, CWnd* pParent) { aus(dialog, (nint)pParent); }
@@ -54,10 +39,6 @@ internal partial class Module1
     internal static unsafe void bqg(CLayerDlgControl* control) { bcj(control); }
     internal static unsafe void brl(CLightsDlgControl* control) { bdo(control); }
     internal static unsafe void bsr(CMaterialListDlgControl* control) { beu(control); }
-    internal static unsafe void bvx(CRaytraceFormPtr* formPtr) { DestroyRaytraceFormPtr(formPtr); }
-    internal static unsafe void bwn(CRenderDlgControl* control) { DestroyRenderDlgControl(control); }
-    internal static unsafe void bya(CRenderSettingsDlgControl* control) { DestroyRenderSettingsDlgControl(control); }
-    internal static unsafe void bza(CRTFormPtr* formPtr) { DestroyRTFormPtr(formPtr); }
 
     // Message maps.
     internal static unsafe AFX_MSGMAP* bit() { return auw(); }

@@ -7,7 +7,7 @@ internal partial class Module1
 {
     internal static unsafe CArSpinlock* ConstructSpinlock(CArSpinlock* spinlock)
     {
-        bfn(spinlock);
+        SetSpinlockUnlocked(spinlock);
         return spinlock;
     }
 
@@ -17,7 +17,7 @@ internal partial class Module1
 
     internal static unsafe void* DestroyMaterialPreview(CMaterialPreview* preview, uint flags)
     {
-        bgd(preview);
+        MaterialPreviewDestroy(preview);
         if ((flags & 1u) != 0u)
         {
             delete((void*)preview);
@@ -35,14 +35,14 @@ internal partial class Module1
         ClearSpinlock(spinlock);
         if ((flags & 1u) != 0u)
         {
-            cda((void*)spinlock);
+            ReleaseMemory((void*)spinlock);
         }
         return (void*)spinlock;
     }
 
     internal static unsafe void* DestroyTransferMaterial(CTransferMaterial* material, uint flags)
     {
-        bga(material);
+        MaterialDestroy((CArMaterial*)material);
         if ((flags & 1u) != 0u)
         {
             delete((void*)material);
@@ -99,7 +99,7 @@ internal partial class Module1
 
     internal static unsafe int CreateDialogFromId(CDialog* dialog, uint nIDTemplate, CWnd* pParentWnd)
     {
-        return bhc(dialog, (char*)(ulong)(ushort)nIDTemplate, pParentWnd);
+        return DialogCreateWindow(dialog, (char*)(ulong)(ushort)nIDTemplate, pParentWnd);
     }
 
     internal static unsafe void ConstructWinFormDlg(CArWinFormDlg* dialog)
@@ -114,7 +114,7 @@ internal partial class Module1
 
     internal static unsafe CRuntimeClass* GetAmbientDlgRuntimeClass()
     {
-        return bin();
+        return GetThisClass();
     }
 
     internal static unsafe void* DestroyAmbientDlgControl(CAmbientDlgControl* control, uint flags)
@@ -194,17 +194,17 @@ internal partial class Module1
 
     internal static unsafe void CloseAmbientFormWindow(Microsoft.VisualC.MFC.cm* control)
     {
-        cdt((CWnd*)control);
+        PreSubclassWindow((CWnd*)control);
     }
 
     internal static unsafe void HandleWndSize(CWnd* wnd, uint nType, int cx, int cy)
     {
-        cdx(wnd);
+        WndDefault(wnd);
     }
 
     internal static unsafe CRuntimeClass* GetAmbientFormRuntimeClass()
     {
-        return cdy();
+        return WndRuntimeClass();
     }
 
     internal static unsafe void ExchangeArWinFormDlgData(CArWinFormDlg* dialog, CDataExchange* pDX)
@@ -219,7 +219,7 @@ internal partial class Module1
 
     internal static unsafe int OnArWinFormDlgInit(CArWinFormDlg* dialog)
     {
-        cdv((CDialog*)dialog);
+        DialogInitialize((CDialog*)dialog);
         return 1;
     }
 
@@ -242,7 +242,7 @@ internal partial class Module1
 
     internal static unsafe CRuntimeClass* GetBackgroundDlgRuntimeClass()
     {
-        return bin();
+        return GetThisClass();
     }
 
     internal static unsafe void ExchangeBackgroundDlgData(CBackgroundDlg* dialog, CDataExchange* pDX)
@@ -299,7 +299,7 @@ internal partial class Module1
 
     internal static unsafe void CloseBackgroundFormWindow(Microsoft.VisualC.MFC.cw* control)
     {
-        cdt((CWnd*)control);
+        PreSubclassWindow((CWnd*)control);
     }
 
     internal static unsafe CSelectViewCB* AssignSelectViewCB(CSelectViewCB* target, CSelectViewCB* source)
@@ -349,7 +349,7 @@ internal partial class Module1
 
     internal static unsafe CRuntimeClass* GetColorPickerDlgRuntimeClass()
     {
-        return bin();
+        return GetThisClass();
     }
 
     internal static unsafe void* DestroyColorPickerDlgControl(CColorPickerDlgControl* control, uint flags)
@@ -417,7 +417,7 @@ internal partial class Module1
 
     internal static unsafe void CloseColorPickerWindow(Microsoft.VisualC.MFC.dg* control)
     {
-        cdt((CWnd*)control);
+        PreSubclassWindow((CWnd*)control);
     }
 
     internal static unsafe void ConstructControlPanelDlg(CControlPanelDlg* dialog)
@@ -427,32 +427,32 @@ internal partial class Module1
 
     internal static unsafe void ReleaseSpotLight(CArSpotLight* light)
     {
-        cep((CArLight*)light);
+        LightDestroy((CArLight*)light);
     }
 
     internal static unsafe void ReleasePointLight(CArPointLight* light)
     {
-        cep((CArLight*)light);
+        LightDestroy((CArLight*)light);
     }
 
     internal static unsafe void ReleaseRectangularLight(CArRectangularLight* light)
     {
-        cep((CArLight*)light);
+        LightDestroy((CArLight*)light);
     }
 
     internal static unsafe void ReleaseLinearLight(CArLinearLight* light)
     {
-        cep((CArLight*)light);
+        LightDestroy((CArLight*)light);
     }
 
     internal static unsafe void ReleaseGoniometricLight(CArGoniometricLight* light)
     {
-        cep((CArLight*)light);
+        LightDestroy((CArLight*)light);
     }
 
     internal static unsafe void ReleaseDaylightSource(CArDaylightSource* light)
     {
-        cep((CArLight*)light);
+        LightDestroy((CArLight*)light);
     }
 
     internal static unsafe CGenericFormPtr* ConstructGenericFormPtr(CGenericFormPtr* formPtr)
@@ -463,10 +463,10 @@ internal partial class Module1
 
     internal static unsafe void* DestroyArLegacyLib(CArLegacyLib* library, uint flags)
     {
-        cft(library);
+        LegacyLibDestroy(library);
         if ((flags & 1u) != 0u)
         {
-            cda((void*)library);
+            ReleaseMemory((void*)library);
         }
         return (void*)library;
     }
@@ -483,7 +483,7 @@ internal partial class Module1
 
     internal static unsafe CRuntimeClass* GetPanelRuntimeClass()
     {
-        return bin();
+        return GetThisClass();
     }
 
     internal static unsafe void ExchangeControlPanelData(CControlPanelDlg* dialog, CDataExchange* pDX)
@@ -595,7 +595,7 @@ internal partial class Module1
 
     internal static unsafe void CloseControlPanelFormWindow(Microsoft.VisualC.MFC.dr* control)
     {
-        cdt((CWnd*)control);
+        PreSubclassWindow((CWnd*)control);
     }
 
     internal static unsafe Form GetFormTarget(FormHandle* handle)
@@ -631,7 +631,7 @@ internal partial class Module1
 
     internal static unsafe CRuntimeClass* GetHdrDlgRuntimeClass()
     {
-        return bin();
+        return GetThisClass();
     }
 
     internal static unsafe void* DestroyHdrDlgControl(CHdrDlgControl* control, uint flags)
@@ -667,12 +667,12 @@ internal partial class Module1
 
     internal static unsafe void OnHdrDlgInit(CHdrDlg* dialog)
     {
-        cgv((CDialog*)dialog);
+        DialogOnOK((CDialog*)dialog);
     }
 
     internal static unsafe void OnHdrDlgClose(CHdrDlg* dialog)
     {
-        cgu((CDialog*)dialog);
+        DialogOnCancel((CDialog*)dialog);
     }
 
     internal static unsafe int CanHdrDlgClose(CHdrDlg* dialog)
@@ -715,7 +715,7 @@ internal partial class Module1
 
     internal static unsafe void CloseHdrFormWindow(Microsoft.VisualC.MFC.eg* control)
     {
-        cdt((CWnd*)control);
+        PreSubclassWindow((CWnd*)control);
     }
 
     internal static unsafe void ConstructLayerDlg(CLayerDlg* dialog)
@@ -725,7 +725,7 @@ internal partial class Module1
 
     internal static unsafe CRuntimeClass* GetLayerDlgRuntimeClass()
     {
-        return bin();
+        return GetThisClass();
     }
 
     internal static unsafe void* DestroyLayerDlgControl(CLayerDlgControl* control, uint flags)
@@ -794,7 +794,7 @@ internal partial class Module1
 
     internal static unsafe void CloseLayerFormWindow(Microsoft.VisualC.MFC.ej* control)
     {
-        cdt((CWnd*)control);
+        PreSubclassWindow((CWnd*)control);
     }
 
     internal static unsafe void ConstructLightsDlg(CLightsDlg* dialog)
@@ -804,7 +804,7 @@ internal partial class Module1
 
     internal static unsafe CRuntimeClass* GetLightsDlgRuntimeClass()
     {
-        return bin();
+        return GetThisClass();
     }
 
     internal static unsafe void* DestroyLightsDlgControl(CLightsDlgControl* control, uint flags)
@@ -868,7 +868,7 @@ internal partial class Module1
 
     internal static unsafe void CloseLightsFormWindow(Microsoft.VisualC.MFC.en* control)
     {
-        cdt((CWnd*)control);
+        PreSubclassWindow((CWnd*)control);
     }
 
     internal static unsafe void ConstructMaterialListDlg(CMaterialListDlg* dialog)
@@ -878,7 +878,7 @@ internal partial class Module1
 
     internal static unsafe CRuntimeClass* GetMaterialListDlgRuntimeClass()
     {
-        return bin();
+        return GetThisClass();
     }
 
     internal static unsafe void* DestroyMaterialListDlgControl(CMaterialListDlgControl* control, uint flags)
@@ -942,12 +942,12 @@ internal partial class Module1
 
     internal static unsafe void CloseMaterialListFormWindow(Microsoft.VisualC.MFC.er* control)
     {
-        cdt((CWnd*)control);
+        PreSubclassWindow((CWnd*)control);
     }
 
     internal static unsafe CRuntimeClass* GetDefaultRuntimeClass()
     {
-        return bin();
+        return GetThisClass();
     }
 
     internal static unsafe CObjPropDlgControl* ConstructObjPropDlgControl(CObjPropDlgControl* control)
@@ -984,7 +984,7 @@ internal partial class Module1
 
     internal static unsafe void CloseObjPropFormWindow(Microsoft.VisualC.MFC.et* control)
     {
-        cdt((CWnd*)control);
+        PreSubclassWindow((CWnd*)control);
     }
 
     internal static unsafe void ConstructPresetsDlg(CPresetsDlg* dialog)
@@ -994,7 +994,7 @@ internal partial class Module1
 
     internal static unsafe CRuntimeClass* GetPresetsDlgRuntimeClass()
     {
-        return bin();
+        return GetThisClass();
     }
 
     internal static unsafe void* DestroyPresetsDlgControl(CPresetsDlgControl* control, uint flags)
@@ -1057,12 +1057,12 @@ internal partial class Module1
 
     internal static unsafe void ClosePresetsFormWindow(Microsoft.VisualC.MFC.ev* control)
     {
-        cdt((CWnd*)control);
+        PreSubclassWindow((CWnd*)control);
     }
 
     internal static unsafe void* DestroyRaytraceFormPtr(CRaytraceFormPtr* formPtr, uint flags)
     {
-        bvx(formPtr);
+        DestroyRaytraceFormPtr(formPtr);
         if ((flags & 1u) != 0u)
         {
             delete((void*)formPtr);
@@ -1100,12 +1100,12 @@ internal partial class Module1
 
     internal static unsafe CRuntimeClass* GetRenderDlgRuntimeClass()
     {
-        return bin();
+        return GetThisClass();
     }
 
     internal static unsafe void* DestroyRenderDlgControl(CRenderDlgControl* control, uint flags)
     {
-        bwn(control);
+        DestroyRenderDlgControl(control);
         if ((flags & 1u) != 0u)
         {
             delete((void*)control);
@@ -1130,12 +1130,12 @@ internal partial class Module1
 
     internal static unsafe void OnRenderDlgInit(CRenderDlg* dialog)
     {
-        cgv((CDialog*)dialog);
+        DialogOnOK((CDialog*)dialog);
     }
 
     internal static unsafe void OnRenderDlgClose(CRenderDlg* dialog)
     {
-        cgu((CDialog*)dialog);
+        DialogOnCancel((CDialog*)dialog);
     }
 
     internal static unsafe int CanRenderDlgClose(CRenderDlg* dialog)
@@ -1187,7 +1187,7 @@ internal partial class Module1
 
     internal static unsafe void CloseRenderFormWindow(Microsoft.VisualC.MFC.fc* control)
     {
-        cdt((CWnd*)control);
+        PreSubclassWindow((CWnd*)control);
     }
 
     internal static unsafe void ConstructRenderSettingsDlg(CRenderSettingsDlg* dialog)
@@ -1197,12 +1197,12 @@ internal partial class Module1
 
     internal static unsafe CRuntimeClass* GetRenderSettingsDlgRuntimeClass()
     {
-        return bin();
+        return GetThisClass();
     }
 
     internal static unsafe void* DestroyRenderSettingsDlgControl(CRenderSettingsDlgControl* control, uint flags)
     {
-        bya(control);
+        DestroyRenderSettingsDlgControl(control);
         if ((flags & 1u) != 0u)
         {
             delete((void*)control);
@@ -1255,7 +1255,7 @@ internal partial class Module1
 
     internal static unsafe void CloseRenderSettingsFormWindow(Microsoft.VisualC.MFC.fh* control)
     {
-        cdt((CWnd*)control);
+        PreSubclassWindow((CWnd*)control);
     }
 
     internal static unsafe void ConstructRTDlg(CRTDlg* dialog)
@@ -1265,7 +1265,7 @@ internal partial class Module1
 
     internal static unsafe CRuntimeClass* GetRTDlgRuntimeClass()
     {
-        return bin();
+        return GetThisClass();
     }
 
     internal static unsafe void ExchangeRTDlgData(CRTDlg* dialog, CDataExchange* pDX)
@@ -1274,7 +1274,7 @@ internal partial class Module1
 
     internal static unsafe void* DestroyRTFormPtr(CRTFormPtr* formPtr, uint flags)
     {
-        bza(formPtr);
+        DestroyRTFormPtr(formPtr);
         if ((flags & 1u) != 0u)
         {
             delete((void*)formPtr);
@@ -1341,12 +1341,12 @@ internal partial class Module1
 
     internal static unsafe void CloseRTFormWindow(Microsoft.VisualC.MFC.fk* control)
     {
-        cdt((CWnd*)control);
+        PreSubclassWindow((CWnd*)control);
     }
 
     internal static unsafe CRuntimeClass* GetSunDlgRuntimeClass()
     {
-        return bin();
+        return GetThisClass();
     }
 
     internal static unsafe void* DestroySunDlgControl(CSunDlgControl* control, uint flags)
@@ -1409,7 +1409,7 @@ internal partial class Module1
 
     internal static unsafe void CloseSunFormWindow(Microsoft.VisualC.MFC.fn* control)
     {
-        cdt((CWnd*)control);
+        PreSubclassWindow((CWnd*)control);
     }
 
 }

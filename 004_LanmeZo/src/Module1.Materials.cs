@@ -334,7 +334,7 @@ internal unsafe partial class Module1
             dlg.m_ToMeters = toMeters;
             DialogResult r = dlg.ShowDialog();
             if (r != DialogResult.OK) return r == DialogResult.Ignore ? 999 : 0;
-            if (dlg.m_pPreview.m_pThumbnail != null) bqm(pMat, dlg.m_pPreview.m_pThumbnail, dlg.m_pPreview.m_ThumbnailLength);
+            if (dlg.m_pPreview.m_pThumbnail != null) MaterialSetData(pMat, dlg.m_pPreview.m_pThumbnail, dlg.m_pPreview.m_ThumbnailLength);
             return 1;
         }
     }
@@ -347,7 +347,7 @@ internal unsafe partial class Module1
             dlg.m_ToMeters = toMeters;
             DialogResult r = dlg.ShowDialog();
             if (r != DialogResult.OK) return r == DialogResult.Ignore ? 999 : 0;
-            if (dlg.m_pPreview.m_pThumbnail != null) bqm(pMat, dlg.m_pPreview.m_pThumbnail, dlg.m_pPreview.m_ThumbnailLength);
+            if (dlg.m_pPreview.m_pThumbnail != null) MaterialSetData(pMat, dlg.m_pPreview.m_pThumbnail, dlg.m_pPreview.m_ThumbnailLength);
             return 1;
         }
     }
