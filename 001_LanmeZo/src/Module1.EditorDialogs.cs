@@ -306,7 +306,7 @@ internal partial class Module1
 
 	internal unsafe static AFX_MSGMAP* atx(CAmbientDlg* pThis)
 	{
-		AFX_MSGMAP* result = aty();
+		AFX_MSGMAP* result = GetAmbientDlgThisMessageMap();
 		return result;
 	}
 
@@ -410,7 +410,7 @@ internal partial class Module1
 
 	internal unsafe static AFX_MSGMAP* auv(CArWinFormDlg* pThis)
 	{
-		AFX_MSGMAP* result = auw();
+		AFX_MSGMAP* result = GetArWinFormDlgThisMessageMap();
 		return result;
 	}
 
@@ -475,7 +475,7 @@ internal partial class Module1
 
 	internal unsafe static AFX_MSGMAP* avk(CBackgroundDlg* pThis)
 	{
-		AFX_MSGMAP* result = avl();
+		AFX_MSGMAP* result = GetBackgroundDlgThisMessageMap();
 		return result;
 	}
 
@@ -707,7 +707,7 @@ internal partial class Module1
 
 	internal unsafe static AFX_MSGMAP* axe(CColorPickerDlg* pThis)
 	{
-		AFX_MSGMAP* result = axf();
+		AFX_MSGMAP* result = GetColorPickerDlgThisMessageMap();
 		return result;
 	}
 
@@ -928,7 +928,7 @@ internal partial class Module1
 
 	internal unsafe static AFX_MSGMAP* azb(CControlPanelDlg* pThis)
 	{
-		AFX_MSGMAP* result = azc();
+		AFX_MSGMAP* result = GetControlPanelDlgThisMessageMap();
 		return result;
 	}
 

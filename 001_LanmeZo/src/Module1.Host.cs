@@ -33,20 +33,20 @@ internal unsafe partial class Module1
     internal static T gForm<T>(CWinFormsControlSite* pSite) where T : Control { return (T)ath(pSite); }
 
     // Message maps: each dialog's map links to CArWinFormDlg's, which links to CDialog's.
-    internal static AFX_MSGMAP* auw() { return HostWindows.MessageMap("CArWinFormDlg", HostWindows.MessageMap("CDialog", null)); }
-    internal static AFX_MSGMAP* aty() { return HostWindows.MessageMap("CAmbientDlg", auw()); }
-    internal static AFX_MSGMAP* avl() { return HostWindows.MessageMap("CBackgroundDlg", auw()); }
-    internal static AFX_MSGMAP* axf() { return HostWindows.MessageMap("CColorPickerDlg", auw()); }
-    internal static AFX_MSGMAP* azc() { return HostWindows.MessageMap("CControlPanelDlg", auw()); }
-    internal static AFX_MSGMAP* bbq() { return HostWindows.MessageMap("CHdrDlg", auw()); }
-    internal static AFX_MSGMAP* bcs() { return HostWindows.MessageMap("CLayerDlg", auw()); }
-    internal static AFX_MSGMAP* bdy() { return HostWindows.MessageMap("CLightsDlg", auw()); }
-    internal static AFX_MSGMAP* bfd() { return HostWindows.MessageMap("CMaterialListDlg", auw()); }
-    internal static AFX_MSGMAP* GetPresetsDlgThisMessageMap() { return HostWindows.MessageMap("CPresetsDlg", auw()); }
-    internal static AFX_MSGMAP* GetRenderDlgThisMessageMap() { return HostWindows.MessageMap("CRenderDlg", auw()); }
-    internal static AFX_MSGMAP* GetRenderSettingsDlgThisMessageMap() { return HostWindows.MessageMap("CRenderSettingsDlg", auw()); }
-    internal static AFX_MSGMAP* GetRTDlgThisMessageMap() { return HostWindows.MessageMap("CRTDlg", auw()); }
-    internal static AFX_MSGMAP* GetSunDlgThisMessageMap() { return HostWindows.MessageMap("CSunDlg", auw()); }
+    internal static AFX_MSGMAP* GetArWinFormDlgThisMessageMap() { return HostWindows.MessageMap("CArWinFormDlg", HostWindows.MessageMap("CDialog", null)); }
+    internal static AFX_MSGMAP* GetAmbientDlgThisMessageMap() { return HostWindows.MessageMap("CAmbientDlg", GetArWinFormDlgThisMessageMap()); }
+    internal static AFX_MSGMAP* GetBackgroundDlgThisMessageMap() { return HostWindows.MessageMap("CBackgroundDlg", GetArWinFormDlgThisMessageMap()); }
+    internal static AFX_MSGMAP* GetColorPickerDlgThisMessageMap() { return HostWindows.MessageMap("CColorPickerDlg", GetArWinFormDlgThisMessageMap()); }
+    internal static AFX_MSGMAP* GetControlPanelDlgThisMessageMap() { return HostWindows.MessageMap("CControlPanelDlg", GetArWinFormDlgThisMessageMap()); }
+    internal static AFX_MSGMAP* GetHdrDlgThisMessageMap() { return HostWindows.MessageMap("CHdrDlg", GetArWinFormDlgThisMessageMap()); }
+    internal static AFX_MSGMAP* GetLayerDlgThisMessageMap() { return HostWindows.MessageMap("CLayerDlg", GetArWinFormDlgThisMessageMap()); }
+    internal static AFX_MSGMAP* GetLightsDlgThisMessageMap() { return HostWindows.MessageMap("CLightsDlg", GetArWinFormDlgThisMessageMap()); }
+    internal static AFX_MSGMAP* GetMaterialListDlgThisMessageMap() { return HostWindows.MessageMap("CMaterialListDlg", GetArWinFormDlgThisMessageMap()); }
+    internal static AFX_MSGMAP* GetPresetsDlgThisMessageMap() { return HostWindows.MessageMap("CPresetsDlg", GetArWinFormDlgThisMessageMap()); }
+    internal static AFX_MSGMAP* GetRenderDlgThisMessageMap() { return HostWindows.MessageMap("CRenderDlg", GetArWinFormDlgThisMessageMap()); }
+    internal static AFX_MSGMAP* GetRenderSettingsDlgThisMessageMap() { return HostWindows.MessageMap("CRenderSettingsDlg", GetArWinFormDlgThisMessageMap()); }
+    internal static AFX_MSGMAP* GetRTDlgThisMessageMap() { return HostWindows.MessageMap("CRTDlg", GetArWinFormDlgThisMessageMap()); }
+    internal static AFX_MSGMAP* GetSunDlgThisMessageMap() { return HostWindows.MessageMap("CSunDlg", GetArWinFormDlgThisMessageMap()); }
 
     // Constructors CXxxDlg(CWnd* pParent): the dialog on no template (its form fills it), then its members.
     internal static CArWinFormDlg* aus(CArWinFormDlg* p, nint pParentWnd)

@@ -294,7 +294,7 @@ internal unsafe partial class Module1
 
   internal static unsafe AFX_MSGMAP* bbp(CHdrDlg* e)
   {
-    return bbq();
+    return GetHdrDlgThisMessageMap();
   }
 
   internal static unsafe CHdrDlgControl* bbs(CHdrDlgControl* e)
@@ -400,7 +400,7 @@ internal unsafe partial class Module1
 
   internal static unsafe AFX_MSGMAP* bcr(CLayerDlg* e)
   {
-    return bcs();
+    return GetLayerDlgThisMessageMap();
   }
 
   internal static unsafe CLayerDlgControl* bcu(CLayerDlgControl* e)
@@ -524,7 +524,7 @@ internal unsafe partial class Module1
 
   internal static unsafe AFX_MSGMAP* bdx(CLightsDlg* e)
   {
-    return bdy();
+    return GetLightsDlgThisMessageMap();
   }
 
   internal static unsafe CLightsDlgControl* bea(CLightsDlgControl* e)
@@ -656,7 +656,7 @@ internal unsafe partial class Module1
 
   internal static unsafe AFX_MSGMAP* bfc(CMaterialListDlg* e)
   {
-    return bfd();
+    return GetMaterialListDlgThisMessageMap();
   }
 
   internal static unsafe CMaterialListDlgControl* bff(CMaterialListDlgControl* e)

@@ -40,22 +40,6 @@ internal partial class Module1
     internal static unsafe void brl(CLightsDlgControl* control) { bdo(control); }
     internal static unsafe void bsr(CMaterialListDlgControl* control) { beu(control); }
 
-    // Message maps.
-    internal static unsafe AFX_MSGMAP* bit() { return auw(); }
-    internal static unsafe AFX_MSGMAP* bhv() { return aty(); }
-    internal static unsafe AFX_MSGMAP* bji() { return avl(); }
-    internal static unsafe AFX_MSGMAP* blc() { return axf(); }
-    internal static unsafe AFX_MSGMAP* bmz() { return azc(); }
-    internal static unsafe AFX_MSGMAP* bpn() { return bbq(); }
-    internal static unsafe AFX_MSGMAP* bqp() { return bcs(); }
-    internal static unsafe AFX_MSGMAP* brv() { return bdy(); }
-    internal static unsafe AFX_MSGMAP* bta() { return bfd(); }
-    internal static unsafe AFX_MSGMAP* bvf() { return GetPresetsDlgThisMessageMap(); }
-    internal static unsafe AFX_MSGMAP* bwx() { return GetRenderDlgThisMessageMap(); }
-    internal static unsafe AFX_MSGMAP* byj() { return GetRenderSettingsDlgThisMessageMap(); }
-    internal static unsafe AFX_MSGMAP* bzj() { return GetRTDlgThisMessageMap(); }
-    internal static unsafe AFX_MSGMAP* cak() { return GetSunDlgThisMessageMap(); }
-
     // CWinFormsControl<T>::CreateManagedControl(typeof(T), ...)
     internal static unsafe int big(cm* c, Type t, uint dwStyle, tagRECT* rect, CWnd* pParentWnd, int nID) { return auj(c, t, dwStyle, rect, pParentWnd, nID); }
     internal static unsafe int bjt(cw* c, Type t, uint dwStyle, tagRECT* rect, CWnd* pParentWnd, int nID) { return avw(c, t, dwStyle, rect, pParentWnd, nID); }

@@ -138,7 +138,7 @@ internal partial class Module1
 
     internal static unsafe AFX_MSGMAP* GetAmbientDlgMessageMap(CAmbientDlg* dialog)
     {
-        return bhv();
+        return GetAmbientDlgThisMessageMap();
     }
 
     internal static unsafe CAmbientDlgControl* ConstructAmbientDlgControl(CAmbientDlgControl* control)
@@ -214,7 +214,7 @@ internal partial class Module1
 
     internal static unsafe AFX_MSGMAP* GetArWinFormDlgMessageMap(CArWinFormDlg* dialog)
     {
-        return bit();
+        return GetArWinFormDlgThisMessageMap();
     }
 
     internal static unsafe int OnArWinFormDlgInit(CArWinFormDlg* dialog)
@@ -252,7 +252,7 @@ internal partial class Module1
 
     internal static unsafe AFX_MSGMAP* GetBackgroundDlgMessageMap(CBackgroundDlg* dialog)
     {
-        return bji();
+        return GetBackgroundDlgThisMessageMap();
     }
 
     internal static unsafe CBackgroundDlgControl* ConstructBackgroundDlgControl(CBackgroundDlgControl* control)
@@ -369,7 +369,7 @@ internal partial class Module1
 
     internal static unsafe AFX_MSGMAP* GetColorPickerDlgMessageMap(CColorPickerDlg* dialog)
     {
-        return blc();
+        return GetColorPickerDlgThisMessageMap();
     }
 
     internal static unsafe CColorPickerDlgControl* ConstructColorPickerDlgControl(CColorPickerDlgControl* control)
@@ -502,7 +502,7 @@ internal partial class Module1
 
     internal static unsafe AFX_MSGMAP* GetControlPanelMessageMap(CControlPanelDlg* dialog)
     {
-        return bmz();
+        return GetControlPanelDlgThisMessageMap();
     }
 
     internal static unsafe CControlPanelPtr* ConstructControlPanelPtr(CControlPanelPtr* panelPtr)
@@ -656,7 +656,7 @@ internal partial class Module1
 
     internal static unsafe AFX_MSGMAP* GetHdrDlgMessageMap(CHdrDlg* dialog)
     {
-        return bpn();
+        return GetHdrDlgThisMessageMap();
     }
 
     internal static unsafe CHdrDlgControl* ConstructHdrDlgControl(CHdrDlgControl* control)
@@ -745,7 +745,7 @@ internal partial class Module1
 
     internal static unsafe AFX_MSGMAP* GetLayerDlgMessageMap(CLayerDlg* dialog)
     {
-        return bqp();
+        return GetLayerDlgThisMessageMap();
     }
 
     internal static unsafe CLayerDlgControl* ConstructLayerDlgControl(CLayerDlgControl* control)
@@ -824,7 +824,7 @@ internal partial class Module1
 
     internal static unsafe AFX_MSGMAP* GetLightsDlgMessageMap(CLightsDlg* dialog)
     {
-        return brv();
+        return GetLightsDlgThisMessageMap();
     }
 
     internal static unsafe CLightsDlgControl* ConstructLightsDlgControl(CLightsDlgControl* control)
@@ -898,7 +898,7 @@ internal partial class Module1
 
     internal static unsafe AFX_MSGMAP* GetMaterialListDlgMessageMap(CMaterialListDlg* dialog)
     {
-        return bta();
+        return GetMaterialListDlgThisMessageMap();
     }
 
     internal static unsafe CMaterialListDlgControl* ConstructMaterialListDlgControl(CMaterialListDlgControl* control)
@@ -1019,7 +1019,7 @@ internal partial class Module1
 
     internal static unsafe AFX_MSGMAP* GetPresetsDlgMessageMap(CPresetsDlg* dialog)
     {
-        return bvf();
+        return GetPresetsDlgThisMessageMap();
     }
 
     [DebuggerStepThrough]
@@ -1125,7 +1125,7 @@ internal partial class Module1
 
     internal static unsafe AFX_MSGMAP* GetRenderDlgMessageMap(CRenderDlg* dialog)
     {
-        return bwx();
+        return GetRenderDlgThisMessageMap();
     }
 
     internal static unsafe void OnRenderDlgInit(CRenderDlg* dialog)
@@ -1217,7 +1217,7 @@ internal partial class Module1
 
     internal static unsafe AFX_MSGMAP* GetRenderSettingsDlgMessageMap(CRenderSettingsDlg* dialog)
     {
-        return byj();
+        return GetRenderSettingsDlgThisMessageMap();
     }
 
     [DebuggerStepThrough]
@@ -1284,7 +1284,7 @@ internal partial class Module1
 
     internal static unsafe AFX_MSGMAP* GetRTDlgMessageMap(CRTDlg* dialog)
     {
-        return bzj();
+        return GetRTDlgThisMessageMap();
     }
 
     internal static unsafe void OnRTDlgShown(CRTDlg* dialog)
@@ -1371,7 +1371,7 @@ internal partial class Module1
 
     internal static unsafe AFX_MSGMAP* GetSunDlgMessageMap(CSunDlg* dialog)
     {
-        return cak();
+        return GetSunDlgThisMessageMap();
     }
 
     [DebuggerStepThrough]
