@@ -266,12 +266,12 @@ internal partial class Module1
 
 	internal unsafe static void atk(CArWinFormDlg* pThis)
 	{
-		aus(pThis, 0);
+		ConstructArWinFormDlgWithParent(pThis, 0);
 	}
 
 	internal unsafe static void atl(CAmbientDlg* pThis)
 	{
-		atr(pThis, 0);
+		ConstructAmbientDlgWithParent(pThis, 0);
 	}
 
 	internal unsafe static CRuntimeClass* ato()
@@ -459,7 +459,7 @@ internal partial class Module1
 
 	internal unsafe static void avc(CBackgroundDlg* pThis)
 	{
-		avh(pThis, 0);
+		ConstructBackgroundDlgWithParent(pThis, 0);
 	}
 
 	internal unsafe static CRuntimeClass* ave()
@@ -681,7 +681,7 @@ internal partial class Module1
 
 	internal unsafe static void awu(CColorPickerDlg* pThis)
 	{
-		axa(pThis, 0);
+		ConstructColorPickerDlgWithParent(pThis, 0);
 	}
 
 	internal unsafe static CRuntimeClass* awx()
@@ -825,7 +825,7 @@ internal partial class Module1
 
 	internal unsafe static void axy(CControlPanelDlg* pThis)
 	{
-		ayx(pThis, 0);
+		ConstructControlPanelDlgWithParent(pThis, 0);
 	}
 
 	internal unsafe static void aya(CArSpotLight* pThis)

@@ -49,87 +49,86 @@ internal unsafe partial class Module1
     internal static AFX_MSGMAP* GetSunDlgThisMessageMap() { return HostWindows.MessageMap("CSunDlg", GetArWinFormDlgThisMessageMap()); }
 
     // Constructors CXxxDlg(CWnd* pParent): the dialog on no template (its form fills it), then its members.
-    internal static CArWinFormDlg* aus(CArWinFormDlg* p, nint pParentWnd)
+    internal static CArWinFormDlg* ConstructArWinFormDlgWithParent(CArWinFormDlg* p, nint pParentWnd)
     {
         DialogConstruct((CDialog*)p, 0u, (CWnd*)pParentWnd);
         *(int*)((nint)p + 116) = 0;
         return p;
     }
-    internal static void aut(CArWinFormDlg* p) { atk(p); }
-    internal static CAmbientDlg* atr(CAmbientDlg* p, nint pParentWnd)
+    internal static CAmbientDlg* ConstructAmbientDlgWithParent(CAmbientDlg* p, nint pParentWnd)
     {
-        aus((CArWinFormDlg*)p, pParentWnd);
+        ConstructArWinFormDlgWithParent((CArWinFormDlg*)p, pParentWnd);
         *(CAmbientDlgControl**)((nint)p + 120) = aua((CAmbientDlgControl*)asy((uint)sizeof(CAmbientDlgControl)));
         return p;
     }
-    internal static CBackgroundDlg* avh(CBackgroundDlg* p, nint pParentWnd)
+    internal static CBackgroundDlg* ConstructBackgroundDlgWithParent(CBackgroundDlg* p, nint pParentWnd)
     {
-        aus((CArWinFormDlg*)p, pParentWnd);
+        ConstructArWinFormDlgWithParent((CArWinFormDlg*)p, pParentWnd);
         *(CBackgroundDlgControl**)((nint)p + 120) = avn((CBackgroundDlgControl*)asy((uint)sizeof(CBackgroundDlgControl)));
         return p;
     }
-    internal static CColorPickerDlg* axa(CColorPickerDlg* p, nint pParentWnd)
+    internal static CColorPickerDlg* ConstructColorPickerDlgWithParent(CColorPickerDlg* p, nint pParentWnd)
     {
-        aus((CArWinFormDlg*)p, pParentWnd);
+        ConstructArWinFormDlgWithParent((CArWinFormDlg*)p, pParentWnd);
         axh((CColorPickerDlgControl*)((nint)p + 120));
         return p;
     }
-    internal static CControlPanelDlg* ayx(CControlPanelDlg* p, nint pParentWnd)
+    internal static CControlPanelDlg* ConstructControlPanelDlgWithParent(CControlPanelDlg* p, nint pParentWnd)
     {
-        aus((CArWinFormDlg*)p, pParentWnd);
+        ConstructArWinFormDlgWithParent((CArWinFormDlg*)p, pParentWnd);
         aze((CControlPanelPtr*)((nint)p + 116));
         return p;
     }
-    internal static CHdrDlg* bbk(CHdrDlg* p, nint pParentWnd)
+    internal static CHdrDlg* ConstructHdrDlgWithParent(CHdrDlg* p, nint pParentWnd)
     {
-        aus((CArWinFormDlg*)p, pParentWnd);
+        ConstructArWinFormDlgWithParent((CArWinFormDlg*)p, pParentWnd);
         bbs((CHdrDlgControl*)((nint)p + 120));
         return p;
     }
-    internal static CLayerDlg* bcn(CLayerDlg* p, nint pParentWnd)
+    internal static CLayerDlg* ConstructLayerDlgWithParent(CLayerDlg* p, nint pParentWnd)
     {
-        aus((CArWinFormDlg*)p, pParentWnd);
+        ConstructArWinFormDlgWithParent((CArWinFormDlg*)p, pParentWnd);
         bcu((CLayerDlgControl*)((nint)p + 120));
         return p;
     }
-    internal static CLightsDlg* bds(CLightsDlg* p, nint pParentWnd)
+    internal static CLightsDlg* ConstructLightsDlgWithParent(CLightsDlg* p, nint pParentWnd)
     {
-        aus((CArWinFormDlg*)p, pParentWnd);
+        ConstructArWinFormDlgWithParent((CArWinFormDlg*)p, pParentWnd);
         bdt(p);
         bea((CLightsDlgControl*)((nint)p + 680));
         return p;
     }
-    internal static CMaterialListDlg* bey(CMaterialListDlg* p, nint pParentWnd)
+    internal static CMaterialListDlg* ConstructMaterialListDlgWithParent(CMaterialListDlg* p, nint pParentWnd)
     {
-        aus((CArWinFormDlg*)p, pParentWnd);
+        ConstructArWinFormDlgWithParent((CArWinFormDlg*)p, pParentWnd);
         bff((CMaterialListDlgControl*)((nint)p + 120));
         return p;
     }
-    internal static CSunDlg* bmh(CSunDlg* p, nint pParentWnd)
+    internal static CSunDlg* ConstructSunDlgWithParent(CSunDlg* p, nint pParentWnd)
     {
-        aus((CArWinFormDlg*)p, pParentWnd);
+        ConstructArWinFormDlgWithParent((CArWinFormDlg*)p, pParentWnd);
         ConstructSunDlgControl((CSunDlgControl*)((nint)p + 192));
         return p;
     }
-    internal static CRenderDlg* biu(CRenderDlg* p, nint pParentWnd)
+    internal static CRenderDlg* ConstructRenderDlgWithParent(CRenderDlg* p, nint pParentWnd)
     {
-        aus((CArWinFormDlg*)p, pParentWnd);
+        ConstructArWinFormDlgWithParent((CArWinFormDlg*)p, pParentWnd);
         ConstructRenderDlgControl((CRenderDlgControl*)((nint)p + 120));
         return p;
     }
     internal static void DoInit(CPresetsDlg* p, nint pParentWnd)
     {
-        aus((CArWinFormDlg*)p, pParentWnd);
+        ConstructArWinFormDlgWithParent((CArWinFormDlg*)p, pParentWnd);
         ConstructPresetsDlgControl((CPresetsDlgControl*)((nint)p + 120));
     }
     internal static void DoInit(CRenderSettingsDlg* p, nint pParentWnd)
     {
-        aus((CArWinFormDlg*)p, pParentWnd);
+        ConstructArWinFormDlgWithParent((CArWinFormDlg*)p, pParentWnd);
         ConstructRenderSettingsDlgControl((CRenderSettingsDlgControl*)((nint)p + 120));
     }
     internal static void DoInit(CRTDlg* p, nint pParentWnd)
     {
-        aus((CArWinFormDlg*)p, pParentWnd);
+        ConstructArWinFormDlgWithParent((CArWinFormDlg*)p, pParentWnd);
         ConstructRTFormPtr((CRTFormPtr*)((nint)p + 116));
     }
 

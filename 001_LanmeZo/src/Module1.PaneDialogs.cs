@@ -249,22 +249,22 @@ internal unsafe partial class Module1
 
   internal static unsafe void bba(CObjPropDlg* e)
   {
-    aut((CArWinFormDlg*)e);
+    ConstructArWinFormDlgWithParent((CArWinFormDlg*)e, 0);
   }
 
   internal static unsafe void bbd(CSunDlg* e)
   {
-    bmh(e, 0);
+    ConstructSunDlgWithParent(e, 0);
   }
 
   internal static unsafe void bbe(CRenderDlg* e)
   {
-    biu(e, 0);
+    ConstructRenderDlgWithParent(e, 0);
   }
 
   internal static unsafe void bbf(CHdrDlg* e)
   {
-    bbk(e, 0);
+    ConstructHdrDlgWithParent(e, 0);
   }
 
   internal static unsafe CRuntimeClass* bbh()
@@ -375,7 +375,7 @@ internal unsafe partial class Module1
 
   internal static unsafe void bch(CLayerDlg* e)
   {
-    bcn(e, 0);
+    ConstructLayerDlgWithParent(e, 0);
   }
 
   internal static unsafe CRuntimeClass* bck()
@@ -481,7 +481,7 @@ internal unsafe partial class Module1
 
   internal static unsafe void bdl(CLightsDlg* e)
   {
-    bds(e, 0);
+    ConstructLightsDlgWithParent(e, 0);
   }
 
   internal static unsafe CRuntimeClass* bdp()
@@ -631,7 +631,7 @@ internal unsafe partial class Module1
 
   internal static unsafe void bes(CMaterialListDlg* e)
   {
-    bey(e, 0);
+    ConstructMaterialListDlgWithParent(e, 0);
   }
 
   internal static unsafe CRuntimeClass* bev()

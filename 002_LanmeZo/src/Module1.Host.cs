@@ -14,23 +14,6 @@ internal partial class Module1
     internal static unsafe CArSpinlock* SetSpinlockUnlocked(CArSpinlock* spinlock) { *(int*)spinlock = 0; return spinlock; }
     internal static unsafe CNavViewCB* bka(CNavViewCB* target, CNavViewCB* source) { return awd(target, source); }
 
-    // Constructors.
-    internal static unsafe void bip(CArWinFormDlg* dialog, CWnd* pParent) { aus(dialog, (nint)pParent); }
-    internal static unsafe void biq(CArWinFormDlg* dialog) { aut(dialog); }
-    internal static unsafe void bho(CAmbientDlg* dialog, CWnd* pParent) { atr(dialog, (nint)pParent); }
-    internal static unsafe void bje(CBackgroundDlg* dialog, CWnd* pParent) { avh(dialog, (nint)pParent); }
-    internal static unsafe void bkx(CColorPickerDlg* dialog, CWnd* pParent) { axa(dialog, (nint)pParent); }
-    internal static unsafe void bmu(CControlPanelDlg* dialog, CWnd* pParent) { ayx(dialog, (nint)pParent); }
-    internal static unsafe void bph(CHdrDlg* dialog, CWnd* pParent) { bbk(dialog, (nint)pParent); }
-    internal static unsafe void bqk(CLayerDlg* dialog, CWnd* pParent) { bcn(dialog, (nint)pParent); }
-    internal static unsafe void brp(CLightsDlg* dialog, CWnd* pParent) { bds(dialog, (nint)pParent); }
-    internal static unsafe void bsv(CMaterialListDlg* dialog, CWnd* pParent) { bey(dialog, (nint)pParent); }
-    internal static unsafe void buz(CPresetsDlg* dialog, CWnd* pParent) { DoInit(dialog, (nint)pParent); }
-    internal static unsafe void bwr(CRenderDlg* dialog, CWnd* pParent) { biu(dialog, (nint)pParent); }
-    internal static unsafe void bye(CRenderSettingsDlg* dialog, CWnd* pParent) { DoInit(dialog, (nint)pParent); }
-    internal static unsafe void bze(CRTDlg* dialog, CWnd* pParent) { DoInit(dialog, (nint)pParent); }
-    internal static unsafe void cae(CSunDlg* dialog, CWnd* pParent) { bmh(dialog, (nint)pParent); }
-
     // Destructors of the form holders.
     internal static unsafe void bhk(CAmbientDlgControl* control) { atn(control); }
     internal static unsafe void bkt(CColorPickerDlgControl* control) { aww(control); }

@@ -104,12 +104,12 @@ internal partial class Module1
 
     internal static unsafe void ConstructWinFormDlg(CArWinFormDlg* dialog)
     {
-        bip(dialog, null);
+        ConstructArWinFormDlgWithParent(dialog, 0);
     }
 
     internal static unsafe void ConstructAmbientDlg(CAmbientDlg* dialog)
     {
-        bho(dialog, null);
+        ConstructAmbientDlgWithParent(dialog, 0);
     }
 
     internal static unsafe CRuntimeClass* GetAmbientDlgRuntimeClass()
@@ -237,7 +237,7 @@ internal partial class Module1
 
     internal static unsafe void ConstructBackgroundDlg(CBackgroundDlg* dialog)
     {
-        bje(dialog, null);
+        ConstructBackgroundDlgWithParent(dialog, 0);
     }
 
     internal static unsafe CRuntimeClass* GetBackgroundDlgRuntimeClass()
@@ -344,7 +344,7 @@ internal partial class Module1
 
     internal static unsafe void ConstructColorPickerDlg(CColorPickerDlg* dialog)
     {
-        bkx(dialog, null);
+        ConstructColorPickerDlgWithParent(dialog, 0);
     }
 
     internal static unsafe CRuntimeClass* GetColorPickerDlgRuntimeClass()
@@ -422,7 +422,7 @@ internal partial class Module1
 
     internal static unsafe void ConstructControlPanelDlg(CControlPanelDlg* dialog)
     {
-        bmu(dialog, null);
+        ConstructControlPanelDlgWithParent(dialog, 0);
     }
 
     internal static unsafe void ReleaseSpotLight(CArSpotLight* light)
@@ -611,22 +611,22 @@ internal partial class Module1
 
     internal static unsafe void ConstructObjPropDlg(CObjPropDlg* dialog)
     {
-        biq((CArWinFormDlg*)dialog);
+        ConstructArWinFormDlgWithParent((CArWinFormDlg*)dialog, 0);
     }
 
     internal static unsafe void ConstructSunDlg(CSunDlg* dialog)
     {
-        cae(dialog, null);
+        ConstructSunDlgWithParent(dialog, 0);
     }
 
     internal static unsafe void ConstructRenderDlg(CRenderDlg* dialog)
     {
-        bwr(dialog, null);
+        ConstructRenderDlgWithParent(dialog, 0);
     }
 
     internal static unsafe void ConstructHdrDlg(CHdrDlg* dialog)
     {
-        bph(dialog, null);
+        ConstructHdrDlgWithParent(dialog, 0);
     }
 
     internal static unsafe CRuntimeClass* GetHdrDlgRuntimeClass()
@@ -720,7 +720,7 @@ internal partial class Module1
 
     internal static unsafe void ConstructLayerDlg(CLayerDlg* dialog)
     {
-        bqk(dialog, null);
+        ConstructLayerDlgWithParent(dialog, 0);
     }
 
     internal static unsafe CRuntimeClass* GetLayerDlgRuntimeClass()
@@ -799,7 +799,7 @@ internal partial class Module1
 
     internal static unsafe void ConstructLightsDlg(CLightsDlg* dialog)
     {
-        brp(dialog, null);
+        ConstructLightsDlgWithParent(dialog, 0);
     }
 
     internal static unsafe CRuntimeClass* GetLightsDlgRuntimeClass()
@@ -873,7 +873,7 @@ internal partial class Module1
 
     internal static unsafe void ConstructMaterialListDlg(CMaterialListDlg* dialog)
     {
-        bsv(dialog, null);
+        ConstructMaterialListDlgWithParent(dialog, 0);
     }
 
     internal static unsafe CRuntimeClass* GetMaterialListDlgRuntimeClass()
@@ -989,7 +989,7 @@ internal partial class Module1
 
     internal static unsafe void ConstructPresetsDlg(CPresetsDlg* dialog)
     {
-        buz(dialog, null);
+        DoInit(dialog, 0);
     }
 
     internal static unsafe CRuntimeClass* GetPresetsDlgRuntimeClass()
@@ -1192,7 +1192,7 @@ internal partial class Module1
 
     internal static unsafe void ConstructRenderSettingsDlg(CRenderSettingsDlg* dialog)
     {
-        bye(dialog, null);
+        DoInit(dialog, 0);
     }
 
     internal static unsafe CRuntimeClass* GetRenderSettingsDlgRuntimeClass()
@@ -1260,7 +1260,7 @@ internal partial class Module1
 
     internal static unsafe void ConstructRTDlg(CRTDlg* dialog)
     {
-        bze(dialog, null);
+        DoInit(dialog, 0);
     }
 
     internal static unsafe CRuntimeClass* GetRTDlgRuntimeClass()

@@ -280,7 +280,7 @@ internal unsafe partial class Module1
         dg* ctrl = (dg*)calloc(1u, (uint)sizeof(dg));
         try
         {
-            axa(dlg, (nint)pParent);
+            ConstructColorPickerDlgWithParent(dlg, (nint)pParent);
             CreateDialogFromId((CDialog*)dlg, 0u, pParent);
             aux((CArWinFormDlg*)dlg);
             for (int i = 0; i < 3; i++) ColorPickerEdit(dlg->m_Red, i, dlg->m_Original[i] = Math.Max(0f, Math.Min(1f, pCol[i])));
