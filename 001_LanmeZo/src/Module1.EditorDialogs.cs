@@ -282,7 +282,7 @@ internal partial class Module1
 
 	internal unsafe static void* att(CAmbientDlgControl* pThis, uint flags)
 	{
-		atn(pThis);
+		ReleaseAmbientDlgControl(pThis);
 		if ((flags & 1u) != 0)
 		{
 			delete(pThis);
@@ -692,7 +692,7 @@ internal partial class Module1
 
 	internal unsafe static void* axc(CColorPickerDlgControl* pThis, uint flags)
 	{
-		aww(pThis);
+		ReleaseColorPickerDlgControl(pThis);
 		if ((flags & 1u) != 0)
 		{
 			delete(pThis);
@@ -898,7 +898,7 @@ internal partial class Module1
 
 	internal unsafe static void* ays(CCPInput* pThis, uint flags)
 	{
-		bat(pThis);
+		ReleaseCCPInput(pThis);
 		if ((flags & 1u) != 0)
 		{
 			delete(pThis);
@@ -918,7 +918,7 @@ internal partial class Module1
 
 	internal unsafe static void* aza(CControlPanelPtr* pThis, uint flags)
 	{
-		ayt(pThis);
+		ReleaseControlPanelPtr(pThis);
 		if ((flags & 1u) != 0)
 		{
 			delete(pThis);

@@ -133,13 +133,13 @@ internal unsafe partial class Module1
     }
 
     // Destructors of the form holders.
-    internal static void atn(CAmbientDlgControl* p) { aue((cl*)p); }
-    internal static void aww(CColorPickerDlgControl* p) { axk((df*)p); }
-    internal static void ayt(CControlPanelPtr* p) { bac((dp*)p); }
-    internal static void bat(CCPInput* p) { bac((dp*)((nint)p + 4)); }
-    internal static void bcj(CLayerDlgControl* p) { bcz((ei*)p); }
-    internal static void bdo(CLightsDlgControl* p) { bei((em*)p); }
-    internal static void beu(CMaterialListDlgControl* p) { bfk((eq*)p); }
+    internal static void ReleaseAmbientDlgControl(CAmbientDlgControl* p) { aue((cl*)p); }
+    internal static void ReleaseColorPickerDlgControl(CColorPickerDlgControl* p) { axk((df*)p); }
+    internal static void ReleaseControlPanelPtr(CControlPanelPtr* p) { bac((dp*)p); }
+    internal static void ReleaseCCPInput(CCPInput* p) { bac((dp*)((nint)p + 4)); }
+    internal static void ReleaseLayerDlgControl(CLayerDlgControl* p) { bcz((ei*)p); }
+    internal static void ReleaseLightsDlgControl(CLightsDlgControl* p) { bei((em*)p); }
+    internal static void ReleaseMaterialListDlgControl(CMaterialListDlgControl* p) { bfk((eq*)p); }
     internal static void DestroyRaytraceFormPtr(CRaytraceFormPtr* e) { FreeRaytraceForm((RaytraceFormRoot*)e); }
     internal static void DestroyRenderDlgControl(CRenderDlgControl* e) { FreeRenderForm((RenderFormRoot*)e); }
     internal static void DestroyRenderSettingsDlgControl(CRenderSettingsDlgControl* e) { FreeRenderSettings((RenderSettingsRoot*)e); }

@@ -385,7 +385,7 @@ internal unsafe partial class Module1
 
   internal static unsafe void* bcp(CLayerDlgControl* e, uint i)
   {
-    bcj(e);
+    ReleaseLayerDlgControl(e);
     if ((i & 1) != 0)
     {
       delete((void*)e);
@@ -509,7 +509,7 @@ internal unsafe partial class Module1
 
   internal static unsafe void* bdv(CLightsDlgControl* e, uint i)
   {
-    bdo(e);
+    ReleaseLightsDlgControl(e);
     if ((i & 1) != 0)
     {
       delete((void*)e);
@@ -641,7 +641,7 @@ internal unsafe partial class Module1
 
   internal static unsafe void* bfa(CMaterialListDlgControl* e, uint i)
   {
-    beu(e);
+    ReleaseMaterialListDlgControl(e);
     if ((i & 1) != 0)
     {
       delete((void*)e);

@@ -172,7 +172,7 @@ internal unsafe partial class Module1
         d.Form.Dispose();
         HostWindows.FreeSite(d.Ctrl);
         free(d.Ctrl);
-        if (d.Input != null) { bat(d.Input); free(d.Input); }
+        if (d.Input != null) { ReleaseCCPInput(d.Input); free(d.Input); }
         HostWindows.DestroyDialog((CDialog*)d.Dlg);
         free(d.Dlg);
     }

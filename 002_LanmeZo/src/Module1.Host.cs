@@ -14,15 +14,6 @@ internal partial class Module1
     internal static unsafe CArSpinlock* SetSpinlockUnlocked(CArSpinlock* spinlock) { *(int*)spinlock = 0; return spinlock; }
     internal static unsafe CNavViewCB* bka(CNavViewCB* target, CNavViewCB* source) { return awd(target, source); }
 
-    // Destructors of the form holders.
-    internal static unsafe void bhk(CAmbientDlgControl* control) { atn(control); }
-    internal static unsafe void bkt(CColorPickerDlgControl* control) { aww(control); }
-    internal static unsafe void bmq(CControlPanelPtr* panelPtr) { ayt(panelPtr); }
-    internal static unsafe void boq(CCPInput* input) { bat(input); }
-    internal static unsafe void bqg(CLayerDlgControl* control) { bcj(control); }
-    internal static unsafe void brl(CLightsDlgControl* control) { bdo(control); }
-    internal static unsafe void bsr(CMaterialListDlgControl* control) { beu(control); }
-
     // CWinFormsControl<T>::CreateManagedControl(typeof(T), ...)
     internal static unsafe int big(cm* c, Type t, uint dwStyle, tagRECT* rect, CWnd* pParentWnd, int nID) { return auj(c, t, dwStyle, rect, pParentWnd, nID); }
     internal static unsafe int bjt(cw* c, Type t, uint dwStyle, tagRECT* rect, CWnd* pParentWnd, int nID) { return avw(c, t, dwStyle, rect, pParentWnd, nID); }

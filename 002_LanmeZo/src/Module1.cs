@@ -119,7 +119,7 @@ internal partial class Module1
 
     internal static unsafe void* DestroyAmbientDlgControl(CAmbientDlgControl* control, uint flags)
     {
-        bhk(control);
+        ReleaseAmbientDlgControl(control);
         if ((flags & 1u) != 0u)
         {
             delete((void*)control);
@@ -354,7 +354,7 @@ internal partial class Module1
 
     internal static unsafe void* DestroyColorPickerDlgControl(CColorPickerDlgControl* control, uint flags)
     {
-        bkt(control);
+        ReleaseColorPickerDlgControl(control);
         if ((flags & 1u) != 0u)
         {
             delete((void*)control);
@@ -473,7 +473,7 @@ internal partial class Module1
 
     internal static unsafe void* DestroyCCPInput(CCPInput* input, uint flags)
     {
-        boq(input);
+        ReleaseCCPInput(input);
         if ((flags & 1u) != 0u)
         {
             delete((void*)input);
@@ -492,7 +492,7 @@ internal partial class Module1
 
     internal static unsafe void* DestroyControlPanelPtr(CControlPanelPtr* panelPtr, uint flags)
     {
-        bmq(panelPtr);
+        ReleaseControlPanelPtr(panelPtr);
         if ((flags & 1u) != 0u)
         {
             delete((void*)panelPtr);
@@ -730,7 +730,7 @@ internal partial class Module1
 
     internal static unsafe void* DestroyLayerDlgControl(CLayerDlgControl* control, uint flags)
     {
-        bqg(control);
+        ReleaseLayerDlgControl(control);
         if ((flags & 1u) != 0u)
         {
             delete((void*)control);
@@ -809,7 +809,7 @@ internal partial class Module1
 
     internal static unsafe void* DestroyLightsDlgControl(CLightsDlgControl* control, uint flags)
     {
-        brl(control);
+        ReleaseLightsDlgControl(control);
         if ((flags & 1u) != 0u)
         {
             delete((void*)control);
@@ -883,7 +883,7 @@ internal partial class Module1
 
     internal static unsafe void* DestroyMaterialListDlgControl(CMaterialListDlgControl* control, uint flags)
     {
-        bsr(control);
+        ReleaseMaterialListDlgControl(control);
         if ((flags & 1u) != 0u)
         {
             delete((void*)control);

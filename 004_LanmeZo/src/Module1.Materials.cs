@@ -301,7 +301,7 @@ internal unsafe partial class Module1
         finally
         {
             HostWindows.FreeSite((CWnd*)ctrl);
-            aww((CColorPickerDlgControl*)((nint)dlg + 120));
+            ReleaseColorPickerDlgControl((CColorPickerDlgControl*)((nint)dlg + 120));
             HostWindows.DestroyDialog((CDialog*)dlg);
             free(ctrl);
             free(dlg);
