@@ -376,7 +376,7 @@ internal partial class Module1
 
 	internal unsafe static int auj(Microsoft.VisualC.MFC.cm* pThis, uint dwStyle, tagRECT* rect, CWnd* pParentWnd, int nID)
 	{
-		int result = auj(pThis, typeof(LanmeZo.AmbientForm), dwStyle, rect, pParentWnd, nID);
+		int result = CreateManagedControl(pThis, typeof(LanmeZo.AmbientForm), dwStyle, rect, pParentWnd, nID);
 		return result;
 	}
 
@@ -541,7 +541,7 @@ internal partial class Module1
 
 	internal unsafe static int avw(Microsoft.VisualC.MFC.cw* pThis, uint dwStyle, tagRECT* rect, CWnd* pParentWnd, int nID)
 	{
-		int result = avw(pThis, typeof(LanmeZo.BackgroundForm), dwStyle, rect, pParentWnd, nID);
+		int result = CreateManagedControl(pThis, typeof(LanmeZo.BackgroundForm), dwStyle, rect, pParentWnd, nID);
 		return result;
 	}
 
@@ -772,7 +772,7 @@ internal partial class Module1
 
 	internal unsafe static int axp(Microsoft.VisualC.MFC.dg* pThis, uint dwStyle, tagRECT* rect, CWnd* pParentWnd, int nID)
 	{
-		int result = axp(pThis, typeof(LanmeZo.ColorPicker), dwStyle, rect, pParentWnd, nID);
+		int result = CreateManagedControl(pThis, typeof(LanmeZo.ColorPicker), dwStyle, rect, pParentWnd, nID);
 		return result;
 	}
 

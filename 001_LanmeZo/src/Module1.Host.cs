@@ -148,14 +148,14 @@ internal unsafe partial class Module1
     // Form getters.
 
     // CWinFormsControl<T>::CreateManagedControl(typeof(T), ...)
-    internal static int auj(cm* e, Type t, uint dwStyle, tagRECT* rect, CWnd* pParentWnd, int nID) { return HostWindows.CreateControl((CWnd*)e, t, dwStyle, rect, pParentWnd, nID); }
-    internal static int avw(cw* e, Type t, uint dwStyle, tagRECT* rect, CWnd* pParentWnd, int nID) { return HostWindows.CreateControl((CWnd*)e, t, dwStyle, rect, pParentWnd, nID); }
-    internal static int axp(dg* e, Type t, uint dwStyle, tagRECT* rect, CWnd* pParentWnd, int nID) { return HostWindows.CreateControl((CWnd*)e, t, dwStyle, rect, pParentWnd, nID); }
-    internal static int bak(dr* e, Type t, uint dwStyle, tagRECT* rect, CWnd* pParentWnd, int nID) { return HostWindows.CreateControl((CWnd*)e, t, dwStyle, rect, pParentWnd, nID); }
-    internal static int bcd(eg* e, Type t, uint dwStyle, tagRECT* rect, CWnd* pParentWnd, int nID) { return HostWindows.CreateControl((CWnd*)e, t, dwStyle, rect, pParentWnd, nID); }
-    internal static int bde(ej* e, Type t, uint dwStyle, tagRECT* rect, CWnd* pParentWnd, int nID) { return HostWindows.CreateControl((CWnd*)e, t, dwStyle, rect, pParentWnd, nID); }
-    internal static int ben(en* e, Type t, uint dwStyle, tagRECT* rect, CWnd* pParentWnd, int nID) { return HostWindows.CreateControl((CWnd*)e, t, dwStyle, rect, pParentWnd, nID); }
-    internal static int bfp(er* e, Type t, uint dwStyle, tagRECT* rect, CWnd* pParentWnd, int nID) { return HostWindows.CreateControl((CWnd*)e, t, dwStyle, rect, pParentWnd, nID); }
+    internal static int CreateManagedControl(cm* e, Type t, uint dwStyle, tagRECT* rect, CWnd* pParentWnd, int nID) { return HostWindows.CreateControl((CWnd*)e, t, dwStyle, rect, pParentWnd, nID); }
+    internal static int CreateManagedControl(cw* e, Type t, uint dwStyle, tagRECT* rect, CWnd* pParentWnd, int nID) { return HostWindows.CreateControl((CWnd*)e, t, dwStyle, rect, pParentWnd, nID); }
+    internal static int CreateManagedControl(dg* e, Type t, uint dwStyle, tagRECT* rect, CWnd* pParentWnd, int nID) { return HostWindows.CreateControl((CWnd*)e, t, dwStyle, rect, pParentWnd, nID); }
+    internal static int CreateManagedControl(dr* e, Type t, uint dwStyle, tagRECT* rect, CWnd* pParentWnd, int nID) { return HostWindows.CreateControl((CWnd*)e, t, dwStyle, rect, pParentWnd, nID); }
+    internal static int CreateManagedControl(eg* e, Type t, uint dwStyle, tagRECT* rect, CWnd* pParentWnd, int nID) { return HostWindows.CreateControl((CWnd*)e, t, dwStyle, rect, pParentWnd, nID); }
+    internal static int CreateManagedControl(ej* e, Type t, uint dwStyle, tagRECT* rect, CWnd* pParentWnd, int nID) { return HostWindows.CreateControl((CWnd*)e, t, dwStyle, rect, pParentWnd, nID); }
+    internal static int CreateManagedControl(en* e, Type t, uint dwStyle, tagRECT* rect, CWnd* pParentWnd, int nID) { return HostWindows.CreateControl((CWnd*)e, t, dwStyle, rect, pParentWnd, nID); }
+    internal static int CreateManagedControl(er* e, Type t, uint dwStyle, tagRECT* rect, CWnd* pParentWnd, int nID) { return HostWindows.CreateControl((CWnd*)e, t, dwStyle, rect, pParentWnd, nID); }
     internal static int Create(ObjPropFormControl* e, Type t, uint dwStyle, tagRECT* rect, CWnd* pParentWnd, int nID) { return HostWindows.CreateControl((CWnd*)e, t, dwStyle, rect, pParentWnd, nID); }
     internal static int Create(PresetsFormControl* e, Type t, uint dwStyle, tagRECT* rect, CWnd* pParentWnd, int nID) { return HostWindows.CreateControl((CWnd*)e, t, dwStyle, rect, pParentWnd, nID); }
     internal static int Create(RenderFormControl* e, Type t, uint dwStyle, tagRECT* rect, CWnd* pParentWnd, int nID) { return HostWindows.CreateControl((CWnd*)e, t, dwStyle, rect, pParentWnd, nID); }

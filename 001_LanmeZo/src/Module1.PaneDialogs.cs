@@ -181,7 +181,7 @@ internal unsafe partial class Module1
 
   internal static unsafe int bak(Microsoft.VisualC.MFC.dr* e, uint dwStyle, tagRECT* rect, CWnd* pParentWnd, int nID)
   {
-    return bak(e, typeof (ControlPanelForm), dwStyle, rect, pParentWnd, nID);
+    return CreateManagedControl(e, typeof (ControlPanelForm), dwStyle, rect, pParentWnd, nID);
   }
 
   internal static unsafe void bam(Microsoft.VisualC.MFC.dr* e)
@@ -365,7 +365,7 @@ internal unsafe partial class Module1
 
   internal static unsafe int bcd(Microsoft.VisualC.MFC.eg* e, uint dwStyle, tagRECT* rect, CWnd* pParentWnd, int nID)
   {
-    return bcd(e, typeof (HdrSkyForm), dwStyle, rect, pParentWnd, nID);
+    return CreateManagedControl(e, typeof (HdrSkyForm), dwStyle, rect, pParentWnd, nID);
   }
 
   internal static unsafe void bcf(Microsoft.VisualC.MFC.eg* e)
@@ -461,7 +461,7 @@ internal unsafe partial class Module1
 
   internal static unsafe int bde(Microsoft.VisualC.MFC.ej* e, uint dwStyle, tagRECT* rect, CWnd* pParentWnd, int nID)
   {
-    return bde(e, typeof (tabMaterials), dwStyle, rect, pParentWnd, nID);
+    return CreateManagedControl(e, typeof (tabMaterials), dwStyle, rect, pParentWnd, nID);
   }
 
   internal static unsafe void bdg(Microsoft.VisualC.MFC.ej* e)
@@ -616,7 +616,7 @@ internal unsafe partial class Module1
 
   internal static unsafe int ben(Microsoft.VisualC.MFC.en* e, uint dwStyle, tagRECT* rect, CWnd* pParentWnd, int nID)
   {
-    return ben(e, typeof (LightsForm), dwStyle, rect, pParentWnd, nID);
+    return CreateManagedControl(e, typeof (LightsForm), dwStyle, rect, pParentWnd, nID);
   }
 
   internal static unsafe void bep(Microsoft.VisualC.MFC.en* e)
@@ -748,7 +748,7 @@ internal unsafe partial class Module1
 
   internal static unsafe int bfp(Microsoft.VisualC.MFC.er* e, uint dwStyle, tagRECT* rect, CWnd* pParentWnd, int nID)
   {
-    return bfp(e, typeof (tabMaterials), dwStyle, rect, pParentWnd, nID);
+    return CreateManagedControl(e, typeof (tabMaterials), dwStyle, rect, pParentWnd, nID);
   }
 
   internal static unsafe void bfr(Microsoft.VisualC.MFC.er* e)

@@ -15,18 +15,10 @@ internal partial class Module1
     internal static unsafe CNavViewCB* bka(CNavViewCB* target, CNavViewCB* source) { return awd(target, source); }
 
     // CWinFormsControl<T>::CreateManagedControl(typeof(T), ...)
-    internal static unsafe int big(cm* c, Type t, uint dwStyle, tagRECT* rect, CWnd* pParentWnd, int nID) { return auj(c, t, dwStyle, rect, pParentWnd, nID); }
-    internal static unsafe int bjt(cw* c, Type t, uint dwStyle, tagRECT* rect, CWnd* pParentWnd, int nID) { return avw(c, t, dwStyle, rect, pParentWnd, nID); }
-    internal static unsafe int blm(dg* c, Type t, uint dwStyle, tagRECT* rect, CWnd* pParentWnd, int nID) { return axp(c, t, dwStyle, rect, pParentWnd, nID); }
-    internal static unsafe int boh(dr* c, Type t, uint dwStyle, tagRECT* rect, CWnd* pParentWnd, int nID) { return bak(c, t, dwStyle, rect, pParentWnd, nID); }
-    internal static unsafe int bqa(eg* c, Type t, uint dwStyle, tagRECT* rect, CWnd* pParentWnd, int nID) { return bcd(c, t, dwStyle, rect, pParentWnd, nID); }
-    internal static unsafe int brb(ej* c, Type t, uint dwStyle, tagRECT* rect, CWnd* pParentWnd, int nID) { return bde(c, t, dwStyle, rect, pParentWnd, nID); }
-    internal static unsafe int bsk(en* c, Type t, uint dwStyle, tagRECT* rect, CWnd* pParentWnd, int nID) { return ben(c, t, dwStyle, rect, pParentWnd, nID); }
-    internal static unsafe int btm(er* c, Type t, uint dwStyle, tagRECT* rect, CWnd* pParentWnd, int nID) { return bfp(c, t, dwStyle, rect, pParentWnd, nID); }
-    internal static unsafe int bui(et* c, Type t, uint dwStyle, tagRECT* rect, CWnd* pParentWnd, int nID) { return HostWindows.CreateControl((CWnd*)c, t, dwStyle, rect, pParentWnd, nID); }
-    internal static unsafe int bvp(ev* c, Type t, uint dwStyle, tagRECT* rect, CWnd* pParentWnd, int nID) { return HostWindows.CreateControl((CWnd*)c, t, dwStyle, rect, pParentWnd, nID); }
-    internal static unsafe int bxu(fc* c, Type t, uint dwStyle, tagRECT* rect, CWnd* pParentWnd, int nID) { return HostWindows.CreateControl((CWnd*)c, t, dwStyle, rect, pParentWnd, nID); }
-    internal static unsafe int byu(fh* c, Type t, uint dwStyle, tagRECT* rect, CWnd* pParentWnd, int nID) { return HostWindows.CreateControl((CWnd*)c, t, dwStyle, rect, pParentWnd, nID); }
-    internal static unsafe int bzw(fk* c, Type t, uint dwStyle, tagRECT* rect, CWnd* pParentWnd, int nID) { return HostWindows.CreateControl((CWnd*)c, t, dwStyle, rect, pParentWnd, nID); }
-    internal static unsafe int cba(fn* c, Type t, uint dwStyle, tagRECT* rect, CWnd* pParentWnd, int nID) { return HostWindows.CreateControl((CWnd*)c, t, dwStyle, rect, pParentWnd, nID); }
+    internal static unsafe int CreateManagedControl(et* c, Type t, uint dwStyle, tagRECT* rect, CWnd* pParentWnd, int nID) { return HostWindows.CreateControl((CWnd*)c, t, dwStyle, rect, pParentWnd, nID); }
+    internal static unsafe int CreateManagedControl(ev* c, Type t, uint dwStyle, tagRECT* rect, CWnd* pParentWnd, int nID) { return HostWindows.CreateControl((CWnd*)c, t, dwStyle, rect, pParentWnd, nID); }
+    internal static unsafe int CreateManagedControl(fc* c, Type t, uint dwStyle, tagRECT* rect, CWnd* pParentWnd, int nID) { return HostWindows.CreateControl((CWnd*)c, t, dwStyle, rect, pParentWnd, nID); }
+    internal static unsafe int CreateManagedControl(fh* c, Type t, uint dwStyle, tagRECT* rect, CWnd* pParentWnd, int nID) { return HostWindows.CreateControl((CWnd*)c, t, dwStyle, rect, pParentWnd, nID); }
+    internal static unsafe int CreateManagedControl(fk* c, Type t, uint dwStyle, tagRECT* rect, CWnd* pParentWnd, int nID) { return HostWindows.CreateControl((CWnd*)c, t, dwStyle, rect, pParentWnd, nID); }
+    internal static unsafe int CreateManagedControl(fn* c, Type t, uint dwStyle, tagRECT* rect, CWnd* pParentWnd, int nID) { return HostWindows.CreateControl((CWnd*)c, t, dwStyle, rect, pParentWnd, nID); }
 }

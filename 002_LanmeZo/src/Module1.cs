@@ -189,7 +189,7 @@ internal partial class Module1
 
     internal static unsafe int CreateAmbientFormWindow(Microsoft.VisualC.MFC.cm* control, uint dwStyle, tagRECT* rect, CWnd* pParentWnd, int nID)
     {
-        return big(control, typeof(LanmeZo.AmbientForm), dwStyle, rect, pParentWnd, nID);
+        return CreateManagedControl(control, typeof(LanmeZo.AmbientForm), dwStyle, rect, pParentWnd, nID);
     }
 
     internal static unsafe void CloseAmbientFormWindow(Microsoft.VisualC.MFC.cm* control)
@@ -294,7 +294,7 @@ internal partial class Module1
 
     internal static unsafe int CreateBackgroundFormWindow(Microsoft.VisualC.MFC.cw* control, uint dwStyle, tagRECT* rect, CWnd* pParentWnd, int nID)
     {
-        return bjt(control, typeof(LanmeZo.BackgroundForm), dwStyle, rect, pParentWnd, nID);
+        return CreateManagedControl(control, typeof(LanmeZo.BackgroundForm), dwStyle, rect, pParentWnd, nID);
     }
 
     internal static unsafe void CloseBackgroundFormWindow(Microsoft.VisualC.MFC.cw* control)
@@ -412,7 +412,7 @@ internal partial class Module1
 
     internal static unsafe int CreateColorPickerWindow(Microsoft.VisualC.MFC.dg* control, uint dwStyle, tagRECT* rect, CWnd* pParentWnd, int nID)
     {
-        return blm(control, typeof(LanmeZo.ColorPicker), dwStyle, rect, pParentWnd, nID);
+        return CreateManagedControl(control, typeof(LanmeZo.ColorPicker), dwStyle, rect, pParentWnd, nID);
     }
 
     internal static unsafe void CloseColorPickerWindow(Microsoft.VisualC.MFC.dg* control)
@@ -590,7 +590,7 @@ internal partial class Module1
 
     internal static unsafe int CreateControlPanelFormWindow(Microsoft.VisualC.MFC.dr* control, uint dwStyle, tagRECT* rect, CWnd* pParentWnd, int nID)
     {
-        return boh(control, typeof(LanmeZo.ControlPanelForm), dwStyle, rect, pParentWnd, nID);
+        return CreateManagedControl(control, typeof(LanmeZo.ControlPanelForm), dwStyle, rect, pParentWnd, nID);
     }
 
     internal static unsafe void CloseControlPanelFormWindow(Microsoft.VisualC.MFC.dr* control)
@@ -710,7 +710,7 @@ internal partial class Module1
 
     internal static unsafe int CreateHdrFormWindow(Microsoft.VisualC.MFC.eg* control, uint dwStyle, tagRECT* rect, CWnd* pParentWnd, int nID)
     {
-        return bqa(control, typeof(LanmeZo.HdrSkyForm), dwStyle, rect, pParentWnd, nID);
+        return CreateManagedControl(control, typeof(LanmeZo.HdrSkyForm), dwStyle, rect, pParentWnd, nID);
     }
 
     internal static unsafe void CloseHdrFormWindow(Microsoft.VisualC.MFC.eg* control)
@@ -789,7 +789,7 @@ internal partial class Module1
 
     internal static unsafe int CreateLayerFormWindow(Microsoft.VisualC.MFC.ej* control, uint dwStyle, tagRECT* rect, CWnd* pParentWnd, int nID)
     {
-        return brb(control, typeof(LanmeZo.tabMaterials), dwStyle, rect, pParentWnd, nID);
+        return CreateManagedControl(control, typeof(LanmeZo.tabMaterials), dwStyle, rect, pParentWnd, nID);
     }
 
     internal static unsafe void CloseLayerFormWindow(Microsoft.VisualC.MFC.ej* control)
@@ -863,7 +863,7 @@ internal partial class Module1
 
     internal static unsafe int CreateLightsFormWindow(Microsoft.VisualC.MFC.en* control, uint dwStyle, tagRECT* rect, CWnd* pParentWnd, int nID)
     {
-        return bsk(control, typeof(LanmeZo.LightsForm), dwStyle, rect, pParentWnd, nID);
+        return CreateManagedControl(control, typeof(LanmeZo.LightsForm), dwStyle, rect, pParentWnd, nID);
     }
 
     internal static unsafe void CloseLightsFormWindow(Microsoft.VisualC.MFC.en* control)
@@ -937,7 +937,7 @@ internal partial class Module1
 
     internal static unsafe int CreateMaterialListFormWindow(Microsoft.VisualC.MFC.er* control, uint dwStyle, tagRECT* rect, CWnd* pParentWnd, int nID)
     {
-        return btm(control, typeof(LanmeZo.tabMaterials), dwStyle, rect, pParentWnd, nID);
+        return CreateManagedControl(control, typeof(LanmeZo.tabMaterials), dwStyle, rect, pParentWnd, nID);
     }
 
     internal static unsafe void CloseMaterialListFormWindow(Microsoft.VisualC.MFC.er* control)
@@ -979,7 +979,7 @@ internal partial class Module1
 
     internal static unsafe int CreateObjPropFormWindow(Microsoft.VisualC.MFC.et* control, uint dwStyle, tagRECT* rect, CWnd* pParentWnd, int nID)
     {
-        return bui(control, typeof(LanmeZo.ObjPropForm), dwStyle, rect, pParentWnd, nID);
+        return CreateManagedControl(control, typeof(LanmeZo.ObjPropForm), dwStyle, rect, pParentWnd, nID);
     }
 
     internal static unsafe void CloseObjPropFormWindow(Microsoft.VisualC.MFC.et* control)
@@ -1052,7 +1052,7 @@ internal partial class Module1
 
     internal static unsafe int CreatePresetsFormWindow(Microsoft.VisualC.MFC.ev* control, uint dwStyle, tagRECT* rect, CWnd* pParentWnd, int nID)
     {
-        return bvp(control, typeof(LanmeZo.PresetsForm), dwStyle, rect, pParentWnd, nID);
+        return CreateManagedControl(control, typeof(LanmeZo.PresetsForm), dwStyle, rect, pParentWnd, nID);
     }
 
     internal static unsafe void ClosePresetsFormWindow(Microsoft.VisualC.MFC.ev* control)
@@ -1182,7 +1182,7 @@ internal partial class Module1
 
     internal static unsafe int CreateRenderFormWindow(Microsoft.VisualC.MFC.fc* control, uint dwStyle, tagRECT* rect, CWnd* pParentWnd, int nID)
     {
-        return bxu(control, typeof(LanmeZo.RenderForm), dwStyle, rect, pParentWnd, nID);
+        return CreateManagedControl(control, typeof(LanmeZo.RenderForm), dwStyle, rect, pParentWnd, nID);
     }
 
     internal static unsafe void CloseRenderFormWindow(Microsoft.VisualC.MFC.fc* control)
@@ -1250,7 +1250,7 @@ internal partial class Module1
 
     internal static unsafe int CreateRenderSettingsFormWindow(Microsoft.VisualC.MFC.fh* control, uint dwStyle, tagRECT* rect, CWnd* pParentWnd, int nID)
     {
-        return byu(control, typeof(LanmeZo.RenderSettings), dwStyle, rect, pParentWnd, nID);
+        return CreateManagedControl(control, typeof(LanmeZo.RenderSettings), dwStyle, rect, pParentWnd, nID);
     }
 
     internal static unsafe void CloseRenderSettingsFormWindow(Microsoft.VisualC.MFC.fh* control)
@@ -1336,7 +1336,7 @@ internal partial class Module1
 
     internal static unsafe int CreateRTFormWindow(Microsoft.VisualC.MFC.fk* control, uint dwStyle, tagRECT* rect, CWnd* pParentWnd, int nID)
     {
-        return bzw(control, typeof(LanmeZo.RTForm), dwStyle, rect, pParentWnd, nID);
+        return CreateManagedControl(control, typeof(LanmeZo.RTForm), dwStyle, rect, pParentWnd, nID);
     }
 
     internal static unsafe void CloseRTFormWindow(Microsoft.VisualC.MFC.fk* control)
@@ -1404,7 +1404,7 @@ internal partial class Module1
 
     internal static unsafe int CreateSunFormWindow(Microsoft.VisualC.MFC.fn* control, uint dwStyle, tagRECT* rect, CWnd* pParentWnd, int nID)
     {
-        return cba(control, typeof(ArSunForm.SunForm), dwStyle, rect, pParentWnd, nID);
+        return CreateManagedControl(control, typeof(ArSunForm.SunForm), dwStyle, rect, pParentWnd, nID);
     }
 
     internal static unsafe void CloseSunFormWindow(Microsoft.VisualC.MFC.fn* control)
