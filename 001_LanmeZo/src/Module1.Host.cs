@@ -1,7 +1,7 @@
 /*
  * The plug-in's native half that 001's Module1 files call and do not hold: the constructors and
  * destructors of its MFC dialogs and their form holders, their runtime classes and message maps,
- * the CWinFormsControl<T> create calls, and the MFC and renderer calls under their short names.
+ * the CWinFormsControl<T> create calls, and a few MFC and renderer calls.
  * A dialog's first member sits at +116 (after CArWinFormDlg); its form holder at +120 (+116 for
  * the control panel and the RT dialog, +192 for the sun dialog, +680 for the lights dialog).
  */

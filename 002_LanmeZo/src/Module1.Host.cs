@@ -1,7 +1,7 @@
 /*
- * The functions 002's Module1 calls and does not hold, under the names it calls them by. Each is
- * the same native function that 001's Module1 files call under another short name (see
- * 001_LanmeZo/src/Module1.Host.cs), so it forwards there.
+ * The functions 002's Module1 calls and does not hold, beside those of
+ * 001_LanmeZo/src/Module1.Host.cs: atanf, the spinlock start, the callbacks' copy and the
+ * CWinFormsControl<T> create calls of 002's form holders.
  */
 using System;
 using Microsoft.VisualC.MFC;
