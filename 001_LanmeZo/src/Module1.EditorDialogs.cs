@@ -32,13 +32,13 @@ internal partial class Module1
 
 	internal static unsafe sbyte* ase(std.logic_error* _Arg)
 	{
-		sbyte* result = bpm((std.exception*)((nint)_Arg + 12));
+		sbyte* result = ExceptionWhat((std.exception*)((nint)_Arg + 12));
 		return result;
 	}
 
 	internal static unsafe void* aso(CMaterialPreview* pThis, uint flags)
 	{
-		bqr(pThis);
+		MaterialPreviewDestroy(pThis);
 		if ((flags & 1u) != 0)
 		{
 			delete(pThis);
@@ -61,7 +61,7 @@ internal partial class Module1
 			}
 			if (aMEAdvanced.m_pPreview.m_pThumbnail != null)
 			{
-				bqm(Material, aMEAdvanced.m_pPreview.m_pThumbnail, aMEAdvanced.m_pPreview.m_ThumbnailLength);
+				MaterialSetData(Material, aMEAdvanced.m_pPreview.m_pThumbnail, aMEAdvanced.m_pPreview.m_ThumbnailLength);
 			}
 			return 1;
 		}
@@ -93,7 +93,7 @@ internal partial class Module1
 			}
 			if (aMEMetal.m_pPreview.m_pThumbnail != null)
 			{
-				bqm(pMat, aMEMetal.m_pPreview.m_pThumbnail, aMEMetal.m_pPreview.m_ThumbnailLength);
+				MaterialSetData(pMat, aMEMetal.m_pPreview.m_pThumbnail, aMEMetal.m_pPreview.m_ThumbnailLength);
 			}
 			return 1;
 		}
@@ -125,7 +125,7 @@ internal partial class Module1
 			}
 			if (aMETextureSet.m_pPreview.m_pThumbnail != null)
 			{
-				bqm(pMat, aMETextureSet.m_pPreview.m_pThumbnail, aMETextureSet.m_pPreview.m_ThumbnailLength);
+				MaterialSetData(pMat, aMETextureSet.m_pPreview.m_pThumbnail, aMETextureSet.m_pPreview.m_ThumbnailLength);
 			}
 			return 1;
 		}
@@ -251,7 +251,7 @@ internal partial class Module1
 
 	internal unsafe static CControlCreationInfoEx* ati(CControlCreationInfoEx* pThis)
 	{
-		brc((CControlCreationInfo*)pThis);
+		ControlCreationInfoCreate((CControlCreationInfo*)pThis);
 		*(int*)((nint)pThis + 4) = (int)(IntPtr)GCHandle.Alloc(null);
 		return pThis;
 	}
@@ -266,23 +266,23 @@ internal partial class Module1
 
 	internal unsafe static void atk(CArWinFormDlg* pThis)
 	{
-		aus(pThis, 0);
+		ConstructArWinFormDlgWithParent(pThis, 0);
 	}
 
 	internal unsafe static void atl(CAmbientDlg* pThis)
 	{
-		atr(pThis, 0);
+		ConstructAmbientDlgWithParent(pThis, 0);
 	}
 
 	internal unsafe static CRuntimeClass* ato()
 	{
-		CRuntimeClass* result = auq();
+		CRuntimeClass* result = GetThisClass();
 		return result;
 	}
 
 	internal unsafe static void* att(CAmbientDlgControl* pThis, uint flags)
 	{
-		atn(pThis);
+		ReleaseAmbientDlgControl(pThis);
 		if ((flags & 1u) != 0)
 		{
 			delete(pThis);
@@ -306,7 +306,7 @@ internal partial class Module1
 
 	internal unsafe static AFX_MSGMAP* atx(CAmbientDlg* pThis)
 	{
-		AFX_MSGMAP* result = aty();
+		AFX_MSGMAP* result = GetAmbientDlgThisMessageMap();
 		return result;
 	}
 
@@ -376,7 +376,7 @@ internal partial class Module1
 
 	internal unsafe static int auj(Microsoft.VisualC.MFC.cm* pThis, uint dwStyle, tagRECT* rect, CWnd* pParentWnd, int nID)
 	{
-		int result = auj(pThis, typeof(LanmeZo.AmbientForm), dwStyle, rect, pParentWnd, nID);
+		int result = CreateManagedControl(pThis, typeof(LanmeZo.AmbientForm), dwStyle, rect, pParentWnd, nID);
 		return result;
 	}
 
@@ -394,12 +394,12 @@ internal partial class Module1
 
 	internal unsafe static void aun(CWnd* pThis, uint nType, int cx, int cy)
 	{
-		brf(pThis);
+		WndDefault(pThis);
 	}
 
 	internal unsafe static CRuntimeClass* aup()
 	{
-		CRuntimeClass* result = brg();
+		CRuntimeClass* result = WndRuntimeClass();
 		return result;
 	}
 
@@ -410,13 +410,13 @@ internal partial class Module1
 
 	internal unsafe static AFX_MSGMAP* auv(CArWinFormDlg* pThis)
 	{
-		AFX_MSGMAP* result = auw();
+		AFX_MSGMAP* result = GetArWinFormDlgThisMessageMap();
 		return result;
 	}
 
 	internal unsafe static int aux(CArWinFormDlg* pThis)
 	{
-		brd((CDialog*)pThis);
+		DialogInitialize((CDialog*)pThis);
 		int result = 1;
 		return result;
 	}
@@ -459,12 +459,12 @@ internal partial class Module1
 
 	internal unsafe static void avc(CBackgroundDlg* pThis)
 	{
-		avh(pThis, 0);
+		ConstructBackgroundDlgWithParent(pThis, 0);
 	}
 
 	internal unsafe static CRuntimeClass* ave()
 	{
-		CRuntimeClass* result = auq();
+		CRuntimeClass* result = GetThisClass();
 		return result;
 	}
 
@@ -475,7 +475,7 @@ internal partial class Module1
 
 	internal unsafe static AFX_MSGMAP* avk(CBackgroundDlg* pThis)
 	{
-		AFX_MSGMAP* result = avl();
+		AFX_MSGMAP* result = GetBackgroundDlgThisMessageMap();
 		return result;
 	}
 
@@ -541,7 +541,7 @@ internal partial class Module1
 
 	internal unsafe static int avw(Microsoft.VisualC.MFC.cw* pThis, uint dwStyle, tagRECT* rect, CWnd* pParentWnd, int nID)
 	{
-		int result = avw(pThis, typeof(LanmeZo.BackgroundForm), dwStyle, rect, pParentWnd, nID);
+		int result = CreateManagedControl(pThis, typeof(LanmeZo.BackgroundForm), dwStyle, rect, pParentWnd, nID);
 		return result;
 	}
 
@@ -681,18 +681,18 @@ internal partial class Module1
 
 	internal unsafe static void awu(CColorPickerDlg* pThis)
 	{
-		axa(pThis, 0);
+		ConstructColorPickerDlgWithParent(pThis, 0);
 	}
 
 	internal unsafe static CRuntimeClass* awx()
 	{
-		CRuntimeClass* result = auq();
+		CRuntimeClass* result = GetThisClass();
 		return result;
 	}
 
 	internal unsafe static void* axc(CColorPickerDlgControl* pThis, uint flags)
 	{
-		aww(pThis);
+		ReleaseColorPickerDlgControl(pThis);
 		if ((flags & 1u) != 0)
 		{
 			delete(pThis);
@@ -707,7 +707,7 @@ internal partial class Module1
 
 	internal unsafe static AFX_MSGMAP* axe(CColorPickerDlg* pThis)
 	{
-		AFX_MSGMAP* result = axf();
+		AFX_MSGMAP* result = GetColorPickerDlgThisMessageMap();
 		return result;
 	}
 
@@ -772,7 +772,7 @@ internal partial class Module1
 
 	internal unsafe static int axp(Microsoft.VisualC.MFC.dg* pThis, uint dwStyle, tagRECT* rect, CWnd* pParentWnd, int nID)
 	{
-		int result = axp(pThis, typeof(LanmeZo.ColorPicker), dwStyle, rect, pParentWnd, nID);
+		int result = CreateManagedControl(pThis, typeof(LanmeZo.ColorPicker), dwStyle, rect, pParentWnd, nID);
 		return result;
 	}
 
@@ -825,42 +825,42 @@ internal partial class Module1
 
 	internal unsafe static void axy(CControlPanelDlg* pThis)
 	{
-		ayx(pThis, 0);
+		ConstructControlPanelDlgWithParent(pThis, 0);
 	}
 
 	internal unsafe static void aya(CArSpotLight* pThis)
 	{
-		brx((CArLight*)pThis);
+		LightDestroy((CArLight*)pThis);
 	}
 
 	internal unsafe static void ayc(CArPointLight* pThis)
 	{
-		brx((CArLight*)pThis);
+		LightDestroy((CArLight*)pThis);
 	}
 
 	internal unsafe static void aye(CArRectangularLight* pThis)
 	{
-		brx((CArLight*)pThis);
+		LightDestroy((CArLight*)pThis);
 	}
 
 	internal unsafe static void ayg(CArLinearLight* pThis)
 	{
-		brx((CArLight*)pThis);
+		LightDestroy((CArLight*)pThis);
 	}
 
 	internal unsafe static void ayi(CArGoniometricLight* pThis)
 	{
-		brx((CArLight*)pThis);
+		LightDestroy((CArLight*)pThis);
 	}
 
 	internal unsafe static void ayk(CArDaylightSource* pThis)
 	{
-		brx((CArLight*)pThis);
+		LightDestroy((CArLight*)pThis);
 	}
 
 	internal unsafe static CRaytraceView* ayn(CRaytraceView* pThis, CRaytraceView* pOther)
 	{
-		bqd((CArView*)pThis, (CArView*)pOther);
+		ViewAssign((CArView*)pThis, (CArView*)pOther);
 		*(int*)((nint)pThis + 1016) = *(int*)((nint)pOther + 1016);
 		*(int*)((nint)pThis + 1020) = *(int*)((nint)pOther + 1020);
 		*(int*)((nint)pThis + 1024) = *(int*)((nint)pOther + 1024);
@@ -888,17 +888,17 @@ internal partial class Module1
 
 	internal unsafe static void* ayr(CArLegacyLib* pThis, uint flags)
 	{
-		btb(pThis);
+		LegacyLibDestroy(pThis);
 		if ((flags & 1u) != 0)
 		{
-			bpx(pThis);
+			ReleaseMemory(pThis);
 		}
 		return pThis;
 	}
 
 	internal unsafe static void* ays(CCPInput* pThis, uint flags)
 	{
-		bat(pThis);
+		ReleaseCCPInput(pThis);
 		if ((flags & 1u) != 0)
 		{
 			delete(pThis);
@@ -908,7 +908,7 @@ internal partial class Module1
 
 	internal unsafe static CRuntimeClass* ayu()
 	{
-		CRuntimeClass* result = auq();
+		CRuntimeClass* result = GetThisClass();
 		return result;
 	}
 
@@ -918,7 +918,7 @@ internal partial class Module1
 
 	internal unsafe static void* aza(CControlPanelPtr* pThis, uint flags)
 	{
-		ayt(pThis);
+		ReleaseControlPanelPtr(pThis);
 		if ((flags & 1u) != 0)
 		{
 			delete(pThis);
@@ -928,7 +928,7 @@ internal partial class Module1
 
 	internal unsafe static AFX_MSGMAP* azb(CControlPanelDlg* pThis)
 	{
-		AFX_MSGMAP* result = azc();
+		AFX_MSGMAP* result = GetControlPanelDlgThisMessageMap();
 		return result;
 	}
 

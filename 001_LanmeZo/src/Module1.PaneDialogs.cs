@@ -181,7 +181,7 @@ internal unsafe partial class Module1
 
   internal static unsafe int bak(Microsoft.VisualC.MFC.dr* e, uint dwStyle, tagRECT* rect, CWnd* pParentWnd, int nID)
   {
-    return bak(e, typeof (ControlPanelForm), dwStyle, rect, pParentWnd, nID);
+    return CreateManagedControl(e, typeof (ControlPanelForm), dwStyle, rect, pParentWnd, nID);
   }
 
   internal static unsafe void PreSubclassControlPanelFormWindow(Microsoft.VisualC.MFC.dr* e)
@@ -249,27 +249,27 @@ internal unsafe partial class Module1
 
   internal static unsafe void DoInitObjPropDlg(CObjPropDlg* e)
   {
-    aut((CArWinFormDlg*)e);
+    ConstructArWinFormDlgWithParent((CArWinFormDlg*)e, 0);
   }
 
   internal static unsafe void DoInitSunDlg(CSunDlg* e)
   {
-    bmh(e, 0);
+    ConstructSunDlgWithParent(e, 0);
   }
 
   internal static unsafe void DoInitRenderDlg(CRenderDlg* e)
   {
-    biu(e, 0);
+    ConstructRenderDlgWithParent(e, 0);
   }
 
   internal static unsafe void DoInitHdrDlg(CHdrDlg* e)
   {
-    bbk(e, 0);
+    ConstructHdrDlgWithParent(e, 0);
   }
 
   internal static unsafe CRuntimeClass* GetRuntimeClassOfHdrDlg()
   {
-    return auq();
+    return GetThisClass();
   }
 
   internal static unsafe void* DestructorCHdrDlgControl(CHdrDlgControl* e, uint i)
@@ -294,7 +294,7 @@ internal unsafe partial class Module1
 
   internal static unsafe AFX_MSGMAP* GetMessageMapOfHdrDlg(CHdrDlg* e)
   {
-    return bbq();
+    return GetHdrDlgThisMessageMap();
   }
 
   internal static unsafe CHdrDlgControl* ConstructorCHdrDlgControl(CHdrDlgControl* e)
@@ -305,12 +305,12 @@ internal unsafe partial class Module1
 
   internal static unsafe void OnHdrDlgOK(CHdrDlg* e)
   {
-    bud((CDialog*)e);
+    DialogOnOK((CDialog*)e);
   }
 
   internal static unsafe void OnHdrDlgCancel(CHdrDlg* e)
   {
-    buc((CDialog*)e);
+    DialogOnCancel((CDialog*)e);
   }
 
   internal static unsafe int bbv(CHdrDlg* e)
@@ -365,7 +365,7 @@ internal unsafe partial class Module1
 
   internal static unsafe int bcd(Microsoft.VisualC.MFC.eg* e, uint dwStyle, tagRECT* rect, CWnd* pParentWnd, int nID)
   {
-    return bcd(e, typeof (HdrSkyForm), dwStyle, rect, pParentWnd, nID);
+    return CreateManagedControl(e, typeof (HdrSkyForm), dwStyle, rect, pParentWnd, nID);
   }
 
   internal static unsafe void PreSubclassHdrSkyFormWindow(Microsoft.VisualC.MFC.eg* e)
@@ -375,17 +375,17 @@ internal unsafe partial class Module1
 
   internal static unsafe void DoInitLayerDlg(CLayerDlg* e)
   {
-    bcn(e, 0);
+    ConstructLayerDlgWithParent(e, 0);
   }
 
   internal static unsafe CRuntimeClass* GetRuntimeClassOfLayerDlg()
   {
-    return auq();
+    return GetThisClass();
   }
 
   internal static unsafe void* DestructorCLayerDlgControl(CLayerDlgControl* e, uint i)
   {
-    bcj(e);
+    ReleaseLayerDlgControl(e);
     if ((i & 1) != 0)
     {
       delete((void*)e);
@@ -400,7 +400,7 @@ internal unsafe partial class Module1
 
   internal static unsafe AFX_MSGMAP* GetMessageMapOfLayerDlg(CLayerDlg* e)
   {
-    return bcs();
+    return GetLayerDlgThisMessageMap();
   }
 
   internal static unsafe CLayerDlgControl* ConstructorCLayerDlgControl(CLayerDlgControl* e)
@@ -461,7 +461,7 @@ internal unsafe partial class Module1
 
   internal static unsafe int bde(Microsoft.VisualC.MFC.ej* e, uint dwStyle, tagRECT* rect, CWnd* pParentWnd, int nID)
   {
-    return bde(e, typeof (tabMaterials), dwStyle, rect, pParentWnd, nID);
+    return CreateManagedControl(e, typeof (tabMaterials), dwStyle, rect, pParentWnd, nID);
   }
 
   internal static unsafe void PreSubclassLayerFormWindow(Microsoft.VisualC.MFC.ej* e)
@@ -481,12 +481,12 @@ internal unsafe partial class Module1
 
   internal static unsafe void DoInitLightsDlg(CLightsDlg* e)
   {
-    bds(e, 0);
+    ConstructLightsDlgWithParent(e, 0);
   }
 
   internal static unsafe CRuntimeClass* GetRuntimeClassOfLightsDlg()
   {
-    return auq();
+    return GetThisClass();
   }
 
   internal static unsafe void InitLightsDlgDefaults(CLightsDlg* e)
@@ -509,7 +509,7 @@ internal unsafe partial class Module1
 
   internal static unsafe void* DestructorCLightsDlgControl(CLightsDlgControl* e, uint i)
   {
-    bdo(e);
+    ReleaseLightsDlgControl(e);
     if ((i & 1) != 0)
     {
       delete((void*)e);
@@ -524,7 +524,7 @@ internal unsafe partial class Module1
 
   internal static unsafe AFX_MSGMAP* GetMessageMapOfLightsDlg(CLightsDlg* e)
   {
-    return bdy();
+    return GetLightsDlgThisMessageMap();
   }
 
   internal static unsafe CLightsDlgControl* ConstructorCLightsDlgControl(CLightsDlgControl* e)
@@ -542,7 +542,7 @@ internal unsafe partial class Module1
   {
     System.Windows.Forms.ListViewItem listViewItem = (System.Windows.Forms.ListViewItem)null;
     System.Windows.Forms.ListView listView = (System.Windows.Forms.ListView)null;
-    int index = bee(e, m_Id);
+    int index = GetLightListIndex(e, m_Id);
     int num;
     if (index < 0)
     {
@@ -616,7 +616,7 @@ internal unsafe partial class Module1
 
   internal static unsafe int ben(Microsoft.VisualC.MFC.en* e, uint dwStyle, tagRECT* rect, CWnd* pParentWnd, int nID)
   {
-    return ben(e, typeof (LightsForm), dwStyle, rect, pParentWnd, nID);
+    return CreateManagedControl(e, typeof (LightsForm), dwStyle, rect, pParentWnd, nID);
   }
 
   internal static unsafe void PreSubclassLightsFormWindow(Microsoft.VisualC.MFC.en* e)
@@ -631,17 +631,17 @@ internal unsafe partial class Module1
 
   internal static unsafe void DoInitMaterialListDlg(CMaterialListDlg* e)
   {
-    bey(e, 0);
+    ConstructMaterialListDlgWithParent(e, 0);
   }
 
   internal static unsafe CRuntimeClass* GetRuntimeClassOfMaterialListDlg()
   {
-    return auq();
+    return GetThisClass();
   }
 
   internal static unsafe void* DestructorCMaterialListDlgControl(CMaterialListDlgControl* e, uint i)
   {
-    beu(e);
+    ReleaseMaterialListDlgControl(e);
     if ((i & 1) != 0)
     {
       delete((void*)e);
@@ -656,7 +656,7 @@ internal unsafe partial class Module1
 
   internal static unsafe AFX_MSGMAP* GetMessageMapOfMaterialListDlg(CMaterialListDlg* e)
   {
-    return bfd();
+    return GetMaterialListDlgThisMessageMap();
   }
 
   internal static unsafe CMaterialListDlgControl* ConstructorCMaterialListDlgControl(CMaterialListDlgControl* e)
@@ -748,7 +748,7 @@ internal unsafe partial class Module1
 
   internal static unsafe int bfp(Microsoft.VisualC.MFC.er* e, uint dwStyle, tagRECT* rect, CWnd* pParentWnd, int nID)
   {
-    return bfp(e, typeof (tabMaterials), dwStyle, rect, pParentWnd, nID);
+    return CreateManagedControl(e, typeof (tabMaterials), dwStyle, rect, pParentWnd, nID);
   }
 
   internal static unsafe void PreSubclassMaterialListFormWindow(Microsoft.VisualC.MFC.er* e)
@@ -814,7 +814,7 @@ internal unsafe partial class Module1
 
   internal static unsafe CRuntimeClass* GetRuntimeClassOfObjPropDlg()
   {
-    return auq();
+    return GetThisClass();
   }
 
   internal static unsafe CObjPropDlgControl* bgd(CObjPropDlgControl* e)
@@ -825,12 +825,12 @@ internal unsafe partial class Module1
 
   internal static unsafe void SetObjPropDlgStatus(CObjPropDlg* e, char* pMessage)
   {
-    bgi((es*)((nint)e + 144)).Status.Text = new string(pMessage);
+    GetObjPropForm((ObjPropFormRoot*)((nint)e + 144)).Status.Text = new string(pMessage);
   }
 
   internal static unsafe void UpdateObjPropDlg(CObjPropDlg* e)
   {
-    bgi((es*)((nint)e + 144)).Update();
+    GetObjPropForm((ObjPropFormRoot*)((nint)e + 144)).Update();
   }
 
   [DebuggerStepThrough]

@@ -7,7 +7,7 @@ internal partial class Module1
 {
     internal static unsafe CArSpinlock* ConstructSpinlock(CArSpinlock* spinlock)
     {
-        bfn(spinlock);
+        SetSpinlockUnlocked(spinlock);
         return spinlock;
     }
 
@@ -17,7 +17,7 @@ internal partial class Module1
 
     internal static unsafe void* DestroyMaterialPreview(CMaterialPreview* preview, uint flags)
     {
-        bgd(preview);
+        MaterialPreviewDestroy(preview);
         if ((flags & 1u) != 0u)
         {
             delete((void*)preview);
@@ -35,14 +35,14 @@ internal partial class Module1
         ClearSpinlock(spinlock);
         if ((flags & 1u) != 0u)
         {
-            cda((void*)spinlock);
+            ReleaseMemory((void*)spinlock);
         }
         return (void*)spinlock;
     }
 
     internal static unsafe void* DestroyTransferMaterial(CTransferMaterial* material, uint flags)
     {
-        bga(material);
+        MaterialDestroy((CArMaterial*)material);
         if ((flags & 1u) != 0u)
         {
             delete((void*)material);
@@ -99,27 +99,27 @@ internal partial class Module1
 
     internal static unsafe int CreateDialogFromId(CDialog* dialog, uint nIDTemplate, CWnd* pParentWnd)
     {
-        return bhc(dialog, (char*)(ulong)(ushort)nIDTemplate, pParentWnd);
+        return DialogCreateWindow(dialog, (char*)(ulong)(ushort)nIDTemplate, pParentWnd);
     }
 
     internal static unsafe void ConstructWinFormDlg(CArWinFormDlg* dialog)
     {
-        bip(dialog, null);
+        ConstructArWinFormDlgWithParent(dialog, 0);
     }
 
     internal static unsafe void ConstructAmbientDlg(CAmbientDlg* dialog)
     {
-        bho(dialog, null);
+        ConstructAmbientDlgWithParent(dialog, 0);
     }
 
     internal static unsafe CRuntimeClass* GetAmbientDlgRuntimeClass()
     {
-        return bin();
+        return GetThisClass();
     }
 
     internal static unsafe void* DestroyAmbientDlgControl(CAmbientDlgControl* control, uint flags)
     {
-        bhk(control);
+        ReleaseAmbientDlgControl(control);
         if ((flags & 1u) != 0u)
         {
             delete((void*)control);
@@ -138,7 +138,7 @@ internal partial class Module1
 
     internal static unsafe AFX_MSGMAP* GetAmbientDlgMessageMap(CAmbientDlg* dialog)
     {
-        return bhv();
+        return GetAmbientDlgThisMessageMap();
     }
 
     internal static unsafe CAmbientDlgControl* ConstructAmbientDlgControl(CAmbientDlgControl* control)
@@ -189,22 +189,22 @@ internal partial class Module1
 
     internal static unsafe int CreateAmbientFormWindow(Microsoft.VisualC.MFC.cm* control, uint dwStyle, tagRECT* rect, CWnd* pParentWnd, int nID)
     {
-        return big(control, typeof(LanmeZo.AmbientForm), dwStyle, rect, pParentWnd, nID);
+        return CreateManagedControl(control, typeof(LanmeZo.AmbientForm), dwStyle, rect, pParentWnd, nID);
     }
 
     internal static unsafe void CloseAmbientFormWindow(Microsoft.VisualC.MFC.cm* control)
     {
-        cdt((CWnd*)control);
+        PreSubclassWindow((CWnd*)control);
     }
 
     internal static unsafe void HandleWndSize(CWnd* wnd, uint nType, int cx, int cy)
     {
-        cdx(wnd);
+        WndDefault(wnd);
     }
 
     internal static unsafe CRuntimeClass* GetAmbientFormRuntimeClass()
     {
-        return cdy();
+        return WndRuntimeClass();
     }
 
     internal static unsafe void ExchangeArWinFormDlgData(CArWinFormDlg* dialog, CDataExchange* pDX)
@@ -214,12 +214,12 @@ internal partial class Module1
 
     internal static unsafe AFX_MSGMAP* GetArWinFormDlgMessageMap(CArWinFormDlg* dialog)
     {
-        return bit();
+        return GetArWinFormDlgThisMessageMap();
     }
 
     internal static unsafe int OnArWinFormDlgInit(CArWinFormDlg* dialog)
     {
-        cdv((CDialog*)dialog);
+        DialogInitialize((CDialog*)dialog);
         return 1;
     }
 
@@ -237,12 +237,12 @@ internal partial class Module1
 
     internal static unsafe void ConstructBackgroundDlg(CBackgroundDlg* dialog)
     {
-        bje(dialog, null);
+        ConstructBackgroundDlgWithParent(dialog, 0);
     }
 
     internal static unsafe CRuntimeClass* GetBackgroundDlgRuntimeClass()
     {
-        return bin();
+        return GetThisClass();
     }
 
     internal static unsafe void ExchangeBackgroundDlgData(CBackgroundDlg* dialog, CDataExchange* pDX)
@@ -252,7 +252,7 @@ internal partial class Module1
 
     internal static unsafe AFX_MSGMAP* GetBackgroundDlgMessageMap(CBackgroundDlg* dialog)
     {
-        return bji();
+        return GetBackgroundDlgThisMessageMap();
     }
 
     internal static unsafe CBackgroundDlgControl* ConstructBackgroundDlgControl(CBackgroundDlgControl* control)
@@ -294,12 +294,12 @@ internal partial class Module1
 
     internal static unsafe int CreateBackgroundFormWindow(Microsoft.VisualC.MFC.cw* control, uint dwStyle, tagRECT* rect, CWnd* pParentWnd, int nID)
     {
-        return bjt(control, typeof(LanmeZo.BackgroundForm), dwStyle, rect, pParentWnd, nID);
+        return CreateManagedControl(control, typeof(LanmeZo.BackgroundForm), dwStyle, rect, pParentWnd, nID);
     }
 
     internal static unsafe void CloseBackgroundFormWindow(Microsoft.VisualC.MFC.cw* control)
     {
-        cdt((CWnd*)control);
+        PreSubclassWindow((CWnd*)control);
     }
 
     internal static unsafe CSelectViewCB* AssignSelectViewCB(CSelectViewCB* target, CSelectViewCB* source)
@@ -344,17 +344,17 @@ internal partial class Module1
 
     internal static unsafe void ConstructColorPickerDlg(CColorPickerDlg* dialog)
     {
-        bkx(dialog, null);
+        ConstructColorPickerDlgWithParent(dialog, 0);
     }
 
     internal static unsafe CRuntimeClass* GetColorPickerDlgRuntimeClass()
     {
-        return bin();
+        return GetThisClass();
     }
 
     internal static unsafe void* DestroyColorPickerDlgControl(CColorPickerDlgControl* control, uint flags)
     {
-        bkt(control);
+        ReleaseColorPickerDlgControl(control);
         if ((flags & 1u) != 0u)
         {
             delete((void*)control);
@@ -369,7 +369,7 @@ internal partial class Module1
 
     internal static unsafe AFX_MSGMAP* GetColorPickerDlgMessageMap(CColorPickerDlg* dialog)
     {
-        return blc();
+        return GetColorPickerDlgThisMessageMap();
     }
 
     internal static unsafe CColorPickerDlgControl* ConstructColorPickerDlgControl(CColorPickerDlgControl* control)
@@ -412,47 +412,47 @@ internal partial class Module1
 
     internal static unsafe int CreateColorPickerWindow(Microsoft.VisualC.MFC.dg* control, uint dwStyle, tagRECT* rect, CWnd* pParentWnd, int nID)
     {
-        return blm(control, typeof(LanmeZo.ColorPicker), dwStyle, rect, pParentWnd, nID);
+        return CreateManagedControl(control, typeof(LanmeZo.ColorPicker), dwStyle, rect, pParentWnd, nID);
     }
 
     internal static unsafe void CloseColorPickerWindow(Microsoft.VisualC.MFC.dg* control)
     {
-        cdt((CWnd*)control);
+        PreSubclassWindow((CWnd*)control);
     }
 
     internal static unsafe void ConstructControlPanelDlg(CControlPanelDlg* dialog)
     {
-        bmu(dialog, null);
+        ConstructControlPanelDlgWithParent(dialog, 0);
     }
 
     internal static unsafe void ReleaseSpotLight(CArSpotLight* light)
     {
-        cep((CArLight*)light);
+        LightDestroy((CArLight*)light);
     }
 
     internal static unsafe void ReleasePointLight(CArPointLight* light)
     {
-        cep((CArLight*)light);
+        LightDestroy((CArLight*)light);
     }
 
     internal static unsafe void ReleaseRectangularLight(CArRectangularLight* light)
     {
-        cep((CArLight*)light);
+        LightDestroy((CArLight*)light);
     }
 
     internal static unsafe void ReleaseLinearLight(CArLinearLight* light)
     {
-        cep((CArLight*)light);
+        LightDestroy((CArLight*)light);
     }
 
     internal static unsafe void ReleaseGoniometricLight(CArGoniometricLight* light)
     {
-        cep((CArLight*)light);
+        LightDestroy((CArLight*)light);
     }
 
     internal static unsafe void ReleaseDaylightSource(CArDaylightSource* light)
     {
-        cep((CArLight*)light);
+        LightDestroy((CArLight*)light);
     }
 
     internal static unsafe CGenericFormPtr* ConstructGenericFormPtr(CGenericFormPtr* formPtr)
@@ -463,17 +463,17 @@ internal partial class Module1
 
     internal static unsafe void* DestroyArLegacyLib(CArLegacyLib* library, uint flags)
     {
-        cft(library);
+        LegacyLibDestroy(library);
         if ((flags & 1u) != 0u)
         {
-            cda((void*)library);
+            ReleaseMemory((void*)library);
         }
         return (void*)library;
     }
 
     internal static unsafe void* DestroyCCPInput(CCPInput* input, uint flags)
     {
-        boq(input);
+        ReleaseCCPInput(input);
         if ((flags & 1u) != 0u)
         {
             delete((void*)input);
@@ -483,7 +483,7 @@ internal partial class Module1
 
     internal static unsafe CRuntimeClass* GetPanelRuntimeClass()
     {
-        return bin();
+        return GetThisClass();
     }
 
     internal static unsafe void ExchangeControlPanelData(CControlPanelDlg* dialog, CDataExchange* pDX)
@@ -492,7 +492,7 @@ internal partial class Module1
 
     internal static unsafe void* DestroyControlPanelPtr(CControlPanelPtr* panelPtr, uint flags)
     {
-        bmq(panelPtr);
+        ReleaseControlPanelPtr(panelPtr);
         if ((flags & 1u) != 0u)
         {
             delete((void*)panelPtr);
@@ -502,7 +502,7 @@ internal partial class Module1
 
     internal static unsafe AFX_MSGMAP* GetControlPanelMessageMap(CControlPanelDlg* dialog)
     {
-        return bmz();
+        return GetControlPanelDlgThisMessageMap();
     }
 
     internal static unsafe CControlPanelPtr* ConstructControlPanelPtr(CControlPanelPtr* panelPtr)
@@ -590,12 +590,12 @@ internal partial class Module1
 
     internal static unsafe int CreateControlPanelFormWindow(Microsoft.VisualC.MFC.dr* control, uint dwStyle, tagRECT* rect, CWnd* pParentWnd, int nID)
     {
-        return boh(control, typeof(LanmeZo.ControlPanelForm), dwStyle, rect, pParentWnd, nID);
+        return CreateManagedControl(control, typeof(LanmeZo.ControlPanelForm), dwStyle, rect, pParentWnd, nID);
     }
 
     internal static unsafe void CloseControlPanelFormWindow(Microsoft.VisualC.MFC.dr* control)
     {
-        cdt((CWnd*)control);
+        PreSubclassWindow((CWnd*)control);
     }
 
     internal static unsafe Form GetFormTarget(FormHandle* handle)
@@ -611,27 +611,27 @@ internal partial class Module1
 
     internal static unsafe void ConstructObjPropDlg(CObjPropDlg* dialog)
     {
-        biq((CArWinFormDlg*)dialog);
+        ConstructArWinFormDlgWithParent((CArWinFormDlg*)dialog, 0);
     }
 
     internal static unsafe void ConstructSunDlg(CSunDlg* dialog)
     {
-        cae(dialog, null);
+        ConstructSunDlgWithParent(dialog, 0);
     }
 
     internal static unsafe void ConstructRenderDlg(CRenderDlg* dialog)
     {
-        bwr(dialog, null);
+        ConstructRenderDlgWithParent(dialog, 0);
     }
 
     internal static unsafe void ConstructHdrDlg(CHdrDlg* dialog)
     {
-        bph(dialog, null);
+        ConstructHdrDlgWithParent(dialog, 0);
     }
 
     internal static unsafe CRuntimeClass* GetHdrDlgRuntimeClass()
     {
-        return bin();
+        return GetThisClass();
     }
 
     internal static unsafe void* DestroyHdrDlgControl(CHdrDlgControl* control, uint flags)
@@ -656,7 +656,7 @@ internal partial class Module1
 
     internal static unsafe AFX_MSGMAP* GetHdrDlgMessageMap(CHdrDlg* dialog)
     {
-        return bpn();
+        return GetHdrDlgThisMessageMap();
     }
 
     internal static unsafe CHdrDlgControl* ConstructHdrDlgControl(CHdrDlgControl* control)
@@ -667,12 +667,12 @@ internal partial class Module1
 
     internal static unsafe void OnHdrDlgInit(CHdrDlg* dialog)
     {
-        cgv((CDialog*)dialog);
+        DialogOnOK((CDialog*)dialog);
     }
 
     internal static unsafe void OnHdrDlgClose(CHdrDlg* dialog)
     {
-        cgu((CDialog*)dialog);
+        DialogOnCancel((CDialog*)dialog);
     }
 
     internal static unsafe int CanHdrDlgClose(CHdrDlg* dialog)
@@ -710,27 +710,27 @@ internal partial class Module1
 
     internal static unsafe int CreateHdrFormWindow(Microsoft.VisualC.MFC.eg* control, uint dwStyle, tagRECT* rect, CWnd* pParentWnd, int nID)
     {
-        return bqa(control, typeof(LanmeZo.HdrSkyForm), dwStyle, rect, pParentWnd, nID);
+        return CreateManagedControl(control, typeof(LanmeZo.HdrSkyForm), dwStyle, rect, pParentWnd, nID);
     }
 
     internal static unsafe void CloseHdrFormWindow(Microsoft.VisualC.MFC.eg* control)
     {
-        cdt((CWnd*)control);
+        PreSubclassWindow((CWnd*)control);
     }
 
     internal static unsafe void ConstructLayerDlg(CLayerDlg* dialog)
     {
-        bqk(dialog, null);
+        ConstructLayerDlgWithParent(dialog, 0);
     }
 
     internal static unsafe CRuntimeClass* GetLayerDlgRuntimeClass()
     {
-        return bin();
+        return GetThisClass();
     }
 
     internal static unsafe void* DestroyLayerDlgControl(CLayerDlgControl* control, uint flags)
     {
-        bqg(control);
+        ReleaseLayerDlgControl(control);
         if ((flags & 1u) != 0u)
         {
             delete((void*)control);
@@ -745,7 +745,7 @@ internal partial class Module1
 
     internal static unsafe AFX_MSGMAP* GetLayerDlgMessageMap(CLayerDlg* dialog)
     {
-        return bqp();
+        return GetLayerDlgThisMessageMap();
     }
 
     internal static unsafe CLayerDlgControl* ConstructLayerDlgControl(CLayerDlgControl* control)
@@ -789,27 +789,27 @@ internal partial class Module1
 
     internal static unsafe int CreateLayerFormWindow(Microsoft.VisualC.MFC.ej* control, uint dwStyle, tagRECT* rect, CWnd* pParentWnd, int nID)
     {
-        return brb(control, typeof(LanmeZo.tabMaterials), dwStyle, rect, pParentWnd, nID);
+        return CreateManagedControl(control, typeof(LanmeZo.tabMaterials), dwStyle, rect, pParentWnd, nID);
     }
 
     internal static unsafe void CloseLayerFormWindow(Microsoft.VisualC.MFC.ej* control)
     {
-        cdt((CWnd*)control);
+        PreSubclassWindow((CWnd*)control);
     }
 
     internal static unsafe void ConstructLightsDlg(CLightsDlg* dialog)
     {
-        brp(dialog, null);
+        ConstructLightsDlgWithParent(dialog, 0);
     }
 
     internal static unsafe CRuntimeClass* GetLightsDlgRuntimeClass()
     {
-        return bin();
+        return GetThisClass();
     }
 
     internal static unsafe void* DestroyLightsDlgControl(CLightsDlgControl* control, uint flags)
     {
-        brl(control);
+        ReleaseLightsDlgControl(control);
         if ((flags & 1u) != 0u)
         {
             delete((void*)control);
@@ -824,7 +824,7 @@ internal partial class Module1
 
     internal static unsafe AFX_MSGMAP* GetLightsDlgMessageMap(CLightsDlg* dialog)
     {
-        return brv();
+        return GetLightsDlgThisMessageMap();
     }
 
     internal static unsafe CLightsDlgControl* ConstructLightsDlgControl(CLightsDlgControl* control)
@@ -863,27 +863,27 @@ internal partial class Module1
 
     internal static unsafe int CreateLightsFormWindow(Microsoft.VisualC.MFC.en* control, uint dwStyle, tagRECT* rect, CWnd* pParentWnd, int nID)
     {
-        return bsk(control, typeof(LanmeZo.LightsForm), dwStyle, rect, pParentWnd, nID);
+        return CreateManagedControl(control, typeof(LanmeZo.LightsForm), dwStyle, rect, pParentWnd, nID);
     }
 
     internal static unsafe void CloseLightsFormWindow(Microsoft.VisualC.MFC.en* control)
     {
-        cdt((CWnd*)control);
+        PreSubclassWindow((CWnd*)control);
     }
 
     internal static unsafe void ConstructMaterialListDlg(CMaterialListDlg* dialog)
     {
-        bsv(dialog, null);
+        ConstructMaterialListDlgWithParent(dialog, 0);
     }
 
     internal static unsafe CRuntimeClass* GetMaterialListDlgRuntimeClass()
     {
-        return bin();
+        return GetThisClass();
     }
 
     internal static unsafe void* DestroyMaterialListDlgControl(CMaterialListDlgControl* control, uint flags)
     {
-        bsr(control);
+        ReleaseMaterialListDlgControl(control);
         if ((flags & 1u) != 0u)
         {
             delete((void*)control);
@@ -898,7 +898,7 @@ internal partial class Module1
 
     internal static unsafe AFX_MSGMAP* GetMaterialListDlgMessageMap(CMaterialListDlg* dialog)
     {
-        return bta();
+        return GetMaterialListDlgThisMessageMap();
     }
 
     internal static unsafe CMaterialListDlgControl* ConstructMaterialListDlgControl(CMaterialListDlgControl* control)
@@ -937,17 +937,17 @@ internal partial class Module1
 
     internal static unsafe int CreateMaterialListFormWindow(Microsoft.VisualC.MFC.er* control, uint dwStyle, tagRECT* rect, CWnd* pParentWnd, int nID)
     {
-        return btm(control, typeof(LanmeZo.tabMaterials), dwStyle, rect, pParentWnd, nID);
+        return CreateManagedControl(control, typeof(LanmeZo.tabMaterials), dwStyle, rect, pParentWnd, nID);
     }
 
     internal static unsafe void CloseMaterialListFormWindow(Microsoft.VisualC.MFC.er* control)
     {
-        cdt((CWnd*)control);
+        PreSubclassWindow((CWnd*)control);
     }
 
     internal static unsafe CRuntimeClass* GetDefaultRuntimeClass()
     {
-        return bin();
+        return GetThisClass();
     }
 
     internal static unsafe CObjPropDlgControl* ConstructObjPropDlgControl(CObjPropDlgControl* control)
@@ -979,22 +979,22 @@ internal partial class Module1
 
     internal static unsafe int CreateObjPropFormWindow(Microsoft.VisualC.MFC.et* control, uint dwStyle, tagRECT* rect, CWnd* pParentWnd, int nID)
     {
-        return bui(control, typeof(LanmeZo.ObjPropForm), dwStyle, rect, pParentWnd, nID);
+        return CreateManagedControl(control, typeof(LanmeZo.ObjPropForm), dwStyle, rect, pParentWnd, nID);
     }
 
     internal static unsafe void CloseObjPropFormWindow(Microsoft.VisualC.MFC.et* control)
     {
-        cdt((CWnd*)control);
+        PreSubclassWindow((CWnd*)control);
     }
 
     internal static unsafe void ConstructPresetsDlg(CPresetsDlg* dialog)
     {
-        buz(dialog, null);
+        DoInit(dialog, 0);
     }
 
     internal static unsafe CRuntimeClass* GetPresetsDlgRuntimeClass()
     {
-        return bin();
+        return GetThisClass();
     }
 
     internal static unsafe void* DestroyPresetsDlgControl(CPresetsDlgControl* control, uint flags)
@@ -1019,7 +1019,7 @@ internal partial class Module1
 
     internal static unsafe AFX_MSGMAP* GetPresetsDlgMessageMap(CPresetsDlg* dialog)
     {
-        return bvf();
+        return GetPresetsDlgThisMessageMap();
     }
 
     [DebuggerStepThrough]
@@ -1052,17 +1052,17 @@ internal partial class Module1
 
     internal static unsafe int CreatePresetsFormWindow(Microsoft.VisualC.MFC.ev* control, uint dwStyle, tagRECT* rect, CWnd* pParentWnd, int nID)
     {
-        return bvp(control, typeof(LanmeZo.PresetsForm), dwStyle, rect, pParentWnd, nID);
+        return CreateManagedControl(control, typeof(LanmeZo.PresetsForm), dwStyle, rect, pParentWnd, nID);
     }
 
     internal static unsafe void ClosePresetsFormWindow(Microsoft.VisualC.MFC.ev* control)
     {
-        cdt((CWnd*)control);
+        PreSubclassWindow((CWnd*)control);
     }
 
     internal static unsafe void* DestroyRaytraceFormPtr(CRaytraceFormPtr* formPtr, uint flags)
     {
-        bvx(formPtr);
+        DestroyRaytraceFormPtr(formPtr);
         if ((flags & 1u) != 0u)
         {
             delete((void*)formPtr);
@@ -1100,12 +1100,12 @@ internal partial class Module1
 
     internal static unsafe CRuntimeClass* GetRenderDlgRuntimeClass()
     {
-        return bin();
+        return GetThisClass();
     }
 
     internal static unsafe void* DestroyRenderDlgControl(CRenderDlgControl* control, uint flags)
     {
-        bwn(control);
+        DestroyRenderDlgControl(control);
         if ((flags & 1u) != 0u)
         {
             delete((void*)control);
@@ -1125,17 +1125,17 @@ internal partial class Module1
 
     internal static unsafe AFX_MSGMAP* GetRenderDlgMessageMap(CRenderDlg* dialog)
     {
-        return bwx();
+        return GetRenderDlgThisMessageMap();
     }
 
     internal static unsafe void OnRenderDlgInit(CRenderDlg* dialog)
     {
-        cgv((CDialog*)dialog);
+        DialogOnOK((CDialog*)dialog);
     }
 
     internal static unsafe void OnRenderDlgClose(CRenderDlg* dialog)
     {
-        cgu((CDialog*)dialog);
+        DialogOnCancel((CDialog*)dialog);
     }
 
     internal static unsafe int CanRenderDlgClose(CRenderDlg* dialog)
@@ -1182,27 +1182,27 @@ internal partial class Module1
 
     internal static unsafe int CreateRenderFormWindow(Microsoft.VisualC.MFC.fc* control, uint dwStyle, tagRECT* rect, CWnd* pParentWnd, int nID)
     {
-        return bxu(control, typeof(LanmeZo.RenderForm), dwStyle, rect, pParentWnd, nID);
+        return CreateManagedControl(control, typeof(LanmeZo.RenderForm), dwStyle, rect, pParentWnd, nID);
     }
 
     internal static unsafe void CloseRenderFormWindow(Microsoft.VisualC.MFC.fc* control)
     {
-        cdt((CWnd*)control);
+        PreSubclassWindow((CWnd*)control);
     }
 
     internal static unsafe void ConstructRenderSettingsDlg(CRenderSettingsDlg* dialog)
     {
-        bye(dialog, null);
+        DoInit(dialog, 0);
     }
 
     internal static unsafe CRuntimeClass* GetRenderSettingsDlgRuntimeClass()
     {
-        return bin();
+        return GetThisClass();
     }
 
     internal static unsafe void* DestroyRenderSettingsDlgControl(CRenderSettingsDlgControl* control, uint flags)
     {
-        bya(control);
+        DestroyRenderSettingsDlgControl(control);
         if ((flags & 1u) != 0u)
         {
             delete((void*)control);
@@ -1217,7 +1217,7 @@ internal partial class Module1
 
     internal static unsafe AFX_MSGMAP* GetRenderSettingsDlgMessageMap(CRenderSettingsDlg* dialog)
     {
-        return byj();
+        return GetRenderSettingsDlgThisMessageMap();
     }
 
     [DebuggerStepThrough]
@@ -1250,22 +1250,22 @@ internal partial class Module1
 
     internal static unsafe int CreateRenderSettingsFormWindow(Microsoft.VisualC.MFC.fh* control, uint dwStyle, tagRECT* rect, CWnd* pParentWnd, int nID)
     {
-        return byu(control, typeof(LanmeZo.RenderSettings), dwStyle, rect, pParentWnd, nID);
+        return CreateManagedControl(control, typeof(LanmeZo.RenderSettings), dwStyle, rect, pParentWnd, nID);
     }
 
     internal static unsafe void CloseRenderSettingsFormWindow(Microsoft.VisualC.MFC.fh* control)
     {
-        cdt((CWnd*)control);
+        PreSubclassWindow((CWnd*)control);
     }
 
     internal static unsafe void ConstructRTDlg(CRTDlg* dialog)
     {
-        bze(dialog, null);
+        DoInit(dialog, 0);
     }
 
     internal static unsafe CRuntimeClass* GetRTDlgRuntimeClass()
     {
-        return bin();
+        return GetThisClass();
     }
 
     internal static unsafe void ExchangeRTDlgData(CRTDlg* dialog, CDataExchange* pDX)
@@ -1274,7 +1274,7 @@ internal partial class Module1
 
     internal static unsafe void* DestroyRTFormPtr(CRTFormPtr* formPtr, uint flags)
     {
-        bza(formPtr);
+        DestroyRTFormPtr(formPtr);
         if ((flags & 1u) != 0u)
         {
             delete((void*)formPtr);
@@ -1284,7 +1284,7 @@ internal partial class Module1
 
     internal static unsafe AFX_MSGMAP* GetRTDlgMessageMap(CRTDlg* dialog)
     {
-        return bzj();
+        return GetRTDlgThisMessageMap();
     }
 
     internal static unsafe void OnRTDlgShown(CRTDlg* dialog)
@@ -1336,17 +1336,17 @@ internal partial class Module1
 
     internal static unsafe int CreateRTFormWindow(Microsoft.VisualC.MFC.fk* control, uint dwStyle, tagRECT* rect, CWnd* pParentWnd, int nID)
     {
-        return bzw(control, typeof(LanmeZo.RTForm), dwStyle, rect, pParentWnd, nID);
+        return CreateManagedControl(control, typeof(LanmeZo.RTForm), dwStyle, rect, pParentWnd, nID);
     }
 
     internal static unsafe void CloseRTFormWindow(Microsoft.VisualC.MFC.fk* control)
     {
-        cdt((CWnd*)control);
+        PreSubclassWindow((CWnd*)control);
     }
 
     internal static unsafe CRuntimeClass* GetSunDlgRuntimeClass()
     {
-        return bin();
+        return GetThisClass();
     }
 
     internal static unsafe void* DestroySunDlgControl(CSunDlgControl* control, uint flags)
@@ -1371,7 +1371,7 @@ internal partial class Module1
 
     internal static unsafe AFX_MSGMAP* GetSunDlgMessageMap(CSunDlg* dialog)
     {
-        return cak();
+        return GetSunDlgThisMessageMap();
     }
 
     [DebuggerStepThrough]
@@ -1404,12 +1404,12 @@ internal partial class Module1
 
     internal static unsafe int CreateSunFormWindow(Microsoft.VisualC.MFC.fn* control, uint dwStyle, tagRECT* rect, CWnd* pParentWnd, int nID)
     {
-        return cba(control, typeof(ArSunForm.SunForm), dwStyle, rect, pParentWnd, nID);
+        return CreateManagedControl(control, typeof(ArSunForm.SunForm), dwStyle, rect, pParentWnd, nID);
     }
 
     internal static unsafe void CloseSunFormWindow(Microsoft.VisualC.MFC.fn* control)
     {
-        cdt((CWnd*)control);
+        PreSubclassWindow((CWnd*)control);
     }
 
 }
