@@ -30,13 +30,13 @@ internal partial class Module1
 		return result;
 	}
 
-	internal static unsafe sbyte* ase(std.logic_error* _Arg)
+	internal static unsafe sbyte* LogicErrorWhat(std.logic_error* _Arg)
 	{
 		sbyte* result = bpm((std.exception*)((nint)_Arg + 12));
 		return result;
 	}
 
-	internal static unsafe void* aso(CMaterialPreview* pThis, uint flags)
+	internal static unsafe void* DestructorCMaterialPreview(CMaterialPreview* pThis, uint flags)
 	{
 		bqr(pThis);
 		if ((flags & 1u) != 0)
@@ -138,89 +138,89 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static CSize* asr(CSize* pThis)
+	internal unsafe static CSize* ConstructorCSize(CSize* pThis)
 	{
 		return pThis;
 	}
 
-	internal unsafe static CSize* asr(CSize* pThis, int initCX, int initCY)
+	internal unsafe static CSize* ConstructorCSize(CSize* pThis, int initCX, int initCY)
 	{
 		pThis->cx = initCX;
 		pThis->cy = initCY;
 		return pThis;
 	}
 
-	internal unsafe static CPoint* ass(CPoint* pThis)
+	internal unsafe static CPoint* ConstructorCPoint(CPoint* pThis)
 	{
 		return pThis;
 	}
 
-	internal unsafe static CRect* ast(CRect* pThis, tagRECT* srcRect)
+	internal unsafe static CRect* ConstructorCRect(CRect* pThis, tagRECT* srcRect)
 	{
 		CopyRect((tagRECT*)pThis, srcRect);
 		return pThis;
 	}
 
-	internal unsafe static CSize* asu(CRect* pThis, CSize* pSize)
+	internal unsafe static CSize* RectSize(CRect* pThis, CSize* pSize)
 	{
-		asr(pSize, pThis->right - pThis->left, pThis->bottom - pThis->top);
+		ConstructorCSize(pSize, pThis->right - pThis->left, pThis->bottom - pThis->top);
 		return pSize;
 	}
 
-	internal unsafe static CPoint* asv(CRect* pThis)
+	internal unsafe static CPoint* RectTopLeft(CRect* pThis)
 	{
 		return (CPoint*)pThis;
 	}
 
-	internal unsafe static void asw(CObject* pThis, CArchive* ar)
+	internal unsafe static void ObjectSerialize(CObject* pThis, CArchive* ar)
 	{
 	}
 
-	internal unsafe static void asx(void* p)
+	internal unsafe static void OperatorDelete(void* p)
 	{
 		delete(p);
 	}
 
-	internal unsafe static void* asy(uint nSize)
+	internal unsafe static void* OperatorNew(uint nSize)
 	{
 		void* result = @new(nSize);
 		return result;
 	}
 
-	internal unsafe static void asz(CObject* pThis)
+	internal unsafe static void ObjectAssertValid(CObject* pThis)
 	{
 	}
 
-	internal unsafe static void ata(CObject* pThis, CDumpContext* dc)
+	internal unsafe static void ObjectDump(CObject* pThis, CDumpContext* dc)
 	{
 	}
 
-	internal unsafe static void atb(CWnd* pThis, tagRECT* lpRect)
+	internal unsafe static void WndGetClientRect(CWnd* pThis, tagRECT* lpRect)
 	{
 		GetClientRect(*(HWND__**)((nint)pThis + 32), lpRect);
 	}
 
-	internal unsafe static void atc(CWnd* pThis, CDataExchange* pDX)
+	internal unsafe static void WndDoDataExchange(CWnd* pThis, CDataExchange* pDX)
 	{
 	}
 
-	internal unsafe static void atd(CWnd* pThis)
+	internal unsafe static void DisableWnd(CWnd* pThis)
 	{
 		EnableWindow(*(HWND__**)((nint)pThis + 32), 0);
 	}
 
-	internal unsafe static void ate(CWnd* pThis)
+	internal unsafe static void EnableWnd(CWnd* pThis)
 	{
 		EnableWindow(*(HWND__**)((nint)pThis + 32), 1);
 	}
 
-	internal unsafe static int atf(CDialog* pThis, uint nIDTemplate, CWnd* pParentWnd)
+	internal unsafe static int CreateDialogFromTemplate(CDialog* pThis, uint nIDTemplate, CWnd* pParentWnd)
 	{
-		int result = atf(pThis, (ushort)nIDTemplate, pParentWnd);
+		int result = CreateDialogFromTemplate(pThis, (ushort)nIDTemplate, pParentWnd);
 		return result;
 	}
 
-	internal unsafe static void atg(CControlCreationInfoEx* pThis, object p, CControlCreationInfo.HandleKind hk)
+	internal unsafe static void ControlCreationInfoExInit(CControlCreationInfoEx* pThis, object p, CControlCreationInfo.HandleKind hk)
 	{
 		IntPtr intPtr = new IntPtr(*(int*)((nint)pThis + 4));
 		GCHandle gCHandle = (GCHandle)intPtr;
@@ -228,12 +228,12 @@ internal partial class Module1
 		*(int*)pThis = (int)hk;
 	}
 
-	internal unsafe static Control ath(CWinFormsControlSite* pThis)
+	internal unsafe static Control ControlSiteGetControl(CWinFormsControlSite* pThis)
 	{
 		Control result = null;
-		result = auc((ck*)((nint)pThis + 240)).Control;
+		result = ReadEventsHelper((ck*)((nint)pThis + 240)).Control;
 		int i;
-		if (aub((ck*)((nint)pThis + 240)) != null && result != null)
+		if (GetEventsHelper((ck*)((nint)pThis + 240)) != null && result != null)
 		{
 			i = 1;
 		}
@@ -249,14 +249,14 @@ internal partial class Module1
 		return result;
 	}
 
-	internal unsafe static CControlCreationInfoEx* ati(CControlCreationInfoEx* pThis)
+	internal unsafe static CControlCreationInfoEx* ConstructorCControlCreationInfoEx(CControlCreationInfoEx* pThis)
 	{
 		brc((CControlCreationInfo*)pThis);
 		*(int*)((nint)pThis + 4) = (int)(IntPtr)GCHandle.Alloc(null);
 		return pThis;
 	}
 
-	internal unsafe static void atj(CControlCreationInfoEx* pThis)
+	internal unsafe static void DestroyControlCreationInfoEx(CControlCreationInfoEx* pThis)
 	{
 		IntPtr intPtr = new IntPtr(*(int*)((nint)pThis + 4));
 		GCHandle gCHandle = (GCHandle)intPtr;
@@ -316,13 +316,13 @@ internal partial class Module1
 		return pThis;
 	}
 
-	internal unsafe static CWinFormsEventsHelper aub(ck* pThis)
+	internal unsafe static CWinFormsEventsHelper GetEventsHelper(ck* pThis)
 	{
 		CWinFormsEventsHelper result = (CWinFormsEventsHelper)(((GCHandle)new IntPtr(*(int*)pThis)).Target);
 		return result;
 	}
 
-	internal unsafe static CWinFormsEventsHelper auc(ck* pThis)
+	internal unsafe static CWinFormsEventsHelper ReadEventsHelper(ck* pThis)
 	{
 		CWinFormsEventsHelper result = (CWinFormsEventsHelper)(((GCHandle)new IntPtr(*(int*)pThis)).Target);
 		return result;
@@ -369,7 +369,7 @@ internal partial class Module1
 		result = null;
 		if (site != null)
 		{
-			result = (LanmeZo.AmbientForm)ath(site);
+			result = (LanmeZo.AmbientForm)ControlSiteGetControl(site);
 		}
 		return result;
 	}
@@ -385,14 +385,14 @@ internal partial class Module1
 		brb((CWnd*)pThis);
 	}
 
-	internal unsafe static CPoint* ass(CPoint* pThis, int initX, int initY)
+	internal unsafe static CPoint* ConstructorCPoint(CPoint* pThis, int initX, int initY)
 	{
 		pThis->x = initX;
 		pThis->y = initY;
 		return pThis;
 	}
 
-	internal unsafe static void aun(CWnd* pThis, uint nType, int cx, int cy)
+	internal unsafe static void WndOnSize(CWnd* pThis, uint nType, int cx, int cy)
 	{
 		brf(pThis);
 	}
@@ -405,7 +405,7 @@ internal partial class Module1
 
 	internal unsafe static void auu(CArWinFormDlg* pThis, CDataExchange* pDX)
 	{
-		atc((CWnd*)pThis, pDX);
+		WndDoDataExchange((CWnd*)pThis, pDX);
 	}
 
 	internal unsafe static AFX_MSGMAP* auv(CArWinFormDlg* pThis)
@@ -534,7 +534,7 @@ internal partial class Module1
 		result = null;
 		if (site != null)
 		{
-			result = (LanmeZo.BackgroundForm)ath(site);
+			result = (LanmeZo.BackgroundForm)ControlSiteGetControl(site);
 		}
 		return result;
 	}
@@ -765,7 +765,7 @@ internal partial class Module1
 		result = null;
 		if (site != null)
 		{
-			result = (LanmeZo.ColorPicker)ath(site);
+			result = (LanmeZo.ColorPicker)ControlSiteGetControl(site);
 		}
 		return result;
 	}

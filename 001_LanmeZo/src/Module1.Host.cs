@@ -37,11 +37,11 @@ internal unsafe partial class Module1
     internal static void PreSubclassWindow(CWnd* p) { brb(p); }
     internal static void bud(CDialog* p) { DialogOnOK(p); }
     internal static void buc(CDialog* p) { DialogOnCancel(p); }
-    internal static void OnSize(CWnd* p, uint nType, int cx, int cy) { aun(p, nType, cx, cy); }
+    internal static void OnSize(CWnd* p, uint nType, int cx, int cy) { WndOnSize(p, nType, cx, cy); }
     internal static void Update(CDialog* p) { UpdateWindow((CWnd*)p); }
     internal static void DestroyWindow(CDialog* p) { HostWindows.DestroyWindow((CWnd*)p); }
     internal static void DoDataExchange(CArWinFormDlg* p, CDataExchange* pDX) { auu(p, pDX); }
-    internal static T gForm<T>(CWinFormsControlSite* pSite) where T : Control { return (T)ath(pSite); }
+    internal static T gForm<T>(CWinFormsControlSite* pSite) where T : Control { return (T)ControlSiteGetControl(pSite); }
 
     // Message maps: each dialog's map links to CArWinFormDlg's, which links to CDialog's.
     internal static AFX_MSGMAP* auw() { return HostWindows.MessageMap("CArWinFormDlg", HostWindows.MessageMap("CDialog", null)); }
@@ -70,13 +70,13 @@ internal unsafe partial class Module1
     internal static CAmbientDlg* atr(CAmbientDlg* p, nint pParentWnd)
     {
         aus((CArWinFormDlg*)p, pParentWnd);
-        *(CAmbientDlgControl**)((nint)p + 120) = aua((CAmbientDlgControl*)asy((uint)sizeof(CAmbientDlgControl)));
+        *(CAmbientDlgControl**)((nint)p + 120) = aua((CAmbientDlgControl*)OperatorNew((uint)sizeof(CAmbientDlgControl)));
         return p;
     }
     internal static CBackgroundDlg* avh(CBackgroundDlg* p, nint pParentWnd)
     {
         aus((CArWinFormDlg*)p, pParentWnd);
-        *(CBackgroundDlgControl**)((nint)p + 120) = avn((CBackgroundDlgControl*)asy((uint)sizeof(CBackgroundDlgControl)));
+        *(CBackgroundDlgControl**)((nint)p + 120) = avn((CBackgroundDlgControl*)OperatorNew((uint)sizeof(CBackgroundDlgControl)));
         return p;
     }
     internal static CColorPickerDlg* axa(CColorPickerDlg* p, nint pParentWnd)

@@ -10,7 +10,7 @@ internal unsafe partial class Module1
 {
   internal static unsafe void azf(CControlPanelDlg* e, uint nType, int cx, int cy)
   {
-    aun((CWnd*)e, nType, cx, cy);
+    WndOnSize((CWnd*)e, nType, cx, cy);
     if (*(int*)((nint)e + 116) != 0 && bae((dp*)((nint)e + 116)) != null && IsWindow(*(HWND__**)((nint)e + 32)) != 0)
     {
       System.Drawing.Point k = new System.Drawing.Point(0, 0);
@@ -174,7 +174,7 @@ internal unsafe partial class Module1
     controlPanelForm = (ControlPanelForm)null;
     if (controlSite != null)
     {
-      controlPanelForm = (ControlPanelForm)ath(controlSite);
+      controlPanelForm = (ControlPanelForm)ControlSiteGetControl(controlSite);
     }
     return controlPanelForm;
   }
@@ -358,7 +358,7 @@ internal unsafe partial class Module1
     hdrForm = (HdrSkyForm)null;
     if (controlSite != null)
     {
-      hdrForm = (HdrSkyForm)ath(controlSite);
+      hdrForm = (HdrSkyForm)ControlSiteGetControl(controlSite);
     }
     return hdrForm;
   }
@@ -454,7 +454,7 @@ internal unsafe partial class Module1
     layerForm = (tabMaterials)null;
     if (controlSite != null)
     {
-      layerForm = (tabMaterials)ath(controlSite);
+      layerForm = (tabMaterials)ControlSiteGetControl(controlSite);
     }
     return layerForm;
   }
@@ -609,7 +609,7 @@ internal unsafe partial class Module1
     lightsForm = (LightsForm)null;
     if (controlSite != null)
     {
-      lightsForm = (LightsForm)ath(controlSite);
+      lightsForm = (LightsForm)ControlSiteGetControl(controlSite);
     }
     return lightsForm;
   }
@@ -651,7 +651,7 @@ internal unsafe partial class Module1
 
   internal static unsafe void bfb(CMaterialListDlg* e, CDataExchange* pDX)
   {
-    atc((CWnd*)e, pDX);
+    WndDoDataExchange((CWnd*)e, pDX);
   }
 
   internal static unsafe AFX_MSGMAP* bfc(CMaterialListDlg* e)
@@ -741,7 +741,7 @@ internal unsafe partial class Module1
     materialListForm = (tabMaterials)null;
     if (controlSite != null)
     {
-      materialListForm = (tabMaterials)ath(controlSite);
+      materialListForm = (tabMaterials)ControlSiteGetControl(controlSite);
     }
     return materialListForm;
   }

@@ -117,7 +117,7 @@ internal unsafe partial class Module1
         dr* ctrl = (dr*)calloc(1u, (uint)sizeof(dr));
         d.Ctrl = (CWnd*)ctrl;
         tagRECT rect;
-        atb((CWnd*)dlg, &rect);
+        WndGetClientRect((CWnd*)dlg, &rect);
         bak(ctrl, HostWindows.WS_CHILD | HostWindows.WS_VISIBLE, &rect, (CWnd*)dlg, 1000);
         ControlPanelForm form = baj(ctrl);
         bad((dp*)((nint)dlg + 116), form);
