@@ -264,7 +264,7 @@ internal partial class Module1
 		*(int*)((nint)pThis + 4) = 0;
 	}
 
-	internal unsafe static void atk(CArWinFormDlg* pThis)
+	internal unsafe static void ConstructorCArWinFormDlg(CArWinFormDlg* pThis)
 	{
 		aus(pThis, 0);
 	}
@@ -301,7 +301,7 @@ internal partial class Module1
 
 	internal unsafe static void atw(CAmbientDlg* pThis, CDataExchange* pDX)
 	{
-		auu((CArWinFormDlg*)pThis, pDX);
+		ArWinFormDlgDoDataExchange((CArWinFormDlg*)pThis, pDX);
 	}
 
 	internal unsafe static AFX_MSGMAP* atx(CAmbientDlg* pThis)
@@ -403,18 +403,18 @@ internal partial class Module1
 		return result;
 	}
 
-	internal unsafe static void auu(CArWinFormDlg* pThis, CDataExchange* pDX)
+	internal unsafe static void ArWinFormDlgDoDataExchange(CArWinFormDlg* pThis, CDataExchange* pDX)
 	{
 		WndDoDataExchange((CWnd*)pThis, pDX);
 	}
 
-	internal unsafe static AFX_MSGMAP* auv(CArWinFormDlg* pThis)
+	internal unsafe static AFX_MSGMAP* ArWinFormDlgGetMessageMap(CArWinFormDlg* pThis)
 	{
 		AFX_MSGMAP* result = auw();
 		return result;
 	}
 
-	internal unsafe static int aux(CArWinFormDlg* pThis)
+	internal unsafe static int ArWinFormDlgOnInitDialog(CArWinFormDlg* pThis)
 	{
 		brd((CDialog*)pThis);
 		int result = 1;
@@ -470,7 +470,7 @@ internal partial class Module1
 
 	internal unsafe static void avj(CBackgroundDlg* pThis, CDataExchange* pDX)
 	{
-		auu((CArWinFormDlg*)pThis, pDX);
+		ArWinFormDlgDoDataExchange((CArWinFormDlg*)pThis, pDX);
 	}
 
 	internal unsafe static AFX_MSGMAP* avk(CBackgroundDlg* pThis)
@@ -702,7 +702,7 @@ internal partial class Module1
 
 	internal unsafe static void axd(CColorPickerDlg* pThis, CDataExchange* pDX)
 	{
-		auu((CArWinFormDlg*)pThis, pDX);
+		ArWinFormDlgDoDataExchange((CArWinFormDlg*)pThis, pDX);
 	}
 
 	internal unsafe static AFX_MSGMAP* axe(CColorPickerDlg* pThis)

@@ -40,7 +40,7 @@ internal unsafe partial class Module1
     internal static void OnSize(CWnd* p, uint nType, int cx, int cy) { WndOnSize(p, nType, cx, cy); }
     internal static void Update(CDialog* p) { UpdateWindow((CWnd*)p); }
     internal static void DestroyWindow(CDialog* p) { HostWindows.DestroyWindow((CWnd*)p); }
-    internal static void DoDataExchange(CArWinFormDlg* p, CDataExchange* pDX) { auu(p, pDX); }
+    internal static void DoDataExchange(CArWinFormDlg* p, CDataExchange* pDX) { ArWinFormDlgDoDataExchange(p, pDX); }
     internal static T gForm<T>(CWinFormsControlSite* pSite) where T : Control { return (T)ControlSiteGetControl(pSite); }
 
     // Message maps: each dialog's map links to CArWinFormDlg's, which links to CDialog's.
@@ -66,7 +66,7 @@ internal unsafe partial class Module1
         *(int*)((nint)p + 116) = 0;
         return p;
     }
-    internal static void aut(CArWinFormDlg* p) { atk(p); }
+    internal static void aut(CArWinFormDlg* p) { ConstructorCArWinFormDlg(p); }
     internal static CAmbientDlg* atr(CAmbientDlg* p, nint pParentWnd)
     {
         aus((CArWinFormDlg*)p, pParentWnd);

@@ -289,7 +289,7 @@ internal unsafe partial class Module1
 
   internal static unsafe void bbo(CHdrDlg* e, CDataExchange* pDX)
   {
-    auu((CArWinFormDlg*)e, pDX);
+    ArWinFormDlgDoDataExchange((CArWinFormDlg*)e, pDX);
   }
 
   internal static unsafe AFX_MSGMAP* bbp(CHdrDlg* e)
@@ -395,7 +395,7 @@ internal unsafe partial class Module1
 
   internal static unsafe void bcq(CLayerDlg* e, CDataExchange* pDX)
   {
-    auu((CArWinFormDlg*)e, pDX);
+    ArWinFormDlgDoDataExchange((CArWinFormDlg*)e, pDX);
   }
 
   internal static unsafe AFX_MSGMAP* bcr(CLayerDlg* e)
@@ -519,7 +519,7 @@ internal unsafe partial class Module1
 
   internal static unsafe void bdw(CLightsDlg* e, CDataExchange* pDX)
   {
-    auu((CArWinFormDlg*)e, pDX);
+    ArWinFormDlgDoDataExchange((CArWinFormDlg*)e, pDX);
   }
 
   internal static unsafe AFX_MSGMAP* bdx(CLightsDlg* e)

@@ -113,7 +113,7 @@ internal unsafe partial class Module1
         CreateDialogFromId((CDialog*)dlg, 0u, pParent);
         PlugInDialog d = new PlugInDialog { Dlg = dlg, Doc = doc };
         OpenDialogs.Add(d);
-        aux((CArWinFormDlg*)dlg);
+        ArWinFormDlgOnInitDialog((CArWinFormDlg*)dlg);
         dr* ctrl = (dr*)calloc(1u, (uint)sizeof(dr));
         d.Ctrl = (CWnd*)ctrl;
         tagRECT rect;
@@ -364,7 +364,7 @@ internal unsafe partial class Module1
     {
         OpenDialogs.Add(d);
         CreateDialogFromId((CDialog*)d.Dlg, 0u, d.Parent);
-        aux((CArWinFormDlg*)d.Dlg);
+        ArWinFormDlgOnInitDialog((CArWinFormDlg*)d.Dlg);
         d.Ctrl = (CWnd*)calloc(1u, (uint)ctrlSize);
         return d.Ctrl;
     }

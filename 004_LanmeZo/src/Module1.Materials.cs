@@ -297,7 +297,7 @@ internal unsafe partial class Module1
         {
             axa(dlg, (nint)pParent);
             CreateDialogFromId((CDialog*)dlg, 0u, pParent);
-            aux((CArWinFormDlg*)dlg);
+            ArWinFormDlgOnInitDialog((CArWinFormDlg*)dlg);
             for (int i = 0; i < 3; i++) ColorPickerEdit(dlg->m_Red, i, dlg->m_Original[i] = Math.Max(0f, Math.Min(1f, pCol[i])));
             Form window = (Form)HostWindows.FromWnd((CWnd*)dlg);
             tagRECT rect = new tagRECT { left = 0, top = 0, right = 0xf7, bottom = 0x1c3 };
