@@ -269,18 +269,18 @@ internal partial class Module1
 		aus(pThis, 0);
 	}
 
-	internal unsafe static void atl(CAmbientDlg* pThis)
+	internal unsafe static void ConstructorCAmbientDlg(CAmbientDlg* pThis)
 	{
 		atr(pThis, 0);
 	}
 
-	internal unsafe static CRuntimeClass* ato()
+	internal unsafe static CRuntimeClass* AmbientDlgGetBaseClass()
 	{
 		CRuntimeClass* result = auq();
 		return result;
 	}
 
-	internal unsafe static void* att(CAmbientDlgControl* pThis, uint flags)
+	internal unsafe static void* DestructorCAmbientDlgControl(CAmbientDlgControl* pThis, uint flags)
 	{
 		atn(pThis);
 		if ((flags & 1u) != 0)
@@ -294,25 +294,25 @@ internal partial class Module1
 	{
 	}
 
-	internal unsafe static void atv(CAmbientDlg* pThis)
+	internal unsafe static void AmbientDlgReset(CAmbientDlg* pThis)
 	{
-		aug(*(cl**)((nint)pThis + 120)).Reset();
+		GetAmbientForm(*(cl**)((nint)pThis + 120)).Reset();
 	}
 
-	internal unsafe static void atw(CAmbientDlg* pThis, CDataExchange* pDX)
+	internal unsafe static void AmbientDlgDoDataExchange(CAmbientDlg* pThis, CDataExchange* pDX)
 	{
 		ArWinFormDlgDoDataExchange((CArWinFormDlg*)pThis, pDX);
 	}
 
-	internal unsafe static AFX_MSGMAP* atx(CAmbientDlg* pThis)
+	internal unsafe static AFX_MSGMAP* AmbientDlgGetMessageMap(CAmbientDlg* pThis)
 	{
 		AFX_MSGMAP* result = aty();
 		return result;
 	}
 
-	internal unsafe static CAmbientDlgControl* aua(CAmbientDlgControl* pThis)
+	internal unsafe static CAmbientDlgControl* ConstructorCAmbientDlgControl(CAmbientDlgControl* pThis)
 	{
-		aud((cl*)pThis);
+		AllocAmbientForm((cl*)pThis);
 		return pThis;
 	}
 
@@ -329,7 +329,7 @@ internal partial class Module1
 	}
 
 	[DebuggerStepThrough]
-	internal unsafe static cl* aud(cl* pThis)
+	internal unsafe static cl* AllocAmbientForm(cl* pThis)
 	{
 		IntPtr intPtr = (IntPtr)GCHandle.Alloc(null);
 		*(int*)pThis = (int)intPtr;
@@ -337,7 +337,7 @@ internal partial class Module1
 	}
 
 	[DebuggerStepThrough]
-	internal unsafe static void aue(cl* pThis)
+	internal unsafe static void FreeAmbientForm(cl* pThis)
 	{
 		IntPtr intPtr = new IntPtr(*(int*)pThis);
 		GCHandle gCHandle = (GCHandle)intPtr;
@@ -346,7 +346,7 @@ internal partial class Module1
 	}
 
 	[DebuggerStepThrough]
-	internal unsafe static cl* auf(cl* pThis, LanmeZo.AmbientForm value)
+	internal unsafe static cl* SetAmbientForm(cl* pThis, LanmeZo.AmbientForm value)
 	{
 		cl* result;
 		IntPtr intPtr = new IntPtr(*(int*)pThis);
@@ -356,13 +356,13 @@ internal partial class Module1
 		return result;
 	}
 
-	internal unsafe static LanmeZo.AmbientForm aug(cl* pThis)
+	internal unsafe static LanmeZo.AmbientForm GetAmbientForm(cl* pThis)
 	{
 		LanmeZo.AmbientForm result = (LanmeZo.AmbientForm)(((GCHandle)new IntPtr(*(int*)pThis)).Target);
 		return result;
 	}
 
-	internal unsafe static LanmeZo.AmbientForm aui(Microsoft.VisualC.MFC.cm* pThis)
+	internal unsafe static LanmeZo.AmbientForm GetHostedAmbientForm(Microsoft.VisualC.MFC.cm* pThis)
 	{
 		LanmeZo.AmbientForm result = null;
 		CWinFormsControlSite* site = *(CWinFormsControlSite**)((nint)pThis + 80);
@@ -380,7 +380,7 @@ internal partial class Module1
 		return result;
 	}
 
-	internal unsafe static void aul(Microsoft.VisualC.MFC.cm* pThis)
+	internal unsafe static void PreSubclassAmbientFormControl(Microsoft.VisualC.MFC.cm* pThis)
 	{
 		brb((CWnd*)pThis);
 	}

@@ -70,7 +70,7 @@ internal unsafe partial class Module1
     internal static CAmbientDlg* atr(CAmbientDlg* p, nint pParentWnd)
     {
         aus((CArWinFormDlg*)p, pParentWnd);
-        *(CAmbientDlgControl**)((nint)p + 120) = aua((CAmbientDlgControl*)OperatorNew((uint)sizeof(CAmbientDlgControl)));
+        *(CAmbientDlgControl**)((nint)p + 120) = ConstructorCAmbientDlgControl((CAmbientDlgControl*)OperatorNew((uint)sizeof(CAmbientDlgControl)));
         return p;
     }
     internal static CBackgroundDlg* avh(CBackgroundDlg* p, nint pParentWnd)
@@ -145,7 +145,7 @@ internal unsafe partial class Module1
     }
 
     // Destructors of the form holders.
-    internal static void atn(CAmbientDlgControl* p) { aue((cl*)p); }
+    internal static void atn(CAmbientDlgControl* p) { FreeAmbientForm((cl*)p); }
     internal static void aww(CColorPickerDlgControl* p) { axk((df*)p); }
     internal static void ayt(CControlPanelPtr* p) { bac((dp*)p); }
     internal static void bat(CCPInput* p) { bac((dp*)((nint)p + 4)); }

@@ -316,15 +316,15 @@ internal unsafe partial class Module1
             case "Ambient":
             {
                 CAmbientDlg* dlg = (CAmbientDlg*)NewDialog(d, sizeof(CAmbientDlg), pParent);
-                atl(dlg);
+                ConstructorCAmbientDlg(dlg);
                 cm* ctrl = (cm*)InitPane(d, sizeof(cm));
                 auj(ctrl, HostWindows.WS_CHILD | HostWindows.WS_VISIBLE, null, (CWnd*)dlg, 1008);
-                AmbientForm form = aui(ctrl);
-                auf(*(cl**)((nint)dlg + 120), form);
+                AmbientForm form = GetHostedAmbientForm(ctrl);
+                SetAmbientForm(*(cl**)((nint)dlg + 120), form);
                 form.m_pHost = doc.Services;
                 d.Form = form;
-                atv(dlg);
-                d.OnChange = (what, item) => { if (what == HostChange.Presets) atv(dlg); };
+                AmbientDlgReset(dlg);
+                d.OnChange = (what, item) => { if (what == HostChange.Presets) AmbientDlgReset(dlg); };
                 break;
             }
             case "Background":
