@@ -457,38 +457,38 @@ internal partial class Module1
 		return result;
 	}
 
-	internal unsafe static void avc(CBackgroundDlg* pThis)
+	internal unsafe static void ConstructorCBackgroundDlg(CBackgroundDlg* pThis)
 	{
 		avh(pThis, 0);
 	}
 
-	internal unsafe static CRuntimeClass* ave()
+	internal unsafe static CRuntimeClass* BackgroundDlgGetBaseClass()
 	{
 		CRuntimeClass* result = auq();
 		return result;
 	}
 
-	internal unsafe static void avj(CBackgroundDlg* pThis, CDataExchange* pDX)
+	internal unsafe static void BackgroundDlgDoDataExchange(CBackgroundDlg* pThis, CDataExchange* pDX)
 	{
 		ArWinFormDlgDoDataExchange((CArWinFormDlg*)pThis, pDX);
 	}
 
-	internal unsafe static AFX_MSGMAP* avk(CBackgroundDlg* pThis)
+	internal unsafe static AFX_MSGMAP* BackgroundDlgGetMessageMap(CBackgroundDlg* pThis)
 	{
 		AFX_MSGMAP* result = avl();
 		return result;
 	}
 
-	internal unsafe static CBackgroundDlgControl* avn(CBackgroundDlgControl* pThis)
+	internal unsafe static CBackgroundDlgControl* ConstructorCBackgroundDlgControl(CBackgroundDlgControl* pThis)
 	{
-		avq((cv*)pThis);
+		AllocBackgroundForm((cv*)pThis);
 		return pThis;
 	}
 
-	internal unsafe static void avo(CBackgroundDlg* pThis)
+	internal unsafe static void BackgroundDlgReset(CBackgroundDlg* pThis)
 	{
 		LanmeZo.BackgroundForm backgroundForm = null;
-		backgroundForm = avs(*(cv**)((nint)pThis + 120));
+		backgroundForm = GetBackgroundForm(*(cv**)((nint)pThis + 120));
 		backgroundForm.Reset();
 	}
 
@@ -497,7 +497,7 @@ internal partial class Module1
 	}
 
 	[DebuggerStepThrough]
-	internal unsafe static cv* avq(cv* pThis)
+	internal unsafe static cv* AllocBackgroundForm(cv* pThis)
 	{
 		IntPtr intPtr = (IntPtr)GCHandle.Alloc(null);
 		*(int*)pThis = (int)intPtr;
@@ -505,7 +505,7 @@ internal partial class Module1
 	}
 
 	[DebuggerStepThrough]
-	internal unsafe static cv* avr(cv* pThis, LanmeZo.BackgroundForm value)
+	internal unsafe static cv* SetBackgroundForm(cv* pThis, LanmeZo.BackgroundForm value)
 	{
 		cv* result;
 		IntPtr intPtr = new IntPtr(*(int*)pThis);
@@ -515,19 +515,19 @@ internal partial class Module1
 		return result;
 	}
 
-	internal unsafe static LanmeZo.BackgroundForm avs(cv* pThis)
+	internal unsafe static LanmeZo.BackgroundForm GetBackgroundForm(cv* pThis)
 	{
 		LanmeZo.BackgroundForm result = (LanmeZo.BackgroundForm)(((GCHandle)new IntPtr(*(int*)pThis)).Target);
 		return result;
 	}
 
-	internal unsafe static LanmeZo.BackgroundForm avt(cv* pThis)
+	internal unsafe static LanmeZo.BackgroundForm ReadBackgroundForm(cv* pThis)
 	{
 		LanmeZo.BackgroundForm result = (LanmeZo.BackgroundForm)(((GCHandle)new IntPtr(*(int*)pThis)).Target);
 		return result;
 	}
 
-	internal unsafe static LanmeZo.BackgroundForm avv(Microsoft.VisualC.MFC.cw* pThis)
+	internal unsafe static LanmeZo.BackgroundForm GetHostedBackgroundForm(Microsoft.VisualC.MFC.cw* pThis)
 	{
 		LanmeZo.BackgroundForm result = null;
 		CWinFormsControlSite* site = *(CWinFormsControlSite**)((nint)pThis + 80);
@@ -545,7 +545,7 @@ internal partial class Module1
 		return result;
 	}
 
-	internal unsafe static void avy(Microsoft.VisualC.MFC.cw* pThis)
+	internal unsafe static void PreSubclassBackgroundFormControl(Microsoft.VisualC.MFC.cw* pThis)
 	{
 		brb((CWnd*)pThis);
 	}

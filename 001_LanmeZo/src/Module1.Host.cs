@@ -76,7 +76,7 @@ internal unsafe partial class Module1
     internal static CBackgroundDlg* avh(CBackgroundDlg* p, nint pParentWnd)
     {
         aus((CArWinFormDlg*)p, pParentWnd);
-        *(CBackgroundDlgControl**)((nint)p + 120) = avn((CBackgroundDlgControl*)OperatorNew((uint)sizeof(CBackgroundDlgControl)));
+        *(CBackgroundDlgControl**)((nint)p + 120) = ConstructorCBackgroundDlgControl((CBackgroundDlgControl*)OperatorNew((uint)sizeof(CBackgroundDlgControl)));
         return p;
     }
     internal static CColorPickerDlg* axa(CColorPickerDlg* p, nint pParentWnd)

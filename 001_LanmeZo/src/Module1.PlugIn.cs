@@ -330,15 +330,15 @@ internal unsafe partial class Module1
             case "Background":
             {
                 CBackgroundDlg* dlg = (CBackgroundDlg*)NewDialog(d, sizeof(CBackgroundDlg), pParent);
-                avc(dlg);
+                ConstructorCBackgroundDlg(dlg);
                 cw* ctrl = (cw*)InitPane(d, sizeof(cw));
                 avw(ctrl, HostWindows.WS_CHILD | HostWindows.WS_VISIBLE, null, (CWnd*)dlg, 1009);
-                BackgroundForm form = avv(ctrl);
-                avr(*(cv**)((nint)dlg + 120), form);
+                BackgroundForm form = GetHostedBackgroundForm(ctrl);
+                SetBackgroundForm(*(cv**)((nint)dlg + 120), form);
                 form.Init(dlg);
                 d.Form = form;
-                avo(dlg);
-                d.OnChange = (what, item) => { if (what == HostChange.Background) avo(dlg); };
+                BackgroundDlgReset(dlg);
+                d.OnChange = (what, item) => { if (what == HostChange.Background) BackgroundDlgReset(dlg); };
                 break;
             }
             case "RenderSettings":
