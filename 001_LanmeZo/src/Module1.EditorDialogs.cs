@@ -562,7 +562,7 @@ internal partial class Module1
 		return result;
 	}
 
-	internal unsafe static CNavInfo* awb(CNavInfo* pThis, CNavInfo* pOther)
+	internal unsafe static CNavInfo* CopyNavInfo(CNavInfo* pThis, CNavInfo* pOther)
 	{
 		*(int*)((nint)pThis + 4) = *(int*)((nint)pOther + 4);
 		*(float*)((nint)pThis + 8) = *(float*)((nint)pOther + 8);
@@ -618,43 +618,43 @@ internal partial class Module1
 		return pThis;
 	}
 
-	internal unsafe static CNavViewCB* awd(CNavViewCB* pThis, CNavViewCB* pOther)
+	internal unsafe static CNavViewCB* CopyNavViewCB(CNavViewCB* pThis, CNavViewCB* pOther)
 	{
 		*(int*)((nint)pThis + 4) = *(int*)((nint)pOther + 4);
 		return pThis;
 	}
 
-	internal unsafe static CSelectViewCB* awf(CSelectViewCB* pThis, CSelectViewCB* pOther)
+	internal unsafe static CSelectViewCB* CopySelectViewCB(CSelectViewCB* pThis, CSelectViewCB* pOther)
 	{
-		awd((CNavViewCB*)pThis, (CNavViewCB*)pOther);
+		CopyNavViewCB((CNavViewCB*)pThis, (CNavViewCB*)pOther);
 		return pThis;
 	}
 
-	internal unsafe static CSelectSlideCB* awh(CSelectSlideCB* pThis, CSelectSlideCB* pOther)
+	internal unsafe static CSelectSlideCB* CopySelectSlideCB(CSelectSlideCB* pThis, CSelectSlideCB* pOther)
 	{
-		awd((CNavViewCB*)pThis, (CNavViewCB*)pOther);
+		CopyNavViewCB((CNavViewCB*)pThis, (CNavViewCB*)pOther);
 		return pThis;
 	}
 
-	internal unsafe static CGetSlidesCB* awj(CGetSlidesCB* pThis, CGetSlidesCB* pOther)
+	internal unsafe static CGetSlidesCB* CopyGetSlidesCB(CGetSlidesCB* pThis, CGetSlidesCB* pOther)
 	{
-		awd((CNavViewCB*)pThis, (CNavViewCB*)pOther);
+		CopyNavViewCB((CNavViewCB*)pThis, (CNavViewCB*)pOther);
 		return pThis;
 	}
 
-	internal unsafe static CGetSunStudiesCB* awl(CGetSunStudiesCB* pThis, CGetSunStudiesCB* pOther)
+	internal unsafe static CGetSunStudiesCB* CopyGetSunStudiesCB(CGetSunStudiesCB* pThis, CGetSunStudiesCB* pOther)
 	{
-		awd((CNavViewCB*)pThis, (CNavViewCB*)pOther);
+		CopyNavViewCB((CNavViewCB*)pThis, (CNavViewCB*)pOther);
 		return pThis;
 	}
 
-	internal unsafe static CGetBatchJobCB* awn(CGetBatchJobCB* pThis, CGetBatchJobCB* pOther)
+	internal unsafe static CGetBatchJobCB* CopyGetBatchJobCB(CGetBatchJobCB* pThis, CGetBatchJobCB* pOther)
 	{
-		awd((CNavViewCB*)pThis, (CNavViewCB*)pOther);
+		CopyNavViewCB((CNavViewCB*)pThis, (CNavViewCB*)pOther);
 		return pThis;
 	}
 
-	internal unsafe static CTaskInfo* awp(CTaskInfo* pThis)
+	internal unsafe static CTaskInfo* ConstructorCTaskInfo(CTaskInfo* pThis)
 	{
 		*(short*)pThis = 0;
 		*(int*)((nint)pThis + 512) = 20;
@@ -668,12 +668,12 @@ internal partial class Module1
 		return pThis;
 	}
 
-	internal unsafe static CCPServices* aws(CCPServices* pThis, CCPServices* pOther)
+	internal unsafe static CCPServices* CopyCCPServices(CCPServices* pThis, CCPServices* pOther)
 	{
 		return pThis;
 	}
 
-	internal unsafe static int awt(a.ce* _Dest, char* _Source)
+	internal unsafe static int CopyWidePath(a.ce* _Dest, char* _Source)
 	{
 		int result = wcscpy_s((char*)_Dest, 260u, _Source);
 		return result;
@@ -858,7 +858,7 @@ internal partial class Module1
 		brx((CArLight*)pThis);
 	}
 
-	internal unsafe static CRaytraceView* ayn(CRaytraceView* pThis, CRaytraceView* pOther)
+	internal unsafe static CRaytraceView* CopyRaytraceView(CRaytraceView* pThis, CRaytraceView* pOther)
 	{
 		bqd((CArView*)pThis, (CArView*)pOther);
 		*(int*)((nint)pThis + 1016) = *(int*)((nint)pOther + 1016);

@@ -17,7 +17,7 @@ internal partial class Module1
     internal static unsafe void cda(void* p) { ReleaseMemory(p); }
     internal static unsafe void cep(CArLight* light) { brx(light); }
     internal static unsafe void cft(CArLegacyLib* library) { btb(library); }
-    internal static unsafe CNavViewCB* bka(CNavViewCB* target, CNavViewCB* source) { return awd(target, source); }
+    internal static unsafe CNavViewCB* bka(CNavViewCB* target, CNavViewCB* source) { return CopyNavViewCB(target, source); }
 
     // MFC calls.
     internal static unsafe int bhc(CDialog* dialog, char* lpszTemplateName, CWnd* pParentWnd) { return DialogCreateWindow(dialog, lpszTemplateName, pParentWnd); }

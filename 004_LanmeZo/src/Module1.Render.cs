@@ -173,7 +173,7 @@ internal unsafe partial class Module1
         for (int i = 0; i < newCount; i++)
         {
             if (i < count) p[i] = pTask[i];
-            else awp(p + i);
+            else ConstructorCTaskInfo(p + i);
         }
         if (pTask != null) delete(pTask);
         return p;
@@ -191,7 +191,7 @@ internal unsafe partial class Module1
 
     internal static void WriteTask(CTaskInfo* t, HostBatchTask job)
     {
-        awp(t);
+        ConstructorCTaskInfo(t);
         SetWString(t->m_View, 256, job.View);
         t->m_Passes = job.Passes;
         SetWString(t->m_Output, 260, job.Output);

@@ -1,6 +1,6 @@
 /*
  * CNavInfo: native navigation window record of the plug-in (1168 bytes; offset 0 is its vtable). The
- * fields are at the offsets its copy-assignment (Module1.awb) copies; the navigation, slide-show,
+ * fields are at the offsets its copy-assignment (Module1.CopyNavInfo) copies; the navigation, slide-show,
  * sun-study and animation dialogs keep their output, quality, exposure, resolution and background
  * settings in it.
  */

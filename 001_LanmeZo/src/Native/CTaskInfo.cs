@@ -1,6 +1,6 @@
 /*
  * CTaskInfo: native batch task record of the plug-in (2084 bytes), one job of a batch render. The
- * fields are at the offsets its constructor (Module1.awp) and BatchForm.SetTaskList use.
+ * fields are at the offsets its constructor (Module1.ConstructorCTaskInfo) and BatchForm.SetTaskList use.
  */
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
