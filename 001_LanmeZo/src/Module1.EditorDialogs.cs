@@ -679,18 +679,18 @@ internal partial class Module1
 		return result;
 	}
 
-	internal unsafe static void awu(CColorPickerDlg* pThis)
+	internal unsafe static void ConstructorCColorPickerDlg(CColorPickerDlg* pThis)
 	{
 		axa(pThis, 0);
 	}
 
-	internal unsafe static CRuntimeClass* awx()
+	internal unsafe static CRuntimeClass* ColorPickerDlgGetBaseClass()
 	{
 		CRuntimeClass* result = auq();
 		return result;
 	}
 
-	internal unsafe static void* axc(CColorPickerDlgControl* pThis, uint flags)
+	internal unsafe static void* DestructorCColorPickerDlgControl(CColorPickerDlgControl* pThis, uint flags)
 	{
 		aww(pThis);
 		if ((flags & 1u) != 0)
@@ -700,29 +700,29 @@ internal partial class Module1
 		return pThis;
 	}
 
-	internal unsafe static void axd(CColorPickerDlg* pThis, CDataExchange* pDX)
+	internal unsafe static void ColorPickerDlgDoDataExchange(CColorPickerDlg* pThis, CDataExchange* pDX)
 	{
 		ArWinFormDlgDoDataExchange((CArWinFormDlg*)pThis, pDX);
 	}
 
-	internal unsafe static AFX_MSGMAP* axe(CColorPickerDlg* pThis)
+	internal unsafe static AFX_MSGMAP* ColorPickerDlgGetMessageMap(CColorPickerDlg* pThis)
 	{
 		AFX_MSGMAP* result = axf();
 		return result;
 	}
 
-	internal unsafe static CColorPickerDlgControl* axh(CColorPickerDlgControl* pThis)
+	internal unsafe static CColorPickerDlgControl* ConstructorCColorPickerDlgControl(CColorPickerDlgControl* pThis)
 	{
-		axj((df*)pThis);
+		AllocColorPicker((df*)pThis);
 		return pThis;
 	}
 
-	internal unsafe static void axi(CColorPickerDlg* pThis, float* pCol)
+	internal unsafe static void ColorPickerDlgOnColorChanged(CColorPickerDlg* pThis, float* pCol)
 	{
 	}
 
 	[DebuggerStepThrough]
-	internal unsafe static df* axj(df* pThis)
+	internal unsafe static df* AllocColorPicker(df* pThis)
 	{
 		IntPtr intPtr = (IntPtr)GCHandle.Alloc(null);
 		*(int*)pThis = (int)intPtr;
@@ -730,7 +730,7 @@ internal partial class Module1
 	}
 
 	[DebuggerStepThrough]
-	internal unsafe static void axk(df* pThis)
+	internal unsafe static void FreeColorPicker(df* pThis)
 	{
 		IntPtr intPtr = new IntPtr(*(int*)pThis);
 		GCHandle gCHandle = (GCHandle)intPtr;
@@ -739,7 +739,7 @@ internal partial class Module1
 	}
 
 	[DebuggerStepThrough]
-	internal unsafe static df* axl(df* pThis, LanmeZo.ColorPicker value)
+	internal unsafe static df* SetColorPicker(df* pThis, LanmeZo.ColorPicker value)
 	{
 		df* result;
 		IntPtr intPtr = new IntPtr(*(int*)pThis);
@@ -749,7 +749,7 @@ internal partial class Module1
 		return result;
 	}
 
-	internal unsafe static LanmeZo.ColorPicker axm(df* pThis)
+	internal unsafe static LanmeZo.ColorPicker GetColorPicker(df* pThis)
 	{
 		LanmeZo.ColorPicker result;
 		IntPtr intPtr = new IntPtr(*(int*)pThis);
@@ -758,7 +758,7 @@ internal partial class Module1
 		return result;
 	}
 
-	internal unsafe static LanmeZo.ColorPicker axo(Microsoft.VisualC.MFC.dg* pThis)
+	internal unsafe static LanmeZo.ColorPicker GetHostedColorPicker(Microsoft.VisualC.MFC.dg* pThis)
 	{
 		LanmeZo.ColorPicker result = null;
 		CWinFormsControlSite* site = *(CWinFormsControlSite**)((nint)pThis + 80);
@@ -776,12 +776,12 @@ internal partial class Module1
 		return result;
 	}
 
-	internal unsafe static void axr(Microsoft.VisualC.MFC.dg* pThis)
+	internal unsafe static void PreSubclassColorPickerControl(Microsoft.VisualC.MFC.dg* pThis)
 	{
 		brb((CWnd*)pThis);
 	}
 
-	internal unsafe static void axw(CColorSkyPickerCB* pThis, float* pCol)
+	internal unsafe static void ColorSkyPickerGetColor(CColorSkyPickerCB* pThis, float* pCol)
 	{
 		LanmeZo.ColorSkyForm colorSkyForm = null;
 		GCHandle gCHandle;
@@ -790,7 +790,7 @@ internal partial class Module1
 		colorSkyForm.GetColor(pCol);
 	}
 
-	internal unsafe static void axx(CColorSkyPickerCB* pThis, float* pCol)
+	internal unsafe static void ColorSkyPickerSetColor(CColorSkyPickerCB* pThis, float* pCol)
 	{
 		LanmeZo.ColorSkyForm colorSkyForm = null;
 		GCHandle gCHandle;

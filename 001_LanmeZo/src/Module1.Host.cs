@@ -82,7 +82,7 @@ internal unsafe partial class Module1
     internal static CColorPickerDlg* axa(CColorPickerDlg* p, nint pParentWnd)
     {
         aus((CArWinFormDlg*)p, pParentWnd);
-        axh((CColorPickerDlgControl*)((nint)p + 120));
+        ConstructorCColorPickerDlgControl((CColorPickerDlgControl*)((nint)p + 120));
         return p;
     }
     internal static CControlPanelDlg* ayx(CControlPanelDlg* p, nint pParentWnd)
@@ -146,7 +146,7 @@ internal unsafe partial class Module1
 
     // Destructors of the form holders.
     internal static void atn(CAmbientDlgControl* p) { FreeAmbientForm((cl*)p); }
-    internal static void aww(CColorPickerDlgControl* p) { axk((df*)p); }
+    internal static void aww(CColorPickerDlgControl* p) { FreeColorPicker((df*)p); }
     internal static void ayt(CControlPanelPtr* p) { bac((dp*)p); }
     internal static void bat(CCPInput* p) { bac((dp*)((nint)p + 4)); }
     internal static void bcj(CLayerDlgControl* p) { bcz((ei*)p); }

@@ -35,7 +35,7 @@ namespace LanmeZo
             this.SetHSVControls(dlg->m_HSV);
             this.m_pNewColor.m_Col = Module1.ColorOf(dlg->m_Red);
             this.Invalidate(true);
-            Module1.axi(dlg, dlg->m_Red);
+            Module1.ColorPickerDlgOnColorChanged(dlg, dlg->m_Red);
         }
 
         private void redEdit_ValueChanged(object sender, EventArgs e) { this.Edit(0, (float)this.redEdit.Value / 255f); }
