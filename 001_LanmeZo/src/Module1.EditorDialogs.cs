@@ -823,37 +823,37 @@ internal partial class Module1
 		return result;
 	}
 
-	internal unsafe static void axy(CControlPanelDlg* pThis)
+	internal unsafe static void ConstructorCControlPanelDlg(CControlPanelDlg* pThis)
 	{
 		ayx(pThis, 0);
 	}
 
-	internal unsafe static void aya(CArSpotLight* pThis)
+	internal unsafe static void DestroySpotLight(CArSpotLight* pThis)
 	{
 		brx((CArLight*)pThis);
 	}
 
-	internal unsafe static void ayc(CArPointLight* pThis)
+	internal unsafe static void DestroyPointLight(CArPointLight* pThis)
 	{
 		brx((CArLight*)pThis);
 	}
 
-	internal unsafe static void aye(CArRectangularLight* pThis)
+	internal unsafe static void DestroyRectangularLight(CArRectangularLight* pThis)
 	{
 		brx((CArLight*)pThis);
 	}
 
-	internal unsafe static void ayg(CArLinearLight* pThis)
+	internal unsafe static void DestroyLinearLight(CArLinearLight* pThis)
 	{
 		brx((CArLight*)pThis);
 	}
 
-	internal unsafe static void ayi(CArGoniometricLight* pThis)
+	internal unsafe static void DestroyGoniometricLight(CArGoniometricLight* pThis)
 	{
 		brx((CArLight*)pThis);
 	}
 
-	internal unsafe static void ayk(CArDaylightSource* pThis)
+	internal unsafe static void DestroyDaylightSource(CArDaylightSource* pThis)
 	{
 		brx((CArLight*)pThis);
 	}
@@ -880,13 +880,13 @@ internal partial class Module1
 		return pThis;
 	}
 
-	internal unsafe static CGenericFormPtr* ayq(CGenericFormPtr* pThis)
+	internal unsafe static CGenericFormPtr* ConstructorCGenericFormPtr(CGenericFormPtr* pThis)
 	{
 		azz((dn*)pThis);
 		return pThis;
 	}
 
-	internal unsafe static void* ayr(CArLegacyLib* pThis, uint flags)
+	internal unsafe static void* DestructorCArLegacyLib(CArLegacyLib* pThis, uint flags)
 	{
 		btb(pThis);
 		if ((flags & 1u) != 0)
@@ -896,7 +896,7 @@ internal partial class Module1
 		return pThis;
 	}
 
-	internal unsafe static void* ays(CCPInput* pThis, uint flags)
+	internal unsafe static void* DestructorCCPInput(CCPInput* pThis, uint flags)
 	{
 		bat(pThis);
 		if ((flags & 1u) != 0)
@@ -906,17 +906,17 @@ internal partial class Module1
 		return pThis;
 	}
 
-	internal unsafe static CRuntimeClass* ayu()
+	internal unsafe static CRuntimeClass* ControlPanelDlgGetBaseClass()
 	{
 		CRuntimeClass* result = auq();
 		return result;
 	}
 
-	internal unsafe static void ayy(CControlPanelDlg* pThis, CDataExchange* pDX)
+	internal unsafe static void ControlPanelDlgDoDataExchange(CControlPanelDlg* pThis, CDataExchange* pDX)
 	{
 	}
 
-	internal unsafe static void* aza(CControlPanelPtr* pThis, uint flags)
+	internal unsafe static void* DestructorCControlPanelPtr(CControlPanelPtr* pThis, uint flags)
 	{
 		ayt(pThis);
 		if ((flags & 1u) != 0)
@@ -926,13 +926,13 @@ internal partial class Module1
 		return pThis;
 	}
 
-	internal unsafe static AFX_MSGMAP* azb(CControlPanelDlg* pThis)
+	internal unsafe static AFX_MSGMAP* ControlPanelDlgGetMessageMap(CControlPanelDlg* pThis)
 	{
 		AFX_MSGMAP* result = azc();
 		return result;
 	}
 
-	internal unsafe static CControlPanelPtr* aze(CControlPanelPtr* pThis)
+	internal unsafe static CControlPanelPtr* ConstructorCControlPanelPtr(CControlPanelPtr* pThis)
 	{
 		bab((dp*)pThis);
 		return pThis;

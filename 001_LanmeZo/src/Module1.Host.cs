@@ -88,7 +88,7 @@ internal unsafe partial class Module1
     internal static CControlPanelDlg* ayx(CControlPanelDlg* p, nint pParentWnd)
     {
         aus((CArWinFormDlg*)p, pParentWnd);
-        aze((CControlPanelPtr*)((nint)p + 116));
+        ConstructorCControlPanelPtr((CControlPanelPtr*)((nint)p + 116));
         return p;
     }
     internal static CHdrDlg* bbk(CHdrDlg* p, nint pParentWnd)

@@ -109,7 +109,7 @@ internal unsafe partial class Module1
     internal static ControlPanelForm OpenControlPanel(HostDocument doc, CWnd* pParent)
     {
         CControlPanelDlg* dlg = (CControlPanelDlg*)calloc(1u, (uint)sizeof(CControlPanelDlg));
-        axy(dlg);
+        ConstructorCControlPanelDlg(dlg);
         CreateDialogFromId((CDialog*)dlg, 0u, pParent);
         PlugInDialog d = new PlugInDialog { Dlg = dlg, Doc = doc };
         OpenDialogs.Add(d);
