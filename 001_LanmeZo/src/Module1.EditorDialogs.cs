@@ -30,13 +30,13 @@ internal partial class Module1
 		return result;
 	}
 
-	internal static unsafe sbyte* ase(std.logic_error* _Arg)
+	internal static unsafe sbyte* LogicErrorWhat(std.logic_error* _Arg)
 	{
 		sbyte* result = ExceptionWhat((std.exception*)((nint)_Arg + 12));
 		return result;
 	}
 
-	internal static unsafe void* aso(CMaterialPreview* pThis, uint flags)
+	internal static unsafe void* DestructorCMaterialPreview(CMaterialPreview* pThis, uint flags)
 	{
 		MaterialPreviewDestroy(pThis);
 		if ((flags & 1u) != 0)
@@ -138,89 +138,89 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static CSize* asr(CSize* pThis)
+	internal unsafe static CSize* ConstructorCSize(CSize* pThis)
 	{
 		return pThis;
 	}
 
-	internal unsafe static CSize* asr(CSize* pThis, int initCX, int initCY)
+	internal unsafe static CSize* ConstructorCSize(CSize* pThis, int initCX, int initCY)
 	{
 		pThis->cx = initCX;
 		pThis->cy = initCY;
 		return pThis;
 	}
 
-	internal unsafe static CPoint* ass(CPoint* pThis)
+	internal unsafe static CPoint* ConstructorCPoint(CPoint* pThis)
 	{
 		return pThis;
 	}
 
-	internal unsafe static CRect* ast(CRect* pThis, tagRECT* srcRect)
+	internal unsafe static CRect* ConstructorCRect(CRect* pThis, tagRECT* srcRect)
 	{
 		CopyRect((tagRECT*)pThis, srcRect);
 		return pThis;
 	}
 
-	internal unsafe static CSize* asu(CRect* pThis, CSize* pSize)
+	internal unsafe static CSize* RectSize(CRect* pThis, CSize* pSize)
 	{
-		asr(pSize, pThis->right - pThis->left, pThis->bottom - pThis->top);
+		ConstructorCSize(pSize, pThis->right - pThis->left, pThis->bottom - pThis->top);
 		return pSize;
 	}
 
-	internal unsafe static CPoint* asv(CRect* pThis)
+	internal unsafe static CPoint* RectTopLeft(CRect* pThis)
 	{
 		return (CPoint*)pThis;
 	}
 
-	internal unsafe static void asw(CObject* pThis, CArchive* ar)
+	internal unsafe static void ObjectSerialize(CObject* pThis, CArchive* ar)
 	{
 	}
 
-	internal unsafe static void asx(void* p)
+	internal unsafe static void OperatorDelete(void* p)
 	{
 		delete(p);
 	}
 
-	internal unsafe static void* asy(uint nSize)
+	internal unsafe static void* OperatorNew(uint nSize)
 	{
 		void* result = @new(nSize);
 		return result;
 	}
 
-	internal unsafe static void asz(CObject* pThis)
+	internal unsafe static void ObjectAssertValid(CObject* pThis)
 	{
 	}
 
-	internal unsafe static void ata(CObject* pThis, CDumpContext* dc)
+	internal unsafe static void ObjectDump(CObject* pThis, CDumpContext* dc)
 	{
 	}
 
-	internal unsafe static void atb(CWnd* pThis, tagRECT* lpRect)
+	internal unsafe static void WndGetClientRect(CWnd* pThis, tagRECT* lpRect)
 	{
 		GetClientRect(*(HWND__**)((nint)pThis + 32), lpRect);
 	}
 
-	internal unsafe static void atc(CWnd* pThis, CDataExchange* pDX)
+	internal unsafe static void WndDoDataExchange(CWnd* pThis, CDataExchange* pDX)
 	{
 	}
 
-	internal unsafe static void atd(CWnd* pThis)
+	internal unsafe static void DisableWnd(CWnd* pThis)
 	{
 		EnableWindow(*(HWND__**)((nint)pThis + 32), 0);
 	}
 
-	internal unsafe static void ate(CWnd* pThis)
+	internal unsafe static void EnableWnd(CWnd* pThis)
 	{
 		EnableWindow(*(HWND__**)((nint)pThis + 32), 1);
 	}
 
-	internal unsafe static int atf(CDialog* pThis, uint nIDTemplate, CWnd* pParentWnd)
+	internal unsafe static int CreateDialogFromTemplate(CDialog* pThis, uint nIDTemplate, CWnd* pParentWnd)
 	{
-		int result = atf(pThis, (ushort)nIDTemplate, pParentWnd);
+		int result = CreateDialogFromTemplate(pThis, (ushort)nIDTemplate, pParentWnd);
 		return result;
 	}
 
-	internal unsafe static void atg(CControlCreationInfoEx* pThis, object p, CControlCreationInfo.HandleKind hk)
+	internal unsafe static void ControlCreationInfoExInit(CControlCreationInfoEx* pThis, object p, CControlCreationInfo.HandleKind hk)
 	{
 		IntPtr intPtr = new IntPtr(*(int*)((nint)pThis + 4));
 		GCHandle gCHandle = (GCHandle)intPtr;
@@ -228,12 +228,12 @@ internal partial class Module1
 		*(int*)pThis = (int)hk;
 	}
 
-	internal unsafe static Control ath(CWinFormsControlSite* pThis)
+	internal unsafe static Control ControlSiteGetControl(CWinFormsControlSite* pThis)
 	{
 		Control result = null;
-		result = auc((ck*)((nint)pThis + 240)).Control;
+		result = ReadEventsHelper((ck*)((nint)pThis + 240)).Control;
 		int i;
-		if (aub((ck*)((nint)pThis + 240)) != null && result != null)
+		if (GetEventsHelper((ck*)((nint)pThis + 240)) != null && result != null)
 		{
 			i = 1;
 		}
@@ -249,14 +249,14 @@ internal partial class Module1
 		return result;
 	}
 
-	internal unsafe static CControlCreationInfoEx* ati(CControlCreationInfoEx* pThis)
+	internal unsafe static CControlCreationInfoEx* ConstructorCControlCreationInfoEx(CControlCreationInfoEx* pThis)
 	{
 		ControlCreationInfoCreate((CControlCreationInfo*)pThis);
 		*(int*)((nint)pThis + 4) = (int)(IntPtr)GCHandle.Alloc(null);
 		return pThis;
 	}
 
-	internal unsafe static void atj(CControlCreationInfoEx* pThis)
+	internal unsafe static void DestroyControlCreationInfoEx(CControlCreationInfoEx* pThis)
 	{
 		IntPtr intPtr = new IntPtr(*(int*)((nint)pThis + 4));
 		GCHandle gCHandle = (GCHandle)intPtr;
@@ -264,23 +264,23 @@ internal partial class Module1
 		*(int*)((nint)pThis + 4) = 0;
 	}
 
-	internal unsafe static void atk(CArWinFormDlg* pThis)
+	internal unsafe static void ConstructorCArWinFormDlg(CArWinFormDlg* pThis)
 	{
 		ConstructArWinFormDlgWithParent(pThis, 0);
 	}
 
-	internal unsafe static void atl(CAmbientDlg* pThis)
+	internal unsafe static void ConstructorCAmbientDlg(CAmbientDlg* pThis)
 	{
 		ConstructAmbientDlgWithParent(pThis, 0);
 	}
 
-	internal unsafe static CRuntimeClass* ato()
+	internal unsafe static CRuntimeClass* AmbientDlgGetBaseClass()
 	{
 		CRuntimeClass* result = GetThisClass();
 		return result;
 	}
 
-	internal unsafe static void* att(CAmbientDlgControl* pThis, uint flags)
+	internal unsafe static void* DestructorCAmbientDlgControl(CAmbientDlgControl* pThis, uint flags)
 	{
 		ReleaseAmbientDlgControl(pThis);
 		if ((flags & 1u) != 0)
@@ -294,42 +294,42 @@ internal partial class Module1
 	{
 	}
 
-	internal unsafe static void atv(CAmbientDlg* pThis)
+	internal unsafe static void AmbientDlgReset(CAmbientDlg* pThis)
 	{
-		aug(*(cl**)((nint)pThis + 120)).Reset();
+		GetAmbientForm(*(cl**)((nint)pThis + 120)).Reset();
 	}
 
-	internal unsafe static void atw(CAmbientDlg* pThis, CDataExchange* pDX)
+	internal unsafe static void AmbientDlgDoDataExchange(CAmbientDlg* pThis, CDataExchange* pDX)
 	{
-		auu((CArWinFormDlg*)pThis, pDX);
+		ArWinFormDlgDoDataExchange((CArWinFormDlg*)pThis, pDX);
 	}
 
-	internal unsafe static AFX_MSGMAP* atx(CAmbientDlg* pThis)
+	internal unsafe static AFX_MSGMAP* AmbientDlgGetMessageMap(CAmbientDlg* pThis)
 	{
 		AFX_MSGMAP* result = GetAmbientDlgThisMessageMap();
 		return result;
 	}
 
-	internal unsafe static CAmbientDlgControl* aua(CAmbientDlgControl* pThis)
+	internal unsafe static CAmbientDlgControl* ConstructorCAmbientDlgControl(CAmbientDlgControl* pThis)
 	{
-		aud((cl*)pThis);
+		AllocAmbientForm((cl*)pThis);
 		return pThis;
 	}
 
-	internal unsafe static CWinFormsEventsHelper aub(ck* pThis)
+	internal unsafe static CWinFormsEventsHelper GetEventsHelper(ck* pThis)
 	{
 		CWinFormsEventsHelper result = (CWinFormsEventsHelper)(((GCHandle)new IntPtr(*(int*)pThis)).Target);
 		return result;
 	}
 
-	internal unsafe static CWinFormsEventsHelper auc(ck* pThis)
+	internal unsafe static CWinFormsEventsHelper ReadEventsHelper(ck* pThis)
 	{
 		CWinFormsEventsHelper result = (CWinFormsEventsHelper)(((GCHandle)new IntPtr(*(int*)pThis)).Target);
 		return result;
 	}
 
 	[DebuggerStepThrough]
-	internal unsafe static cl* aud(cl* pThis)
+	internal unsafe static cl* AllocAmbientForm(cl* pThis)
 	{
 		IntPtr intPtr = (IntPtr)GCHandle.Alloc(null);
 		*(int*)pThis = (int)intPtr;
@@ -337,7 +337,7 @@ internal partial class Module1
 	}
 
 	[DebuggerStepThrough]
-	internal unsafe static void aue(cl* pThis)
+	internal unsafe static void FreeAmbientForm(cl* pThis)
 	{
 		IntPtr intPtr = new IntPtr(*(int*)pThis);
 		GCHandle gCHandle = (GCHandle)intPtr;
@@ -346,7 +346,7 @@ internal partial class Module1
 	}
 
 	[DebuggerStepThrough]
-	internal unsafe static cl* auf(cl* pThis, LanmeZo.AmbientForm value)
+	internal unsafe static cl* SetAmbientForm(cl* pThis, LanmeZo.AmbientForm value)
 	{
 		cl* result;
 		IntPtr intPtr = new IntPtr(*(int*)pThis);
@@ -356,20 +356,20 @@ internal partial class Module1
 		return result;
 	}
 
-	internal unsafe static LanmeZo.AmbientForm aug(cl* pThis)
+	internal unsafe static LanmeZo.AmbientForm GetAmbientForm(cl* pThis)
 	{
 		LanmeZo.AmbientForm result = (LanmeZo.AmbientForm)(((GCHandle)new IntPtr(*(int*)pThis)).Target);
 		return result;
 	}
 
-	internal unsafe static LanmeZo.AmbientForm aui(Microsoft.VisualC.MFC.cm* pThis)
+	internal unsafe static LanmeZo.AmbientForm GetHostedAmbientForm(Microsoft.VisualC.MFC.cm* pThis)
 	{
 		LanmeZo.AmbientForm result = null;
 		CWinFormsControlSite* site = *(CWinFormsControlSite**)((nint)pThis + 80);
 		result = null;
 		if (site != null)
 		{
-			result = (LanmeZo.AmbientForm)ath(site);
+			result = (LanmeZo.AmbientForm)ControlSiteGetControl(site);
 		}
 		return result;
 	}
@@ -380,19 +380,19 @@ internal partial class Module1
 		return result;
 	}
 
-	internal unsafe static void aul(Microsoft.VisualC.MFC.cm* pThis)
+	internal unsafe static void PreSubclassAmbientFormControl(Microsoft.VisualC.MFC.cm* pThis)
 	{
 		brb((CWnd*)pThis);
 	}
 
-	internal unsafe static CPoint* ass(CPoint* pThis, int initX, int initY)
+	internal unsafe static CPoint* ConstructorCPoint(CPoint* pThis, int initX, int initY)
 	{
 		pThis->x = initX;
 		pThis->y = initY;
 		return pThis;
 	}
 
-	internal unsafe static void aun(CWnd* pThis, uint nType, int cx, int cy)
+	internal unsafe static void WndOnSize(CWnd* pThis, uint nType, int cx, int cy)
 	{
 		WndDefault(pThis);
 	}
@@ -403,18 +403,18 @@ internal partial class Module1
 		return result;
 	}
 
-	internal unsafe static void auu(CArWinFormDlg* pThis, CDataExchange* pDX)
+	internal unsafe static void ArWinFormDlgDoDataExchange(CArWinFormDlg* pThis, CDataExchange* pDX)
 	{
-		atc((CWnd*)pThis, pDX);
+		WndDoDataExchange((CWnd*)pThis, pDX);
 	}
 
-	internal unsafe static AFX_MSGMAP* auv(CArWinFormDlg* pThis)
+	internal unsafe static AFX_MSGMAP* ArWinFormDlgGetMessageMap(CArWinFormDlg* pThis)
 	{
 		AFX_MSGMAP* result = GetArWinFormDlgThisMessageMap();
 		return result;
 	}
 
-	internal unsafe static int aux(CArWinFormDlg* pThis)
+	internal unsafe static int ArWinFormDlgOnInitDialog(CArWinFormDlg* pThis)
 	{
 		DialogInitialize((CDialog*)pThis);
 		int result = 1;
@@ -457,38 +457,38 @@ internal partial class Module1
 		return result;
 	}
 
-	internal unsafe static void avc(CBackgroundDlg* pThis)
+	internal unsafe static void ConstructorCBackgroundDlg(CBackgroundDlg* pThis)
 	{
 		ConstructBackgroundDlgWithParent(pThis, 0);
 	}
 
-	internal unsafe static CRuntimeClass* ave()
+	internal unsafe static CRuntimeClass* BackgroundDlgGetBaseClass()
 	{
 		CRuntimeClass* result = GetThisClass();
 		return result;
 	}
 
-	internal unsafe static void avj(CBackgroundDlg* pThis, CDataExchange* pDX)
+	internal unsafe static void BackgroundDlgDoDataExchange(CBackgroundDlg* pThis, CDataExchange* pDX)
 	{
-		auu((CArWinFormDlg*)pThis, pDX);
+		ArWinFormDlgDoDataExchange((CArWinFormDlg*)pThis, pDX);
 	}
 
-	internal unsafe static AFX_MSGMAP* avk(CBackgroundDlg* pThis)
+	internal unsafe static AFX_MSGMAP* BackgroundDlgGetMessageMap(CBackgroundDlg* pThis)
 	{
 		AFX_MSGMAP* result = GetBackgroundDlgThisMessageMap();
 		return result;
 	}
 
-	internal unsafe static CBackgroundDlgControl* avn(CBackgroundDlgControl* pThis)
+	internal unsafe static CBackgroundDlgControl* ConstructorCBackgroundDlgControl(CBackgroundDlgControl* pThis)
 	{
-		avq((cv*)pThis);
+		AllocBackgroundForm((cv*)pThis);
 		return pThis;
 	}
 
-	internal unsafe static void avo(CBackgroundDlg* pThis)
+	internal unsafe static void BackgroundDlgReset(CBackgroundDlg* pThis)
 	{
 		LanmeZo.BackgroundForm backgroundForm = null;
-		backgroundForm = avs(*(cv**)((nint)pThis + 120));
+		backgroundForm = GetBackgroundForm(*(cv**)((nint)pThis + 120));
 		backgroundForm.Reset();
 	}
 
@@ -497,7 +497,7 @@ internal partial class Module1
 	}
 
 	[DebuggerStepThrough]
-	internal unsafe static cv* avq(cv* pThis)
+	internal unsafe static cv* AllocBackgroundForm(cv* pThis)
 	{
 		IntPtr intPtr = (IntPtr)GCHandle.Alloc(null);
 		*(int*)pThis = (int)intPtr;
@@ -505,7 +505,7 @@ internal partial class Module1
 	}
 
 	[DebuggerStepThrough]
-	internal unsafe static cv* avr(cv* pThis, LanmeZo.BackgroundForm value)
+	internal unsafe static cv* SetBackgroundForm(cv* pThis, LanmeZo.BackgroundForm value)
 	{
 		cv* result;
 		IntPtr intPtr = new IntPtr(*(int*)pThis);
@@ -515,26 +515,26 @@ internal partial class Module1
 		return result;
 	}
 
-	internal unsafe static LanmeZo.BackgroundForm avs(cv* pThis)
+	internal unsafe static LanmeZo.BackgroundForm GetBackgroundForm(cv* pThis)
 	{
 		LanmeZo.BackgroundForm result = (LanmeZo.BackgroundForm)(((GCHandle)new IntPtr(*(int*)pThis)).Target);
 		return result;
 	}
 
-	internal unsafe static LanmeZo.BackgroundForm avt(cv* pThis)
+	internal unsafe static LanmeZo.BackgroundForm ReadBackgroundForm(cv* pThis)
 	{
 		LanmeZo.BackgroundForm result = (LanmeZo.BackgroundForm)(((GCHandle)new IntPtr(*(int*)pThis)).Target);
 		return result;
 	}
 
-	internal unsafe static LanmeZo.BackgroundForm avv(Microsoft.VisualC.MFC.cw* pThis)
+	internal unsafe static LanmeZo.BackgroundForm GetHostedBackgroundForm(Microsoft.VisualC.MFC.cw* pThis)
 	{
 		LanmeZo.BackgroundForm result = null;
 		CWinFormsControlSite* site = *(CWinFormsControlSite**)((nint)pThis + 80);
 		result = null;
 		if (site != null)
 		{
-			result = (LanmeZo.BackgroundForm)ath(site);
+			result = (LanmeZo.BackgroundForm)ControlSiteGetControl(site);
 		}
 		return result;
 	}
@@ -545,7 +545,7 @@ internal partial class Module1
 		return result;
 	}
 
-	internal unsafe static void avy(Microsoft.VisualC.MFC.cw* pThis)
+	internal unsafe static void PreSubclassBackgroundFormControl(Microsoft.VisualC.MFC.cw* pThis)
 	{
 		brb((CWnd*)pThis);
 	}
@@ -562,7 +562,7 @@ internal partial class Module1
 		return result;
 	}
 
-	internal unsafe static CNavInfo* awb(CNavInfo* pThis, CNavInfo* pOther)
+	internal unsafe static CNavInfo* CopyNavInfo(CNavInfo* pThis, CNavInfo* pOther)
 	{
 		*(int*)((nint)pThis + 4) = *(int*)((nint)pOther + 4);
 		*(float*)((nint)pThis + 8) = *(float*)((nint)pOther + 8);
@@ -618,43 +618,43 @@ internal partial class Module1
 		return pThis;
 	}
 
-	internal unsafe static CNavViewCB* awd(CNavViewCB* pThis, CNavViewCB* pOther)
+	internal unsafe static CNavViewCB* CopyNavViewCB(CNavViewCB* pThis, CNavViewCB* pOther)
 	{
 		*(int*)((nint)pThis + 4) = *(int*)((nint)pOther + 4);
 		return pThis;
 	}
 
-	internal unsafe static CSelectViewCB* awf(CSelectViewCB* pThis, CSelectViewCB* pOther)
+	internal unsafe static CSelectViewCB* CopySelectViewCB(CSelectViewCB* pThis, CSelectViewCB* pOther)
 	{
-		awd((CNavViewCB*)pThis, (CNavViewCB*)pOther);
+		CopyNavViewCB((CNavViewCB*)pThis, (CNavViewCB*)pOther);
 		return pThis;
 	}
 
-	internal unsafe static CSelectSlideCB* awh(CSelectSlideCB* pThis, CSelectSlideCB* pOther)
+	internal unsafe static CSelectSlideCB* CopySelectSlideCB(CSelectSlideCB* pThis, CSelectSlideCB* pOther)
 	{
-		awd((CNavViewCB*)pThis, (CNavViewCB*)pOther);
+		CopyNavViewCB((CNavViewCB*)pThis, (CNavViewCB*)pOther);
 		return pThis;
 	}
 
-	internal unsafe static CGetSlidesCB* awj(CGetSlidesCB* pThis, CGetSlidesCB* pOther)
+	internal unsafe static CGetSlidesCB* CopyGetSlidesCB(CGetSlidesCB* pThis, CGetSlidesCB* pOther)
 	{
-		awd((CNavViewCB*)pThis, (CNavViewCB*)pOther);
+		CopyNavViewCB((CNavViewCB*)pThis, (CNavViewCB*)pOther);
 		return pThis;
 	}
 
-	internal unsafe static CGetSunStudiesCB* awl(CGetSunStudiesCB* pThis, CGetSunStudiesCB* pOther)
+	internal unsafe static CGetSunStudiesCB* CopyGetSunStudiesCB(CGetSunStudiesCB* pThis, CGetSunStudiesCB* pOther)
 	{
-		awd((CNavViewCB*)pThis, (CNavViewCB*)pOther);
+		CopyNavViewCB((CNavViewCB*)pThis, (CNavViewCB*)pOther);
 		return pThis;
 	}
 
-	internal unsafe static CGetBatchJobCB* awn(CGetBatchJobCB* pThis, CGetBatchJobCB* pOther)
+	internal unsafe static CGetBatchJobCB* CopyGetBatchJobCB(CGetBatchJobCB* pThis, CGetBatchJobCB* pOther)
 	{
-		awd((CNavViewCB*)pThis, (CNavViewCB*)pOther);
+		CopyNavViewCB((CNavViewCB*)pThis, (CNavViewCB*)pOther);
 		return pThis;
 	}
 
-	internal unsafe static CTaskInfo* awp(CTaskInfo* pThis)
+	internal unsafe static CTaskInfo* ConstructorCTaskInfo(CTaskInfo* pThis)
 	{
 		*(short*)pThis = 0;
 		*(int*)((nint)pThis + 512) = 20;
@@ -668,29 +668,29 @@ internal partial class Module1
 		return pThis;
 	}
 
-	internal unsafe static CCPServices* aws(CCPServices* pThis, CCPServices* pOther)
+	internal unsafe static CCPServices* CopyCCPServices(CCPServices* pThis, CCPServices* pOther)
 	{
 		return pThis;
 	}
 
-	internal unsafe static int awt(a.ce* _Dest, char* _Source)
+	internal unsafe static int CopyWidePath(a.ce* _Dest, char* _Source)
 	{
 		int result = wcscpy_s((char*)_Dest, 260u, _Source);
 		return result;
 	}
 
-	internal unsafe static void awu(CColorPickerDlg* pThis)
+	internal unsafe static void ConstructorCColorPickerDlg(CColorPickerDlg* pThis)
 	{
 		ConstructColorPickerDlgWithParent(pThis, 0);
 	}
 
-	internal unsafe static CRuntimeClass* awx()
+	internal unsafe static CRuntimeClass* ColorPickerDlgGetBaseClass()
 	{
 		CRuntimeClass* result = GetThisClass();
 		return result;
 	}
 
-	internal unsafe static void* axc(CColorPickerDlgControl* pThis, uint flags)
+	internal unsafe static void* DestructorCColorPickerDlgControl(CColorPickerDlgControl* pThis, uint flags)
 	{
 		ReleaseColorPickerDlgControl(pThis);
 		if ((flags & 1u) != 0)
@@ -700,29 +700,29 @@ internal partial class Module1
 		return pThis;
 	}
 
-	internal unsafe static void axd(CColorPickerDlg* pThis, CDataExchange* pDX)
+	internal unsafe static void ColorPickerDlgDoDataExchange(CColorPickerDlg* pThis, CDataExchange* pDX)
 	{
-		auu((CArWinFormDlg*)pThis, pDX);
+		ArWinFormDlgDoDataExchange((CArWinFormDlg*)pThis, pDX);
 	}
 
-	internal unsafe static AFX_MSGMAP* axe(CColorPickerDlg* pThis)
+	internal unsafe static AFX_MSGMAP* ColorPickerDlgGetMessageMap(CColorPickerDlg* pThis)
 	{
 		AFX_MSGMAP* result = GetColorPickerDlgThisMessageMap();
 		return result;
 	}
 
-	internal unsafe static CColorPickerDlgControl* axh(CColorPickerDlgControl* pThis)
+	internal unsafe static CColorPickerDlgControl* ConstructorCColorPickerDlgControl(CColorPickerDlgControl* pThis)
 	{
-		axj((df*)pThis);
+		AllocColorPicker((df*)pThis);
 		return pThis;
 	}
 
-	internal unsafe static void axi(CColorPickerDlg* pThis, float* pCol)
+	internal unsafe static void ColorPickerDlgOnColorChanged(CColorPickerDlg* pThis, float* pCol)
 	{
 	}
 
 	[DebuggerStepThrough]
-	internal unsafe static df* axj(df* pThis)
+	internal unsafe static df* AllocColorPicker(df* pThis)
 	{
 		IntPtr intPtr = (IntPtr)GCHandle.Alloc(null);
 		*(int*)pThis = (int)intPtr;
@@ -730,7 +730,7 @@ internal partial class Module1
 	}
 
 	[DebuggerStepThrough]
-	internal unsafe static void axk(df* pThis)
+	internal unsafe static void FreeColorPicker(df* pThis)
 	{
 		IntPtr intPtr = new IntPtr(*(int*)pThis);
 		GCHandle gCHandle = (GCHandle)intPtr;
@@ -739,7 +739,7 @@ internal partial class Module1
 	}
 
 	[DebuggerStepThrough]
-	internal unsafe static df* axl(df* pThis, LanmeZo.ColorPicker value)
+	internal unsafe static df* SetColorPicker(df* pThis, LanmeZo.ColorPicker value)
 	{
 		df* result;
 		IntPtr intPtr = new IntPtr(*(int*)pThis);
@@ -749,7 +749,7 @@ internal partial class Module1
 		return result;
 	}
 
-	internal unsafe static LanmeZo.ColorPicker axm(df* pThis)
+	internal unsafe static LanmeZo.ColorPicker GetColorPicker(df* pThis)
 	{
 		LanmeZo.ColorPicker result;
 		IntPtr intPtr = new IntPtr(*(int*)pThis);
@@ -758,14 +758,14 @@ internal partial class Module1
 		return result;
 	}
 
-	internal unsafe static LanmeZo.ColorPicker axo(Microsoft.VisualC.MFC.dg* pThis)
+	internal unsafe static LanmeZo.ColorPicker GetHostedColorPicker(Microsoft.VisualC.MFC.dg* pThis)
 	{
 		LanmeZo.ColorPicker result = null;
 		CWinFormsControlSite* site = *(CWinFormsControlSite**)((nint)pThis + 80);
 		result = null;
 		if (site != null)
 		{
-			result = (LanmeZo.ColorPicker)ath(site);
+			result = (LanmeZo.ColorPicker)ControlSiteGetControl(site);
 		}
 		return result;
 	}
@@ -776,12 +776,12 @@ internal partial class Module1
 		return result;
 	}
 
-	internal unsafe static void axr(Microsoft.VisualC.MFC.dg* pThis)
+	internal unsafe static void PreSubclassColorPickerControl(Microsoft.VisualC.MFC.dg* pThis)
 	{
 		brb((CWnd*)pThis);
 	}
 
-	internal unsafe static void axw(CColorSkyPickerCB* pThis, float* pCol)
+	internal unsafe static void ColorSkyPickerGetColor(CColorSkyPickerCB* pThis, float* pCol)
 	{
 		LanmeZo.ColorSkyForm colorSkyForm = null;
 		GCHandle gCHandle;
@@ -790,7 +790,7 @@ internal partial class Module1
 		colorSkyForm.GetColor(pCol);
 	}
 
-	internal unsafe static void axx(CColorSkyPickerCB* pThis, float* pCol)
+	internal unsafe static void ColorSkyPickerSetColor(CColorSkyPickerCB* pThis, float* pCol)
 	{
 		LanmeZo.ColorSkyForm colorSkyForm = null;
 		GCHandle gCHandle;
@@ -823,42 +823,42 @@ internal partial class Module1
 		return result;
 	}
 
-	internal unsafe static void axy(CControlPanelDlg* pThis)
+	internal unsafe static void ConstructorCControlPanelDlg(CControlPanelDlg* pThis)
 	{
 		ConstructControlPanelDlgWithParent(pThis, 0);
 	}
 
-	internal unsafe static void aya(CArSpotLight* pThis)
+	internal unsafe static void DestroySpotLight(CArSpotLight* pThis)
 	{
 		LightDestroy((CArLight*)pThis);
 	}
 
-	internal unsafe static void ayc(CArPointLight* pThis)
+	internal unsafe static void DestroyPointLight(CArPointLight* pThis)
 	{
 		LightDestroy((CArLight*)pThis);
 	}
 
-	internal unsafe static void aye(CArRectangularLight* pThis)
+	internal unsafe static void DestroyRectangularLight(CArRectangularLight* pThis)
 	{
 		LightDestroy((CArLight*)pThis);
 	}
 
-	internal unsafe static void ayg(CArLinearLight* pThis)
+	internal unsafe static void DestroyLinearLight(CArLinearLight* pThis)
 	{
 		LightDestroy((CArLight*)pThis);
 	}
 
-	internal unsafe static void ayi(CArGoniometricLight* pThis)
+	internal unsafe static void DestroyGoniometricLight(CArGoniometricLight* pThis)
 	{
 		LightDestroy((CArLight*)pThis);
 	}
 
-	internal unsafe static void ayk(CArDaylightSource* pThis)
+	internal unsafe static void DestroyDaylightSource(CArDaylightSource* pThis)
 	{
 		LightDestroy((CArLight*)pThis);
 	}
 
-	internal unsafe static CRaytraceView* ayn(CRaytraceView* pThis, CRaytraceView* pOther)
+	internal unsafe static CRaytraceView* CopyRaytraceView(CRaytraceView* pThis, CRaytraceView* pOther)
 	{
 		ViewAssign((CArView*)pThis, (CArView*)pOther);
 		*(int*)((nint)pThis + 1016) = *(int*)((nint)pOther + 1016);
@@ -880,13 +880,13 @@ internal partial class Module1
 		return pThis;
 	}
 
-	internal unsafe static CGenericFormPtr* ayq(CGenericFormPtr* pThis)
+	internal unsafe static CGenericFormPtr* ConstructorCGenericFormPtr(CGenericFormPtr* pThis)
 	{
 		AllocGenericForm((dn*)pThis);
 		return pThis;
 	}
 
-	internal unsafe static void* ayr(CArLegacyLib* pThis, uint flags)
+	internal unsafe static void* DestructorCArLegacyLib(CArLegacyLib* pThis, uint flags)
 	{
 		LegacyLibDestroy(pThis);
 		if ((flags & 1u) != 0)
@@ -896,7 +896,7 @@ internal partial class Module1
 		return pThis;
 	}
 
-	internal unsafe static void* ays(CCPInput* pThis, uint flags)
+	internal unsafe static void* DestructorCCPInput(CCPInput* pThis, uint flags)
 	{
 		ReleaseCCPInput(pThis);
 		if ((flags & 1u) != 0)
@@ -906,17 +906,17 @@ internal partial class Module1
 		return pThis;
 	}
 
-	internal unsafe static CRuntimeClass* ayu()
+	internal unsafe static CRuntimeClass* ControlPanelDlgGetBaseClass()
 	{
 		CRuntimeClass* result = GetThisClass();
 		return result;
 	}
 
-	internal unsafe static void ayy(CControlPanelDlg* pThis, CDataExchange* pDX)
+	internal unsafe static void ControlPanelDlgDoDataExchange(CControlPanelDlg* pThis, CDataExchange* pDX)
 	{
 	}
 
-	internal unsafe static void* aza(CControlPanelPtr* pThis, uint flags)
+	internal unsafe static void* DestructorCControlPanelPtr(CControlPanelPtr* pThis, uint flags)
 	{
 		ReleaseControlPanelPtr(pThis);
 		if ((flags & 1u) != 0)
@@ -926,13 +926,13 @@ internal partial class Module1
 		return pThis;
 	}
 
-	internal unsafe static AFX_MSGMAP* azb(CControlPanelDlg* pThis)
+	internal unsafe static AFX_MSGMAP* ControlPanelDlgGetMessageMap(CControlPanelDlg* pThis)
 	{
 		AFX_MSGMAP* result = GetControlPanelDlgThisMessageMap();
 		return result;
 	}
 
-	internal unsafe static CControlPanelPtr* aze(CControlPanelPtr* pThis)
+	internal unsafe static CControlPanelPtr* ConstructorCControlPanelPtr(CControlPanelPtr* pThis)
 	{
 		AllocControlPanelForm((dp*)pThis);
 		return pThis;

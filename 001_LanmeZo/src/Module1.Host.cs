@@ -26,11 +26,11 @@ internal unsafe partial class Module1
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     internal static extern void brb(CWnd* p);
     internal static void PreSubclassWindow(CWnd* p) { brb(p); }
-    internal static void OnSize(CWnd* p, uint nType, int cx, int cy) { aun(p, nType, cx, cy); }
+    internal static void OnSize(CWnd* p, uint nType, int cx, int cy) { WndOnSize(p, nType, cx, cy); }
     internal static void Update(CDialog* p) { UpdateWindow((CWnd*)p); }
     internal static void DestroyWindow(CDialog* p) { HostWindows.DestroyWindow((CWnd*)p); }
-    internal static void DoDataExchange(CArWinFormDlg* p, CDataExchange* pDX) { auu(p, pDX); }
-    internal static T gForm<T>(CWinFormsControlSite* pSite) where T : Control { return (T)ath(pSite); }
+    internal static void DoDataExchange(CArWinFormDlg* p, CDataExchange* pDX) { ArWinFormDlgDoDataExchange(p, pDX); }
+    internal static T gForm<T>(CWinFormsControlSite* pSite) where T : Control { return (T)ControlSiteGetControl(pSite); }
 
     // Message maps: each dialog's map links to CArWinFormDlg's, which links to CDialog's.
     internal static AFX_MSGMAP* GetArWinFormDlgThisMessageMap() { return HostWindows.MessageMap("CArWinFormDlg", HostWindows.MessageMap("CDialog", null)); }
@@ -58,25 +58,25 @@ internal unsafe partial class Module1
     internal static CAmbientDlg* ConstructAmbientDlgWithParent(CAmbientDlg* p, nint pParentWnd)
     {
         ConstructArWinFormDlgWithParent((CArWinFormDlg*)p, pParentWnd);
-        *(CAmbientDlgControl**)((nint)p + 120) = aua((CAmbientDlgControl*)asy((uint)sizeof(CAmbientDlgControl)));
+        *(CAmbientDlgControl**)((nint)p + 120) = ConstructorCAmbientDlgControl((CAmbientDlgControl*)OperatorNew((uint)sizeof(CAmbientDlgControl)));
         return p;
     }
     internal static CBackgroundDlg* ConstructBackgroundDlgWithParent(CBackgroundDlg* p, nint pParentWnd)
     {
         ConstructArWinFormDlgWithParent((CArWinFormDlg*)p, pParentWnd);
-        *(CBackgroundDlgControl**)((nint)p + 120) = avn((CBackgroundDlgControl*)asy((uint)sizeof(CBackgroundDlgControl)));
+        *(CBackgroundDlgControl**)((nint)p + 120) = ConstructorCBackgroundDlgControl((CBackgroundDlgControl*)OperatorNew((uint)sizeof(CBackgroundDlgControl)));
         return p;
     }
     internal static CColorPickerDlg* ConstructColorPickerDlgWithParent(CColorPickerDlg* p, nint pParentWnd)
     {
         ConstructArWinFormDlgWithParent((CArWinFormDlg*)p, pParentWnd);
-        axh((CColorPickerDlgControl*)((nint)p + 120));
+        ConstructorCColorPickerDlgControl((CColorPickerDlgControl*)((nint)p + 120));
         return p;
     }
     internal static CControlPanelDlg* ConstructControlPanelDlgWithParent(CControlPanelDlg* p, nint pParentWnd)
     {
         ConstructArWinFormDlgWithParent((CArWinFormDlg*)p, pParentWnd);
-        aze((CControlPanelPtr*)((nint)p + 116));
+        ConstructorCControlPanelPtr((CControlPanelPtr*)((nint)p + 116));
         return p;
     }
     internal static CHdrDlg* ConstructHdrDlgWithParent(CHdrDlg* p, nint pParentWnd)
@@ -133,8 +133,8 @@ internal unsafe partial class Module1
     }
 
     // Destructors of the form holders.
-    internal static void ReleaseAmbientDlgControl(CAmbientDlgControl* p) { aue((cl*)p); }
-    internal static void ReleaseColorPickerDlgControl(CColorPickerDlgControl* p) { axk((df*)p); }
+    internal static void ReleaseAmbientDlgControl(CAmbientDlgControl* p) { FreeAmbientForm((cl*)p); }
+    internal static void ReleaseColorPickerDlgControl(CColorPickerDlgControl* p) { FreeColorPicker((df*)p); }
     internal static void ReleaseControlPanelPtr(CControlPanelPtr* p) { FreeControlPanelForm((dp*)p); }
     internal static void ReleaseCCPInput(CCPInput* p) { FreeControlPanelForm((dp*)((nint)p + 4)); }
     internal static void ReleaseLayerDlgControl(CLayerDlgControl* p) { FreeLayerForm((ei*)p); }

@@ -109,15 +109,15 @@ internal unsafe partial class Module1
     internal static ControlPanelForm OpenControlPanel(HostDocument doc, CWnd* pParent)
     {
         CControlPanelDlg* dlg = (CControlPanelDlg*)calloc(1u, (uint)sizeof(CControlPanelDlg));
-        axy(dlg);
+        ConstructorCControlPanelDlg(dlg);
         CreateDialogFromId((CDialog*)dlg, 0u, pParent);
         PlugInDialog d = new PlugInDialog { Dlg = dlg, Doc = doc };
         OpenDialogs.Add(d);
-        aux((CArWinFormDlg*)dlg);
+        ArWinFormDlgOnInitDialog((CArWinFormDlg*)dlg);
         dr* ctrl = (dr*)calloc(1u, (uint)sizeof(dr));
         d.Ctrl = (CWnd*)ctrl;
         tagRECT rect;
-        atb((CWnd*)dlg, &rect);
+        WndGetClientRect((CWnd*)dlg, &rect);
         bak(ctrl, HostWindows.WS_CHILD | HostWindows.WS_VISIBLE, &rect, (CWnd*)dlg, 1000);
         ControlPanelForm form = GetHostedControlPanelForm(ctrl);
         SetControlPanelForm((dp*)((nint)dlg + 116), form);
@@ -316,29 +316,29 @@ internal unsafe partial class Module1
             case "Ambient":
             {
                 CAmbientDlg* dlg = (CAmbientDlg*)NewDialog(d, sizeof(CAmbientDlg), pParent);
-                atl(dlg);
+                ConstructorCAmbientDlg(dlg);
                 cm* ctrl = (cm*)InitPane(d, sizeof(cm));
                 auj(ctrl, HostWindows.WS_CHILD | HostWindows.WS_VISIBLE, null, (CWnd*)dlg, 1008);
-                AmbientForm form = aui(ctrl);
-                auf(*(cl**)((nint)dlg + 120), form);
+                AmbientForm form = GetHostedAmbientForm(ctrl);
+                SetAmbientForm(*(cl**)((nint)dlg + 120), form);
                 form.m_pHost = doc.Services;
                 d.Form = form;
-                atv(dlg);
-                d.OnChange = (what, item) => { if (what == HostChange.Presets) atv(dlg); };
+                AmbientDlgReset(dlg);
+                d.OnChange = (what, item) => { if (what == HostChange.Presets) AmbientDlgReset(dlg); };
                 break;
             }
             case "Background":
             {
                 CBackgroundDlg* dlg = (CBackgroundDlg*)NewDialog(d, sizeof(CBackgroundDlg), pParent);
-                avc(dlg);
+                ConstructorCBackgroundDlg(dlg);
                 cw* ctrl = (cw*)InitPane(d, sizeof(cw));
                 avw(ctrl, HostWindows.WS_CHILD | HostWindows.WS_VISIBLE, null, (CWnd*)dlg, 1009);
-                BackgroundForm form = avv(ctrl);
-                avr(*(cv**)((nint)dlg + 120), form);
+                BackgroundForm form = GetHostedBackgroundForm(ctrl);
+                SetBackgroundForm(*(cv**)((nint)dlg + 120), form);
                 form.Init(dlg);
                 d.Form = form;
-                avo(dlg);
-                d.OnChange = (what, item) => { if (what == HostChange.Background) avo(dlg); };
+                BackgroundDlgReset(dlg);
+                d.OnChange = (what, item) => { if (what == HostChange.Background) BackgroundDlgReset(dlg); };
                 break;
             }
             case "RenderSettings":
@@ -364,7 +364,7 @@ internal unsafe partial class Module1
     {
         OpenDialogs.Add(d);
         CreateDialogFromId((CDialog*)d.Dlg, 0u, d.Parent);
-        aux((CArWinFormDlg*)d.Dlg);
+        ArWinFormDlgOnInitDialog((CArWinFormDlg*)d.Dlg);
         d.Ctrl = (CWnd*)calloc(1u, (uint)ctrlSize);
         return d.Ctrl;
     }

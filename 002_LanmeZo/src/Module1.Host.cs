@@ -12,7 +12,6 @@ internal partial class Module1
 
     // CArSpinlock(): starts unlocked.
     internal static unsafe CArSpinlock* SetSpinlockUnlocked(CArSpinlock* spinlock) { *(int*)spinlock = 0; return spinlock; }
-    internal static unsafe CNavViewCB* bka(CNavViewCB* target, CNavViewCB* source) { return awd(target, source); }
 
     // CWinFormsControl<T>::CreateManagedControl(typeof(T), ...)
     internal static unsafe int CreateManagedControl(et* c, Type t, uint dwStyle, tagRECT* rect, CWnd* pParentWnd, int nID) { return HostWindows.CreateControl((CWnd*)c, t, dwStyle, rect, pParentWnd, nID); }

@@ -304,31 +304,31 @@ internal partial class Module1
 
     internal static unsafe CSelectViewCB* AssignSelectViewCB(CSelectViewCB* target, CSelectViewCB* source)
     {
-        bka((CNavViewCB*)target, (CNavViewCB*)source);
+        CopyNavViewCB((CNavViewCB*)target, (CNavViewCB*)source);
         return target;
     }
 
     internal static unsafe CSelectSlideCB* AssignSelectSlideCB(CSelectSlideCB* target, CSelectSlideCB* source)
     {
-        bka((CNavViewCB*)target, (CNavViewCB*)source);
+        CopyNavViewCB((CNavViewCB*)target, (CNavViewCB*)source);
         return target;
     }
 
     internal static unsafe CGetSlidesCB* AssignGetSlidesCB(CGetSlidesCB* target, CGetSlidesCB* source)
     {
-        bka((CNavViewCB*)target, (CNavViewCB*)source);
+        CopyNavViewCB((CNavViewCB*)target, (CNavViewCB*)source);
         return target;
     }
 
     internal static unsafe CGetSunStudiesCB* AssignGetSunStudiesCB(CGetSunStudiesCB* target, CGetSunStudiesCB* source)
     {
-        bka((CNavViewCB*)target, (CNavViewCB*)source);
+        CopyNavViewCB((CNavViewCB*)target, (CNavViewCB*)source);
         return target;
     }
 
     internal static unsafe CGetBatchJobCB* AssignGetBatchJobCB(CGetBatchJobCB* target, CGetBatchJobCB* source)
     {
-        bka((CNavViewCB*)target, (CNavViewCB*)source);
+        CopyNavViewCB((CNavViewCB*)target, (CNavViewCB*)source);
         return target;
     }
 

@@ -282,13 +282,13 @@ internal unsafe partial class Module1
         {
             ConstructColorPickerDlgWithParent(dlg, (nint)pParent);
             CreateDialogFromId((CDialog*)dlg, 0u, pParent);
-            aux((CArWinFormDlg*)dlg);
+            ArWinFormDlgOnInitDialog((CArWinFormDlg*)dlg);
             for (int i = 0; i < 3; i++) ColorPickerEdit(dlg->m_Red, i, dlg->m_Original[i] = Math.Max(0f, Math.Min(1f, pCol[i])));
             Form window = (Form)HostWindows.FromWnd((CWnd*)dlg);
             tagRECT rect = new tagRECT { left = 0, top = 0, right = 0xf7, bottom = 0x1c3 };
             axp(ctrl, HostWindows.WS_CHILD | HostWindows.WS_VISIBLE, &rect, (CWnd*)dlg, 1);
-            ColorPicker picker = axo(ctrl);
-            axl((df*)((nint)dlg + 120), picker);
+            ColorPicker picker = GetHostedColorPicker(ctrl);
+            SetColorPicker((df*)((nint)dlg + 120), picker);
             picker.SetDialog(dlg);
             window.ClientSize = picker.Size = picker.PreferredSize;
             window.Text = "Color";
