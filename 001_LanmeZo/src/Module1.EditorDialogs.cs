@@ -374,7 +374,7 @@ internal partial class Module1
 		return result;
 	}
 
-	internal unsafe static int auj(Microsoft.VisualC.MFC.cm* pThis, uint dwStyle, tagRECT* rect, CWnd* pParentWnd, int nID)
+	internal unsafe static int CreateManagedControl(Microsoft.VisualC.MFC.cm* pThis, uint dwStyle, tagRECT* rect, CWnd* pParentWnd, int nID)
 	{
 		int result = CreateManagedControl(pThis, typeof(LanmeZo.AmbientForm), dwStyle, rect, pParentWnd, nID);
 		return result;
@@ -539,7 +539,7 @@ internal partial class Module1
 		return result;
 	}
 
-	internal unsafe static int avw(Microsoft.VisualC.MFC.cw* pThis, uint dwStyle, tagRECT* rect, CWnd* pParentWnd, int nID)
+	internal unsafe static int CreateManagedControl(Microsoft.VisualC.MFC.cw* pThis, uint dwStyle, tagRECT* rect, CWnd* pParentWnd, int nID)
 	{
 		int result = CreateManagedControl(pThis, typeof(LanmeZo.BackgroundForm), dwStyle, rect, pParentWnd, nID);
 		return result;
@@ -770,7 +770,7 @@ internal partial class Module1
 		return result;
 	}
 
-	internal unsafe static int axp(Microsoft.VisualC.MFC.dg* pThis, uint dwStyle, tagRECT* rect, CWnd* pParentWnd, int nID)
+	internal unsafe static int CreateManagedControl(Microsoft.VisualC.MFC.dg* pThis, uint dwStyle, tagRECT* rect, CWnd* pParentWnd, int nID)
 	{
 		int result = CreateManagedControl(pThis, typeof(LanmeZo.ColorPicker), dwStyle, rect, pParentWnd, nID);
 		return result;

@@ -179,7 +179,7 @@ internal unsafe partial class Module1
     return controlPanelForm;
   }
 
-  internal static unsafe int bak(Microsoft.VisualC.MFC.dr* e, uint dwStyle, tagRECT* rect, CWnd* pParentWnd, int nID)
+  internal static unsafe int CreateManagedControl(Microsoft.VisualC.MFC.dr* e, uint dwStyle, tagRECT* rect, CWnd* pParentWnd, int nID)
   {
     return CreateManagedControl(e, typeof (ControlPanelForm), dwStyle, rect, pParentWnd, nID);
   }
@@ -363,7 +363,7 @@ internal unsafe partial class Module1
     return hdrForm;
   }
 
-  internal static unsafe int bcd(Microsoft.VisualC.MFC.eg* e, uint dwStyle, tagRECT* rect, CWnd* pParentWnd, int nID)
+  internal static unsafe int CreateManagedControl(Microsoft.VisualC.MFC.eg* e, uint dwStyle, tagRECT* rect, CWnd* pParentWnd, int nID)
   {
     return CreateManagedControl(e, typeof (HdrSkyForm), dwStyle, rect, pParentWnd, nID);
   }
@@ -459,7 +459,7 @@ internal unsafe partial class Module1
     return layerForm;
   }
 
-  internal static unsafe int bde(Microsoft.VisualC.MFC.ej* e, uint dwStyle, tagRECT* rect, CWnd* pParentWnd, int nID)
+  internal static unsafe int CreateManagedControl(Microsoft.VisualC.MFC.ej* e, uint dwStyle, tagRECT* rect, CWnd* pParentWnd, int nID)
   {
     return CreateManagedControl(e, typeof (tabMaterials), dwStyle, rect, pParentWnd, nID);
   }
@@ -614,7 +614,7 @@ internal unsafe partial class Module1
     return lightsForm;
   }
 
-  internal static unsafe int ben(Microsoft.VisualC.MFC.en* e, uint dwStyle, tagRECT* rect, CWnd* pParentWnd, int nID)
+  internal static unsafe int CreateManagedControl(Microsoft.VisualC.MFC.en* e, uint dwStyle, tagRECT* rect, CWnd* pParentWnd, int nID)
   {
     return CreateManagedControl(e, typeof (LightsForm), dwStyle, rect, pParentWnd, nID);
   }
@@ -746,7 +746,7 @@ internal unsafe partial class Module1
     return materialListForm;
   }
 
-  internal static unsafe int bfp(Microsoft.VisualC.MFC.er* e, uint dwStyle, tagRECT* rect, CWnd* pParentWnd, int nID)
+  internal static unsafe int CreateManagedControl(Microsoft.VisualC.MFC.er* e, uint dwStyle, tagRECT* rect, CWnd* pParentWnd, int nID)
   {
     return CreateManagedControl(e, typeof (tabMaterials), dwStyle, rect, pParentWnd, nID);
   }
@@ -817,7 +817,7 @@ internal unsafe partial class Module1
     return GetThisClass();
   }
 
-  internal static unsafe CObjPropDlgControl* bgd(CObjPropDlgControl* e)
+  internal static unsafe CObjPropDlgControl* ConstructorCObjPropDlgControl(CObjPropDlgControl* e)
   {
     AllocObjPropForm((es*)e);
     return e;

@@ -118,7 +118,7 @@ internal unsafe partial class Module1
         d.Ctrl = (CWnd*)ctrl;
         tagRECT rect;
         WndGetClientRect((CWnd*)dlg, &rect);
-        bak(ctrl, HostWindows.WS_CHILD | HostWindows.WS_VISIBLE, &rect, (CWnd*)dlg, 1000);
+        CreateManagedControl(ctrl, HostWindows.WS_CHILD | HostWindows.WS_VISIBLE, &rect, (CWnd*)dlg, 1000);
         ControlPanelForm form = GetHostedControlPanelForm(ctrl);
         SetControlPanelForm((dp*)((nint)dlg + 116), form);
         d.Form = form;
@@ -188,7 +188,7 @@ internal unsafe partial class Module1
                 CLightsDlg* dlg = (CLightsDlg*)NewDialog(d, sizeof(CLightsDlg), pParent);
                 DoInitLightsDlg(dlg);
                 en* ctrl = (en*)InitPane(d, sizeof(en));
-                ben(ctrl, HostWindows.WS_CHILD | HostWindows.WS_VISIBLE, null, (CWnd*)dlg, 1001);
+                CreateManagedControl(ctrl, HostWindows.WS_CHILD | HostWindows.WS_VISIBLE, null, (CWnd*)dlg, 1001);
                 LightsForm form = GetHostedLightsForm(ctrl);
                 SetLightsForm((em*)((nint)dlg + 680), form);
                 form.m_pLightsDlg = dlg;
@@ -212,7 +212,7 @@ internal unsafe partial class Module1
                 CLayerDlg* dlg = (CLayerDlg*)NewDialog(d, sizeof(CLayerDlg), pParent);
                 DoInitLayerDlg(dlg);
                 ej* ctrl = (ej*)InitPane(d, sizeof(ej));
-                bde(ctrl, HostWindows.WS_CHILD | HostWindows.WS_VISIBLE, null, (CWnd*)dlg, 1002);
+                CreateManagedControl(ctrl, HostWindows.WS_CHILD | HostWindows.WS_VISIBLE, null, (CWnd*)dlg, 1002);
                 tabMaterials form = GetHostedLayerForm(ctrl);
                 SetLayerForm((ei*)((nint)dlg + 120), form);
                 form.m_pHost = doc.Services;
@@ -226,7 +226,7 @@ internal unsafe partial class Module1
                 CMaterialListDlg* dlg = (CMaterialListDlg*)NewDialog(d, sizeof(CMaterialListDlg), pParent);
                 DoInitMaterialListDlg(dlg);
                 er* ctrl = (er*)InitPane(d, sizeof(er));
-                bfp(ctrl, HostWindows.WS_CHILD | HostWindows.WS_VISIBLE, null, (CWnd*)dlg, 1003);
+                CreateManagedControl(ctrl, HostWindows.WS_CHILD | HostWindows.WS_VISIBLE, null, (CWnd*)dlg, 1003);
                 tabMaterials form = GetHostedMaterialListForm(ctrl);
                 SetMaterialListForm((eq*)((nint)dlg + 120), form);
                 form.m_pHost = doc.Services;
@@ -246,7 +246,7 @@ internal unsafe partial class Module1
             {
                 CObjPropDlg* dlg = (CObjPropDlg*)NewDialog(d, sizeof(CObjPropDlg), pParent);
                 DoInitObjPropDlg(dlg);
-                bgd((CObjPropDlgControl*)((nint)dlg + 144));
+                ConstructorCObjPropDlgControl((CObjPropDlgControl*)((nint)dlg + 144));
                 ObjPropFormControl* ctrl = (ObjPropFormControl*)InitPane(d, sizeof(ObjPropFormControl));
                 Create(ctrl, HostWindows.WS_CHILD | HostWindows.WS_VISIBLE, null, (CWnd*)dlg, 1004);
                 ObjPropForm form = gFormObj(ctrl);
@@ -304,7 +304,7 @@ internal unsafe partial class Module1
                 CHdrDlg* dlg = (CHdrDlg*)NewDialog(d, sizeof(CHdrDlg), pParent);
                 DoInitHdrDlg(dlg);
                 eg* ctrl = (eg*)InitPane(d, sizeof(eg));
-                bcd(ctrl, HostWindows.WS_CHILD | HostWindows.WS_VISIBLE, null, (CWnd*)dlg, 1007);
+                CreateManagedControl(ctrl, HostWindows.WS_CHILD | HostWindows.WS_VISIBLE, null, (CWnd*)dlg, 1007);
                 HdrSkyForm form = GetHostedHdrSkyForm(ctrl);
                 SetHdrSkyForm((ef*)((nint)dlg + 120), form);
                 form.m_pHost = doc.Services;
@@ -318,7 +318,7 @@ internal unsafe partial class Module1
                 CAmbientDlg* dlg = (CAmbientDlg*)NewDialog(d, sizeof(CAmbientDlg), pParent);
                 ConstructorCAmbientDlg(dlg);
                 cm* ctrl = (cm*)InitPane(d, sizeof(cm));
-                auj(ctrl, HostWindows.WS_CHILD | HostWindows.WS_VISIBLE, null, (CWnd*)dlg, 1008);
+                CreateManagedControl(ctrl, HostWindows.WS_CHILD | HostWindows.WS_VISIBLE, null, (CWnd*)dlg, 1008);
                 AmbientForm form = GetHostedAmbientForm(ctrl);
                 SetAmbientForm(*(cl**)((nint)dlg + 120), form);
                 form.m_pHost = doc.Services;
@@ -332,7 +332,7 @@ internal unsafe partial class Module1
                 CBackgroundDlg* dlg = (CBackgroundDlg*)NewDialog(d, sizeof(CBackgroundDlg), pParent);
                 ConstructorCBackgroundDlg(dlg);
                 cw* ctrl = (cw*)InitPane(d, sizeof(cw));
-                avw(ctrl, HostWindows.WS_CHILD | HostWindows.WS_VISIBLE, null, (CWnd*)dlg, 1009);
+                CreateManagedControl(ctrl, HostWindows.WS_CHILD | HostWindows.WS_VISIBLE, null, (CWnd*)dlg, 1009);
                 BackgroundForm form = GetHostedBackgroundForm(ctrl);
                 SetBackgroundForm(*(cv**)((nint)dlg + 120), form);
                 form.Init(dlg);

@@ -286,7 +286,7 @@ internal unsafe partial class Module1
             for (int i = 0; i < 3; i++) ColorPickerEdit(dlg->m_Red, i, dlg->m_Original[i] = Math.Max(0f, Math.Min(1f, pCol[i])));
             Form window = (Form)HostWindows.FromWnd((CWnd*)dlg);
             tagRECT rect = new tagRECT { left = 0, top = 0, right = 0xf7, bottom = 0x1c3 };
-            axp(ctrl, HostWindows.WS_CHILD | HostWindows.WS_VISIBLE, &rect, (CWnd*)dlg, 1);
+            CreateManagedControl(ctrl, HostWindows.WS_CHILD | HostWindows.WS_VISIBLE, &rect, (CWnd*)dlg, 1);
             ColorPicker picker = GetHostedColorPicker(ctrl);
             SetColorPicker((df*)((nint)dlg + 120), picker);
             picker.SetDialog(dlg);
