@@ -1,4 +1,4 @@
-// Entry point of the image viewer program; the start itself is GarbeRia.ImageEditor.Start (007).
+// Entry point of the image viewer program; the start itself is GarbeRia.ImageEditor.Start.
 // About shows the file version below (major.minor.build).
 [assembly: System.Reflection.AssemblyFileVersion("1.0.0.0")]
 

@@ -1,5 +1,5 @@
-// Stand-in for the C runtime that 005 calls: the heap (malloc, calloc, _recalloc, free, delete),
-// memmove, fopen, atof, strtoul and fflush come from the C library (in 008's DllImport style; Mono's
+// Stand-in for the C runtime that the ATL library calls: the heap (malloc, calloc, _recalloc, free, delete),
+// memmove, fopen, atof, strtoul and fflush come from the C library (in the tree editor's DllImport style; Mono's
 // dllmap sends msvcrt.dll to libc.so.6); memcpy_s and the single-byte _mbs functions are written here.
 using System;
 using System.Runtime.CompilerServices;

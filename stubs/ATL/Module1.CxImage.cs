@@ -1,4 +1,4 @@
-// Stand-in for the CxImage members 005 calls under their short names (constructors, Draw, Draw2,
+// Stand-in for the CxImage members the ATL library calls under their short names (constructors, Draw, Draw2,
 // Tile, Crop). The stand-in keeps an image's pixels in a GDI stand-in bitmap whose handle sits in
 // the pDib slot at offset 4, alpha included.
 using System.Drawing;

@@ -1,4 +1,4 @@
-// Stand-in for the GDI+ flat API that 005's Gdiplus wrappers call: the functions of gdiplus.dll
+// Stand-in for the GDI+ flat API that the ATL library's Gdiplus wrappers call: the functions of gdiplus.dll
 // (Mono's dllmap sends it to libgdiplus). The wrappers keep native handles in 4-byte slots; they are
 // passed on pointer-sized.
 using System.Runtime.InteropServices;

@@ -1,4 +1,4 @@
-// Stand-in for the MFC and ATL members 005 calls under their short names:
+// Stand-in for the MFC and ATL members the ATL library calls under their short names:
 // - CString (StringHandle, and StringBuffer seen as its text): the 4-byte slot holds the key of a heap
 //   text in a table; key 0 is the empty text.
 // - CMapStringToString/CMapStringToPtr: each map's entries sit in a table keyed by the map's address.

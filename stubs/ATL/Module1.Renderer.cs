@@ -1,4 +1,4 @@
-// Stand-in for the renderer's light destructor that 005's light destroy functions call: the stand-in
+// Stand-in for the renderer's light destructor that the ATL library's light destroy functions call: the stand-in
 // light holds no resources, so destroying it clears its storage.
 internal unsafe partial class Module1
 {

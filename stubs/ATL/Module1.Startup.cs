@@ -1,5 +1,5 @@
 // Stand-in for the C++/CLI runtime's module start-up and exit support (CrtImplementationDetails and
-// msilexit) that 005's start-up functions call: the stage and reference-count state, the default-domain
+// msilexit) that the ATL library's start-up functions call: the stage and reference-count state, the default-domain
 // initialize and uninitialize steps, the shared lock object, the encoded exit-function lists and the
 // load-error reports.
 using System;

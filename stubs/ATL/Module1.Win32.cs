@@ -1,4 +1,4 @@
-// Stand-in for the Win32 calls 005 makes (user32, gdi32, kernel32, shlwapi). A window handle is a
+// Stand-in for the Win32 calls the ATL library makes (user32, gdi32, kernel32, shlwapi). A window handle is a
 // WinForms control's handle; a GDI bitmap or memory DC is a GCHandle to the System.Drawing.Bitmap it
 // draws on (a DIB's own bits, if any, ride in the bitmap's Tag). Paths take '\', '/' and ':' as
 // separators.

@@ -1,5 +1,5 @@
 // Stand-in for the C/C++ runtime support of the tree editor's native half: malloc and free from the
-// C library (in 008's DllImport style; the dllmap sends msvcrt.dll to libc.so.6), placement new,
+// C library (in the tree editor's DllImport style; the dllmap sends msvcrt.dll to libc.so.6), placement new,
 // delete, memmove_s, _invalid_parameter_noinfo, and gcroot<COpenGL> (cr), a GCHandle in a pointer slot.
 using System;
 using System.Runtime.CompilerServices;

@@ -1,5 +1,5 @@
 // Stand-in for the renderer's document objects that the tree editor holds only behind pointers
-// (toolkit, views, document, plant, branch element), with the destructors 008's Module1 calls.
+// (toolkit, views, document, plant, branch element), with the destructors the tree editor's Module1 calls.
 using System.Runtime.InteropServices;
 using System.Runtime.CompilerServices;
 

@@ -1,5 +1,5 @@
 // Stand-in for the C++ standard library of the tree editor's native half: the containers, iterators
-// and tags behind the pointers of 008's Module1 plumbing, and the short-named template functions it
+// and tags behind the pointers of the tree editor's Module1 plumbing, and the short-named template functions it
 // calls. Layouts follow the offsets Module1 reads (iterator: proxy +0, container or element +4,
 // offset +8; deque element stride 28, one element a block).
 using System.Runtime.InteropServices;

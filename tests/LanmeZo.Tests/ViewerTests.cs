@@ -1,4 +1,4 @@
-// Image viewer (003, 007): the start opens a PNG made here into the main window, whose windows
+// Image viewer: the start opens a PNG made here into the main window, whose windows
 // show it, its details, its histogram and the version; a cancelled load stops; a picked channel
 // colour changes the image.
 using System;

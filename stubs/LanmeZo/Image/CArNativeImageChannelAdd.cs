@@ -1,6 +1,6 @@
 /*
  * Stand-in for the renderer's image library (outside code that is not here): the image operator
- * CArNativeImageChannelAdd (declared in 003) that adds one light channel, scaled by its colour, to a
+ * CArNativeImageChannelAdd (declared in src/LanmeZo) that adds one light channel, scaled by its colour, to a
  * sum image. Both images hold r, g, b floats per pixel.
  */
 internal unsafe partial struct CArNativeImageChannelAdd

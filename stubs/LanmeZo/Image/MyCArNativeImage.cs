@@ -1,6 +1,6 @@
 /*
  * Stand-in for the renderer's image library (outside code that is not here): the members of the
- * native image MyCArNativeImage (declared in 003) that the viewer calls. It keeps the composed
+ * native image MyCArNativeImage (declared in src/LanmeZo) that the viewer calls. It keeps the composed
  * pixels (8-bit ARGB), gives them as a Bitmap to draw, and counts their histogram. As with
  * NativeObject, the first four bytes of the native value hold a GCHandle to the pixel record.
  */

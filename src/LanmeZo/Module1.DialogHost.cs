@@ -1,5 +1,5 @@
 /*
- * The plug-in's native half that 001's Module1 files call and do not hold: the constructors and
+ * The plug-in's native half that the Module1 dialog files call and do not hold: the constructors and
  * destructors of its MFC dialogs and their form holders, their runtime classes and message maps,
  * the CWinFormsControl<T> create calls, and a few MFC and renderer calls.
  * A dialog's first member sits at +116 (after CArWinFormDlg); its form holder at +120 (+116 for

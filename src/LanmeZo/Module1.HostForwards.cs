@@ -1,7 +1,7 @@
 /*
- * The functions 002's Module1 calls and does not hold, beside those of
- * 001_LanmeZo/src/Module1.Host.cs: atanf, the spinlock start, the callbacks' copy and the
- * CWinFormsControl<T> create calls of 002's form holders.
+ * The functions Module1.DialogGlue.cs calls and does not hold, beside those of
+ * Module1.DialogHost.cs: atanf, the spinlock start, the callbacks' copy and the
+ * CWinFormsControl<T> create calls of its form holders.
  */
 using System;
 using Microsoft.VisualC.MFC;
