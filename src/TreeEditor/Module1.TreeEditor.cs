@@ -15,11 +15,11 @@ internal unsafe partial class Module1
 
 	internal static int PlantGenInstance(CMyArPlantGen* generator, int Index, float* _M)
 	{
-		GetOpenGL((cr*)((nint)generator + 20)).Instance(Index, _M);
+		GetOpenGL((GcRootOfCOpenGL*)((nint)generator + 20)).Instance(Index, _M);
 		return 1;
 	}
 
-	internal static cr* AssignOpenGLRoot(cr* root, OpenGLForm.COpenGL openGL)
+	internal static GcRootOfCOpenGL* AssignOpenGLRoot(GcRootOfCOpenGL* root, OpenGLForm.COpenGL openGL)
 	{
 		GCHandle handle = (GCHandle)new IntPtr(*(void**)root);
 		handle.Target = openGL;

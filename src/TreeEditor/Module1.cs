@@ -521,25 +521,25 @@ internal unsafe partial class Module1
 	{
 		if (*(int*)((nint)generator + 16) == 0)
 		{
-			GetOpenGL((cr*)((nint)generator + 20)).Mesh(pMesh);
+			GetOpenGL((GcRootOfCOpenGL*)((nint)generator + 20)).Mesh(pMesh);
 		}
 		return 1;
 	}
 
 	internal static int PlantGenBeginBlock(CMyArPlantGen* generator, int Index)
 	{
-		GetOpenGL((cr*)((nint)generator + 20)).BeginBlock(Index);
+		GetOpenGL((GcRootOfCOpenGL*)((nint)generator + 20)).BeginBlock(Index);
 		return 1;
 	}
 
 	internal static int PlantGenEndBlock(CMyArPlantGen* generator)
 	{
-		GetOpenGL((cr*)((nint)generator + 20)).EndBlock();
+		GetOpenGL((GcRootOfCOpenGL*)((nint)generator + 20)).EndBlock();
 		return 1;
 	}
 
 	[System.Diagnostics.DebuggerStepThrough]
-	internal static cr* InitializeOpenGLRoot(cr* root)
+	internal static GcRootOfCOpenGL* InitializeOpenGLRoot(GcRootOfCOpenGL* root)
 	{
 		IntPtr handle = (IntPtr)GCHandle.Alloc(null);
 		*(void**)root = handle.ToPointer();
@@ -547,14 +547,14 @@ internal unsafe partial class Module1
 	}
 
 	[System.Diagnostics.DebuggerStepThrough]
-	internal static void FreeOpenGLRoot(cr* root)
+	internal static void FreeOpenGLRoot(GcRootOfCOpenGL* root)
 	{
 		GCHandle handle = (GCHandle)new IntPtr(*(void**)root);
 		handle.Free();
 		*(void**)root = null;
 	}
 
-	internal static OpenGLForm.COpenGL GetOpenGL(cr* root)
+	internal static OpenGLForm.COpenGL GetOpenGL(GcRootOfCOpenGL* root)
 	{
 		GCHandle handle = (GCHandle)new IntPtr(*(void**)root);
 		return (OpenGLForm.COpenGL)handle.Target;

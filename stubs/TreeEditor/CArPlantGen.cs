@@ -58,7 +58,7 @@ internal unsafe struct CMyArPlantGen
 {
 	public CArPlantGen Base;  // +0
 	public int m_bNoMeshes;   // +16: PlantGenMesh draws nothing while set
-	public cr m_OpenGL;       // +20: gcroot<COpenGL>
+	public GcRootOfCOpenGL m_OpenGL;       // +20: gcroot<COpenGL>
 	private static CArPlantGenVtbl* s_pVtbl;
 
 	internal static CMyArPlantGen* Create(OpenGLForm.COpenGL openGL)

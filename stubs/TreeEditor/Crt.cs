@@ -1,12 +1,12 @@
 // Stand-in for the C/C++ runtime support of the tree editor's native half: malloc and free from the
 // C library (in the tree editor's DllImport style; the dllmap sends msvcrt.dll to libc.so.6), placement new,
-// delete, memmove_s, _invalid_parameter_noinfo, and gcroot<COpenGL> (cr), a GCHandle in a pointer slot.
+// delete, memmove_s, _invalid_parameter_noinfo, and gcroot<COpenGL> (GcRootOfCOpenGL), a GCHandle in a pointer slot.
 using System;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using System.Security;
 
-internal unsafe struct cr { private void* handle; }
+internal unsafe struct GcRootOfCOpenGL { private void* handle; }
 
 internal unsafe partial class Module1
 {
