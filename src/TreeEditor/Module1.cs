@@ -81,12 +81,12 @@ internal unsafe partial class Module1
 		}
 	}
 
-	internal static std.bw* UninitializedCopy(std.cp* allocator, std.ay _First, std.ay _Last, std.bw* _Ptr)
+	internal static std.Record* UninitializedCopy(std.cp* allocator, std.ay _First, std.ay _Last, std.Record* _Ptr)
 	{
 		return CopyConstructRange(_First, _Last, _Ptr, (std.cu*)allocator);
 	}
 
-	internal static std.bw* UninitializedCopy(std.cp* allocator, std.bw* _First, std.bw* _Last, std.bw* _Ptr)
+	internal static std.Record* UninitializedCopy(std.cp* allocator, std.Record* _First, std.Record* _Last, std.Record* _Ptr)
 	{
 		return CopyConstructRange(_First, _Last, _Ptr, (std.cu*)allocator);
 	}
@@ -96,7 +96,7 @@ internal unsafe partial class Module1
 		return allocator;
 	}
 
-	internal static void Destroy(std.bw** _Ptr)
+	internal static void Destroy(std.Record** _Ptr)
 	{
 	}
 
@@ -125,7 +125,7 @@ internal unsafe partial class Module1
 	{
 	}
 
-	internal static void Destroy(std.bw* _Ptr)
+	internal static void Destroy(std.Record* _Ptr)
 	{
 		DeletingDestructor(_Ptr, 0u);
 	}
@@ -167,7 +167,7 @@ internal unsafe partial class Module1
 		}
 	}
 
-	internal static void* DeletingDestructor(std.bw* element, uint flags)
+	internal static void* DeletingDestructor(std.Record* element, uint flags)
 	{
 		DestroyElement(element);
 		if ((flags & 1u) != 0u)
@@ -206,17 +206,17 @@ internal unsafe partial class Module1
 		return target;
 	}
 
-	internal static std.bw* CheckedBase(std.bw** _It)
+	internal static std.Record* CheckedBase(std.Record** _It)
 	{
 		return CheckedBase(_It, default(std._Unchanged_checked_iterator_base_type_tag));
 	}
 
-	internal static std.random_access_iterator_tag* IteratorCategory(std.random_access_iterator_tag* category, std.bw** first, std.bw** last)
+	internal static std.random_access_iterator_tag* IteratorCategory(std.random_access_iterator_tag* category, std.Record** first, std.Record** last)
 	{
 		return category;
 	}
 
-	internal static std._Nonscalar_ptr_iterator_tag PointerCategory(std.bw** first, std.bw** last)
+	internal static std._Nonscalar_ptr_iterator_tag PointerCategory(std.Record** first, std.Record** last)
 	{
 		return default(std._Nonscalar_ptr_iterator_tag);
 	}
@@ -242,9 +242,9 @@ internal unsafe partial class Module1
 		return default(std._Nonscalar_ptr_iterator_tag);
 	}
 
-	internal static void DestroyRange(std.bw* _First, std.bw* _Last, std.cu* _Al, std._Nonscalar_ptr_iterator_tag tag)
+	internal static void DestroyRange(std.Record* _First, std.Record* _Last, std.cu* _Al, std._Nonscalar_ptr_iterator_tag tag)
 	{
-		for (; _First != _Last; _First = (std.bw*)((nint)_First + 28))
+		for (; _First != _Last; _First = (std.Record*)((nint)_First + 28))
 		{
 			AllocatorDestroy(_Al, _First);
 		}
@@ -288,12 +288,12 @@ internal unsafe partial class Module1
 		return Difference((std.ep*)left, _Right);
 	}
 
-	internal static void Construct(std.cu* allocator, std.bw* _Ptr, std.bw* _Val)
+	internal static void Construct(std.cu* allocator, std.Record* _Ptr, std.Record* _Val)
 	{
 		CopyConstruct(_Ptr, _Val);
 	}
 
-	internal static std.bw* Dereference(std.cy* iterator)
+	internal static std.Record* Dereference(std.cy* iterator)
 	{
 		return DequeElement((std.cx*)iterator);
 	}
@@ -318,32 +318,32 @@ internal unsafe partial class Module1
 		return AllocatorMaxSize((std.cu*)((nint)container + 1));
 	}
 
-	internal static std.bw** Allocate(std.ea* allocator, uint _Count)
+	internal static std.Record** Allocate(std.ea* allocator, uint _Count)
 	{
 		return AllocatePointers(_Count, null);
 	}
 
-	internal static std.bw* CheckedBase(std.ay* _It)
+	internal static std.Record* CheckedBase(std.ay* _It)
 	{
 		return CheckedBase(_It, default(std._Different_checked_iterator_base_type_tag));
 	}
 
-	internal static std._Nonscalar_ptr_iterator_tag PointerCategory(std.ay* first, std.bw** last)
+	internal static std._Nonscalar_ptr_iterator_tag PointerCategory(std.ay* first, std.Record** last)
 	{
 		return default(std._Nonscalar_ptr_iterator_tag);
 	}
 
-	internal static std.bw* CheckedBase(std.bw** _It, std._Unchanged_checked_iterator_base_type_tag tag)
+	internal static std.Record* CheckedBase(std.Record** _It, std._Unchanged_checked_iterator_base_type_tag tag)
 	{
 		return *_It;
 	}
 
-	internal static std.bw* CopyRange(std.bw* _First, std.bw* _Last, std.bw* _Dest, std.forward_iterator_tag iteratorTag, std._Nonscalar_ptr_iterator_tag pointerTag, std._Range_checked_iterator_tag rangeTag)
+	internal static std.Record* CopyRange(std.Record* _First, std.Record* _Last, std.Record* _Dest, std.forward_iterator_tag iteratorTag, std._Nonscalar_ptr_iterator_tag pointerTag, std._Range_checked_iterator_tag rangeTag)
 	{
-		for (; _First != _Last; _First = (std.bw*)((nint)_First + 28))
+		for (; _First != _Last; _First = (std.Record*)((nint)_First + 28))
 		{
 			AssignElement(_Dest, _First);
-			_Dest = (std.bw*)((nint)_Dest + 28);
+			_Dest = (std.Record*)((nint)_Dest + 28);
 		}
 		return _Dest;
 	}
@@ -406,7 +406,7 @@ internal unsafe partial class Module1
 		return !Equal(left, _Right);
 	}
 
-	internal static std.bw* Dereference(std.eq* iterator)
+	internal static std.Record* Dereference(std.eq* iterator)
 	{
 		return DequeElement((std.ep*)iterator);
 	}
@@ -449,7 +449,7 @@ internal unsafe partial class Module1
 		return iterator;
 	}
 
-	internal static std.bw* CheckedBase(std.ay* _It, std._Different_checked_iterator_base_type_tag tag)
+	internal static std.Record* CheckedBase(std.ay* _It, std._Different_checked_iterator_base_type_tag tag)
 	{
 		return GetIteratorPointer(_It);
 	}
@@ -464,20 +464,20 @@ internal unsafe partial class Module1
 		AdvanceIterator(_Where, (int)_Off);
 	}
 
-	internal static std.bw** CheckedBase(std.bw*** _It)
+	internal static std.Record** CheckedBase(std.Record*** _It)
 	{
 		return CheckedBase(_It, default(std._Unchanged_checked_iterator_base_type_tag));
 	}
 
-	internal static std._Scalar_ptr_iterator_tag PointerCategory(std.bw*** first, std.bw*** last)
+	internal static std._Scalar_ptr_iterator_tag PointerCategory(std.Record*** first, std.Record*** last)
 	{
 		return default(std._Scalar_ptr_iterator_tag);
 	}
 
-	internal static std.bw** CopyRange(std.bw** _First, std.bw** _Last, std.bw** _Dest, std.ea* allocator, std._Scalar_ptr_iterator_tag pointerTag, std._Range_checked_iterator_tag rangeTag)
+	internal static std.Record** CopyRange(std.Record** _First, std.Record** _Last, std.Record** _Dest, std.ea* allocator, std._Scalar_ptr_iterator_tag pointerTag, std._Range_checked_iterator_tag rangeTag)
 	{
 		uint count = (uint)(_Last - _First);
-		std.bw** end = _Dest + count;
+		std.Record** end = _Dest + count;
 		if (count > 0u)
 		{
 			memmove_s(_Dest, count * 4u, _First, count * 4u);
@@ -485,31 +485,31 @@ internal unsafe partial class Module1
 		return end;
 	}
 
-	internal static void FillN(std.bw** _First, uint _Count, std.bw** _Val, std.ea* allocator, std._Scalar_ptr_iterator_tag pointerTag, std._Range_checked_iterator_tag rangeTag)
+	internal static void FillN(std.Record** _First, uint _Count, std.Record** _Val, std.ea* allocator, std._Scalar_ptr_iterator_tag pointerTag, std._Range_checked_iterator_tag rangeTag)
 	{
 		FillPointers(_First, _Count, _Val);
 	}
 
-	internal static void DestroyRange(std.bw** _First, std.bw** _Last, std.ea* _Al, std._Scalar_ptr_iterator_tag tag)
+	internal static void DestroyRange(std.Record** _First, std.Record** _Last, std.ea* _Al, std._Scalar_ptr_iterator_tag tag)
 	{
 	}
 
-	internal static std.bw* GetIteratorPointer(std.ay* iterator)
+	internal static std.Record* GetIteratorPointer(std.ay* iterator)
 	{
-		return *(std.bw**)((nint)iterator + 4);
+		return *(std.Record**)((nint)iterator + 4);
 	}
 
-	internal static std.bw** CheckedBase(std.bw*** _It, std._Unchanged_checked_iterator_base_type_tag tag)
+	internal static std.Record** CheckedBase(std.Record*** _It, std._Unchanged_checked_iterator_base_type_tag tag)
 	{
 		return *_It;
 	}
 
-	internal static std.random_access_iterator_tag* IteratorCategory(std.random_access_iterator_tag* category, std.bw*** iterator)
+	internal static std.random_access_iterator_tag* IteratorCategory(std.random_access_iterator_tag* category, std.Record*** iterator)
 	{
 		return category;
 	}
 
-	internal static void FillN(std.bw** _First, uint _Count, std.bw** _Val, std._Range_checked_iterator_tag rangeTag)
+	internal static void FillN(std.Record** _First, uint _Count, std.Record** _Val, std._Range_checked_iterator_tag rangeTag)
 	{
 		for (; 0u < _Count; _Count--, _First++)
 		{

@@ -7,7 +7,7 @@ using System.Runtime.CompilerServices;
 
 namespace std
 {
-	[StructLayout(LayoutKind.Sequential, Size = 28), NativeCppClass] internal struct bw { private long storage; }
+	[StructLayout(LayoutKind.Sequential, Size = 28), NativeCppClass] internal struct Record { private long storage; }
 	[StructLayout(LayoutKind.Sequential, Size = 4), NativeCppClass] internal struct ek { private int storage; }
 	[StructLayout(LayoutKind.Sequential, Size = 12), NativeCppClass] internal struct ay { private long storage; }
 	[StructLayout(LayoutKind.Sequential, Size = 12), NativeCppClass] internal struct cx { private long storage; }
@@ -16,7 +16,7 @@ namespace std
 	[StructLayout(LayoutKind.Sequential, Size = 12), NativeCppClass] internal struct eq { private long storage; }
 	internal struct dy { public int _Mycont; }
 	internal struct _Container_base { }
-	internal unsafe struct cq { public _Container_base _Base; public cu _Alval; public bw** _Map; public uint _Mapsize, _Myoff, _Mysize; }
+	internal unsafe struct cq { public _Container_base _Base; public cu _Alval; public Record** _Map; public uint _Mapsize, _Myoff, _Mysize; }
 	// allocators
 	internal struct cp { } internal struct cu { } internal struct cz { } internal struct df { }
 	internal struct ea { } internal struct ed { } internal struct ee { } internal struct eh { } internal struct ei { }
@@ -57,34 +57,34 @@ internal unsafe partial class Module1
 	internal static void DestroyValue(std.ek* value) { *value = default(std.ek); }
 
 	// 28-byte records: copy-construct, assign, destroy; uninitialized copies; allocator
-	internal static std.bw* CopyConstruct(std.bw* _Ptr, std.bw* _Val) { *_Ptr = *_Val; return _Ptr; }
-	internal static std.bw* AssignElement(std.bw* _Left, std.bw* _Right) { *_Left = *_Right; return _Left; }
-	internal static void DestroyElement(std.bw* _Ptr) { *_Ptr = default(std.bw); }
-	internal static std.bw* CopyConstructRange(std.bw* _First, std.bw* _Last, std.bw* _Dest, std.cu* _Al)
+	internal static std.Record* CopyConstruct(std.Record* _Ptr, std.Record* _Val) { *_Ptr = *_Val; return _Ptr; }
+	internal static std.Record* AssignElement(std.Record* _Left, std.Record* _Right) { *_Left = *_Right; return _Left; }
+	internal static void DestroyElement(std.Record* _Ptr) { *_Ptr = default(std.Record); }
+	internal static std.Record* CopyConstructRange(std.Record* _First, std.Record* _Last, std.Record* _Dest, std.cu* _Al)
 	{
-		for (; _First != _Last; _First = (std.bw*)((nint)_First + 28), _Dest = (std.bw*)((nint)_Dest + 28))
+		for (; _First != _Last; _First = (std.Record*)((nint)_First + 28), _Dest = (std.Record*)((nint)_Dest + 28))
 		{
 			Construct(_Al, _Dest, _First);
 		}
 		return _Dest;
 	}
-	internal static std.bw* CopyConstructRange(std.ay _First, std.ay _Last, std.bw* _Dest, std.cu* _Al)
+	internal static std.Record* CopyConstructRange(std.ay _First, std.ay _Last, std.Record* _Dest, std.cu* _Al)
 	{
 		return CopyConstructRange(GetIteratorPointer(&_First), GetIteratorPointer(&_Last), _Dest, _Al);
 	}
-	internal static void AllocatorDestroy(std.cu* _Al, std.bw* _Ptr) { Destroy(_Ptr); }
+	internal static void AllocatorDestroy(std.cu* _Al, std.Record* _Ptr) { Destroy(_Ptr); }
 	internal static uint AllocatorMaxSize(std.cu* _Al) { return uint.MaxValue / 28u; }
-	internal static std.bw** AllocatePointers(uint _Count, std.bw** _Type) { return (std.bw**)malloc((nuint)_Count * (nuint)sizeof(std.bw*)); }
-	internal static void FillPointers(std.bw** _First, uint _Count, std.bw** _Val) { FillN(_First, _Count, _Val, default(std._Range_checked_iterator_tag)); }
+	internal static std.Record** AllocatePointers(uint _Count, std.Record** _Type) { return (std.Record**)malloc((nuint)_Count * (nuint)sizeof(std.Record*)); }
+	internal static void FillPointers(std.Record** _First, uint _Count, std.Record** _Val) { FillN(_First, _Count, _Val, default(std._Range_checked_iterator_tag)); }
 
 	// deque iterators
 	internal static std.dy* ResetIteratorBase(std.dy* iterator) { iterator->_Mycont = 0; return iterator; }
-	internal static std.bw* DequeElement(std.ep* iterator)
+	internal static std.Record* DequeElement(std.ep* iterator)
 	{
 		std.cq* deque = *(std.cq**)((nint)iterator + 4);
 		return deque->_Map[*(uint*)((nint)iterator + 8) % deque->_Mapsize];
 	}
-	internal static std.bw* DequeElement(std.cx* iterator) { return DequeElement((std.ep*)iterator); }
+	internal static std.Record* DequeElement(std.cx* iterator) { return DequeElement((std.ep*)iterator); }
 	internal static std.ep* CopyIterator(std.cx* iterator, std.ep* result) { *result = *(std.ep*)iterator; return result; }
 	internal static std.eq* CopyIterator(std.cy* iterator, std.eq* result) { *result = *(std.eq*)iterator; return result; }
 	internal static std.cx* AdvanceIterator(std.cx* iterator, int _Off) { *(int*)((nint)iterator + 8) += _Off; return iterator; }
