@@ -83,15 +83,15 @@ internal unsafe partial class Module1
 
 	internal static std.Record* UninitializedCopy(std.cp* allocator, std.ay _First, std.ay _Last, std.Record* _Ptr)
 	{
-		return CopyConstructRange(_First, _Last, _Ptr, (std.cu*)allocator);
+		return CopyConstructRange(_First, _Last, _Ptr, (std.AllocatorOfRecord*)allocator);
 	}
 
 	internal static std.Record* UninitializedCopy(std.cp* allocator, std.Record* _First, std.Record* _Last, std.Record* _Ptr)
 	{
-		return CopyConstructRange(_First, _Last, _Ptr, (std.cu*)allocator);
+		return CopyConstructRange(_First, _Last, _Ptr, (std.AllocatorOfRecord*)allocator);
 	}
 
-	internal static std.ea* RebindAllocator(std.ea* allocator, std.cu* other)
+	internal static std.AllocatorOfRecordPointer* RebindAllocator(std.AllocatorOfRecordPointer* allocator, std.AllocatorOfRecord* other)
 	{
 		return allocator;
 	}
@@ -242,7 +242,7 @@ internal unsafe partial class Module1
 		return default(std._Nonscalar_ptr_iterator_tag);
 	}
 
-	internal static void DestroyRange(std.Record* _First, std.Record* _Last, std.cu* _Al, std._Nonscalar_ptr_iterator_tag tag)
+	internal static void DestroyRange(std.Record* _First, std.Record* _Last, std.AllocatorOfRecord* _Al, std._Nonscalar_ptr_iterator_tag tag)
 	{
 		for (; _First != _Last; _First = (std.Record*)((nint)_First + 28))
 		{
@@ -288,7 +288,7 @@ internal unsafe partial class Module1
 		return Difference((std.ep*)left, _Right);
 	}
 
-	internal static void Construct(std.cu* allocator, std.Record* _Ptr, std.Record* _Val)
+	internal static void Construct(std.AllocatorOfRecord* allocator, std.Record* _Ptr, std.Record* _Val)
 	{
 		CopyConstruct(_Ptr, _Val);
 	}
@@ -315,10 +315,10 @@ internal unsafe partial class Module1
 
 	internal static uint MaxSize(std.cq* container)
 	{
-		return AllocatorMaxSize((std.cu*)((nint)container + 1));
+		return AllocatorMaxSize((std.AllocatorOfRecord*)((nint)container + 1));
 	}
 
-	internal static std.Record** Allocate(std.ea* allocator, uint _Count)
+	internal static std.Record** Allocate(std.AllocatorOfRecordPointer* allocator, uint _Count)
 	{
 		return AllocatePointers(_Count, null);
 	}
@@ -474,7 +474,7 @@ internal unsafe partial class Module1
 		return default(std._Scalar_ptr_iterator_tag);
 	}
 
-	internal static std.Record** CopyRange(std.Record** _First, std.Record** _Last, std.Record** _Dest, std.ea* allocator, std._Scalar_ptr_iterator_tag pointerTag, std._Range_checked_iterator_tag rangeTag)
+	internal static std.Record** CopyRange(std.Record** _First, std.Record** _Last, std.Record** _Dest, std.AllocatorOfRecordPointer* allocator, std._Scalar_ptr_iterator_tag pointerTag, std._Range_checked_iterator_tag rangeTag)
 	{
 		uint count = (uint)(_Last - _First);
 		std.Record** end = _Dest + count;
@@ -485,12 +485,12 @@ internal unsafe partial class Module1
 		return end;
 	}
 
-	internal static void FillN(std.Record** _First, uint _Count, std.Record** _Val, std.ea* allocator, std._Scalar_ptr_iterator_tag pointerTag, std._Range_checked_iterator_tag rangeTag)
+	internal static void FillN(std.Record** _First, uint _Count, std.Record** _Val, std.AllocatorOfRecordPointer* allocator, std._Scalar_ptr_iterator_tag pointerTag, std._Range_checked_iterator_tag rangeTag)
 	{
 		FillPointers(_First, _Count, _Val);
 	}
 
-	internal static void DestroyRange(std.Record** _First, std.Record** _Last, std.ea* _Al, std._Scalar_ptr_iterator_tag tag)
+	internal static void DestroyRange(std.Record** _First, std.Record** _Last, std.AllocatorOfRecordPointer* _Al, std._Scalar_ptr_iterator_tag tag)
 	{
 	}
 

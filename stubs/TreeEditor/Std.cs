@@ -16,10 +16,10 @@ namespace std
 	[StructLayout(LayoutKind.Sequential, Size = 12), NativeCppClass] internal struct eq { private long storage; }
 	internal struct dy { public int _Mycont; }
 	internal struct _Container_base { }
-	internal unsafe struct cq { public _Container_base _Base; public cu _Alval; public Record** _Map; public uint _Mapsize, _Myoff, _Mysize; }
+	internal unsafe struct cq { public _Container_base _Base; public AllocatorOfRecord _Alval; public Record** _Map; public uint _Mapsize, _Myoff, _Mysize; }
 	// allocators
-	internal struct cp { } internal struct cu { } internal struct cz { } internal struct df { }
-	internal struct ea { } internal struct ed { } internal struct ee { } internal struct eh { } internal struct ei { }
+	internal struct cp { } internal struct AllocatorOfRecord { } internal struct cz { } internal struct df { }
+	internal struct AllocatorOfRecordPointer { } internal struct ed { } internal struct ee { } internal struct eh { } internal struct ei { }
 	// red-black trees
 	internal struct az { [StructLayout(LayoutKind.Sequential, Size = 12), NativeCppClass] internal struct const_iterator { private long storage; } }
 	internal struct ba { [StructLayout(LayoutKind.Sequential, Size = 12), NativeCppClass] internal struct const_iterator { private long storage; } }
@@ -60,7 +60,7 @@ internal unsafe partial class Module1
 	internal static std.Record* CopyConstruct(std.Record* _Ptr, std.Record* _Val) { *_Ptr = *_Val; return _Ptr; }
 	internal static std.Record* AssignElement(std.Record* _Left, std.Record* _Right) { *_Left = *_Right; return _Left; }
 	internal static void DestroyElement(std.Record* _Ptr) { *_Ptr = default(std.Record); }
-	internal static std.Record* CopyConstructRange(std.Record* _First, std.Record* _Last, std.Record* _Dest, std.cu* _Al)
+	internal static std.Record* CopyConstructRange(std.Record* _First, std.Record* _Last, std.Record* _Dest, std.AllocatorOfRecord* _Al)
 	{
 		for (; _First != _Last; _First = (std.Record*)((nint)_First + 28), _Dest = (std.Record*)((nint)_Dest + 28))
 		{
@@ -68,12 +68,12 @@ internal unsafe partial class Module1
 		}
 		return _Dest;
 	}
-	internal static std.Record* CopyConstructRange(std.ay _First, std.ay _Last, std.Record* _Dest, std.cu* _Al)
+	internal static std.Record* CopyConstructRange(std.ay _First, std.ay _Last, std.Record* _Dest, std.AllocatorOfRecord* _Al)
 	{
 		return CopyConstructRange(GetIteratorPointer(&_First), GetIteratorPointer(&_Last), _Dest, _Al);
 	}
-	internal static void AllocatorDestroy(std.cu* _Al, std.Record* _Ptr) { Destroy(_Ptr); }
-	internal static uint AllocatorMaxSize(std.cu* _Al) { return uint.MaxValue / 28u; }
+	internal static void AllocatorDestroy(std.AllocatorOfRecord* _Al, std.Record* _Ptr) { Destroy(_Ptr); }
+	internal static uint AllocatorMaxSize(std.AllocatorOfRecord* _Al) { return uint.MaxValue / 28u; }
 	internal static std.Record** AllocatePointers(uint _Count, std.Record** _Type) { return (std.Record**)malloc((nuint)_Count * (nuint)sizeof(std.Record*)); }
 	internal static void FillPointers(std.Record** _First, uint _Count, std.Record** _Val) { FillN(_First, _Count, _Val, default(std._Range_checked_iterator_tag)); }
 
