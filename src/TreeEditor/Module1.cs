@@ -200,7 +200,7 @@ internal unsafe partial class Module1
 
 	internal static std.ep* AssignDequeIterator(std.ep* target, std.ep* _Right)
 	{
-		ResetIteratorBase((std.dy*)target);
+		ResetIteratorBase((std.IteratorBase*)target);
 		*(int*)((nint)target + 4) = *(int*)((nint)_Right + 4);
 		*(int*)((nint)target + 8) = *(int*)((nint)_Right + 8);
 		return target;
@@ -313,7 +313,7 @@ internal unsafe partial class Module1
 		return *(int*)((nint)left + 8) == *(int*)((nint)_Right + 8);
 	}
 
-	internal static uint MaxSize(std.cq* container)
+	internal static uint MaxSize(std.DequeOfRecord* container)
 	{
 		return AllocatorMaxSize((std.AllocatorOfRecord*)((nint)container + 1));
 	}
@@ -425,7 +425,7 @@ internal unsafe partial class Module1
 
 	internal static std.ep* InitializeDequeIterator(std.ep* iterator, uint _Off, std._Container_base* _Pdeque)
 	{
-		ResetIteratorBase((std.dy*)iterator);
+		ResetIteratorBase((std.IteratorBase*)iterator);
 		*(std._Container_base**)((nint)iterator + 4) = _Pdeque;
 		*(int*)((nint)iterator + 8) = (int)_Off;
 		return iterator;

@@ -14,9 +14,9 @@ namespace std
 	[StructLayout(LayoutKind.Sequential, Size = 12), NativeCppClass] internal struct cy { private long storage; }
 	[StructLayout(LayoutKind.Sequential, Size = 12), NativeCppClass] internal struct ep { private long storage; }
 	[StructLayout(LayoutKind.Sequential, Size = 12), NativeCppClass] internal struct eq { private long storage; }
-	internal struct dy { public int _Mycont; }
+	internal struct IteratorBase { public int _Mycont; }
 	internal struct _Container_base { }
-	internal unsafe struct cq { public _Container_base _Base; public AllocatorOfRecord _Alval; public Record** _Map; public uint _Mapsize, _Myoff, _Mysize; }
+	internal unsafe struct DequeOfRecord { public _Container_base _Base; public AllocatorOfRecord _Alval; public Record** _Map; public uint _Mapsize, _Myoff, _Mysize; }
 	// allocators
 	internal struct cp { } internal struct AllocatorOfRecord { } internal struct cz { } internal struct df { }
 	internal struct AllocatorOfRecordPointer { } internal struct ed { } internal struct ee { } internal struct eh { } internal struct ei { }
@@ -78,10 +78,10 @@ internal unsafe partial class Module1
 	internal static void FillPointers(std.Record** _First, uint _Count, std.Record** _Val) { FillN(_First, _Count, _Val, default(std._Range_checked_iterator_tag)); }
 
 	// deque iterators
-	internal static std.dy* ResetIteratorBase(std.dy* iterator) { iterator->_Mycont = 0; return iterator; }
+	internal static std.IteratorBase* ResetIteratorBase(std.IteratorBase* iterator) { iterator->_Mycont = 0; return iterator; }
 	internal static std.Record* DequeElement(std.ep* iterator)
 	{
-		std.cq* deque = *(std.cq**)((nint)iterator + 4);
+		std.DequeOfRecord* deque = *(std.DequeOfRecord**)((nint)iterator + 4);
 		return deque->_Map[*(uint*)((nint)iterator + 8) % deque->_Mapsize];
 	}
 	internal static std.Record* DequeElement(std.cx* iterator) { return DequeElement((std.ep*)iterator); }
