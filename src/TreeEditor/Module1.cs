@@ -187,9 +187,9 @@ internal unsafe partial class Module1
 		return node;
 	}
 
-	internal static std.eq* AssignDequeIterator(std.eq* target, std.eq* source)
+	internal static std.UncheckedDequeIteratorOfRecord* AssignDequeIterator(std.UncheckedDequeIteratorOfRecord* target, std.UncheckedDequeIteratorOfRecord* source)
 	{
-		AssignDequeIterator((std.ep*)target, (std.ep*)source);
+		AssignDequeIterator((std.UncheckedDequeConstIteratorOfRecord*)target, (std.UncheckedDequeConstIteratorOfRecord*)source);
 		return target;
 	}
 
@@ -198,7 +198,7 @@ internal unsafe partial class Module1
 		DestroyValue((std.ek*)((nint)node + 12));
 	}
 
-	internal static std.ep* AssignDequeIterator(std.ep* target, std.ep* _Right)
+	internal static std.UncheckedDequeConstIteratorOfRecord* AssignDequeIterator(std.UncheckedDequeConstIteratorOfRecord* target, std.UncheckedDequeConstIteratorOfRecord* _Right)
 	{
 		ResetIteratorBase((std.IteratorBase*)target);
 		*(int*)((nint)target + 4) = *(int*)((nint)_Right + 4);
@@ -221,23 +221,23 @@ internal unsafe partial class Module1
 		return default(std._Nonscalar_ptr_iterator_tag);
 	}
 
-	internal static std.random_access_iterator_tag* IteratorCategory(std.random_access_iterator_tag* category, std.cx* iterator)
+	internal static std.random_access_iterator_tag* IteratorCategory(std.random_access_iterator_tag* category, std.DequeConstIteratorOfRecord* iterator)
 	{
 		return category;
 	}
 
-	internal static std.ep* CheckedBase(std.ep* result, std.cx* _It)
+	internal static std.UncheckedDequeConstIteratorOfRecord* CheckedBase(std.UncheckedDequeConstIteratorOfRecord* result, std.DequeConstIteratorOfRecord* _It)
 	{
 		CheckedBase(result, _It, default(std._Different_checked_iterator_base_type_tag));
 		return result;
 	}
 
-	internal static std.random_access_iterator_tag* IteratorCategory(std.random_access_iterator_tag* category, std.cx* first, std.cy* last)
+	internal static std.random_access_iterator_tag* IteratorCategory(std.random_access_iterator_tag* category, std.DequeConstIteratorOfRecord* first, std.DequeIteratorOfRecord* last)
 	{
 		return category;
 	}
 
-	internal static std._Nonscalar_ptr_iterator_tag PointerCategory(std.cx* first, std.cy* last)
+	internal static std._Nonscalar_ptr_iterator_tag PointerCategory(std.DequeConstIteratorOfRecord* first, std.DequeIteratorOfRecord* last)
 	{
 		return default(std._Nonscalar_ptr_iterator_tag);
 	}
@@ -250,29 +250,29 @@ internal unsafe partial class Module1
 		}
 	}
 
-	internal static std.eq* CheckedBase(std.eq* result, std.cy* _It)
+	internal static std.UncheckedDequeIteratorOfRecord* CheckedBase(std.UncheckedDequeIteratorOfRecord* result, std.DequeIteratorOfRecord* _It)
 	{
 		CheckedBase(result, _It, default(std._Different_checked_iterator_base_type_tag));
 		return result;
 	}
 
-	internal static std.random_access_iterator_tag* IteratorCategory(std.random_access_iterator_tag* category, std.cy* first, std.cy* last)
+	internal static std.random_access_iterator_tag* IteratorCategory(std.random_access_iterator_tag* category, std.DequeIteratorOfRecord* first, std.DequeIteratorOfRecord* last)
 	{
 		return category;
 	}
 
-	internal static std._Nonscalar_ptr_iterator_tag PointerCategory(std.cy* first, std.cy* last)
+	internal static std._Nonscalar_ptr_iterator_tag PointerCategory(std.DequeIteratorOfRecord* first, std.DequeIteratorOfRecord* last)
 	{
 		return default(std._Nonscalar_ptr_iterator_tag);
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static bool NotEqual(std.cx* left, std.cx* _Right)
+	internal static bool NotEqual(std.DequeConstIteratorOfRecord* left, std.DequeConstIteratorOfRecord* _Right)
 	{
 		return !Equal(left, _Right);
 	}
 
-	internal static int Difference(std.ep* left, std.ep* _Right)
+	internal static int Difference(std.UncheckedDequeConstIteratorOfRecord* left, std.UncheckedDequeConstIteratorOfRecord* _Right)
 	{
 		uint leftOffset = *(uint*)((nint)left + 8);
 		uint rightOffset = *(uint*)((nint)_Right + 8);
@@ -283,9 +283,9 @@ internal unsafe partial class Module1
 		return -(int)(rightOffset - leftOffset);
 	}
 
-	internal static int Difference(std.eq* left, std.ep* _Right)
+	internal static int Difference(std.UncheckedDequeIteratorOfRecord* left, std.UncheckedDequeConstIteratorOfRecord* _Right)
 	{
-		return Difference((std.ep*)left, _Right);
+		return Difference((std.UncheckedDequeConstIteratorOfRecord*)left, _Right);
 	}
 
 	internal static void Construct(std.AllocatorOfRecord* allocator, std.Record* _Ptr, std.Record* _Val)
@@ -293,18 +293,18 @@ internal unsafe partial class Module1
 		CopyConstruct(_Ptr, _Val);
 	}
 
-	internal static std.Record* Dereference(std.cy* iterator)
+	internal static std.Record* Dereference(std.DequeIteratorOfRecord* iterator)
 	{
-		return DequeElement((std.cx*)iterator);
+		return DequeElement((std.DequeConstIteratorOfRecord*)iterator);
 	}
 
-	internal static std.cy* MoveBack(std.cy* iterator, int _Off)
+	internal static std.DequeIteratorOfRecord* MoveBack(std.DequeIteratorOfRecord* iterator, int _Off)
 	{
 		return AdvanceIterator(iterator, -_Off);
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static bool Equal(std.cx* left, std.cx* _Right)
+	internal static bool Equal(std.DequeConstIteratorOfRecord* left, std.DequeConstIteratorOfRecord* _Right)
 	{
 		if (*(int*)((nint)left + 4) == 0 || *(int*)((nint)left + 4) != *(int*)((nint)_Right + 4))
 		{
@@ -348,13 +348,13 @@ internal unsafe partial class Module1
 		return _Dest;
 	}
 
-	internal static std.ep* CheckedBase(std.ep* result, std.cx* _It, std._Different_checked_iterator_base_type_tag tag)
+	internal static std.UncheckedDequeConstIteratorOfRecord* CheckedBase(std.UncheckedDequeConstIteratorOfRecord* result, std.DequeConstIteratorOfRecord* _It, std._Different_checked_iterator_base_type_tag tag)
 	{
 		CopyIterator(_It, result);
 		return result;
 	}
 
-	internal static std.eq* CopyRange(std.eq* result, std.ep* _First, std.ep* _Last, std.eq* _Dest, std.forward_iterator_tag iteratorTag, std._Nonscalar_ptr_iterator_tag pointerTag, std._Range_checked_iterator_tag rangeTag)
+	internal static std.UncheckedDequeIteratorOfRecord* CopyRange(std.UncheckedDequeIteratorOfRecord* result, std.UncheckedDequeConstIteratorOfRecord* _First, std.UncheckedDequeConstIteratorOfRecord* _Last, std.UncheckedDequeIteratorOfRecord* _Dest, std.forward_iterator_tag iteratorTag, std._Nonscalar_ptr_iterator_tag pointerTag, std._Range_checked_iterator_tag rangeTag)
 	{
 		while (NotEqual(_First, _Last))
 		{
@@ -366,15 +366,15 @@ internal unsafe partial class Module1
 		return result;
 	}
 
-	internal static std.eq* CheckedBase(std.eq* result, std.cy* _It, std._Different_checked_iterator_base_type_tag tag)
+	internal static std.UncheckedDequeIteratorOfRecord* CheckedBase(std.UncheckedDequeIteratorOfRecord* result, std.DequeIteratorOfRecord* _It, std._Different_checked_iterator_base_type_tag tag)
 	{
 		CopyIterator(_It, result);
 		return result;
 	}
 
-	internal static std.eq* CopyBackward(std.eq* result, std.eq* _First, std.eq* _Last, std.eq* _Dest, std.forward_iterator_tag iteratorTag, std._Nonscalar_ptr_iterator_tag pointerTag, std._Range_checked_iterator_tag rangeTag)
+	internal static std.UncheckedDequeIteratorOfRecord* CopyBackward(std.UncheckedDequeIteratorOfRecord* result, std.UncheckedDequeIteratorOfRecord* _First, std.UncheckedDequeIteratorOfRecord* _Last, std.UncheckedDequeIteratorOfRecord* _Dest, std.forward_iterator_tag iteratorTag, std._Nonscalar_ptr_iterator_tag pointerTag, std._Range_checked_iterator_tag rangeTag)
 	{
-		while (NotEqual((std.ep*)_First, (std.ep*)_Last))
+		while (NotEqual((std.UncheckedDequeConstIteratorOfRecord*)_First, (std.UncheckedDequeConstIteratorOfRecord*)_Last))
 		{
 			AssignElement(Dereference(Decrement(_Dest)), Dereference(Decrement(_Last)));
 		}
@@ -382,9 +382,9 @@ internal unsafe partial class Module1
 		return result;
 	}
 
-	internal static std.eq* CopyRange(std.eq* result, std.eq* _First, std.eq* _Last, std.eq* _Dest, std.forward_iterator_tag iteratorTag, std._Nonscalar_ptr_iterator_tag pointerTag, std._Range_checked_iterator_tag rangeTag)
+	internal static std.UncheckedDequeIteratorOfRecord* CopyRange(std.UncheckedDequeIteratorOfRecord* result, std.UncheckedDequeIteratorOfRecord* _First, std.UncheckedDequeIteratorOfRecord* _Last, std.UncheckedDequeIteratorOfRecord* _Dest, std.forward_iterator_tag iteratorTag, std._Nonscalar_ptr_iterator_tag pointerTag, std._Range_checked_iterator_tag rangeTag)
 	{
-		while (NotEqual((std.ep*)_First, (std.ep*)_Last))
+		while (NotEqual((std.UncheckedDequeConstIteratorOfRecord*)_First, (std.UncheckedDequeConstIteratorOfRecord*)_Last))
 		{
 			AssignElement(Dereference(_Dest), Dereference(_First));
 			Increment(_Dest);
@@ -394,36 +394,36 @@ internal unsafe partial class Module1
 		return result;
 	}
 
-	internal static std.ep* Increment(std.ep* iterator)
+	internal static std.UncheckedDequeConstIteratorOfRecord* Increment(std.UncheckedDequeConstIteratorOfRecord* iterator)
 	{
 		*(int*)((nint)iterator + 8) = *(int*)((nint)iterator + 8) + 1;
 		return iterator;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static bool NotEqual(std.ep* left, std.ep* _Right)
+	internal static bool NotEqual(std.UncheckedDequeConstIteratorOfRecord* left, std.UncheckedDequeConstIteratorOfRecord* _Right)
 	{
 		return !Equal(left, _Right);
 	}
 
-	internal static std.Record* Dereference(std.eq* iterator)
+	internal static std.Record* Dereference(std.UncheckedDequeIteratorOfRecord* iterator)
 	{
-		return DequeElement((std.ep*)iterator);
+		return DequeElement((std.UncheckedDequeConstIteratorOfRecord*)iterator);
 	}
 
-	internal static std.eq* Increment(std.eq* iterator)
+	internal static std.UncheckedDequeIteratorOfRecord* Increment(std.UncheckedDequeIteratorOfRecord* iterator)
 	{
-		Increment((std.ep*)iterator);
+		Increment((std.UncheckedDequeConstIteratorOfRecord*)iterator);
 		return iterator;
 	}
 
-	internal static std.eq* Decrement(std.eq* iterator)
+	internal static std.UncheckedDequeIteratorOfRecord* Decrement(std.UncheckedDequeIteratorOfRecord* iterator)
 	{
-		Decrement((std.ep*)iterator);
+		Decrement((std.UncheckedDequeConstIteratorOfRecord*)iterator);
 		return iterator;
 	}
 
-	internal static std.ep* InitializeDequeIterator(std.ep* iterator, uint _Off, std._Container_base* _Pdeque)
+	internal static std.UncheckedDequeConstIteratorOfRecord* InitializeDequeIterator(std.UncheckedDequeConstIteratorOfRecord* iterator, uint _Off, std._Container_base* _Pdeque)
 	{
 		ResetIteratorBase((std.IteratorBase*)iterator);
 		*(std._Container_base**)((nint)iterator + 4) = _Pdeque;
@@ -431,21 +431,21 @@ internal unsafe partial class Module1
 		return iterator;
 	}
 
-	internal static std.ep* Decrement(std.ep* iterator)
+	internal static std.UncheckedDequeConstIteratorOfRecord* Decrement(std.UncheckedDequeConstIteratorOfRecord* iterator)
 	{
 		*(int*)((nint)iterator + 8) = *(int*)((nint)iterator + 8) - 1;
 		return iterator;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static bool Equal(std.ep* left, std.ep* _Right)
+	internal static bool Equal(std.UncheckedDequeConstIteratorOfRecord* left, std.UncheckedDequeConstIteratorOfRecord* _Right)
 	{
 		return *(int*)((nint)left + 8) == *(int*)((nint)_Right + 8);
 	}
 
-	internal static std.eq* InitializeDequeIterator(std.eq* iterator, uint _Off, std._Container_base* _Pdeque)
+	internal static std.UncheckedDequeIteratorOfRecord* InitializeDequeIterator(std.UncheckedDequeIteratorOfRecord* iterator, uint _Off, std._Container_base* _Pdeque)
 	{
-		InitializeDequeIterator((std.ep*)iterator, _Off, _Pdeque);
+		InitializeDequeIterator((std.UncheckedDequeConstIteratorOfRecord*)iterator, _Off, _Pdeque);
 		return iterator;
 	}
 
@@ -454,12 +454,12 @@ internal unsafe partial class Module1
 		return GetIteratorPointer(_It);
 	}
 
-	internal static void Distance(std.cx* _First, std.cx* _Last, uint* _Off, std.random_access_iterator_tag tag)
+	internal static void Distance(std.DequeConstIteratorOfRecord* _First, std.DequeConstIteratorOfRecord* _Last, uint* _Off, std.random_access_iterator_tag tag)
 	{
 		*_Off = *_Off + (uint)IteratorDifference(_Last, _First);
 	}
 
-	internal static void Advance(std.cx* _Where, uint _Off, std.random_access_iterator_tag tag)
+	internal static void Advance(std.DequeConstIteratorOfRecord* _Where, uint _Off, std.random_access_iterator_tag tag)
 	{
 		AdvanceIterator(_Where, (int)_Off);
 	}

@@ -10,10 +10,10 @@ namespace std
 	[StructLayout(LayoutKind.Sequential, Size = 28), NativeCppClass] internal struct Record { private long storage; }
 	[StructLayout(LayoutKind.Sequential, Size = 4), NativeCppClass] internal struct ek { private int storage; }
 	[StructLayout(LayoutKind.Sequential, Size = 12), NativeCppClass] internal struct ay { private long storage; }
-	[StructLayout(LayoutKind.Sequential, Size = 12), NativeCppClass] internal struct cx { private long storage; }
-	[StructLayout(LayoutKind.Sequential, Size = 12), NativeCppClass] internal struct cy { private long storage; }
-	[StructLayout(LayoutKind.Sequential, Size = 12), NativeCppClass] internal struct ep { private long storage; }
-	[StructLayout(LayoutKind.Sequential, Size = 12), NativeCppClass] internal struct eq { private long storage; }
+	[StructLayout(LayoutKind.Sequential, Size = 12), NativeCppClass] internal struct DequeConstIteratorOfRecord { private long storage; }
+	[StructLayout(LayoutKind.Sequential, Size = 12), NativeCppClass] internal struct DequeIteratorOfRecord { private long storage; }
+	[StructLayout(LayoutKind.Sequential, Size = 12), NativeCppClass] internal struct UncheckedDequeConstIteratorOfRecord { private long storage; }
+	[StructLayout(LayoutKind.Sequential, Size = 12), NativeCppClass] internal struct UncheckedDequeIteratorOfRecord { private long storage; }
 	internal struct IteratorBase { public int _Mycont; }
 	internal struct _Container_base { }
 	internal unsafe struct DequeOfRecord { public _Container_base _Base; public AllocatorOfRecord _Alval; public Record** _Map; public uint _Mapsize, _Myoff, _Mysize; }
@@ -79,15 +79,15 @@ internal unsafe partial class Module1
 
 	// deque iterators
 	internal static std.IteratorBase* ResetIteratorBase(std.IteratorBase* iterator) { iterator->_Mycont = 0; return iterator; }
-	internal static std.Record* DequeElement(std.ep* iterator)
+	internal static std.Record* DequeElement(std.UncheckedDequeConstIteratorOfRecord* iterator)
 	{
 		std.DequeOfRecord* deque = *(std.DequeOfRecord**)((nint)iterator + 4);
 		return deque->_Map[*(uint*)((nint)iterator + 8) % deque->_Mapsize];
 	}
-	internal static std.Record* DequeElement(std.cx* iterator) { return DequeElement((std.ep*)iterator); }
-	internal static std.ep* CopyIterator(std.cx* iterator, std.ep* result) { *result = *(std.ep*)iterator; return result; }
-	internal static std.eq* CopyIterator(std.cy* iterator, std.eq* result) { *result = *(std.eq*)iterator; return result; }
-	internal static std.cx* AdvanceIterator(std.cx* iterator, int _Off) { *(int*)((nint)iterator + 8) += _Off; return iterator; }
-	internal static std.cy* AdvanceIterator(std.cy* iterator, int _Off) { *(int*)((nint)iterator + 8) += _Off; return iterator; }
-	internal static int IteratorDifference(std.cx* _Last, std.cx* _First) { return Difference((std.ep*)_Last, (std.ep*)_First); }
+	internal static std.Record* DequeElement(std.DequeConstIteratorOfRecord* iterator) { return DequeElement((std.UncheckedDequeConstIteratorOfRecord*)iterator); }
+	internal static std.UncheckedDequeConstIteratorOfRecord* CopyIterator(std.DequeConstIteratorOfRecord* iterator, std.UncheckedDequeConstIteratorOfRecord* result) { *result = *(std.UncheckedDequeConstIteratorOfRecord*)iterator; return result; }
+	internal static std.UncheckedDequeIteratorOfRecord* CopyIterator(std.DequeIteratorOfRecord* iterator, std.UncheckedDequeIteratorOfRecord* result) { *result = *(std.UncheckedDequeIteratorOfRecord*)iterator; return result; }
+	internal static std.DequeConstIteratorOfRecord* AdvanceIterator(std.DequeConstIteratorOfRecord* iterator, int _Off) { *(int*)((nint)iterator + 8) += _Off; return iterator; }
+	internal static std.DequeIteratorOfRecord* AdvanceIterator(std.DequeIteratorOfRecord* iterator, int _Off) { *(int*)((nint)iterator + 8) += _Off; return iterator; }
+	internal static int IteratorDifference(std.DequeConstIteratorOfRecord* _Last, std.DequeConstIteratorOfRecord* _First) { return Difference((std.UncheckedDequeConstIteratorOfRecord*)_Last, (std.UncheckedDequeConstIteratorOfRecord*)_First); }
 }
