@@ -81,7 +81,7 @@ internal unsafe partial class Module1
 		}
 	}
 
-	internal static std.Record* UninitializedCopy(std.cp* allocator, std.ay _First, std.ay _Last, std.Record* _Ptr)
+	internal static std.Record* UninitializedCopy(std.cp* allocator, std.VectorIteratorOfRecord _First, std.VectorIteratorOfRecord _Last, std.Record* _Ptr)
 	{
 		return CopyConstructRange(_First, _Last, _Ptr, (std.AllocatorOfRecord*)allocator);
 	}
@@ -323,12 +323,12 @@ internal unsafe partial class Module1
 		return AllocatePointers(_Count, null);
 	}
 
-	internal static std.Record* CheckedBase(std.ay* _It)
+	internal static std.Record* CheckedBase(std.VectorIteratorOfRecord* _It)
 	{
 		return CheckedBase(_It, default(std._Different_checked_iterator_base_type_tag));
 	}
 
-	internal static std._Nonscalar_ptr_iterator_tag PointerCategory(std.ay* first, std.Record** last)
+	internal static std._Nonscalar_ptr_iterator_tag PointerCategory(std.VectorIteratorOfRecord* first, std.Record** last)
 	{
 		return default(std._Nonscalar_ptr_iterator_tag);
 	}
@@ -449,7 +449,7 @@ internal unsafe partial class Module1
 		return iterator;
 	}
 
-	internal static std.Record* CheckedBase(std.ay* _It, std._Different_checked_iterator_base_type_tag tag)
+	internal static std.Record* CheckedBase(std.VectorIteratorOfRecord* _It, std._Different_checked_iterator_base_type_tag tag)
 	{
 		return GetIteratorPointer(_It);
 	}
@@ -494,7 +494,7 @@ internal unsafe partial class Module1
 	{
 	}
 
-	internal static std.Record* GetIteratorPointer(std.ay* iterator)
+	internal static std.Record* GetIteratorPointer(std.VectorIteratorOfRecord* iterator)
 	{
 		return *(std.Record**)((nint)iterator + 4);
 	}

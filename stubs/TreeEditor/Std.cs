@@ -9,7 +9,7 @@ namespace std
 {
 	[StructLayout(LayoutKind.Sequential, Size = 28), NativeCppClass] internal struct Record { private long storage; }
 	[StructLayout(LayoutKind.Sequential, Size = 4), NativeCppClass] internal struct ek { private int storage; }
-	[StructLayout(LayoutKind.Sequential, Size = 12), NativeCppClass] internal struct ay { private long storage; }
+	[StructLayout(LayoutKind.Sequential, Size = 12), NativeCppClass] internal struct VectorIteratorOfRecord { private long storage; }
 	[StructLayout(LayoutKind.Sequential, Size = 12), NativeCppClass] internal struct DequeConstIteratorOfRecord { private long storage; }
 	[StructLayout(LayoutKind.Sequential, Size = 12), NativeCppClass] internal struct DequeIteratorOfRecord { private long storage; }
 	[StructLayout(LayoutKind.Sequential, Size = 12), NativeCppClass] internal struct UncheckedDequeConstIteratorOfRecord { private long storage; }
@@ -68,7 +68,7 @@ internal unsafe partial class Module1
 		}
 		return _Dest;
 	}
-	internal static std.Record* CopyConstructRange(std.ay _First, std.ay _Last, std.Record* _Dest, std.AllocatorOfRecord* _Al)
+	internal static std.Record* CopyConstructRange(std.VectorIteratorOfRecord _First, std.VectorIteratorOfRecord _Last, std.Record* _Dest, std.AllocatorOfRecord* _Al)
 	{
 		return CopyConstructRange(GetIteratorPointer(&_First), GetIteratorPointer(&_Last), _Dest, _Al);
 	}
