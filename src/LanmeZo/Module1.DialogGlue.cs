@@ -187,12 +187,12 @@ internal partial class Module1
         return (LanmeZo.AmbientForm)gcHandle.Target;
     }
 
-    internal static unsafe int CreateAmbientFormWindow(Microsoft.VisualC.MFC.cm* control, uint dwStyle, tagRECT* rect, CWnd* pParentWnd, int nID)
+    internal static unsafe int CreateAmbientFormWindow(Microsoft.VisualC.MFC.CWinFormsControlOfAmbientForm* control, uint dwStyle, tagRECT* rect, CWnd* pParentWnd, int nID)
     {
         return CreateManagedControl(control, typeof(LanmeZo.AmbientForm), dwStyle, rect, pParentWnd, nID);
     }
 
-    internal static unsafe void CloseAmbientFormWindow(Microsoft.VisualC.MFC.cm* control)
+    internal static unsafe void CloseAmbientFormWindow(Microsoft.VisualC.MFC.CWinFormsControlOfAmbientForm* control)
     {
         PreSubclassWindow((CWnd*)control);
     }
@@ -292,12 +292,12 @@ internal partial class Module1
         return (LanmeZo.BackgroundForm)gcHandle.Target;
     }
 
-    internal static unsafe int CreateBackgroundFormWindow(Microsoft.VisualC.MFC.cw* control, uint dwStyle, tagRECT* rect, CWnd* pParentWnd, int nID)
+    internal static unsafe int CreateBackgroundFormWindow(Microsoft.VisualC.MFC.CWinFormsControlOfBackgroundForm* control, uint dwStyle, tagRECT* rect, CWnd* pParentWnd, int nID)
     {
         return CreateManagedControl(control, typeof(LanmeZo.BackgroundForm), dwStyle, rect, pParentWnd, nID);
     }
 
-    internal static unsafe void CloseBackgroundFormWindow(Microsoft.VisualC.MFC.cw* control)
+    internal static unsafe void CloseBackgroundFormWindow(Microsoft.VisualC.MFC.CWinFormsControlOfBackgroundForm* control)
     {
         PreSubclassWindow((CWnd*)control);
     }
@@ -410,12 +410,12 @@ internal partial class Module1
         return (LanmeZo.ColorPicker)gcHandle.Target;
     }
 
-    internal static unsafe int CreateColorPickerWindow(Microsoft.VisualC.MFC.dg* control, uint dwStyle, tagRECT* rect, CWnd* pParentWnd, int nID)
+    internal static unsafe int CreateColorPickerWindow(Microsoft.VisualC.MFC.CWinFormsControlOfColorPicker* control, uint dwStyle, tagRECT* rect, CWnd* pParentWnd, int nID)
     {
         return CreateManagedControl(control, typeof(LanmeZo.ColorPicker), dwStyle, rect, pParentWnd, nID);
     }
 
-    internal static unsafe void CloseColorPickerWindow(Microsoft.VisualC.MFC.dg* control)
+    internal static unsafe void CloseColorPickerWindow(Microsoft.VisualC.MFC.CWinFormsControlOfColorPicker* control)
     {
         PreSubclassWindow((CWnd*)control);
     }
@@ -588,12 +588,12 @@ internal partial class Module1
         return wcscat_s((char*)_Dest, 260u, _Source);
     }
 
-    internal static unsafe int CreateControlPanelFormWindow(Microsoft.VisualC.MFC.dr* control, uint dwStyle, tagRECT* rect, CWnd* pParentWnd, int nID)
+    internal static unsafe int CreateControlPanelFormWindow(Microsoft.VisualC.MFC.CWinFormsControlOfControlPanelForm* control, uint dwStyle, tagRECT* rect, CWnd* pParentWnd, int nID)
     {
         return CreateManagedControl(control, typeof(LanmeZo.ControlPanelForm), dwStyle, rect, pParentWnd, nID);
     }
 
-    internal static unsafe void CloseControlPanelFormWindow(Microsoft.VisualC.MFC.dr* control)
+    internal static unsafe void CloseControlPanelFormWindow(Microsoft.VisualC.MFC.CWinFormsControlOfControlPanelForm* control)
     {
         PreSubclassWindow((CWnd*)control);
     }
@@ -708,12 +708,12 @@ internal partial class Module1
         return (LanmeZo.HdrSkyForm)gcHandle.Target;
     }
 
-    internal static unsafe int CreateHdrFormWindow(Microsoft.VisualC.MFC.eg* control, uint dwStyle, tagRECT* rect, CWnd* pParentWnd, int nID)
+    internal static unsafe int CreateHdrFormWindow(Microsoft.VisualC.MFC.CWinFormsControlOfHdrSkyForm* control, uint dwStyle, tagRECT* rect, CWnd* pParentWnd, int nID)
     {
         return CreateManagedControl(control, typeof(LanmeZo.HdrSkyForm), dwStyle, rect, pParentWnd, nID);
     }
 
-    internal static unsafe void CloseHdrFormWindow(Microsoft.VisualC.MFC.eg* control)
+    internal static unsafe void CloseHdrFormWindow(Microsoft.VisualC.MFC.CWinFormsControlOfHdrSkyForm* control)
     {
         PreSubclassWindow((CWnd*)control);
     }
@@ -787,12 +787,12 @@ internal partial class Module1
         return (LanmeZo.tabMaterials)gcHandle.Target;
     }
 
-    internal static unsafe int CreateLayerFormWindow(Microsoft.VisualC.MFC.ej* control, uint dwStyle, tagRECT* rect, CWnd* pParentWnd, int nID)
+    internal static unsafe int CreateLayerFormWindow(Microsoft.VisualC.MFC.CWinFormsControlOfLayerForm* control, uint dwStyle, tagRECT* rect, CWnd* pParentWnd, int nID)
     {
         return CreateManagedControl(control, typeof(LanmeZo.tabMaterials), dwStyle, rect, pParentWnd, nID);
     }
 
-    internal static unsafe void CloseLayerFormWindow(Microsoft.VisualC.MFC.ej* control)
+    internal static unsafe void CloseLayerFormWindow(Microsoft.VisualC.MFC.CWinFormsControlOfLayerForm* control)
     {
         PreSubclassWindow((CWnd*)control);
     }
@@ -861,12 +861,12 @@ internal partial class Module1
         return (LanmeZo.LightsForm)gcHandle.Target;
     }
 
-    internal static unsafe int CreateLightsFormWindow(Microsoft.VisualC.MFC.en* control, uint dwStyle, tagRECT* rect, CWnd* pParentWnd, int nID)
+    internal static unsafe int CreateLightsFormWindow(Microsoft.VisualC.MFC.CWinFormsControlOfLightsForm* control, uint dwStyle, tagRECT* rect, CWnd* pParentWnd, int nID)
     {
         return CreateManagedControl(control, typeof(LanmeZo.LightsForm), dwStyle, rect, pParentWnd, nID);
     }
 
-    internal static unsafe void CloseLightsFormWindow(Microsoft.VisualC.MFC.en* control)
+    internal static unsafe void CloseLightsFormWindow(Microsoft.VisualC.MFC.CWinFormsControlOfLightsForm* control)
     {
         PreSubclassWindow((CWnd*)control);
     }

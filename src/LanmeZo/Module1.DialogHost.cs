@@ -148,13 +148,13 @@ internal unsafe partial class Module1
     // Form getters.
 
     // CWinFormsControl<T>::CreateManagedControl(typeof(T), ...)
-    internal static int CreateManagedControl(cm* e, Type t, uint dwStyle, tagRECT* rect, CWnd* pParentWnd, int nID) { return HostWindows.CreateControl((CWnd*)e, t, dwStyle, rect, pParentWnd, nID); }
-    internal static int CreateManagedControl(cw* e, Type t, uint dwStyle, tagRECT* rect, CWnd* pParentWnd, int nID) { return HostWindows.CreateControl((CWnd*)e, t, dwStyle, rect, pParentWnd, nID); }
-    internal static int CreateManagedControl(dg* e, Type t, uint dwStyle, tagRECT* rect, CWnd* pParentWnd, int nID) { return HostWindows.CreateControl((CWnd*)e, t, dwStyle, rect, pParentWnd, nID); }
-    internal static int CreateManagedControl(dr* e, Type t, uint dwStyle, tagRECT* rect, CWnd* pParentWnd, int nID) { return HostWindows.CreateControl((CWnd*)e, t, dwStyle, rect, pParentWnd, nID); }
-    internal static int CreateManagedControl(eg* e, Type t, uint dwStyle, tagRECT* rect, CWnd* pParentWnd, int nID) { return HostWindows.CreateControl((CWnd*)e, t, dwStyle, rect, pParentWnd, nID); }
-    internal static int CreateManagedControl(ej* e, Type t, uint dwStyle, tagRECT* rect, CWnd* pParentWnd, int nID) { return HostWindows.CreateControl((CWnd*)e, t, dwStyle, rect, pParentWnd, nID); }
-    internal static int CreateManagedControl(en* e, Type t, uint dwStyle, tagRECT* rect, CWnd* pParentWnd, int nID) { return HostWindows.CreateControl((CWnd*)e, t, dwStyle, rect, pParentWnd, nID); }
+    internal static int CreateManagedControl(CWinFormsControlOfAmbientForm* e, Type t, uint dwStyle, tagRECT* rect, CWnd* pParentWnd, int nID) { return HostWindows.CreateControl((CWnd*)e, t, dwStyle, rect, pParentWnd, nID); }
+    internal static int CreateManagedControl(CWinFormsControlOfBackgroundForm* e, Type t, uint dwStyle, tagRECT* rect, CWnd* pParentWnd, int nID) { return HostWindows.CreateControl((CWnd*)e, t, dwStyle, rect, pParentWnd, nID); }
+    internal static int CreateManagedControl(CWinFormsControlOfColorPicker* e, Type t, uint dwStyle, tagRECT* rect, CWnd* pParentWnd, int nID) { return HostWindows.CreateControl((CWnd*)e, t, dwStyle, rect, pParentWnd, nID); }
+    internal static int CreateManagedControl(CWinFormsControlOfControlPanelForm* e, Type t, uint dwStyle, tagRECT* rect, CWnd* pParentWnd, int nID) { return HostWindows.CreateControl((CWnd*)e, t, dwStyle, rect, pParentWnd, nID); }
+    internal static int CreateManagedControl(CWinFormsControlOfHdrSkyForm* e, Type t, uint dwStyle, tagRECT* rect, CWnd* pParentWnd, int nID) { return HostWindows.CreateControl((CWnd*)e, t, dwStyle, rect, pParentWnd, nID); }
+    internal static int CreateManagedControl(CWinFormsControlOfLayerForm* e, Type t, uint dwStyle, tagRECT* rect, CWnd* pParentWnd, int nID) { return HostWindows.CreateControl((CWnd*)e, t, dwStyle, rect, pParentWnd, nID); }
+    internal static int CreateManagedControl(CWinFormsControlOfLightsForm* e, Type t, uint dwStyle, tagRECT* rect, CWnd* pParentWnd, int nID) { return HostWindows.CreateControl((CWnd*)e, t, dwStyle, rect, pParentWnd, nID); }
     internal static int CreateManagedControl(er* e, Type t, uint dwStyle, tagRECT* rect, CWnd* pParentWnd, int nID) { return HostWindows.CreateControl((CWnd*)e, t, dwStyle, rect, pParentWnd, nID); }
     internal static int Create(ObjPropFormControl* e, Type t, uint dwStyle, tagRECT* rect, CWnd* pParentWnd, int nID) { return HostWindows.CreateControl((CWnd*)e, t, dwStyle, rect, pParentWnd, nID); }
     internal static int Create(PresetsFormControl* e, Type t, uint dwStyle, tagRECT* rect, CWnd* pParentWnd, int nID) { return HostWindows.CreateControl((CWnd*)e, t, dwStyle, rect, pParentWnd, nID); }

@@ -362,7 +362,7 @@ internal partial class Module1
 		return result;
 	}
 
-	internal unsafe static LanmeZo.AmbientForm GetHostedAmbientForm(Microsoft.VisualC.MFC.cm* pThis)
+	internal unsafe static LanmeZo.AmbientForm GetHostedAmbientForm(Microsoft.VisualC.MFC.CWinFormsControlOfAmbientForm* pThis)
 	{
 		LanmeZo.AmbientForm result = null;
 		CWinFormsControlSite* site = *(CWinFormsControlSite**)((nint)pThis + 80);
@@ -374,13 +374,13 @@ internal partial class Module1
 		return result;
 	}
 
-	internal unsafe static int CreateManagedControl(Microsoft.VisualC.MFC.cm* pThis, uint dwStyle, tagRECT* rect, CWnd* pParentWnd, int nID)
+	internal unsafe static int CreateManagedControl(Microsoft.VisualC.MFC.CWinFormsControlOfAmbientForm* pThis, uint dwStyle, tagRECT* rect, CWnd* pParentWnd, int nID)
 	{
 		int result = CreateManagedControl(pThis, typeof(LanmeZo.AmbientForm), dwStyle, rect, pParentWnd, nID);
 		return result;
 	}
 
-	internal unsafe static void PreSubclassAmbientFormControl(Microsoft.VisualC.MFC.cm* pThis)
+	internal unsafe static void PreSubclassAmbientFormControl(Microsoft.VisualC.MFC.CWinFormsControlOfAmbientForm* pThis)
 	{
 		brb((CWnd*)pThis);
 	}
@@ -527,7 +527,7 @@ internal partial class Module1
 		return result;
 	}
 
-	internal unsafe static LanmeZo.BackgroundForm GetHostedBackgroundForm(Microsoft.VisualC.MFC.cw* pThis)
+	internal unsafe static LanmeZo.BackgroundForm GetHostedBackgroundForm(Microsoft.VisualC.MFC.CWinFormsControlOfBackgroundForm* pThis)
 	{
 		LanmeZo.BackgroundForm result = null;
 		CWinFormsControlSite* site = *(CWinFormsControlSite**)((nint)pThis + 80);
@@ -539,13 +539,13 @@ internal partial class Module1
 		return result;
 	}
 
-	internal unsafe static int CreateManagedControl(Microsoft.VisualC.MFC.cw* pThis, uint dwStyle, tagRECT* rect, CWnd* pParentWnd, int nID)
+	internal unsafe static int CreateManagedControl(Microsoft.VisualC.MFC.CWinFormsControlOfBackgroundForm* pThis, uint dwStyle, tagRECT* rect, CWnd* pParentWnd, int nID)
 	{
 		int result = CreateManagedControl(pThis, typeof(LanmeZo.BackgroundForm), dwStyle, rect, pParentWnd, nID);
 		return result;
 	}
 
-	internal unsafe static void PreSubclassBackgroundFormControl(Microsoft.VisualC.MFC.cw* pThis)
+	internal unsafe static void PreSubclassBackgroundFormControl(Microsoft.VisualC.MFC.CWinFormsControlOfBackgroundForm* pThis)
 	{
 		brb((CWnd*)pThis);
 	}
@@ -758,7 +758,7 @@ internal partial class Module1
 		return result;
 	}
 
-	internal unsafe static LanmeZo.ColorPicker GetHostedColorPicker(Microsoft.VisualC.MFC.dg* pThis)
+	internal unsafe static LanmeZo.ColorPicker GetHostedColorPicker(Microsoft.VisualC.MFC.CWinFormsControlOfColorPicker* pThis)
 	{
 		LanmeZo.ColorPicker result = null;
 		CWinFormsControlSite* site = *(CWinFormsControlSite**)((nint)pThis + 80);
@@ -770,13 +770,13 @@ internal partial class Module1
 		return result;
 	}
 
-	internal unsafe static int CreateManagedControl(Microsoft.VisualC.MFC.dg* pThis, uint dwStyle, tagRECT* rect, CWnd* pParentWnd, int nID)
+	internal unsafe static int CreateManagedControl(Microsoft.VisualC.MFC.CWinFormsControlOfColorPicker* pThis, uint dwStyle, tagRECT* rect, CWnd* pParentWnd, int nID)
 	{
 		int result = CreateManagedControl(pThis, typeof(LanmeZo.ColorPicker), dwStyle, rect, pParentWnd, nID);
 		return result;
 	}
 
-	internal unsafe static void PreSubclassColorPickerControl(Microsoft.VisualC.MFC.dg* pThis)
+	internal unsafe static void PreSubclassColorPickerControl(Microsoft.VisualC.MFC.CWinFormsControlOfColorPicker* pThis)
 	{
 		brb((CWnd*)pThis);
 	}

@@ -277,7 +277,7 @@ internal unsafe partial class Module1
     internal static int PickColor(float* pCol, CWnd* pParent)
     {
         CColorPickerDlg* dlg = (CColorPickerDlg*)calloc(1u, (uint)sizeof(CColorPickerDlg));
-        dg* ctrl = (dg*)calloc(1u, (uint)sizeof(dg));
+        CWinFormsControlOfColorPicker* ctrl = (CWinFormsControlOfColorPicker*)calloc(1u, (uint)sizeof(CWinFormsControlOfColorPicker));
         try
         {
             ConstructColorPickerDlgWithParent(dlg, (nint)pParent);

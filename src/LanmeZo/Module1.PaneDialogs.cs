@@ -167,7 +167,7 @@ internal unsafe partial class Module1
     return wcscat_s((char*)_Dest, 260U, _Source);
   }
 
-  internal static unsafe ControlPanelForm GetHostedControlPanelForm(Microsoft.VisualC.MFC.dr* e)
+  internal static unsafe ControlPanelForm GetHostedControlPanelForm(Microsoft.VisualC.MFC.CWinFormsControlOfControlPanelForm* e)
   {
     ControlPanelForm controlPanelForm = (ControlPanelForm)null;
     Microsoft.VisualC.MFC.CWinFormsControlSite* controlSite = *(Microsoft.VisualC.MFC.CWinFormsControlSite**)((nint)e + 80);
@@ -179,12 +179,12 @@ internal unsafe partial class Module1
     return controlPanelForm;
   }
 
-  internal static unsafe int CreateManagedControl(Microsoft.VisualC.MFC.dr* e, uint dwStyle, tagRECT* rect, CWnd* pParentWnd, int nID)
+  internal static unsafe int CreateManagedControl(Microsoft.VisualC.MFC.CWinFormsControlOfControlPanelForm* e, uint dwStyle, tagRECT* rect, CWnd* pParentWnd, int nID)
   {
     return CreateManagedControl(e, typeof (ControlPanelForm), dwStyle, rect, pParentWnd, nID);
   }
 
-  internal static unsafe void PreSubclassControlPanelFormWindow(Microsoft.VisualC.MFC.dr* e)
+  internal static unsafe void PreSubclassControlPanelFormWindow(Microsoft.VisualC.MFC.CWinFormsControlOfControlPanelForm* e)
   {
     brb((CWnd*)e);
   }
@@ -351,7 +351,7 @@ internal unsafe partial class Module1
     return (HdrSkyForm)GCHandle.FromIntPtr(new System.IntPtr(*(int*)e)).Target;
   }
 
-  internal static unsafe HdrSkyForm GetHostedHdrSkyForm(Microsoft.VisualC.MFC.eg* e)
+  internal static unsafe HdrSkyForm GetHostedHdrSkyForm(Microsoft.VisualC.MFC.CWinFormsControlOfHdrSkyForm* e)
   {
     HdrSkyForm hdrForm = (HdrSkyForm)null;
     Microsoft.VisualC.MFC.CWinFormsControlSite* controlSite = *(Microsoft.VisualC.MFC.CWinFormsControlSite**)((nint)e + 80);
@@ -363,12 +363,12 @@ internal unsafe partial class Module1
     return hdrForm;
   }
 
-  internal static unsafe int CreateManagedControl(Microsoft.VisualC.MFC.eg* e, uint dwStyle, tagRECT* rect, CWnd* pParentWnd, int nID)
+  internal static unsafe int CreateManagedControl(Microsoft.VisualC.MFC.CWinFormsControlOfHdrSkyForm* e, uint dwStyle, tagRECT* rect, CWnd* pParentWnd, int nID)
   {
     return CreateManagedControl(e, typeof (HdrSkyForm), dwStyle, rect, pParentWnd, nID);
   }
 
-  internal static unsafe void PreSubclassHdrSkyFormWindow(Microsoft.VisualC.MFC.eg* e)
+  internal static unsafe void PreSubclassHdrSkyFormWindow(Microsoft.VisualC.MFC.CWinFormsControlOfHdrSkyForm* e)
   {
     brb((CWnd*)e);
   }
@@ -447,7 +447,7 @@ internal unsafe partial class Module1
     return (tabMaterials)GCHandle.FromIntPtr(new System.IntPtr(*(int*)e)).Target;
   }
 
-  internal static unsafe tabMaterials GetHostedLayerForm(Microsoft.VisualC.MFC.ej* e)
+  internal static unsafe tabMaterials GetHostedLayerForm(Microsoft.VisualC.MFC.CWinFormsControlOfLayerForm* e)
   {
     tabMaterials layerForm = (tabMaterials)null;
     Microsoft.VisualC.MFC.CWinFormsControlSite* controlSite = *(Microsoft.VisualC.MFC.CWinFormsControlSite**)((nint)e + 80);
@@ -459,12 +459,12 @@ internal unsafe partial class Module1
     return layerForm;
   }
 
-  internal static unsafe int CreateManagedControl(Microsoft.VisualC.MFC.ej* e, uint dwStyle, tagRECT* rect, CWnd* pParentWnd, int nID)
+  internal static unsafe int CreateManagedControl(Microsoft.VisualC.MFC.CWinFormsControlOfLayerForm* e, uint dwStyle, tagRECT* rect, CWnd* pParentWnd, int nID)
   {
     return CreateManagedControl(e, typeof (tabMaterials), dwStyle, rect, pParentWnd, nID);
   }
 
-  internal static unsafe void PreSubclassLayerFormWindow(Microsoft.VisualC.MFC.ej* e)
+  internal static unsafe void PreSubclassLayerFormWindow(Microsoft.VisualC.MFC.CWinFormsControlOfLayerForm* e)
   {
     brb((CWnd*)e);
   }
@@ -602,7 +602,7 @@ internal unsafe partial class Module1
     return (LightsForm)GCHandle.FromIntPtr(new System.IntPtr(*(int*)e)).Target;
   }
 
-  internal static unsafe LightsForm GetHostedLightsForm(Microsoft.VisualC.MFC.en* e)
+  internal static unsafe LightsForm GetHostedLightsForm(Microsoft.VisualC.MFC.CWinFormsControlOfLightsForm* e)
   {
     LightsForm lightsForm = (LightsForm)null;
     Microsoft.VisualC.MFC.CWinFormsControlSite* controlSite = *(Microsoft.VisualC.MFC.CWinFormsControlSite**)((nint)e + 80);
@@ -614,12 +614,12 @@ internal unsafe partial class Module1
     return lightsForm;
   }
 
-  internal static unsafe int CreateManagedControl(Microsoft.VisualC.MFC.en* e, uint dwStyle, tagRECT* rect, CWnd* pParentWnd, int nID)
+  internal static unsafe int CreateManagedControl(Microsoft.VisualC.MFC.CWinFormsControlOfLightsForm* e, uint dwStyle, tagRECT* rect, CWnd* pParentWnd, int nID)
   {
     return CreateManagedControl(e, typeof (LightsForm), dwStyle, rect, pParentWnd, nID);
   }
 
-  internal static unsafe void PreSubclassLightsFormWindow(Microsoft.VisualC.MFC.en* e)
+  internal static unsafe void PreSubclassLightsFormWindow(Microsoft.VisualC.MFC.CWinFormsControlOfLightsForm* e)
   {
     brb((CWnd*)e);
   }

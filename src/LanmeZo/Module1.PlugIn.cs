@@ -114,7 +114,7 @@ internal unsafe partial class Module1
         PlugInDialog d = new PlugInDialog { Dlg = dlg, Doc = doc };
         OpenDialogs.Add(d);
         ArWinFormDlgOnInitDialog((CArWinFormDlg*)dlg);
-        dr* ctrl = (dr*)calloc(1u, (uint)sizeof(dr));
+        CWinFormsControlOfControlPanelForm* ctrl = (CWinFormsControlOfControlPanelForm*)calloc(1u, (uint)sizeof(CWinFormsControlOfControlPanelForm));
         d.Ctrl = (CWnd*)ctrl;
         tagRECT rect;
         WndGetClientRect((CWnd*)dlg, &rect);
@@ -187,7 +187,7 @@ internal unsafe partial class Module1
             {
                 CLightsDlg* dlg = (CLightsDlg*)NewDialog(d, sizeof(CLightsDlg), pParent);
                 DoInitLightsDlg(dlg);
-                en* ctrl = (en*)InitPane(d, sizeof(en));
+                CWinFormsControlOfLightsForm* ctrl = (CWinFormsControlOfLightsForm*)InitPane(d, sizeof(CWinFormsControlOfLightsForm));
                 CreateManagedControl(ctrl, HostWindows.WS_CHILD | HostWindows.WS_VISIBLE, null, (CWnd*)dlg, 1001);
                 LightsForm form = GetHostedLightsForm(ctrl);
                 SetLightsForm((em*)((nint)dlg + 680), form);
@@ -211,7 +211,7 @@ internal unsafe partial class Module1
             {
                 CLayerDlg* dlg = (CLayerDlg*)NewDialog(d, sizeof(CLayerDlg), pParent);
                 DoInitLayerDlg(dlg);
-                ej* ctrl = (ej*)InitPane(d, sizeof(ej));
+                CWinFormsControlOfLayerForm* ctrl = (CWinFormsControlOfLayerForm*)InitPane(d, sizeof(CWinFormsControlOfLayerForm));
                 CreateManagedControl(ctrl, HostWindows.WS_CHILD | HostWindows.WS_VISIBLE, null, (CWnd*)dlg, 1002);
                 tabMaterials form = GetHostedLayerForm(ctrl);
                 SetLayerForm((ei*)((nint)dlg + 120), form);
@@ -303,7 +303,7 @@ internal unsafe partial class Module1
             {
                 CHdrDlg* dlg = (CHdrDlg*)NewDialog(d, sizeof(CHdrDlg), pParent);
                 DoInitHdrDlg(dlg);
-                eg* ctrl = (eg*)InitPane(d, sizeof(eg));
+                CWinFormsControlOfHdrSkyForm* ctrl = (CWinFormsControlOfHdrSkyForm*)InitPane(d, sizeof(CWinFormsControlOfHdrSkyForm));
                 CreateManagedControl(ctrl, HostWindows.WS_CHILD | HostWindows.WS_VISIBLE, null, (CWnd*)dlg, 1007);
                 HdrSkyForm form = GetHostedHdrSkyForm(ctrl);
                 SetHdrSkyForm((ef*)((nint)dlg + 120), form);
@@ -317,7 +317,7 @@ internal unsafe partial class Module1
             {
                 CAmbientDlg* dlg = (CAmbientDlg*)NewDialog(d, sizeof(CAmbientDlg), pParent);
                 ConstructorCAmbientDlg(dlg);
-                cm* ctrl = (cm*)InitPane(d, sizeof(cm));
+                CWinFormsControlOfAmbientForm* ctrl = (CWinFormsControlOfAmbientForm*)InitPane(d, sizeof(CWinFormsControlOfAmbientForm));
                 CreateManagedControl(ctrl, HostWindows.WS_CHILD | HostWindows.WS_VISIBLE, null, (CWnd*)dlg, 1008);
                 AmbientForm form = GetHostedAmbientForm(ctrl);
                 SetAmbientForm(*(cl**)((nint)dlg + 120), form);
@@ -331,7 +331,7 @@ internal unsafe partial class Module1
             {
                 CBackgroundDlg* dlg = (CBackgroundDlg*)NewDialog(d, sizeof(CBackgroundDlg), pParent);
                 ConstructorCBackgroundDlg(dlg);
-                cw* ctrl = (cw*)InitPane(d, sizeof(cw));
+                CWinFormsControlOfBackgroundForm* ctrl = (CWinFormsControlOfBackgroundForm*)InitPane(d, sizeof(CWinFormsControlOfBackgroundForm));
                 CreateManagedControl(ctrl, HostWindows.WS_CHILD | HostWindows.WS_VISIBLE, null, (CWnd*)dlg, 1009);
                 BackgroundForm form = GetHostedBackgroundForm(ctrl);
                 SetBackgroundForm(*(cv**)((nint)dlg + 120), form);
