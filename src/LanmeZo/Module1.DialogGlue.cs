@@ -935,12 +935,12 @@ internal partial class Module1
         return (LanmeZo.tabMaterials)gcHandle.Target;
     }
 
-    internal static unsafe int CreateMaterialListFormWindow(Microsoft.VisualC.MFC.er* control, uint dwStyle, tagRECT* rect, CWnd* pParentWnd, int nID)
+    internal static unsafe int CreateMaterialListFormWindow(Microsoft.VisualC.MFC.CWinFormsControlOfMaterialListForm* control, uint dwStyle, tagRECT* rect, CWnd* pParentWnd, int nID)
     {
         return CreateManagedControl(control, typeof(LanmeZo.tabMaterials), dwStyle, rect, pParentWnd, nID);
     }
 
-    internal static unsafe void CloseMaterialListFormWindow(Microsoft.VisualC.MFC.er* control)
+    internal static unsafe void CloseMaterialListFormWindow(Microsoft.VisualC.MFC.CWinFormsControlOfMaterialListForm* control)
     {
         PreSubclassWindow((CWnd*)control);
     }
@@ -977,12 +977,12 @@ internal partial class Module1
         return (LanmeZo.ObjPropForm)gcHandle.Target;
     }
 
-    internal static unsafe int CreateObjPropFormWindow(Microsoft.VisualC.MFC.et* control, uint dwStyle, tagRECT* rect, CWnd* pParentWnd, int nID)
+    internal static unsafe int CreateObjPropFormWindow(Microsoft.VisualC.MFC.CWinFormsControlOfObjPropForm* control, uint dwStyle, tagRECT* rect, CWnd* pParentWnd, int nID)
     {
         return CreateManagedControl(control, typeof(LanmeZo.ObjPropForm), dwStyle, rect, pParentWnd, nID);
     }
 
-    internal static unsafe void CloseObjPropFormWindow(Microsoft.VisualC.MFC.et* control)
+    internal static unsafe void CloseObjPropFormWindow(Microsoft.VisualC.MFC.CWinFormsControlOfObjPropForm* control)
     {
         PreSubclassWindow((CWnd*)control);
     }
@@ -1050,12 +1050,12 @@ internal partial class Module1
         return (LanmeZo.PresetsForm)gcHandle.Target;
     }
 
-    internal static unsafe int CreatePresetsFormWindow(Microsoft.VisualC.MFC.ev* control, uint dwStyle, tagRECT* rect, CWnd* pParentWnd, int nID)
+    internal static unsafe int CreatePresetsFormWindow(Microsoft.VisualC.MFC.CWinFormsControlOfPresetsForm* control, uint dwStyle, tagRECT* rect, CWnd* pParentWnd, int nID)
     {
         return CreateManagedControl(control, typeof(LanmeZo.PresetsForm), dwStyle, rect, pParentWnd, nID);
     }
 
-    internal static unsafe void ClosePresetsFormWindow(Microsoft.VisualC.MFC.ev* control)
+    internal static unsafe void ClosePresetsFormWindow(Microsoft.VisualC.MFC.CWinFormsControlOfPresetsForm* control)
     {
         PreSubclassWindow((CWnd*)control);
     }
@@ -1180,12 +1180,12 @@ internal partial class Module1
         return (LanmeZo.RenderForm)gcHandle.Target;
     }
 
-    internal static unsafe int CreateRenderFormWindow(Microsoft.VisualC.MFC.fc* control, uint dwStyle, tagRECT* rect, CWnd* pParentWnd, int nID)
+    internal static unsafe int CreateRenderFormWindow(Microsoft.VisualC.MFC.CWinFormsControlOfRenderForm* control, uint dwStyle, tagRECT* rect, CWnd* pParentWnd, int nID)
     {
         return CreateManagedControl(control, typeof(LanmeZo.RenderForm), dwStyle, rect, pParentWnd, nID);
     }
 
-    internal static unsafe void CloseRenderFormWindow(Microsoft.VisualC.MFC.fc* control)
+    internal static unsafe void CloseRenderFormWindow(Microsoft.VisualC.MFC.CWinFormsControlOfRenderForm* control)
     {
         PreSubclassWindow((CWnd*)control);
     }
@@ -1248,12 +1248,12 @@ internal partial class Module1
         return (LanmeZo.RenderSettings)gcHandle.Target;
     }
 
-    internal static unsafe int CreateRenderSettingsFormWindow(Microsoft.VisualC.MFC.fh* control, uint dwStyle, tagRECT* rect, CWnd* pParentWnd, int nID)
+    internal static unsafe int CreateRenderSettingsFormWindow(Microsoft.VisualC.MFC.CWinFormsControlOfRenderSettings* control, uint dwStyle, tagRECT* rect, CWnd* pParentWnd, int nID)
     {
         return CreateManagedControl(control, typeof(LanmeZo.RenderSettings), dwStyle, rect, pParentWnd, nID);
     }
 
-    internal static unsafe void CloseRenderSettingsFormWindow(Microsoft.VisualC.MFC.fh* control)
+    internal static unsafe void CloseRenderSettingsFormWindow(Microsoft.VisualC.MFC.CWinFormsControlOfRenderSettings* control)
     {
         PreSubclassWindow((CWnd*)control);
     }
@@ -1334,12 +1334,12 @@ internal partial class Module1
         return (LanmeZo.RTForm)gcHandle.Target;
     }
 
-    internal static unsafe int CreateRTFormWindow(Microsoft.VisualC.MFC.fk* control, uint dwStyle, tagRECT* rect, CWnd* pParentWnd, int nID)
+    internal static unsafe int CreateRTFormWindow(Microsoft.VisualC.MFC.CWinFormsControlOfRTForm* control, uint dwStyle, tagRECT* rect, CWnd* pParentWnd, int nID)
     {
         return CreateManagedControl(control, typeof(LanmeZo.RTForm), dwStyle, rect, pParentWnd, nID);
     }
 
-    internal static unsafe void CloseRTFormWindow(Microsoft.VisualC.MFC.fk* control)
+    internal static unsafe void CloseRTFormWindow(Microsoft.VisualC.MFC.CWinFormsControlOfRTForm* control)
     {
         PreSubclassWindow((CWnd*)control);
     }
@@ -1402,12 +1402,12 @@ internal partial class Module1
         return (ArSunForm.SunForm)gcHandle.Target;
     }
 
-    internal static unsafe int CreateSunFormWindow(Microsoft.VisualC.MFC.fn* control, uint dwStyle, tagRECT* rect, CWnd* pParentWnd, int nID)
+    internal static unsafe int CreateSunFormWindow(Microsoft.VisualC.MFC.CWinFormsControlOfSunForm* control, uint dwStyle, tagRECT* rect, CWnd* pParentWnd, int nID)
     {
         return CreateManagedControl(control, typeof(ArSunForm.SunForm), dwStyle, rect, pParentWnd, nID);
     }
 
-    internal static unsafe void CloseSunFormWindow(Microsoft.VisualC.MFC.fn* control)
+    internal static unsafe void CloseSunFormWindow(Microsoft.VisualC.MFC.CWinFormsControlOfSunForm* control)
     {
         PreSubclassWindow((CWnd*)control);
     }

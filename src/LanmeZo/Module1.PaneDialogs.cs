@@ -734,7 +734,7 @@ internal unsafe partial class Module1
     return (tabMaterials)GCHandle.FromIntPtr(new System.IntPtr(*(int*)e)).Target;
   }
 
-  internal static unsafe tabMaterials GetHostedMaterialListForm(Microsoft.VisualC.MFC.er* e)
+  internal static unsafe tabMaterials GetHostedMaterialListForm(Microsoft.VisualC.MFC.CWinFormsControlOfMaterialListForm* e)
   {
     tabMaterials materialListForm = (tabMaterials)null;
     Microsoft.VisualC.MFC.CWinFormsControlSite* controlSite = *(Microsoft.VisualC.MFC.CWinFormsControlSite**)((nint)e + 80);
@@ -746,12 +746,12 @@ internal unsafe partial class Module1
     return materialListForm;
   }
 
-  internal static unsafe int CreateManagedControl(Microsoft.VisualC.MFC.er* e, uint dwStyle, tagRECT* rect, CWnd* pParentWnd, int nID)
+  internal static unsafe int CreateManagedControl(Microsoft.VisualC.MFC.CWinFormsControlOfMaterialListForm* e, uint dwStyle, tagRECT* rect, CWnd* pParentWnd, int nID)
   {
     return CreateManagedControl(e, typeof (tabMaterials), dwStyle, rect, pParentWnd, nID);
   }
 
-  internal static unsafe void PreSubclassMaterialListFormWindow(Microsoft.VisualC.MFC.er* e)
+  internal static unsafe void PreSubclassMaterialListFormWindow(Microsoft.VisualC.MFC.CWinFormsControlOfMaterialListForm* e)
   {
     brb((CWnd*)e);
   }

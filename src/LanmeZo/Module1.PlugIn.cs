@@ -225,7 +225,7 @@ internal unsafe partial class Module1
             {
                 CMaterialListDlg* dlg = (CMaterialListDlg*)NewDialog(d, sizeof(CMaterialListDlg), pParent);
                 DoInitMaterialListDlg(dlg);
-                er* ctrl = (er*)InitPane(d, sizeof(er));
+                CWinFormsControlOfMaterialListForm* ctrl = (CWinFormsControlOfMaterialListForm*)InitPane(d, sizeof(CWinFormsControlOfMaterialListForm));
                 CreateManagedControl(ctrl, HostWindows.WS_CHILD | HostWindows.WS_VISIBLE, null, (CWnd*)dlg, 1003);
                 tabMaterials form = GetHostedMaterialListForm(ctrl);
                 SetMaterialListForm((eq*)((nint)dlg + 120), form);

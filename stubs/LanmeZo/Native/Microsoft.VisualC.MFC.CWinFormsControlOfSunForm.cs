@@ -1,5 +1,5 @@
 /*
- * Stand-in for an MFC CWinFormsControl template instance: fk belongs to outside code that is not here. Only pointers to it
+ * Stand-in for an MFC CWinFormsControl template instance: CWinFormsControlOfSunForm belongs to outside code that is not here. Only pointers to it
  * pass through this code, so it is declared as a sized native struct.
  */
 using System.Runtime.CompilerServices;
@@ -9,7 +9,7 @@ using Microsoft.VisualC;
 namespace Microsoft.VisualC.MFC
 {
     [StructLayout(LayoutKind.Sequential, Size = 88), NativeCppClass, MiscellaneousBits(64), DebugInfoInPDB]
-    public struct fk
+    public struct CWinFormsControlOfSunForm
     {
     }
 }
