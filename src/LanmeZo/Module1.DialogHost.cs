@@ -133,10 +133,10 @@ internal unsafe partial class Module1
     }
 
     // Destructors of the form holders.
-    internal static void ReleaseAmbientDlgControl(CAmbientDlgControl* p) { FreeAmbientForm((cl*)p); }
-    internal static void ReleaseColorPickerDlgControl(CColorPickerDlgControl* p) { FreeColorPicker((df*)p); }
-    internal static void ReleaseControlPanelPtr(CControlPanelPtr* p) { FreeControlPanelForm((dp*)p); }
-    internal static void ReleaseCCPInput(CCPInput* p) { FreeControlPanelForm((dp*)((nint)p + 4)); }
+    internal static void ReleaseAmbientDlgControl(CAmbientDlgControl* p) { FreeAmbientForm((GcrootOfAmbientForm*)p); }
+    internal static void ReleaseColorPickerDlgControl(CColorPickerDlgControl* p) { FreeColorPicker((GcrootOfColorPicker*)p); }
+    internal static void ReleaseControlPanelPtr(CControlPanelPtr* p) { FreeControlPanelForm((GcrootOfControlPanelForm*)p); }
+    internal static void ReleaseCCPInput(CCPInput* p) { FreeControlPanelForm((GcrootOfControlPanelForm*)((nint)p + 4)); }
     internal static void ReleaseLayerDlgControl(CLayerDlgControl* p) { FreeLayerForm((ei*)p); }
     internal static void ReleaseLightsDlgControl(CLightsDlgControl* p) { FreeLightsForm((em*)p); }
     internal static void ReleaseMaterialListDlgControl(CMaterialListDlgControl* p) { FreeMaterialListForm((eq*)p); }

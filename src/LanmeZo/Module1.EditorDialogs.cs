@@ -231,9 +231,9 @@ internal partial class Module1
 	internal unsafe static Control ControlSiteGetControl(CWinFormsControlSite* pThis)
 	{
 		Control result = null;
-		result = ReadEventsHelper((ck*)((nint)pThis + 240)).Control;
+		result = ReadEventsHelper((GcrootOfCWinFormsEventsHelper*)((nint)pThis + 240)).Control;
 		int i;
-		if (GetEventsHelper((ck*)((nint)pThis + 240)) != null && result != null)
+		if (GetEventsHelper((GcrootOfCWinFormsEventsHelper*)((nint)pThis + 240)) != null && result != null)
 		{
 			i = 1;
 		}
@@ -296,7 +296,7 @@ internal partial class Module1
 
 	internal unsafe static void AmbientDlgReset(CAmbientDlg* pThis)
 	{
-		GetAmbientForm(*(cl**)((nint)pThis + 120)).Reset();
+		GetAmbientForm(*(GcrootOfAmbientForm**)((nint)pThis + 120)).Reset();
 	}
 
 	internal unsafe static void AmbientDlgDoDataExchange(CAmbientDlg* pThis, CDataExchange* pDX)
@@ -312,24 +312,24 @@ internal partial class Module1
 
 	internal unsafe static CAmbientDlgControl* ConstructorCAmbientDlgControl(CAmbientDlgControl* pThis)
 	{
-		AllocAmbientForm((cl*)pThis);
+		AllocAmbientForm((GcrootOfAmbientForm*)pThis);
 		return pThis;
 	}
 
-	internal unsafe static CWinFormsEventsHelper GetEventsHelper(ck* pThis)
+	internal unsafe static CWinFormsEventsHelper GetEventsHelper(GcrootOfCWinFormsEventsHelper* pThis)
 	{
 		CWinFormsEventsHelper result = (CWinFormsEventsHelper)(((GCHandle)new IntPtr(*(int*)pThis)).Target);
 		return result;
 	}
 
-	internal unsafe static CWinFormsEventsHelper ReadEventsHelper(ck* pThis)
+	internal unsafe static CWinFormsEventsHelper ReadEventsHelper(GcrootOfCWinFormsEventsHelper* pThis)
 	{
 		CWinFormsEventsHelper result = (CWinFormsEventsHelper)(((GCHandle)new IntPtr(*(int*)pThis)).Target);
 		return result;
 	}
 
 	[DebuggerStepThrough]
-	internal unsafe static cl* AllocAmbientForm(cl* pThis)
+	internal unsafe static GcrootOfAmbientForm* AllocAmbientForm(GcrootOfAmbientForm* pThis)
 	{
 		IntPtr intPtr = (IntPtr)GCHandle.Alloc(null);
 		*(int*)pThis = (int)intPtr;
@@ -337,7 +337,7 @@ internal partial class Module1
 	}
 
 	[DebuggerStepThrough]
-	internal unsafe static void FreeAmbientForm(cl* pThis)
+	internal unsafe static void FreeAmbientForm(GcrootOfAmbientForm* pThis)
 	{
 		IntPtr intPtr = new IntPtr(*(int*)pThis);
 		GCHandle gCHandle = (GCHandle)intPtr;
@@ -346,9 +346,9 @@ internal partial class Module1
 	}
 
 	[DebuggerStepThrough]
-	internal unsafe static cl* SetAmbientForm(cl* pThis, LanmeZo.AmbientForm value)
+	internal unsafe static GcrootOfAmbientForm* SetAmbientForm(GcrootOfAmbientForm* pThis, LanmeZo.AmbientForm value)
 	{
-		cl* result;
+		GcrootOfAmbientForm* result;
 		IntPtr intPtr = new IntPtr(*(int*)pThis);
 		GCHandle gCHandle = (GCHandle)intPtr;
 		gCHandle.Target = value;
@@ -356,7 +356,7 @@ internal partial class Module1
 		return result;
 	}
 
-	internal unsafe static LanmeZo.AmbientForm GetAmbientForm(cl* pThis)
+	internal unsafe static LanmeZo.AmbientForm GetAmbientForm(GcrootOfAmbientForm* pThis)
 	{
 		LanmeZo.AmbientForm result = (LanmeZo.AmbientForm)(((GCHandle)new IntPtr(*(int*)pThis)).Target);
 		return result;
@@ -481,14 +481,14 @@ internal partial class Module1
 
 	internal unsafe static CBackgroundDlgControl* ConstructorCBackgroundDlgControl(CBackgroundDlgControl* pThis)
 	{
-		AllocBackgroundForm((cv*)pThis);
+		AllocBackgroundForm((GcrootOfBackgroundForm*)pThis);
 		return pThis;
 	}
 
 	internal unsafe static void BackgroundDlgReset(CBackgroundDlg* pThis)
 	{
 		LanmeZo.BackgroundForm backgroundForm = null;
-		backgroundForm = GetBackgroundForm(*(cv**)((nint)pThis + 120));
+		backgroundForm = GetBackgroundForm(*(GcrootOfBackgroundForm**)((nint)pThis + 120));
 		backgroundForm.Reset();
 	}
 
@@ -497,7 +497,7 @@ internal partial class Module1
 	}
 
 	[DebuggerStepThrough]
-	internal unsafe static cv* AllocBackgroundForm(cv* pThis)
+	internal unsafe static GcrootOfBackgroundForm* AllocBackgroundForm(GcrootOfBackgroundForm* pThis)
 	{
 		IntPtr intPtr = (IntPtr)GCHandle.Alloc(null);
 		*(int*)pThis = (int)intPtr;
@@ -505,9 +505,9 @@ internal partial class Module1
 	}
 
 	[DebuggerStepThrough]
-	internal unsafe static cv* SetBackgroundForm(cv* pThis, LanmeZo.BackgroundForm value)
+	internal unsafe static GcrootOfBackgroundForm* SetBackgroundForm(GcrootOfBackgroundForm* pThis, LanmeZo.BackgroundForm value)
 	{
-		cv* result;
+		GcrootOfBackgroundForm* result;
 		IntPtr intPtr = new IntPtr(*(int*)pThis);
 		GCHandle gCHandle = (GCHandle)intPtr;
 		gCHandle.Target = value;
@@ -515,13 +515,13 @@ internal partial class Module1
 		return result;
 	}
 
-	internal unsafe static LanmeZo.BackgroundForm GetBackgroundForm(cv* pThis)
+	internal unsafe static LanmeZo.BackgroundForm GetBackgroundForm(GcrootOfBackgroundForm* pThis)
 	{
 		LanmeZo.BackgroundForm result = (LanmeZo.BackgroundForm)(((GCHandle)new IntPtr(*(int*)pThis)).Target);
 		return result;
 	}
 
-	internal unsafe static LanmeZo.BackgroundForm ReadBackgroundForm(cv* pThis)
+	internal unsafe static LanmeZo.BackgroundForm ReadBackgroundForm(GcrootOfBackgroundForm* pThis)
 	{
 		LanmeZo.BackgroundForm result = (LanmeZo.BackgroundForm)(((GCHandle)new IntPtr(*(int*)pThis)).Target);
 		return result;
@@ -713,7 +713,7 @@ internal partial class Module1
 
 	internal unsafe static CColorPickerDlgControl* ConstructorCColorPickerDlgControl(CColorPickerDlgControl* pThis)
 	{
-		AllocColorPicker((df*)pThis);
+		AllocColorPicker((GcrootOfColorPicker*)pThis);
 		return pThis;
 	}
 
@@ -722,7 +722,7 @@ internal partial class Module1
 	}
 
 	[DebuggerStepThrough]
-	internal unsafe static df* AllocColorPicker(df* pThis)
+	internal unsafe static GcrootOfColorPicker* AllocColorPicker(GcrootOfColorPicker* pThis)
 	{
 		IntPtr intPtr = (IntPtr)GCHandle.Alloc(null);
 		*(int*)pThis = (int)intPtr;
@@ -730,7 +730,7 @@ internal partial class Module1
 	}
 
 	[DebuggerStepThrough]
-	internal unsafe static void FreeColorPicker(df* pThis)
+	internal unsafe static void FreeColorPicker(GcrootOfColorPicker* pThis)
 	{
 		IntPtr intPtr = new IntPtr(*(int*)pThis);
 		GCHandle gCHandle = (GCHandle)intPtr;
@@ -739,9 +739,9 @@ internal partial class Module1
 	}
 
 	[DebuggerStepThrough]
-	internal unsafe static df* SetColorPicker(df* pThis, LanmeZo.ColorPicker value)
+	internal unsafe static GcrootOfColorPicker* SetColorPicker(GcrootOfColorPicker* pThis, LanmeZo.ColorPicker value)
 	{
-		df* result;
+		GcrootOfColorPicker* result;
 		IntPtr intPtr = new IntPtr(*(int*)pThis);
 		GCHandle gCHandle = (GCHandle)intPtr;
 		gCHandle.Target = value;
@@ -749,7 +749,7 @@ internal partial class Module1
 		return result;
 	}
 
-	internal unsafe static LanmeZo.ColorPicker GetColorPicker(df* pThis)
+	internal unsafe static LanmeZo.ColorPicker GetColorPicker(GcrootOfColorPicker* pThis)
 	{
 		LanmeZo.ColorPicker result;
 		IntPtr intPtr = new IntPtr(*(int*)pThis);
@@ -882,7 +882,7 @@ internal partial class Module1
 
 	internal unsafe static CGenericFormPtr* ConstructorCGenericFormPtr(CGenericFormPtr* pThis)
 	{
-		AllocGenericForm((dn*)pThis);
+		AllocGenericForm((GcrootOfForm*)pThis);
 		return pThis;
 	}
 
@@ -934,7 +934,7 @@ internal partial class Module1
 
 	internal unsafe static CControlPanelPtr* ConstructorCControlPanelPtr(CControlPanelPtr* pThis)
 	{
-		AllocControlPanelForm((dp*)pThis);
+		AllocControlPanelForm((GcrootOfControlPanelForm*)pThis);
 		return pThis;
 	}
 }

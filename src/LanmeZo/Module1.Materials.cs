@@ -288,7 +288,7 @@ internal unsafe partial class Module1
             tagRECT rect = new tagRECT { left = 0, top = 0, right = 0xf7, bottom = 0x1c3 };
             CreateManagedControl(ctrl, HostWindows.WS_CHILD | HostWindows.WS_VISIBLE, &rect, (CWnd*)dlg, 1);
             ColorPicker picker = GetHostedColorPicker(ctrl);
-            SetColorPicker((df*)((nint)dlg + 120), picker);
+            SetColorPicker((GcrootOfColorPicker*)((nint)dlg + 120), picker);
             picker.SetDialog(dlg);
             window.ClientSize = picker.Size = picker.PreferredSize;
             window.Text = "Color";

@@ -11,12 +11,12 @@ internal unsafe partial class Module1
   internal static unsafe void OnControlPanelDlgSize(CControlPanelDlg* e, uint nType, int cx, int cy)
   {
     WndOnSize((CWnd*)e, nType, cx, cy);
-    if (*(int*)((nint)e + 116) != 0 && ReadControlPanelForm((dp*)((nint)e + 116)) != null && IsWindow(*(HWND__**)((nint)e + 32)) != 0)
+    if (*(int*)((nint)e + 116) != 0 && ReadControlPanelForm((GcrootOfControlPanelForm*)((nint)e + 116)) != null && IsWindow(*(HWND__**)((nint)e + 32)) != 0)
     {
       System.Drawing.Point k = new System.Drawing.Point(0, 0);
-      GetControlPanelForm((dp*)((nint)e + 116)).Location = k;
+      GetControlPanelForm((GcrootOfControlPanelForm*)((nint)e + 116)).Location = k;
       System.Drawing.Size m = new System.Drawing.Size(cx, cy);
-      GetControlPanelForm((dp*)((nint)e + 116)).Size = m;
+      GetControlPanelForm((GcrootOfControlPanelForm*)((nint)e + 116)).Size = m;
     }
   }
 
@@ -35,68 +35,68 @@ internal unsafe partial class Module1
 
   internal static unsafe void ResetControlPanelDlg(CControlPanelDlg* e)
   {
-    GetControlPanelForm((dp*)((nint)e + 116)).Reset();
+    GetControlPanelForm((GcrootOfControlPanelForm*)((nint)e + 116)).Reset();
   }
 
   internal static unsafe void UpdateControlPanelMaterials(CControlPanelDlg* e)
   {
-    GetControlPanelForm((dp*)((nint)e + 116)).UpdateMaterials();
+    GetControlPanelForm((GcrootOfControlPanelForm*)((nint)e + 116)).UpdateMaterials();
   }
 
   internal static unsafe void UpdateControlPanelLayers(CControlPanelDlg* e)
   {
-    GetControlPanelForm((dp*)((nint)e + 116)).UpdateLayers();
+    GetControlPanelForm((GcrootOfControlPanelForm*)((nint)e + 116)).UpdateLayers();
   }
 
   internal static unsafe void UpdateControlPanelObjectProperties(CControlPanelDlg* e)
   {
-    GetControlPanelForm((dp*)((nint)e + 116)).UpdateObjectProperties();
+    GetControlPanelForm((GcrootOfControlPanelForm*)((nint)e + 116)).UpdateObjectProperties();
   }
 
   internal static unsafe void UpdateControlPanelGroundPlane(CControlPanelDlg* e)
   {
-    GetControlPanelForm((dp*)((nint)e + 116)).UpdateGroundPlane();
+    GetControlPanelForm((GcrootOfControlPanelForm*)((nint)e + 116)).UpdateGroundPlane();
   }
 
   internal static unsafe void AddControlPanelLight(CControlPanelDlg* e, CArLight* pLight, int Id)
   {
-    GetControlPanelForm((dp*)((nint)e + 116)).AddLight(pLight, Id);
+    GetControlPanelForm((GcrootOfControlPanelForm*)((nint)e + 116)).AddLight(pLight, Id);
   }
 
   internal static unsafe int AddControlPanelLightingScheme(CControlPanelDlg* e, char* pName)
   {
-    GetControlPanelForm((dp*)((nint)e + 116)).AddLightingScheme(pName);
+    GetControlPanelForm((GcrootOfControlPanelForm*)((nint)e + 116)).AddLightingScheme(pName);
     return 1;
   }
 
   internal static unsafe void UpdateControlPanelLights(CControlPanelDlg* e)
   {
-    GetControlPanelForm((dp*)((nint)e + 116)).UpdateLights();
+    GetControlPanelForm((GcrootOfControlPanelForm*)((nint)e + 116)).UpdateLights();
   }
 
   internal static unsafe void RemoveControlPanelLight(CControlPanelDlg* e, int Id)
   {
-    GetControlPanelForm((dp*)((nint)e + 116)).RemoveLight(Id);
+    GetControlPanelForm((GcrootOfControlPanelForm*)((nint)e + 116)).RemoveLight(Id);
   }
 
   internal static unsafe void SelectAllControlPanelLights(CControlPanelDlg* e, int bSelect)
   {
-    GetControlPanelForm((dp*)((nint)e + 116)).SelectAllLights(bSelect);
+    GetControlPanelForm((GcrootOfControlPanelForm*)((nint)e + 116)).SelectAllLights(bSelect);
   }
 
   internal static unsafe void SelectControlPanelLight(CControlPanelDlg* e, int Id, int bSelect)
   {
-    GetControlPanelForm((dp*)((nint)e + 116)).SelectLight(Id, bSelect);
+    GetControlPanelForm((GcrootOfControlPanelForm*)((nint)e + 116)).SelectLight(Id, bSelect);
   }
 
   internal static unsafe void CloseControlPanelGenericForm(CControlPanelDlg* e, CGenericFormPtr* pForm)
   {
-    GetControlPanelForm((dp*)((nint)e + 116)).CloseForm(pForm);
+    GetControlPanelForm((GcrootOfControlPanelForm*)((nint)e + 116)).CloseForm(pForm);
   }
 
   internal static unsafe void ShowControlPanelGenericForm(CControlPanelDlg* e, CGenericFormPtr* pForm)
   {
-    GetControlPanelForm((dp*)((nint)e + 116)).ShowForm(pForm);
+    GetControlPanelForm((GcrootOfControlPanelForm*)((nint)e + 116)).ShowForm(pForm);
   }
 
   internal static unsafe int azw(CControlPanelDlg* e, int nObjects, int* pObject)
@@ -106,18 +106,18 @@ internal unsafe partial class Module1
 
   internal static unsafe int EnableControlPanelNavForms(CControlPanelDlg* e, [MarshalAs(UnmanagedType.U1)] bool bEnable)
   {
-    return GetControlPanelForm((dp*)((nint)e + 116)).EnableNavForms(bEnable);
+    return GetControlPanelForm((GcrootOfControlPanelForm*)((nint)e + 116)).EnableNavForms(bEnable);
   }
 
   [DebuggerStepThrough]
-  internal static unsafe dn* AllocGenericForm(dn* e)
+  internal static unsafe GcrootOfForm* AllocGenericForm(GcrootOfForm* e)
   {
     *(int*)e = (int)GCHandle.ToIntPtr(GCHandle.Alloc((object)null));
     return e;
   }
 
   [DebuggerStepThrough]
-  internal static unsafe dn* SetGenericForm(dn* e, Form t)
+  internal static unsafe GcrootOfForm* SetGenericForm(GcrootOfForm* e, Form t)
   {
     GCHandle handle = GCHandle.FromIntPtr(new System.IntPtr(*(int*)e));
     handle.Target = (object)t;
@@ -125,14 +125,14 @@ internal unsafe partial class Module1
   }
 
   [DebuggerStepThrough]
-  internal static unsafe dp* AllocControlPanelForm(dp* e)
+  internal static unsafe GcrootOfControlPanelForm* AllocControlPanelForm(GcrootOfControlPanelForm* e)
   {
     *(int*)e = (int)GCHandle.ToIntPtr(GCHandle.Alloc((object)null));
     return e;
   }
 
   [DebuggerStepThrough]
-  internal static unsafe void FreeControlPanelForm(dp* e)
+  internal static unsafe void FreeControlPanelForm(GcrootOfControlPanelForm* e)
   {
     GCHandle handle = GCHandle.FromIntPtr(new System.IntPtr(*(int*)e));
     handle.Free();
@@ -140,19 +140,19 @@ internal unsafe partial class Module1
   }
 
   [DebuggerStepThrough]
-  internal static unsafe dp* SetControlPanelForm(dp* e, ControlPanelForm t)
+  internal static unsafe GcrootOfControlPanelForm* SetControlPanelForm(GcrootOfControlPanelForm* e, ControlPanelForm t)
   {
     GCHandle handle = GCHandle.FromIntPtr(new System.IntPtr(*(int*)e));
     handle.Target = (object)t;
     return e;
   }
 
-  internal static unsafe ControlPanelForm ReadControlPanelForm(dp* e)
+  internal static unsafe ControlPanelForm ReadControlPanelForm(GcrootOfControlPanelForm* e)
   {
     return (ControlPanelForm)GCHandle.FromIntPtr(new System.IntPtr(*(int*)e)).Target;
   }
 
-  internal static unsafe ControlPanelForm GetControlPanelForm(dp* e)
+  internal static unsafe ControlPanelForm GetControlPanelForm(GcrootOfControlPanelForm* e)
   {
     return (ControlPanelForm)GCHandle.FromIntPtr(new System.IntPtr(*(int*)e)).Target;
   }
@@ -189,7 +189,7 @@ internal unsafe partial class Module1
     brb((CWnd*)e);
   }
 
-  internal static unsafe Form GetGenericForm(dn* e)
+  internal static unsafe Form GetGenericForm(GcrootOfForm* e)
   {
     return (Form)GCHandle.FromIntPtr(new System.IntPtr(*(int*)e)).Target;
   }
@@ -224,12 +224,12 @@ internal unsafe partial class Module1
 
   internal static unsafe int AddControlPanelInputItem(CCPInput* e, char* pName, CArMaterial* pMat, int bSelected)
   {
-    return GetControlPanelForm((dp*)((nint)e + 4)).AddItem(pName, pMat, bSelected);
+    return GetControlPanelForm((GcrootOfControlPanelForm*)((nint)e + 4)).AddItem(pName, pMat, bSelected);
   }
 
   internal static unsafe int AddControlPanelInputLayer(CCPInput* e, char* pName, char* pMat)
   {
-    return GetControlPanelForm((dp*)((nint)e + 4)).AddLayer(pName, pMat);
+    return GetControlPanelForm((GcrootOfControlPanelForm*)((nint)e + 4)).AddLayer(pName, pMat);
   }
 
   internal static unsafe int baw(CCPServices* e, char* pKey)

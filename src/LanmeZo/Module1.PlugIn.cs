@@ -120,10 +120,10 @@ internal unsafe partial class Module1
         WndGetClientRect((CWnd*)dlg, &rect);
         CreateManagedControl(ctrl, HostWindows.WS_CHILD | HostWindows.WS_VISIBLE, &rect, (CWnd*)dlg, 1000);
         ControlPanelForm form = GetHostedControlPanelForm(ctrl);
-        SetControlPanelForm((dp*)((nint)dlg + 116), form);
+        SetControlPanelForm((GcrootOfControlPanelForm*)((nint)dlg + 116), form);
         d.Form = form;
         d.Input = (CCPInput*)calloc(1u, (uint)sizeof(CCPInput));
-        SetControlPanelForm(AllocControlPanelForm((dp*)((nint)d.Input + 4)), form);
+        SetControlPanelForm(AllocControlPanelForm((GcrootOfControlPanelForm*)((nint)d.Input + 4)), form);
         form.m_pHost = doc.Services;
         form.m_pInput = d.Input;
         Control window = HostWindows.FromWnd((CWnd*)dlg);
@@ -320,7 +320,7 @@ internal unsafe partial class Module1
                 CWinFormsControlOfAmbientForm* ctrl = (CWinFormsControlOfAmbientForm*)InitPane(d, sizeof(CWinFormsControlOfAmbientForm));
                 CreateManagedControl(ctrl, HostWindows.WS_CHILD | HostWindows.WS_VISIBLE, null, (CWnd*)dlg, 1008);
                 AmbientForm form = GetHostedAmbientForm(ctrl);
-                SetAmbientForm(*(cl**)((nint)dlg + 120), form);
+                SetAmbientForm(*(GcrootOfAmbientForm**)((nint)dlg + 120), form);
                 form.m_pHost = doc.Services;
                 d.Form = form;
                 AmbientDlgReset(dlg);
@@ -334,7 +334,7 @@ internal unsafe partial class Module1
                 CWinFormsControlOfBackgroundForm* ctrl = (CWinFormsControlOfBackgroundForm*)InitPane(d, sizeof(CWinFormsControlOfBackgroundForm));
                 CreateManagedControl(ctrl, HostWindows.WS_CHILD | HostWindows.WS_VISIBLE, null, (CWnd*)dlg, 1009);
                 BackgroundForm form = GetHostedBackgroundForm(ctrl);
-                SetBackgroundForm(*(cv**)((nint)dlg + 120), form);
+                SetBackgroundForm(*(GcrootOfBackgroundForm**)((nint)dlg + 120), form);
                 form.Init(dlg);
                 d.Form = form;
                 BackgroundDlgReset(dlg);
