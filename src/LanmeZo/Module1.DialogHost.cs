@@ -137,9 +137,9 @@ internal unsafe partial class Module1
     internal static void ReleaseColorPickerDlgControl(CColorPickerDlgControl* p) { FreeColorPicker((GcrootOfColorPicker*)p); }
     internal static void ReleaseControlPanelPtr(CControlPanelPtr* p) { FreeControlPanelForm((GcrootOfControlPanelForm*)p); }
     internal static void ReleaseCCPInput(CCPInput* p) { FreeControlPanelForm((GcrootOfControlPanelForm*)((nint)p + 4)); }
-    internal static void ReleaseLayerDlgControl(CLayerDlgControl* p) { FreeLayerForm((ei*)p); }
-    internal static void ReleaseLightsDlgControl(CLightsDlgControl* p) { FreeLightsForm((em*)p); }
-    internal static void ReleaseMaterialListDlgControl(CMaterialListDlgControl* p) { FreeMaterialListForm((eq*)p); }
+    internal static void ReleaseLayerDlgControl(CLayerDlgControl* p) { FreeLayerForm((GcrootOfLayerForm*)p); }
+    internal static void ReleaseLightsDlgControl(CLightsDlgControl* p) { FreeLightsForm((GcrootOfLightsForm*)p); }
+    internal static void ReleaseMaterialListDlgControl(CMaterialListDlgControl* p) { FreeMaterialListForm((GcrootOfMaterialListForm*)p); }
     internal static void DestroyRaytraceFormPtr(CRaytraceFormPtr* e) { FreeRaytraceForm((RaytraceFormRoot*)e); }
     internal static void DestroyRenderDlgControl(CRenderDlgControl* e) { FreeRenderForm((RenderFormRoot*)e); }
     internal static void DestroyRenderSettingsDlgControl(CRenderSettingsDlgControl* e) { FreeRenderSettings((RenderSettingsRoot*)e); }

@@ -24,7 +24,7 @@ internal unsafe partial class Module1
     // Index in the dialog's light list of the light with the id, or -1.
     internal static int GetLightListIndex(CLightsDlg* e, int m_Id)
     {
-        LightsForm form = GetLightsForm((em*)((nint)e + 680));
+        LightsForm form = GetLightsForm((GcrootOfLightsForm*)((nint)e + 680));
         if (form == null) return -1;
         for (int i = 0; i < form.LightList.Items.Count; i++)
             if (form.LightList.Items[i].Tag is int id && id == m_Id) return i;

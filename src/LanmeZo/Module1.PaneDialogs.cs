@@ -284,7 +284,7 @@ internal unsafe partial class Module1
 
   internal static unsafe void FreeHdrDlgControl(CHdrDlgControl* e)
   {
-    FreeHdrSkyForm((ef*)e);
+    FreeHdrSkyForm((GcrootOfHdrSkyForm*)e);
   }
 
   internal static unsafe void DoDataExchangeOfHdrDlg(CHdrDlg* e, CDataExchange* pDX)
@@ -299,7 +299,7 @@ internal unsafe partial class Module1
 
   internal static unsafe CHdrDlgControl* ConstructorCHdrDlgControl(CHdrDlgControl* e)
   {
-    AllocHdrSkyForm((ef*)e);
+    AllocHdrSkyForm((GcrootOfHdrSkyForm*)e);
     return e;
   }
 
@@ -320,18 +320,18 @@ internal unsafe partial class Module1
 
   internal static unsafe void ResetHdrDlg(CHdrDlg* e)
   {
-    GetHdrSkyForm((ef*)((nint)e + 120)).Reset();
+    GetHdrSkyForm((GcrootOfHdrSkyForm*)((nint)e + 120)).Reset();
   }
 
   [DebuggerStepThrough]
-  internal static unsafe ef* AllocHdrSkyForm(ef* e)
+  internal static unsafe GcrootOfHdrSkyForm* AllocHdrSkyForm(GcrootOfHdrSkyForm* e)
   {
     *(int*)e = (int)GCHandle.ToIntPtr(GCHandle.Alloc((object)null));
     return e;
   }
 
   [DebuggerStepThrough]
-  internal static unsafe void FreeHdrSkyForm(ef* e)
+  internal static unsafe void FreeHdrSkyForm(GcrootOfHdrSkyForm* e)
   {
     GCHandle handle = GCHandle.FromIntPtr(new System.IntPtr(*(int*)e));
     handle.Free();
@@ -339,14 +339,14 @@ internal unsafe partial class Module1
   }
 
   [DebuggerStepThrough]
-  internal static unsafe ef* SetHdrSkyForm(ef* e, HdrSkyForm t)
+  internal static unsafe GcrootOfHdrSkyForm* SetHdrSkyForm(GcrootOfHdrSkyForm* e, HdrSkyForm t)
   {
     GCHandle handle = GCHandle.FromIntPtr(new System.IntPtr(*(int*)e));
     handle.Target = (object)t;
     return e;
   }
 
-  internal static unsafe HdrSkyForm GetHdrSkyForm(ef* e)
+  internal static unsafe HdrSkyForm GetHdrSkyForm(GcrootOfHdrSkyForm* e)
   {
     return (HdrSkyForm)GCHandle.FromIntPtr(new System.IntPtr(*(int*)e)).Target;
   }
@@ -405,7 +405,7 @@ internal unsafe partial class Module1
 
   internal static unsafe CLayerDlgControl* ConstructorCLayerDlgControl(CLayerDlgControl* e)
   {
-    AllocLayerForm((ei*)e);
+    AllocLayerForm((GcrootOfLayerForm*)e);
     return e;
   }
 
@@ -416,18 +416,18 @@ internal unsafe partial class Module1
 
   internal static unsafe void AddLayerDlgLayer(CLayerDlg* e, char* pLayer, char* pMaterial)
   {
-    GetLayerForm((ei*)((nint)e + 120)).AddLayer(pLayer, pMaterial);
+    GetLayerForm((GcrootOfLayerForm*)((nint)e + 120)).AddLayer(pLayer, pMaterial);
   }
 
   [DebuggerStepThrough]
-  internal static unsafe ei* AllocLayerForm(ei* e)
+  internal static unsafe GcrootOfLayerForm* AllocLayerForm(GcrootOfLayerForm* e)
   {
     *(int*)e = (int)GCHandle.ToIntPtr(GCHandle.Alloc((object)null));
     return e;
   }
 
   [DebuggerStepThrough]
-  internal static unsafe void FreeLayerForm(ei* e)
+  internal static unsafe void FreeLayerForm(GcrootOfLayerForm* e)
   {
     GCHandle handle = GCHandle.FromIntPtr(new System.IntPtr(*(int*)e));
     handle.Free();
@@ -435,14 +435,14 @@ internal unsafe partial class Module1
   }
 
   [DebuggerStepThrough]
-  internal static unsafe ei* SetLayerForm(ei* e, tabMaterials t)
+  internal static unsafe GcrootOfLayerForm* SetLayerForm(GcrootOfLayerForm* e, tabMaterials t)
   {
     GCHandle handle = GCHandle.FromIntPtr(new System.IntPtr(*(int*)e));
     handle.Target = (object)t;
     return e;
   }
 
-  internal static unsafe tabMaterials GetLayerForm(ei* e)
+  internal static unsafe tabMaterials GetLayerForm(GcrootOfLayerForm* e)
   {
     return (tabMaterials)GCHandle.FromIntPtr(new System.IntPtr(*(int*)e)).Target;
   }
@@ -529,13 +529,13 @@ internal unsafe partial class Module1
 
   internal static unsafe CLightsDlgControl* ConstructorCLightsDlgControl(CLightsDlgControl* e)
   {
-    AllocLightsForm((em*)e);
+    AllocLightsForm((GcrootOfLightsForm*)e);
     return e;
   }
 
   internal static unsafe void ClearLightsDlgSelection(CLightsDlg* e)
   {
-    GetLightsForm((em*)((nint)e + 680)).LightList.SelectedItems.Clear();
+    GetLightsForm((GcrootOfLightsForm*)((nint)e + 680)).LightList.SelectedItems.Clear();
   }
 
   internal static unsafe int SelectLightsDlgLight(CLightsDlg* e, int m_Id, int bDeselect)
@@ -550,12 +550,12 @@ internal unsafe partial class Module1
     }
     else
     {
-      listView = GetLightsForm((em*)((nint)e + 680)).LightList;
+      listView = GetLightsForm((GcrootOfLightsForm*)((nint)e + 680)).LightList;
       listViewItem = listView.Items[index];
-      GetLightsForm((em*)((nint)e + 680)).m_bIgnore = 1;
+      GetLightsForm((GcrootOfLightsForm*)((nint)e + 680)).m_bIgnore = 1;
       listViewItem.Selected = bDeselect == 0;
-      GetLightsForm((em*)((nint)e + 680)).m_bIgnore = 0;
-      GetLightsForm((em*)((nint)e + 680)).ResetLightSettings();
+      GetLightsForm((GcrootOfLightsForm*)((nint)e + 680)).m_bIgnore = 0;
+      GetLightsForm((GcrootOfLightsForm*)((nint)e + 680)).ResetLightSettings();
       num = index;
     }
     return num;
@@ -563,7 +563,7 @@ internal unsafe partial class Module1
 
   internal static unsafe void ResetLightsDlg(CLightsDlg* e)
   {
-    GetLightsForm((em*)((nint)e + 680)).Reset();
+    GetLightsForm((GcrootOfLightsForm*)((nint)e + 680)).Reset();
   }
 
   internal static unsafe void SetLightsDlgColor(CLightsDlg* e, float* pColor)
@@ -571,18 +571,18 @@ internal unsafe partial class Module1
     *(float*)((nint)e + 632) = *pColor;
     *(float*)((nint)e + 636) = pColor[1];
     *(float*)((nint)e + 640) = pColor[2];
-    GetLightsForm((em*)((nint)e + 680)).SetColor();
+    GetLightsForm((GcrootOfLightsForm*)((nint)e + 680)).SetColor();
   }
 
   [DebuggerStepThrough]
-  internal static unsafe em* AllocLightsForm(em* e)
+  internal static unsafe GcrootOfLightsForm* AllocLightsForm(GcrootOfLightsForm* e)
   {
     *(int*)e = (int)GCHandle.ToIntPtr(GCHandle.Alloc((object)null));
     return e;
   }
 
   [DebuggerStepThrough]
-  internal static unsafe void FreeLightsForm(em* e)
+  internal static unsafe void FreeLightsForm(GcrootOfLightsForm* e)
   {
     GCHandle handle = GCHandle.FromIntPtr(new System.IntPtr(*(int*)e));
     handle.Free();
@@ -590,14 +590,14 @@ internal unsafe partial class Module1
   }
 
   [DebuggerStepThrough]
-  internal static unsafe em* SetLightsForm(em* e, LightsForm t)
+  internal static unsafe GcrootOfLightsForm* SetLightsForm(GcrootOfLightsForm* e, LightsForm t)
   {
     GCHandle handle = GCHandle.FromIntPtr(new System.IntPtr(*(int*)e));
     handle.Target = (object)t;
     return e;
   }
 
-  internal static unsafe LightsForm GetLightsForm(em* e)
+  internal static unsafe LightsForm GetLightsForm(GcrootOfLightsForm* e)
   {
     return (LightsForm)GCHandle.FromIntPtr(new System.IntPtr(*(int*)e)).Target;
   }
@@ -661,7 +661,7 @@ internal unsafe partial class Module1
 
   internal static unsafe CMaterialListDlgControl* ConstructorCMaterialListDlgControl(CMaterialListDlgControl* e)
   {
-    AllocMaterialListForm((eq*)e);
+    AllocMaterialListForm((GcrootOfMaterialListForm*)e);
     return e;
   }
 
@@ -670,7 +670,7 @@ internal unsafe partial class Module1
     System.Windows.Forms.ListView listView = (System.Windows.Forms.ListView)null;
     System.Windows.Forms.ListViewItem listViewItem = (System.Windows.Forms.ListViewItem)null;
     System.Drawing.Image image = (System.Drawing.Image)null;
-    listView = GetMaterialListForm((eq*)((nint)e + 120)).materialList;
+    listView = GetMaterialListForm((GcrootOfMaterialListForm*)((nint)e + 120)).materialList;
     listViewItem = listView.Items.Add(new string(pName));
     int num;
     if (bSelected != 0)
@@ -684,7 +684,7 @@ internal unsafe partial class Module1
     }
     else
     {
-      image = GetMaterialListForm((eq*)((nint)e + 120)).GetMaterialThumbnail((CArMaterial*)pMat);
+      image = GetMaterialListForm((GcrootOfMaterialListForm*)((nint)e + 120)).GetMaterialThumbnail((CArMaterial*)pMat);
       if (image != null)
       {
         listView.LargeImageList.Images.Add(image);
@@ -698,23 +698,23 @@ internal unsafe partial class Module1
   internal static unsafe void ClearMaterialListDlg(CMaterialListDlg* e)
   {
     System.Drawing.Size size;
-    GetMaterialListForm((eq*)((nint)e + 120)).materialList.Clear();
-    GetMaterialListForm((eq*)((nint)e + 120)).materialList.LargeImageList = (System.Windows.Forms.ImageList)null;
-    GetMaterialListForm((eq*)((nint)e + 120)).materialList.LargeImageList = new System.Windows.Forms.ImageList();
+    GetMaterialListForm((GcrootOfMaterialListForm*)((nint)e + 120)).materialList.Clear();
+    GetMaterialListForm((GcrootOfMaterialListForm*)((nint)e + 120)).materialList.LargeImageList = (System.Windows.Forms.ImageList)null;
+    GetMaterialListForm((GcrootOfMaterialListForm*)((nint)e + 120)).materialList.LargeImageList = new System.Windows.Forms.ImageList();
     size = new System.Drawing.Size(50, 50);
-    GetMaterialListForm((eq*)((nint)e + 120)).materialList.LargeImageList.ImageSize = size;
-    GetMaterialListForm((eq*)((nint)e + 120)).materialList.LargeImageList.ColorDepth = System.Windows.Forms.ColorDepth.Depth24Bit;
+    GetMaterialListForm((GcrootOfMaterialListForm*)((nint)e + 120)).materialList.LargeImageList.ImageSize = size;
+    GetMaterialListForm((GcrootOfMaterialListForm*)((nint)e + 120)).materialList.LargeImageList.ColorDepth = System.Windows.Forms.ColorDepth.Depth24Bit;
   }
 
   [DebuggerStepThrough]
-  internal static unsafe eq* AllocMaterialListForm(eq* e)
+  internal static unsafe GcrootOfMaterialListForm* AllocMaterialListForm(GcrootOfMaterialListForm* e)
   {
     *(int*)e = (int)GCHandle.ToIntPtr(GCHandle.Alloc((object)null));
     return e;
   }
 
   [DebuggerStepThrough]
-  internal static unsafe void FreeMaterialListForm(eq* e)
+  internal static unsafe void FreeMaterialListForm(GcrootOfMaterialListForm* e)
   {
     GCHandle handle = GCHandle.FromIntPtr(new System.IntPtr(*(int*)e));
     handle.Free();
@@ -722,14 +722,14 @@ internal unsafe partial class Module1
   }
 
   [DebuggerStepThrough]
-  internal static unsafe eq* SetMaterialListForm(eq* e, tabMaterials t)
+  internal static unsafe GcrootOfMaterialListForm* SetMaterialListForm(GcrootOfMaterialListForm* e, tabMaterials t)
   {
     GCHandle handle = GCHandle.FromIntPtr(new System.IntPtr(*(int*)e));
     handle.Target = (object)t;
     return e;
   }
 
-  internal static unsafe tabMaterials GetMaterialListForm(eq* e)
+  internal static unsafe tabMaterials GetMaterialListForm(GcrootOfMaterialListForm* e)
   {
     return (tabMaterials)GCHandle.FromIntPtr(new System.IntPtr(*(int*)e)).Target;
   }
@@ -819,7 +819,7 @@ internal unsafe partial class Module1
 
   internal static unsafe CObjPropDlgControl* ConstructorCObjPropDlgControl(CObjPropDlgControl* e)
   {
-    AllocObjPropForm((es*)e);
+    AllocObjPropForm((GcrootOfObjPropForm*)e);
     return e;
   }
 
@@ -834,14 +834,14 @@ internal unsafe partial class Module1
   }
 
   [DebuggerStepThrough]
-  internal static unsafe es* AllocObjPropForm(es* e)
+  internal static unsafe GcrootOfObjPropForm* AllocObjPropForm(GcrootOfObjPropForm* e)
   {
     *(int*)e = (int)GCHandle.ToIntPtr(GCHandle.Alloc((object)null));
     return e;
   }
 
   [DebuggerStepThrough]
-  internal static unsafe es* SetObjPropForm(es* e, ObjPropForm t)
+  internal static unsafe GcrootOfObjPropForm* SetObjPropForm(GcrootOfObjPropForm* e, ObjPropForm t)
   {
     GCHandle handle = GCHandle.FromIntPtr(new System.IntPtr(*(int*)e));
     handle.Target = (object)t;

@@ -190,7 +190,7 @@ internal unsafe partial class Module1
                 CWinFormsControlOfLightsForm* ctrl = (CWinFormsControlOfLightsForm*)InitPane(d, sizeof(CWinFormsControlOfLightsForm));
                 CreateManagedControl(ctrl, HostWindows.WS_CHILD | HostWindows.WS_VISIBLE, null, (CWnd*)dlg, 1001);
                 LightsForm form = GetHostedLightsForm(ctrl);
-                SetLightsForm((em*)((nint)dlg + 680), form);
+                SetLightsForm((GcrootOfLightsForm*)((nint)dlg + 680), form);
                 form.m_pLightsDlg = dlg;
                 d.Form = form;
                 ResetLightsDlg(dlg);
@@ -214,7 +214,7 @@ internal unsafe partial class Module1
                 CWinFormsControlOfLayerForm* ctrl = (CWinFormsControlOfLayerForm*)InitPane(d, sizeof(CWinFormsControlOfLayerForm));
                 CreateManagedControl(ctrl, HostWindows.WS_CHILD | HostWindows.WS_VISIBLE, null, (CWnd*)dlg, 1002);
                 tabMaterials form = GetHostedLayerForm(ctrl);
-                SetLayerForm((ei*)((nint)dlg + 120), form);
+                SetLayerForm((GcrootOfLayerForm*)((nint)dlg + 120), form);
                 form.m_pHost = doc.Services;
                 d.Form = form;
                 form.ResetLayers();
@@ -228,7 +228,7 @@ internal unsafe partial class Module1
                 CWinFormsControlOfMaterialListForm* ctrl = (CWinFormsControlOfMaterialListForm*)InitPane(d, sizeof(CWinFormsControlOfMaterialListForm));
                 CreateManagedControl(ctrl, HostWindows.WS_CHILD | HostWindows.WS_VISIBLE, null, (CWnd*)dlg, 1003);
                 tabMaterials form = GetHostedMaterialListForm(ctrl);
-                SetMaterialListForm((eq*)((nint)dlg + 120), form);
+                SetMaterialListForm((GcrootOfMaterialListForm*)((nint)dlg + 120), form);
                 form.m_pHost = doc.Services;
                 d.Form = form;
                 Action fill = () =>
@@ -250,7 +250,7 @@ internal unsafe partial class Module1
                 ObjPropFormControl* ctrl = (ObjPropFormControl*)InitPane(d, sizeof(ObjPropFormControl));
                 Create(ctrl, HostWindows.WS_CHILD | HostWindows.WS_VISIBLE, null, (CWnd*)dlg, 1004);
                 ObjPropForm form = gFormObj(ctrl);
-                SetObjPropForm((es*)((nint)dlg + 144), form);
+                SetObjPropForm((GcrootOfObjPropForm*)((nint)dlg + 144), form);
                 form.Init(dlg);
                 ReadObjPropDlg(dlg);
                 UpdateObjPropDlg(dlg);
@@ -306,7 +306,7 @@ internal unsafe partial class Module1
                 CWinFormsControlOfHdrSkyForm* ctrl = (CWinFormsControlOfHdrSkyForm*)InitPane(d, sizeof(CWinFormsControlOfHdrSkyForm));
                 CreateManagedControl(ctrl, HostWindows.WS_CHILD | HostWindows.WS_VISIBLE, null, (CWnd*)dlg, 1007);
                 HdrSkyForm form = GetHostedHdrSkyForm(ctrl);
-                SetHdrSkyForm((ef*)((nint)dlg + 120), form);
+                SetHdrSkyForm((GcrootOfHdrSkyForm*)((nint)dlg + 120), form);
                 form.m_pHost = doc.Services;
                 d.Form = form;
                 ResetHdrDlg(dlg);

@@ -1,5 +1,5 @@
 /*
- * eq: native gcroot holder of the plug-in, used here only behind pointers, so it is declared as a
+ * GcrootOfHdrSkyForm: native gcroot holder of the plug-in, used here only behind pointers, so it is declared as a
  * sized native struct.
  */
 using System.Runtime.CompilerServices;
@@ -7,6 +7,6 @@ using System.Runtime.InteropServices;
 using Microsoft.VisualC;
 
 [StructLayout(LayoutKind.Sequential, Size = 4), NativeCppClass, MiscellaneousBits(64), DebugInfoInPDB]
-public struct eq
+public struct GcrootOfHdrSkyForm
 {
 }

@@ -1,5 +1,5 @@
 /*
- * es: native gcroot holder of the plug-in, used here only behind pointers, so it is declared as a
+ * GcrootOfLayerForm: native gcroot holder of the plug-in, used here only behind pointers, so it is declared as a
  * sized native struct.
  */
 using System.Runtime.CompilerServices;
@@ -7,6 +7,6 @@ using System.Runtime.InteropServices;
 using Microsoft.VisualC;
 
 [StructLayout(LayoutKind.Sequential, Size = 4), NativeCppClass, MiscellaneousBits(64), DebugInfoInPDB]
-public struct es
+public struct GcrootOfLayerForm
 {
 }
