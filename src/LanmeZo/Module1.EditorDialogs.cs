@@ -673,7 +673,7 @@ internal partial class Module1
 		return pThis;
 	}
 
-	internal unsafe static int CopyWidePath(a.ce* _Dest, char* _Source)
+	internal unsafe static int CopyWidePath(a.WideBuffer260* _Dest, char* _Source)
 	{
 		int result = wcscpy_s((char*)_Dest, 260u, _Source);
 		return result;

@@ -157,12 +157,12 @@ internal unsafe partial class Module1
     return (ControlPanelForm)GCHandle.FromIntPtr(new System.IntPtr(*(int*)e)).Target;
   }
 
-  internal static unsafe int CopyToWideBuffer(a.dq* _Dest, char* _Source)
+  internal static unsafe int CopyToWideBuffer(a.WideBuffer256* _Dest, char* _Source)
   {
     return wcscpy_s((char*)_Dest, 256U, _Source);
   }
 
-  internal static unsafe int AppendToPathBuffer(a.ce* _Dest, char* _Source)
+  internal static unsafe int AppendToPathBuffer(a.WideBuffer260* _Dest, char* _Source)
   {
     return wcscat_s((char*)_Dest, 260U, _Source);
   }

@@ -1,5 +1,5 @@
 /*
- * dq: native wide-character buffer of the plug-in, used here only behind pointers, so it is declared as a
+ * WideBuffer256: native wide-character buffer of the plug-in, used here only behind pointers, so it is declared as a
  * sized native struct.
  */
 using System.Runtime.CompilerServices;
@@ -9,7 +9,7 @@ using Microsoft.VisualC;
 namespace a
 {
     [StructLayout(LayoutKind.Sequential, Size = 512), NativeCppClass, MiscellaneousBits(64), DebugInfoInPDB]
-    public struct dq
+    public struct WideBuffer256
     {
     }
 }

@@ -1,5 +1,5 @@
 /*
- * ce: native wide-character buffer of the plug-in, used here only behind pointers, so it is declared as a
+ * WideBuffer260: native wide-character buffer of the plug-in, used here only behind pointers, so it is declared as a
  * sized native struct.
  */
 using System.Runtime.CompilerServices;
@@ -9,7 +9,7 @@ using Microsoft.VisualC;
 namespace a
 {
     [StructLayout(LayoutKind.Sequential, Size = 520), NativeCppClass, MiscellaneousBits(64), DebugInfoInPDB]
-    public struct ce
+    public struct WideBuffer260
     {
     }
 }
