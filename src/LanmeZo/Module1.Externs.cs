@@ -58,11 +58,11 @@ partial class Module1
     internal static uint __exit_list_size_app_domain;
 
     /// <summary>
-    /// moduleState has the type b.ft and is pinned at a fixed address like the fields around it, so
+    /// moduleState has the type b.ModuleState and is pinned at a fixed address like the fields around it, so
     /// a pointer to it survives garbage collections.
     /// </summary>
     [FixedAddressValueType]
-    internal static b.ft moduleState;
+    internal static b.ModuleState moduleState;
 
     /// <summary>
     /// This pointer and __onexitend_app_domain each point into a run of delegate*&lt;void&gt;

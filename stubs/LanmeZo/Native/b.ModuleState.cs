@@ -1,5 +1,5 @@
 /*
- * Stand-in for the C++/CLI runtime's module state: ft belongs to outside code that is not here. Only pointers to it
+ * Stand-in for the C++/CLI runtime's module state: ModuleState belongs to outside code that is not here. Only pointers to it
  * pass through this code, so it is declared as a sized native struct.
  */
 using System.Runtime.CompilerServices;
@@ -9,7 +9,7 @@ using Microsoft.VisualC;
 namespace b
 {
     [StructLayout(LayoutKind.Sequential, Size = 8), NativeCppClass, MiscellaneousBits(64), DebugInfoInPDB]
-    public struct ft
+    public struct ModuleState
     {
     }
 }
