@@ -187,12 +187,12 @@ internal partial class Module1
         return (LanmeZo.AmbientForm)gcHandle.Target;
     }
 
-    internal static unsafe int CreateAmbientFormWindow(Microsoft.VisualC.MFC.cm* control, uint dwStyle, tagRECT* rect, CWnd* pParentWnd, int nID)
+    internal static unsafe int CreateAmbientFormWindow(Microsoft.VisualC.MFC.CWinFormsControlOfAmbientForm* control, uint dwStyle, tagRECT* rect, CWnd* pParentWnd, int nID)
     {
         return CreateManagedControl(control, typeof(LanmeZo.AmbientForm), dwStyle, rect, pParentWnd, nID);
     }
 
-    internal static unsafe void CloseAmbientFormWindow(Microsoft.VisualC.MFC.cm* control)
+    internal static unsafe void CloseAmbientFormWindow(Microsoft.VisualC.MFC.CWinFormsControlOfAmbientForm* control)
     {
         PreSubclassWindow((CWnd*)control);
     }
@@ -292,12 +292,12 @@ internal partial class Module1
         return (LanmeZo.BackgroundForm)gcHandle.Target;
     }
 
-    internal static unsafe int CreateBackgroundFormWindow(Microsoft.VisualC.MFC.cw* control, uint dwStyle, tagRECT* rect, CWnd* pParentWnd, int nID)
+    internal static unsafe int CreateBackgroundFormWindow(Microsoft.VisualC.MFC.CWinFormsControlOfBackgroundForm* control, uint dwStyle, tagRECT* rect, CWnd* pParentWnd, int nID)
     {
         return CreateManagedControl(control, typeof(LanmeZo.BackgroundForm), dwStyle, rect, pParentWnd, nID);
     }
 
-    internal static unsafe void CloseBackgroundFormWindow(Microsoft.VisualC.MFC.cw* control)
+    internal static unsafe void CloseBackgroundFormWindow(Microsoft.VisualC.MFC.CWinFormsControlOfBackgroundForm* control)
     {
         PreSubclassWindow((CWnd*)control);
     }
@@ -410,12 +410,12 @@ internal partial class Module1
         return (LanmeZo.ColorPicker)gcHandle.Target;
     }
 
-    internal static unsafe int CreateColorPickerWindow(Microsoft.VisualC.MFC.dg* control, uint dwStyle, tagRECT* rect, CWnd* pParentWnd, int nID)
+    internal static unsafe int CreateColorPickerWindow(Microsoft.VisualC.MFC.CWinFormsControlOfColorPicker* control, uint dwStyle, tagRECT* rect, CWnd* pParentWnd, int nID)
     {
         return CreateManagedControl(control, typeof(LanmeZo.ColorPicker), dwStyle, rect, pParentWnd, nID);
     }
 
-    internal static unsafe void CloseColorPickerWindow(Microsoft.VisualC.MFC.dg* control)
+    internal static unsafe void CloseColorPickerWindow(Microsoft.VisualC.MFC.CWinFormsControlOfColorPicker* control)
     {
         PreSubclassWindow((CWnd*)control);
     }
@@ -588,12 +588,12 @@ internal partial class Module1
         return wcscat_s((char*)_Dest, 260u, _Source);
     }
 
-    internal static unsafe int CreateControlPanelFormWindow(Microsoft.VisualC.MFC.dr* control, uint dwStyle, tagRECT* rect, CWnd* pParentWnd, int nID)
+    internal static unsafe int CreateControlPanelFormWindow(Microsoft.VisualC.MFC.CWinFormsControlOfControlPanelForm* control, uint dwStyle, tagRECT* rect, CWnd* pParentWnd, int nID)
     {
         return CreateManagedControl(control, typeof(LanmeZo.ControlPanelForm), dwStyle, rect, pParentWnd, nID);
     }
 
-    internal static unsafe void CloseControlPanelFormWindow(Microsoft.VisualC.MFC.dr* control)
+    internal static unsafe void CloseControlPanelFormWindow(Microsoft.VisualC.MFC.CWinFormsControlOfControlPanelForm* control)
     {
         PreSubclassWindow((CWnd*)control);
     }
@@ -708,12 +708,12 @@ internal partial class Module1
         return (LanmeZo.HdrSkyForm)gcHandle.Target;
     }
 
-    internal static unsafe int CreateHdrFormWindow(Microsoft.VisualC.MFC.eg* control, uint dwStyle, tagRECT* rect, CWnd* pParentWnd, int nID)
+    internal static unsafe int CreateHdrFormWindow(Microsoft.VisualC.MFC.CWinFormsControlOfHdrSkyForm* control, uint dwStyle, tagRECT* rect, CWnd* pParentWnd, int nID)
     {
         return CreateManagedControl(control, typeof(LanmeZo.HdrSkyForm), dwStyle, rect, pParentWnd, nID);
     }
 
-    internal static unsafe void CloseHdrFormWindow(Microsoft.VisualC.MFC.eg* control)
+    internal static unsafe void CloseHdrFormWindow(Microsoft.VisualC.MFC.CWinFormsControlOfHdrSkyForm* control)
     {
         PreSubclassWindow((CWnd*)control);
     }
@@ -787,12 +787,12 @@ internal partial class Module1
         return (LanmeZo.tabMaterials)gcHandle.Target;
     }
 
-    internal static unsafe int CreateLayerFormWindow(Microsoft.VisualC.MFC.ej* control, uint dwStyle, tagRECT* rect, CWnd* pParentWnd, int nID)
+    internal static unsafe int CreateLayerFormWindow(Microsoft.VisualC.MFC.CWinFormsControlOfLayerForm* control, uint dwStyle, tagRECT* rect, CWnd* pParentWnd, int nID)
     {
         return CreateManagedControl(control, typeof(LanmeZo.tabMaterials), dwStyle, rect, pParentWnd, nID);
     }
 
-    internal static unsafe void CloseLayerFormWindow(Microsoft.VisualC.MFC.ej* control)
+    internal static unsafe void CloseLayerFormWindow(Microsoft.VisualC.MFC.CWinFormsControlOfLayerForm* control)
     {
         PreSubclassWindow((CWnd*)control);
     }
@@ -861,12 +861,12 @@ internal partial class Module1
         return (LanmeZo.LightsForm)gcHandle.Target;
     }
 
-    internal static unsafe int CreateLightsFormWindow(Microsoft.VisualC.MFC.en* control, uint dwStyle, tagRECT* rect, CWnd* pParentWnd, int nID)
+    internal static unsafe int CreateLightsFormWindow(Microsoft.VisualC.MFC.CWinFormsControlOfLightsForm* control, uint dwStyle, tagRECT* rect, CWnd* pParentWnd, int nID)
     {
         return CreateManagedControl(control, typeof(LanmeZo.LightsForm), dwStyle, rect, pParentWnd, nID);
     }
 
-    internal static unsafe void CloseLightsFormWindow(Microsoft.VisualC.MFC.en* control)
+    internal static unsafe void CloseLightsFormWindow(Microsoft.VisualC.MFC.CWinFormsControlOfLightsForm* control)
     {
         PreSubclassWindow((CWnd*)control);
     }
@@ -935,12 +935,12 @@ internal partial class Module1
         return (LanmeZo.tabMaterials)gcHandle.Target;
     }
 
-    internal static unsafe int CreateMaterialListFormWindow(Microsoft.VisualC.MFC.er* control, uint dwStyle, tagRECT* rect, CWnd* pParentWnd, int nID)
+    internal static unsafe int CreateMaterialListFormWindow(Microsoft.VisualC.MFC.CWinFormsControlOfMaterialListForm* control, uint dwStyle, tagRECT* rect, CWnd* pParentWnd, int nID)
     {
         return CreateManagedControl(control, typeof(LanmeZo.tabMaterials), dwStyle, rect, pParentWnd, nID);
     }
 
-    internal static unsafe void CloseMaterialListFormWindow(Microsoft.VisualC.MFC.er* control)
+    internal static unsafe void CloseMaterialListFormWindow(Microsoft.VisualC.MFC.CWinFormsControlOfMaterialListForm* control)
     {
         PreSubclassWindow((CWnd*)control);
     }
@@ -977,12 +977,12 @@ internal partial class Module1
         return (LanmeZo.ObjPropForm)gcHandle.Target;
     }
 
-    internal static unsafe int CreateObjPropFormWindow(Microsoft.VisualC.MFC.et* control, uint dwStyle, tagRECT* rect, CWnd* pParentWnd, int nID)
+    internal static unsafe int CreateObjPropFormWindow(Microsoft.VisualC.MFC.CWinFormsControlOfObjPropForm* control, uint dwStyle, tagRECT* rect, CWnd* pParentWnd, int nID)
     {
         return CreateManagedControl(control, typeof(LanmeZo.ObjPropForm), dwStyle, rect, pParentWnd, nID);
     }
 
-    internal static unsafe void CloseObjPropFormWindow(Microsoft.VisualC.MFC.et* control)
+    internal static unsafe void CloseObjPropFormWindow(Microsoft.VisualC.MFC.CWinFormsControlOfObjPropForm* control)
     {
         PreSubclassWindow((CWnd*)control);
     }
@@ -1050,12 +1050,12 @@ internal partial class Module1
         return (LanmeZo.PresetsForm)gcHandle.Target;
     }
 
-    internal static unsafe int CreatePresetsFormWindow(Microsoft.VisualC.MFC.ev* control, uint dwStyle, tagRECT* rect, CWnd* pParentWnd, int nID)
+    internal static unsafe int CreatePresetsFormWindow(Microsoft.VisualC.MFC.CWinFormsControlOfPresetsForm* control, uint dwStyle, tagRECT* rect, CWnd* pParentWnd, int nID)
     {
         return CreateManagedControl(control, typeof(LanmeZo.PresetsForm), dwStyle, rect, pParentWnd, nID);
     }
 
-    internal static unsafe void ClosePresetsFormWindow(Microsoft.VisualC.MFC.ev* control)
+    internal static unsafe void ClosePresetsFormWindow(Microsoft.VisualC.MFC.CWinFormsControlOfPresetsForm* control)
     {
         PreSubclassWindow((CWnd*)control);
     }
@@ -1180,12 +1180,12 @@ internal partial class Module1
         return (LanmeZo.RenderForm)gcHandle.Target;
     }
 
-    internal static unsafe int CreateRenderFormWindow(Microsoft.VisualC.MFC.fc* control, uint dwStyle, tagRECT* rect, CWnd* pParentWnd, int nID)
+    internal static unsafe int CreateRenderFormWindow(Microsoft.VisualC.MFC.CWinFormsControlOfRenderForm* control, uint dwStyle, tagRECT* rect, CWnd* pParentWnd, int nID)
     {
         return CreateManagedControl(control, typeof(LanmeZo.RenderForm), dwStyle, rect, pParentWnd, nID);
     }
 
-    internal static unsafe void CloseRenderFormWindow(Microsoft.VisualC.MFC.fc* control)
+    internal static unsafe void CloseRenderFormWindow(Microsoft.VisualC.MFC.CWinFormsControlOfRenderForm* control)
     {
         PreSubclassWindow((CWnd*)control);
     }
@@ -1248,12 +1248,12 @@ internal partial class Module1
         return (LanmeZo.RenderSettings)gcHandle.Target;
     }
 
-    internal static unsafe int CreateRenderSettingsFormWindow(Microsoft.VisualC.MFC.fh* control, uint dwStyle, tagRECT* rect, CWnd* pParentWnd, int nID)
+    internal static unsafe int CreateRenderSettingsFormWindow(Microsoft.VisualC.MFC.CWinFormsControlOfRenderSettings* control, uint dwStyle, tagRECT* rect, CWnd* pParentWnd, int nID)
     {
         return CreateManagedControl(control, typeof(LanmeZo.RenderSettings), dwStyle, rect, pParentWnd, nID);
     }
 
-    internal static unsafe void CloseRenderSettingsFormWindow(Microsoft.VisualC.MFC.fh* control)
+    internal static unsafe void CloseRenderSettingsFormWindow(Microsoft.VisualC.MFC.CWinFormsControlOfRenderSettings* control)
     {
         PreSubclassWindow((CWnd*)control);
     }
@@ -1334,12 +1334,12 @@ internal partial class Module1
         return (LanmeZo.RTForm)gcHandle.Target;
     }
 
-    internal static unsafe int CreateRTFormWindow(Microsoft.VisualC.MFC.fk* control, uint dwStyle, tagRECT* rect, CWnd* pParentWnd, int nID)
+    internal static unsafe int CreateRTFormWindow(Microsoft.VisualC.MFC.CWinFormsControlOfRTForm* control, uint dwStyle, tagRECT* rect, CWnd* pParentWnd, int nID)
     {
         return CreateManagedControl(control, typeof(LanmeZo.RTForm), dwStyle, rect, pParentWnd, nID);
     }
 
-    internal static unsafe void CloseRTFormWindow(Microsoft.VisualC.MFC.fk* control)
+    internal static unsafe void CloseRTFormWindow(Microsoft.VisualC.MFC.CWinFormsControlOfRTForm* control)
     {
         PreSubclassWindow((CWnd*)control);
     }
@@ -1402,12 +1402,12 @@ internal partial class Module1
         return (ArSunForm.SunForm)gcHandle.Target;
     }
 
-    internal static unsafe int CreateSunFormWindow(Microsoft.VisualC.MFC.fn* control, uint dwStyle, tagRECT* rect, CWnd* pParentWnd, int nID)
+    internal static unsafe int CreateSunFormWindow(Microsoft.VisualC.MFC.CWinFormsControlOfSunForm* control, uint dwStyle, tagRECT* rect, CWnd* pParentWnd, int nID)
     {
         return CreateManagedControl(control, typeof(ArSunForm.SunForm), dwStyle, rect, pParentWnd, nID);
     }
 
-    internal static unsafe void CloseSunFormWindow(Microsoft.VisualC.MFC.fn* control)
+    internal static unsafe void CloseSunFormWindow(Microsoft.VisualC.MFC.CWinFormsControlOfSunForm* control)
     {
         PreSubclassWindow((CWnd*)control);
     }

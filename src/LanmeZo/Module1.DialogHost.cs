@@ -133,13 +133,13 @@ internal unsafe partial class Module1
     }
 
     // Destructors of the form holders.
-    internal static void ReleaseAmbientDlgControl(CAmbientDlgControl* p) { FreeAmbientForm((cl*)p); }
-    internal static void ReleaseColorPickerDlgControl(CColorPickerDlgControl* p) { FreeColorPicker((df*)p); }
-    internal static void ReleaseControlPanelPtr(CControlPanelPtr* p) { FreeControlPanelForm((dp*)p); }
-    internal static void ReleaseCCPInput(CCPInput* p) { FreeControlPanelForm((dp*)((nint)p + 4)); }
-    internal static void ReleaseLayerDlgControl(CLayerDlgControl* p) { FreeLayerForm((ei*)p); }
-    internal static void ReleaseLightsDlgControl(CLightsDlgControl* p) { FreeLightsForm((em*)p); }
-    internal static void ReleaseMaterialListDlgControl(CMaterialListDlgControl* p) { FreeMaterialListForm((eq*)p); }
+    internal static void ReleaseAmbientDlgControl(CAmbientDlgControl* p) { FreeAmbientForm((GcrootOfAmbientForm*)p); }
+    internal static void ReleaseColorPickerDlgControl(CColorPickerDlgControl* p) { FreeColorPicker((GcrootOfColorPicker*)p); }
+    internal static void ReleaseControlPanelPtr(CControlPanelPtr* p) { FreeControlPanelForm((GcrootOfControlPanelForm*)p); }
+    internal static void ReleaseCCPInput(CCPInput* p) { FreeControlPanelForm((GcrootOfControlPanelForm*)((nint)p + 4)); }
+    internal static void ReleaseLayerDlgControl(CLayerDlgControl* p) { FreeLayerForm((GcrootOfLayerForm*)p); }
+    internal static void ReleaseLightsDlgControl(CLightsDlgControl* p) { FreeLightsForm((GcrootOfLightsForm*)p); }
+    internal static void ReleaseMaterialListDlgControl(CMaterialListDlgControl* p) { FreeMaterialListForm((GcrootOfMaterialListForm*)p); }
     internal static void DestroyRaytraceFormPtr(CRaytraceFormPtr* e) { FreeRaytraceForm((RaytraceFormRoot*)e); }
     internal static void DestroyRenderDlgControl(CRenderDlgControl* e) { FreeRenderForm((RenderFormRoot*)e); }
     internal static void DestroyRenderSettingsDlgControl(CRenderSettingsDlgControl* e) { FreeRenderSettings((RenderSettingsRoot*)e); }
@@ -148,14 +148,14 @@ internal unsafe partial class Module1
     // Form getters.
 
     // CWinFormsControl<T>::CreateManagedControl(typeof(T), ...)
-    internal static int CreateManagedControl(cm* e, Type t, uint dwStyle, tagRECT* rect, CWnd* pParentWnd, int nID) { return HostWindows.CreateControl((CWnd*)e, t, dwStyle, rect, pParentWnd, nID); }
-    internal static int CreateManagedControl(cw* e, Type t, uint dwStyle, tagRECT* rect, CWnd* pParentWnd, int nID) { return HostWindows.CreateControl((CWnd*)e, t, dwStyle, rect, pParentWnd, nID); }
-    internal static int CreateManagedControl(dg* e, Type t, uint dwStyle, tagRECT* rect, CWnd* pParentWnd, int nID) { return HostWindows.CreateControl((CWnd*)e, t, dwStyle, rect, pParentWnd, nID); }
-    internal static int CreateManagedControl(dr* e, Type t, uint dwStyle, tagRECT* rect, CWnd* pParentWnd, int nID) { return HostWindows.CreateControl((CWnd*)e, t, dwStyle, rect, pParentWnd, nID); }
-    internal static int CreateManagedControl(eg* e, Type t, uint dwStyle, tagRECT* rect, CWnd* pParentWnd, int nID) { return HostWindows.CreateControl((CWnd*)e, t, dwStyle, rect, pParentWnd, nID); }
-    internal static int CreateManagedControl(ej* e, Type t, uint dwStyle, tagRECT* rect, CWnd* pParentWnd, int nID) { return HostWindows.CreateControl((CWnd*)e, t, dwStyle, rect, pParentWnd, nID); }
-    internal static int CreateManagedControl(en* e, Type t, uint dwStyle, tagRECT* rect, CWnd* pParentWnd, int nID) { return HostWindows.CreateControl((CWnd*)e, t, dwStyle, rect, pParentWnd, nID); }
-    internal static int CreateManagedControl(er* e, Type t, uint dwStyle, tagRECT* rect, CWnd* pParentWnd, int nID) { return HostWindows.CreateControl((CWnd*)e, t, dwStyle, rect, pParentWnd, nID); }
+    internal static int CreateManagedControl(CWinFormsControlOfAmbientForm* e, Type t, uint dwStyle, tagRECT* rect, CWnd* pParentWnd, int nID) { return HostWindows.CreateControl((CWnd*)e, t, dwStyle, rect, pParentWnd, nID); }
+    internal static int CreateManagedControl(CWinFormsControlOfBackgroundForm* e, Type t, uint dwStyle, tagRECT* rect, CWnd* pParentWnd, int nID) { return HostWindows.CreateControl((CWnd*)e, t, dwStyle, rect, pParentWnd, nID); }
+    internal static int CreateManagedControl(CWinFormsControlOfColorPicker* e, Type t, uint dwStyle, tagRECT* rect, CWnd* pParentWnd, int nID) { return HostWindows.CreateControl((CWnd*)e, t, dwStyle, rect, pParentWnd, nID); }
+    internal static int CreateManagedControl(CWinFormsControlOfControlPanelForm* e, Type t, uint dwStyle, tagRECT* rect, CWnd* pParentWnd, int nID) { return HostWindows.CreateControl((CWnd*)e, t, dwStyle, rect, pParentWnd, nID); }
+    internal static int CreateManagedControl(CWinFormsControlOfHdrSkyForm* e, Type t, uint dwStyle, tagRECT* rect, CWnd* pParentWnd, int nID) { return HostWindows.CreateControl((CWnd*)e, t, dwStyle, rect, pParentWnd, nID); }
+    internal static int CreateManagedControl(CWinFormsControlOfLayerForm* e, Type t, uint dwStyle, tagRECT* rect, CWnd* pParentWnd, int nID) { return HostWindows.CreateControl((CWnd*)e, t, dwStyle, rect, pParentWnd, nID); }
+    internal static int CreateManagedControl(CWinFormsControlOfLightsForm* e, Type t, uint dwStyle, tagRECT* rect, CWnd* pParentWnd, int nID) { return HostWindows.CreateControl((CWnd*)e, t, dwStyle, rect, pParentWnd, nID); }
+    internal static int CreateManagedControl(CWinFormsControlOfMaterialListForm* e, Type t, uint dwStyle, tagRECT* rect, CWnd* pParentWnd, int nID) { return HostWindows.CreateControl((CWnd*)e, t, dwStyle, rect, pParentWnd, nID); }
     internal static int Create(ObjPropFormControl* e, Type t, uint dwStyle, tagRECT* rect, CWnd* pParentWnd, int nID) { return HostWindows.CreateControl((CWnd*)e, t, dwStyle, rect, pParentWnd, nID); }
     internal static int Create(PresetsFormControl* e, Type t, uint dwStyle, tagRECT* rect, CWnd* pParentWnd, int nID) { return HostWindows.CreateControl((CWnd*)e, t, dwStyle, rect, pParentWnd, nID); }
     internal static int Create(RenderFormControl* e, Type t, uint dwStyle, tagRECT* rect, CWnd* pParentWnd, int nID) { return HostWindows.CreateControl((CWnd*)e, t, dwStyle, rect, pParentWnd, nID); }

@@ -11,12 +11,12 @@ internal unsafe partial class Module1
   internal static unsafe void OnControlPanelDlgSize(CControlPanelDlg* e, uint nType, int cx, int cy)
   {
     WndOnSize((CWnd*)e, nType, cx, cy);
-    if (*(int*)((nint)e + 116) != 0 && ReadControlPanelForm((dp*)((nint)e + 116)) != null && IsWindow(*(HWND__**)((nint)e + 32)) != 0)
+    if (*(int*)((nint)e + 116) != 0 && ReadControlPanelForm((GcrootOfControlPanelForm*)((nint)e + 116)) != null && IsWindow(*(HWND__**)((nint)e + 32)) != 0)
     {
       System.Drawing.Point k = new System.Drawing.Point(0, 0);
-      GetControlPanelForm((dp*)((nint)e + 116)).Location = k;
+      GetControlPanelForm((GcrootOfControlPanelForm*)((nint)e + 116)).Location = k;
       System.Drawing.Size m = new System.Drawing.Size(cx, cy);
-      GetControlPanelForm((dp*)((nint)e + 116)).Size = m;
+      GetControlPanelForm((GcrootOfControlPanelForm*)((nint)e + 116)).Size = m;
     }
   }
 
@@ -35,68 +35,68 @@ internal unsafe partial class Module1
 
   internal static unsafe void ResetControlPanelDlg(CControlPanelDlg* e)
   {
-    GetControlPanelForm((dp*)((nint)e + 116)).Reset();
+    GetControlPanelForm((GcrootOfControlPanelForm*)((nint)e + 116)).Reset();
   }
 
   internal static unsafe void UpdateControlPanelMaterials(CControlPanelDlg* e)
   {
-    GetControlPanelForm((dp*)((nint)e + 116)).UpdateMaterials();
+    GetControlPanelForm((GcrootOfControlPanelForm*)((nint)e + 116)).UpdateMaterials();
   }
 
   internal static unsafe void UpdateControlPanelLayers(CControlPanelDlg* e)
   {
-    GetControlPanelForm((dp*)((nint)e + 116)).UpdateLayers();
+    GetControlPanelForm((GcrootOfControlPanelForm*)((nint)e + 116)).UpdateLayers();
   }
 
   internal static unsafe void UpdateControlPanelObjectProperties(CControlPanelDlg* e)
   {
-    GetControlPanelForm((dp*)((nint)e + 116)).UpdateObjectProperties();
+    GetControlPanelForm((GcrootOfControlPanelForm*)((nint)e + 116)).UpdateObjectProperties();
   }
 
   internal static unsafe void UpdateControlPanelGroundPlane(CControlPanelDlg* e)
   {
-    GetControlPanelForm((dp*)((nint)e + 116)).UpdateGroundPlane();
+    GetControlPanelForm((GcrootOfControlPanelForm*)((nint)e + 116)).UpdateGroundPlane();
   }
 
   internal static unsafe void AddControlPanelLight(CControlPanelDlg* e, CArLight* pLight, int Id)
   {
-    GetControlPanelForm((dp*)((nint)e + 116)).AddLight(pLight, Id);
+    GetControlPanelForm((GcrootOfControlPanelForm*)((nint)e + 116)).AddLight(pLight, Id);
   }
 
   internal static unsafe int AddControlPanelLightingScheme(CControlPanelDlg* e, char* pName)
   {
-    GetControlPanelForm((dp*)((nint)e + 116)).AddLightingScheme(pName);
+    GetControlPanelForm((GcrootOfControlPanelForm*)((nint)e + 116)).AddLightingScheme(pName);
     return 1;
   }
 
   internal static unsafe void UpdateControlPanelLights(CControlPanelDlg* e)
   {
-    GetControlPanelForm((dp*)((nint)e + 116)).UpdateLights();
+    GetControlPanelForm((GcrootOfControlPanelForm*)((nint)e + 116)).UpdateLights();
   }
 
   internal static unsafe void RemoveControlPanelLight(CControlPanelDlg* e, int Id)
   {
-    GetControlPanelForm((dp*)((nint)e + 116)).RemoveLight(Id);
+    GetControlPanelForm((GcrootOfControlPanelForm*)((nint)e + 116)).RemoveLight(Id);
   }
 
   internal static unsafe void SelectAllControlPanelLights(CControlPanelDlg* e, int bSelect)
   {
-    GetControlPanelForm((dp*)((nint)e + 116)).SelectAllLights(bSelect);
+    GetControlPanelForm((GcrootOfControlPanelForm*)((nint)e + 116)).SelectAllLights(bSelect);
   }
 
   internal static unsafe void SelectControlPanelLight(CControlPanelDlg* e, int Id, int bSelect)
   {
-    GetControlPanelForm((dp*)((nint)e + 116)).SelectLight(Id, bSelect);
+    GetControlPanelForm((GcrootOfControlPanelForm*)((nint)e + 116)).SelectLight(Id, bSelect);
   }
 
   internal static unsafe void CloseControlPanelGenericForm(CControlPanelDlg* e, CGenericFormPtr* pForm)
   {
-    GetControlPanelForm((dp*)((nint)e + 116)).CloseForm(pForm);
+    GetControlPanelForm((GcrootOfControlPanelForm*)((nint)e + 116)).CloseForm(pForm);
   }
 
   internal static unsafe void ShowControlPanelGenericForm(CControlPanelDlg* e, CGenericFormPtr* pForm)
   {
-    GetControlPanelForm((dp*)((nint)e + 116)).ShowForm(pForm);
+    GetControlPanelForm((GcrootOfControlPanelForm*)((nint)e + 116)).ShowForm(pForm);
   }
 
   internal static unsafe int azw(CControlPanelDlg* e, int nObjects, int* pObject)
@@ -106,18 +106,18 @@ internal unsafe partial class Module1
 
   internal static unsafe int EnableControlPanelNavForms(CControlPanelDlg* e, [MarshalAs(UnmanagedType.U1)] bool bEnable)
   {
-    return GetControlPanelForm((dp*)((nint)e + 116)).EnableNavForms(bEnable);
+    return GetControlPanelForm((GcrootOfControlPanelForm*)((nint)e + 116)).EnableNavForms(bEnable);
   }
 
   [DebuggerStepThrough]
-  internal static unsafe dn* AllocGenericForm(dn* e)
+  internal static unsafe GcrootOfForm* AllocGenericForm(GcrootOfForm* e)
   {
     *(int*)e = (int)GCHandle.ToIntPtr(GCHandle.Alloc((object)null));
     return e;
   }
 
   [DebuggerStepThrough]
-  internal static unsafe dn* SetGenericForm(dn* e, Form t)
+  internal static unsafe GcrootOfForm* SetGenericForm(GcrootOfForm* e, Form t)
   {
     GCHandle handle = GCHandle.FromIntPtr(new System.IntPtr(*(int*)e));
     handle.Target = (object)t;
@@ -125,14 +125,14 @@ internal unsafe partial class Module1
   }
 
   [DebuggerStepThrough]
-  internal static unsafe dp* AllocControlPanelForm(dp* e)
+  internal static unsafe GcrootOfControlPanelForm* AllocControlPanelForm(GcrootOfControlPanelForm* e)
   {
     *(int*)e = (int)GCHandle.ToIntPtr(GCHandle.Alloc((object)null));
     return e;
   }
 
   [DebuggerStepThrough]
-  internal static unsafe void FreeControlPanelForm(dp* e)
+  internal static unsafe void FreeControlPanelForm(GcrootOfControlPanelForm* e)
   {
     GCHandle handle = GCHandle.FromIntPtr(new System.IntPtr(*(int*)e));
     handle.Free();
@@ -140,34 +140,34 @@ internal unsafe partial class Module1
   }
 
   [DebuggerStepThrough]
-  internal static unsafe dp* SetControlPanelForm(dp* e, ControlPanelForm t)
+  internal static unsafe GcrootOfControlPanelForm* SetControlPanelForm(GcrootOfControlPanelForm* e, ControlPanelForm t)
   {
     GCHandle handle = GCHandle.FromIntPtr(new System.IntPtr(*(int*)e));
     handle.Target = (object)t;
     return e;
   }
 
-  internal static unsafe ControlPanelForm ReadControlPanelForm(dp* e)
+  internal static unsafe ControlPanelForm ReadControlPanelForm(GcrootOfControlPanelForm* e)
   {
     return (ControlPanelForm)GCHandle.FromIntPtr(new System.IntPtr(*(int*)e)).Target;
   }
 
-  internal static unsafe ControlPanelForm GetControlPanelForm(dp* e)
+  internal static unsafe ControlPanelForm GetControlPanelForm(GcrootOfControlPanelForm* e)
   {
     return (ControlPanelForm)GCHandle.FromIntPtr(new System.IntPtr(*(int*)e)).Target;
   }
 
-  internal static unsafe int CopyToWideBuffer(a.dq* _Dest, char* _Source)
+  internal static unsafe int CopyToWideBuffer(a.WideBuffer256* _Dest, char* _Source)
   {
     return wcscpy_s((char*)_Dest, 256U, _Source);
   }
 
-  internal static unsafe int AppendToPathBuffer(a.ce* _Dest, char* _Source)
+  internal static unsafe int AppendToPathBuffer(a.WideBuffer260* _Dest, char* _Source)
   {
     return wcscat_s((char*)_Dest, 260U, _Source);
   }
 
-  internal static unsafe ControlPanelForm GetHostedControlPanelForm(Microsoft.VisualC.MFC.dr* e)
+  internal static unsafe ControlPanelForm GetHostedControlPanelForm(Microsoft.VisualC.MFC.CWinFormsControlOfControlPanelForm* e)
   {
     ControlPanelForm controlPanelForm = (ControlPanelForm)null;
     Microsoft.VisualC.MFC.CWinFormsControlSite* controlSite = *(Microsoft.VisualC.MFC.CWinFormsControlSite**)((nint)e + 80);
@@ -179,17 +179,17 @@ internal unsafe partial class Module1
     return controlPanelForm;
   }
 
-  internal static unsafe int CreateManagedControl(Microsoft.VisualC.MFC.dr* e, uint dwStyle, tagRECT* rect, CWnd* pParentWnd, int nID)
+  internal static unsafe int CreateManagedControl(Microsoft.VisualC.MFC.CWinFormsControlOfControlPanelForm* e, uint dwStyle, tagRECT* rect, CWnd* pParentWnd, int nID)
   {
     return CreateManagedControl(e, typeof (ControlPanelForm), dwStyle, rect, pParentWnd, nID);
   }
 
-  internal static unsafe void PreSubclassControlPanelFormWindow(Microsoft.VisualC.MFC.dr* e)
+  internal static unsafe void PreSubclassControlPanelFormWindow(Microsoft.VisualC.MFC.CWinFormsControlOfControlPanelForm* e)
   {
     brb((CWnd*)e);
   }
 
-  internal static unsafe Form GetGenericForm(dn* e)
+  internal static unsafe Form GetGenericForm(GcrootOfForm* e)
   {
     return (Form)GCHandle.FromIntPtr(new System.IntPtr(*(int*)e)).Target;
   }
@@ -224,12 +224,12 @@ internal unsafe partial class Module1
 
   internal static unsafe int AddControlPanelInputItem(CCPInput* e, char* pName, CArMaterial* pMat, int bSelected)
   {
-    return GetControlPanelForm((dp*)((nint)e + 4)).AddItem(pName, pMat, bSelected);
+    return GetControlPanelForm((GcrootOfControlPanelForm*)((nint)e + 4)).AddItem(pName, pMat, bSelected);
   }
 
   internal static unsafe int AddControlPanelInputLayer(CCPInput* e, char* pName, char* pMat)
   {
-    return GetControlPanelForm((dp*)((nint)e + 4)).AddLayer(pName, pMat);
+    return GetControlPanelForm((GcrootOfControlPanelForm*)((nint)e + 4)).AddLayer(pName, pMat);
   }
 
   internal static unsafe int baw(CCPServices* e, char* pKey)
@@ -284,7 +284,7 @@ internal unsafe partial class Module1
 
   internal static unsafe void FreeHdrDlgControl(CHdrDlgControl* e)
   {
-    FreeHdrSkyForm((ef*)e);
+    FreeHdrSkyForm((GcrootOfHdrSkyForm*)e);
   }
 
   internal static unsafe void DoDataExchangeOfHdrDlg(CHdrDlg* e, CDataExchange* pDX)
@@ -299,7 +299,7 @@ internal unsafe partial class Module1
 
   internal static unsafe CHdrDlgControl* ConstructorCHdrDlgControl(CHdrDlgControl* e)
   {
-    AllocHdrSkyForm((ef*)e);
+    AllocHdrSkyForm((GcrootOfHdrSkyForm*)e);
     return e;
   }
 
@@ -320,18 +320,18 @@ internal unsafe partial class Module1
 
   internal static unsafe void ResetHdrDlg(CHdrDlg* e)
   {
-    GetHdrSkyForm((ef*)((nint)e + 120)).Reset();
+    GetHdrSkyForm((GcrootOfHdrSkyForm*)((nint)e + 120)).Reset();
   }
 
   [DebuggerStepThrough]
-  internal static unsafe ef* AllocHdrSkyForm(ef* e)
+  internal static unsafe GcrootOfHdrSkyForm* AllocHdrSkyForm(GcrootOfHdrSkyForm* e)
   {
     *(int*)e = (int)GCHandle.ToIntPtr(GCHandle.Alloc((object)null));
     return e;
   }
 
   [DebuggerStepThrough]
-  internal static unsafe void FreeHdrSkyForm(ef* e)
+  internal static unsafe void FreeHdrSkyForm(GcrootOfHdrSkyForm* e)
   {
     GCHandle handle = GCHandle.FromIntPtr(new System.IntPtr(*(int*)e));
     handle.Free();
@@ -339,19 +339,19 @@ internal unsafe partial class Module1
   }
 
   [DebuggerStepThrough]
-  internal static unsafe ef* SetHdrSkyForm(ef* e, HdrSkyForm t)
+  internal static unsafe GcrootOfHdrSkyForm* SetHdrSkyForm(GcrootOfHdrSkyForm* e, HdrSkyForm t)
   {
     GCHandle handle = GCHandle.FromIntPtr(new System.IntPtr(*(int*)e));
     handle.Target = (object)t;
     return e;
   }
 
-  internal static unsafe HdrSkyForm GetHdrSkyForm(ef* e)
+  internal static unsafe HdrSkyForm GetHdrSkyForm(GcrootOfHdrSkyForm* e)
   {
     return (HdrSkyForm)GCHandle.FromIntPtr(new System.IntPtr(*(int*)e)).Target;
   }
 
-  internal static unsafe HdrSkyForm GetHostedHdrSkyForm(Microsoft.VisualC.MFC.eg* e)
+  internal static unsafe HdrSkyForm GetHostedHdrSkyForm(Microsoft.VisualC.MFC.CWinFormsControlOfHdrSkyForm* e)
   {
     HdrSkyForm hdrForm = (HdrSkyForm)null;
     Microsoft.VisualC.MFC.CWinFormsControlSite* controlSite = *(Microsoft.VisualC.MFC.CWinFormsControlSite**)((nint)e + 80);
@@ -363,12 +363,12 @@ internal unsafe partial class Module1
     return hdrForm;
   }
 
-  internal static unsafe int CreateManagedControl(Microsoft.VisualC.MFC.eg* e, uint dwStyle, tagRECT* rect, CWnd* pParentWnd, int nID)
+  internal static unsafe int CreateManagedControl(Microsoft.VisualC.MFC.CWinFormsControlOfHdrSkyForm* e, uint dwStyle, tagRECT* rect, CWnd* pParentWnd, int nID)
   {
     return CreateManagedControl(e, typeof (HdrSkyForm), dwStyle, rect, pParentWnd, nID);
   }
 
-  internal static unsafe void PreSubclassHdrSkyFormWindow(Microsoft.VisualC.MFC.eg* e)
+  internal static unsafe void PreSubclassHdrSkyFormWindow(Microsoft.VisualC.MFC.CWinFormsControlOfHdrSkyForm* e)
   {
     brb((CWnd*)e);
   }
@@ -405,7 +405,7 @@ internal unsafe partial class Module1
 
   internal static unsafe CLayerDlgControl* ConstructorCLayerDlgControl(CLayerDlgControl* e)
   {
-    AllocLayerForm((ei*)e);
+    AllocLayerForm((GcrootOfLayerForm*)e);
     return e;
   }
 
@@ -416,18 +416,18 @@ internal unsafe partial class Module1
 
   internal static unsafe void AddLayerDlgLayer(CLayerDlg* e, char* pLayer, char* pMaterial)
   {
-    GetLayerForm((ei*)((nint)e + 120)).AddLayer(pLayer, pMaterial);
+    GetLayerForm((GcrootOfLayerForm*)((nint)e + 120)).AddLayer(pLayer, pMaterial);
   }
 
   [DebuggerStepThrough]
-  internal static unsafe ei* AllocLayerForm(ei* e)
+  internal static unsafe GcrootOfLayerForm* AllocLayerForm(GcrootOfLayerForm* e)
   {
     *(int*)e = (int)GCHandle.ToIntPtr(GCHandle.Alloc((object)null));
     return e;
   }
 
   [DebuggerStepThrough]
-  internal static unsafe void FreeLayerForm(ei* e)
+  internal static unsafe void FreeLayerForm(GcrootOfLayerForm* e)
   {
     GCHandle handle = GCHandle.FromIntPtr(new System.IntPtr(*(int*)e));
     handle.Free();
@@ -435,19 +435,19 @@ internal unsafe partial class Module1
   }
 
   [DebuggerStepThrough]
-  internal static unsafe ei* SetLayerForm(ei* e, tabMaterials t)
+  internal static unsafe GcrootOfLayerForm* SetLayerForm(GcrootOfLayerForm* e, tabMaterials t)
   {
     GCHandle handle = GCHandle.FromIntPtr(new System.IntPtr(*(int*)e));
     handle.Target = (object)t;
     return e;
   }
 
-  internal static unsafe tabMaterials GetLayerForm(ei* e)
+  internal static unsafe tabMaterials GetLayerForm(GcrootOfLayerForm* e)
   {
     return (tabMaterials)GCHandle.FromIntPtr(new System.IntPtr(*(int*)e)).Target;
   }
 
-  internal static unsafe tabMaterials GetHostedLayerForm(Microsoft.VisualC.MFC.ej* e)
+  internal static unsafe tabMaterials GetHostedLayerForm(Microsoft.VisualC.MFC.CWinFormsControlOfLayerForm* e)
   {
     tabMaterials layerForm = (tabMaterials)null;
     Microsoft.VisualC.MFC.CWinFormsControlSite* controlSite = *(Microsoft.VisualC.MFC.CWinFormsControlSite**)((nint)e + 80);
@@ -459,12 +459,12 @@ internal unsafe partial class Module1
     return layerForm;
   }
 
-  internal static unsafe int CreateManagedControl(Microsoft.VisualC.MFC.ej* e, uint dwStyle, tagRECT* rect, CWnd* pParentWnd, int nID)
+  internal static unsafe int CreateManagedControl(Microsoft.VisualC.MFC.CWinFormsControlOfLayerForm* e, uint dwStyle, tagRECT* rect, CWnd* pParentWnd, int nID)
   {
     return CreateManagedControl(e, typeof (tabMaterials), dwStyle, rect, pParentWnd, nID);
   }
 
-  internal static unsafe void PreSubclassLayerFormWindow(Microsoft.VisualC.MFC.ej* e)
+  internal static unsafe void PreSubclassLayerFormWindow(Microsoft.VisualC.MFC.CWinFormsControlOfLayerForm* e)
   {
     brb((CWnd*)e);
   }
@@ -529,13 +529,13 @@ internal unsafe partial class Module1
 
   internal static unsafe CLightsDlgControl* ConstructorCLightsDlgControl(CLightsDlgControl* e)
   {
-    AllocLightsForm((em*)e);
+    AllocLightsForm((GcrootOfLightsForm*)e);
     return e;
   }
 
   internal static unsafe void ClearLightsDlgSelection(CLightsDlg* e)
   {
-    GetLightsForm((em*)((nint)e + 680)).LightList.SelectedItems.Clear();
+    GetLightsForm((GcrootOfLightsForm*)((nint)e + 680)).LightList.SelectedItems.Clear();
   }
 
   internal static unsafe int SelectLightsDlgLight(CLightsDlg* e, int m_Id, int bDeselect)
@@ -550,12 +550,12 @@ internal unsafe partial class Module1
     }
     else
     {
-      listView = GetLightsForm((em*)((nint)e + 680)).LightList;
+      listView = GetLightsForm((GcrootOfLightsForm*)((nint)e + 680)).LightList;
       listViewItem = listView.Items[index];
-      GetLightsForm((em*)((nint)e + 680)).m_bIgnore = 1;
+      GetLightsForm((GcrootOfLightsForm*)((nint)e + 680)).m_bIgnore = 1;
       listViewItem.Selected = bDeselect == 0;
-      GetLightsForm((em*)((nint)e + 680)).m_bIgnore = 0;
-      GetLightsForm((em*)((nint)e + 680)).ResetLightSettings();
+      GetLightsForm((GcrootOfLightsForm*)((nint)e + 680)).m_bIgnore = 0;
+      GetLightsForm((GcrootOfLightsForm*)((nint)e + 680)).ResetLightSettings();
       num = index;
     }
     return num;
@@ -563,7 +563,7 @@ internal unsafe partial class Module1
 
   internal static unsafe void ResetLightsDlg(CLightsDlg* e)
   {
-    GetLightsForm((em*)((nint)e + 680)).Reset();
+    GetLightsForm((GcrootOfLightsForm*)((nint)e + 680)).Reset();
   }
 
   internal static unsafe void SetLightsDlgColor(CLightsDlg* e, float* pColor)
@@ -571,18 +571,18 @@ internal unsafe partial class Module1
     *(float*)((nint)e + 632) = *pColor;
     *(float*)((nint)e + 636) = pColor[1];
     *(float*)((nint)e + 640) = pColor[2];
-    GetLightsForm((em*)((nint)e + 680)).SetColor();
+    GetLightsForm((GcrootOfLightsForm*)((nint)e + 680)).SetColor();
   }
 
   [DebuggerStepThrough]
-  internal static unsafe em* AllocLightsForm(em* e)
+  internal static unsafe GcrootOfLightsForm* AllocLightsForm(GcrootOfLightsForm* e)
   {
     *(int*)e = (int)GCHandle.ToIntPtr(GCHandle.Alloc((object)null));
     return e;
   }
 
   [DebuggerStepThrough]
-  internal static unsafe void FreeLightsForm(em* e)
+  internal static unsafe void FreeLightsForm(GcrootOfLightsForm* e)
   {
     GCHandle handle = GCHandle.FromIntPtr(new System.IntPtr(*(int*)e));
     handle.Free();
@@ -590,19 +590,19 @@ internal unsafe partial class Module1
   }
 
   [DebuggerStepThrough]
-  internal static unsafe em* SetLightsForm(em* e, LightsForm t)
+  internal static unsafe GcrootOfLightsForm* SetLightsForm(GcrootOfLightsForm* e, LightsForm t)
   {
     GCHandle handle = GCHandle.FromIntPtr(new System.IntPtr(*(int*)e));
     handle.Target = (object)t;
     return e;
   }
 
-  internal static unsafe LightsForm GetLightsForm(em* e)
+  internal static unsafe LightsForm GetLightsForm(GcrootOfLightsForm* e)
   {
     return (LightsForm)GCHandle.FromIntPtr(new System.IntPtr(*(int*)e)).Target;
   }
 
-  internal static unsafe LightsForm GetHostedLightsForm(Microsoft.VisualC.MFC.en* e)
+  internal static unsafe LightsForm GetHostedLightsForm(Microsoft.VisualC.MFC.CWinFormsControlOfLightsForm* e)
   {
     LightsForm lightsForm = (LightsForm)null;
     Microsoft.VisualC.MFC.CWinFormsControlSite* controlSite = *(Microsoft.VisualC.MFC.CWinFormsControlSite**)((nint)e + 80);
@@ -614,12 +614,12 @@ internal unsafe partial class Module1
     return lightsForm;
   }
 
-  internal static unsafe int CreateManagedControl(Microsoft.VisualC.MFC.en* e, uint dwStyle, tagRECT* rect, CWnd* pParentWnd, int nID)
+  internal static unsafe int CreateManagedControl(Microsoft.VisualC.MFC.CWinFormsControlOfLightsForm* e, uint dwStyle, tagRECT* rect, CWnd* pParentWnd, int nID)
   {
     return CreateManagedControl(e, typeof (LightsForm), dwStyle, rect, pParentWnd, nID);
   }
 
-  internal static unsafe void PreSubclassLightsFormWindow(Microsoft.VisualC.MFC.en* e)
+  internal static unsafe void PreSubclassLightsFormWindow(Microsoft.VisualC.MFC.CWinFormsControlOfLightsForm* e)
   {
     brb((CWnd*)e);
   }
@@ -661,7 +661,7 @@ internal unsafe partial class Module1
 
   internal static unsafe CMaterialListDlgControl* ConstructorCMaterialListDlgControl(CMaterialListDlgControl* e)
   {
-    AllocMaterialListForm((eq*)e);
+    AllocMaterialListForm((GcrootOfMaterialListForm*)e);
     return e;
   }
 
@@ -670,7 +670,7 @@ internal unsafe partial class Module1
     System.Windows.Forms.ListView listView = (System.Windows.Forms.ListView)null;
     System.Windows.Forms.ListViewItem listViewItem = (System.Windows.Forms.ListViewItem)null;
     System.Drawing.Image image = (System.Drawing.Image)null;
-    listView = GetMaterialListForm((eq*)((nint)e + 120)).materialList;
+    listView = GetMaterialListForm((GcrootOfMaterialListForm*)((nint)e + 120)).materialList;
     listViewItem = listView.Items.Add(new string(pName));
     int num;
     if (bSelected != 0)
@@ -684,7 +684,7 @@ internal unsafe partial class Module1
     }
     else
     {
-      image = GetMaterialListForm((eq*)((nint)e + 120)).GetMaterialThumbnail((CArMaterial*)pMat);
+      image = GetMaterialListForm((GcrootOfMaterialListForm*)((nint)e + 120)).GetMaterialThumbnail((CArMaterial*)pMat);
       if (image != null)
       {
         listView.LargeImageList.Images.Add(image);
@@ -698,23 +698,23 @@ internal unsafe partial class Module1
   internal static unsafe void ClearMaterialListDlg(CMaterialListDlg* e)
   {
     System.Drawing.Size size;
-    GetMaterialListForm((eq*)((nint)e + 120)).materialList.Clear();
-    GetMaterialListForm((eq*)((nint)e + 120)).materialList.LargeImageList = (System.Windows.Forms.ImageList)null;
-    GetMaterialListForm((eq*)((nint)e + 120)).materialList.LargeImageList = new System.Windows.Forms.ImageList();
+    GetMaterialListForm((GcrootOfMaterialListForm*)((nint)e + 120)).materialList.Clear();
+    GetMaterialListForm((GcrootOfMaterialListForm*)((nint)e + 120)).materialList.LargeImageList = (System.Windows.Forms.ImageList)null;
+    GetMaterialListForm((GcrootOfMaterialListForm*)((nint)e + 120)).materialList.LargeImageList = new System.Windows.Forms.ImageList();
     size = new System.Drawing.Size(50, 50);
-    GetMaterialListForm((eq*)((nint)e + 120)).materialList.LargeImageList.ImageSize = size;
-    GetMaterialListForm((eq*)((nint)e + 120)).materialList.LargeImageList.ColorDepth = System.Windows.Forms.ColorDepth.Depth24Bit;
+    GetMaterialListForm((GcrootOfMaterialListForm*)((nint)e + 120)).materialList.LargeImageList.ImageSize = size;
+    GetMaterialListForm((GcrootOfMaterialListForm*)((nint)e + 120)).materialList.LargeImageList.ColorDepth = System.Windows.Forms.ColorDepth.Depth24Bit;
   }
 
   [DebuggerStepThrough]
-  internal static unsafe eq* AllocMaterialListForm(eq* e)
+  internal static unsafe GcrootOfMaterialListForm* AllocMaterialListForm(GcrootOfMaterialListForm* e)
   {
     *(int*)e = (int)GCHandle.ToIntPtr(GCHandle.Alloc((object)null));
     return e;
   }
 
   [DebuggerStepThrough]
-  internal static unsafe void FreeMaterialListForm(eq* e)
+  internal static unsafe void FreeMaterialListForm(GcrootOfMaterialListForm* e)
   {
     GCHandle handle = GCHandle.FromIntPtr(new System.IntPtr(*(int*)e));
     handle.Free();
@@ -722,19 +722,19 @@ internal unsafe partial class Module1
   }
 
   [DebuggerStepThrough]
-  internal static unsafe eq* SetMaterialListForm(eq* e, tabMaterials t)
+  internal static unsafe GcrootOfMaterialListForm* SetMaterialListForm(GcrootOfMaterialListForm* e, tabMaterials t)
   {
     GCHandle handle = GCHandle.FromIntPtr(new System.IntPtr(*(int*)e));
     handle.Target = (object)t;
     return e;
   }
 
-  internal static unsafe tabMaterials GetMaterialListForm(eq* e)
+  internal static unsafe tabMaterials GetMaterialListForm(GcrootOfMaterialListForm* e)
   {
     return (tabMaterials)GCHandle.FromIntPtr(new System.IntPtr(*(int*)e)).Target;
   }
 
-  internal static unsafe tabMaterials GetHostedMaterialListForm(Microsoft.VisualC.MFC.er* e)
+  internal static unsafe tabMaterials GetHostedMaterialListForm(Microsoft.VisualC.MFC.CWinFormsControlOfMaterialListForm* e)
   {
     tabMaterials materialListForm = (tabMaterials)null;
     Microsoft.VisualC.MFC.CWinFormsControlSite* controlSite = *(Microsoft.VisualC.MFC.CWinFormsControlSite**)((nint)e + 80);
@@ -746,12 +746,12 @@ internal unsafe partial class Module1
     return materialListForm;
   }
 
-  internal static unsafe int CreateManagedControl(Microsoft.VisualC.MFC.er* e, uint dwStyle, tagRECT* rect, CWnd* pParentWnd, int nID)
+  internal static unsafe int CreateManagedControl(Microsoft.VisualC.MFC.CWinFormsControlOfMaterialListForm* e, uint dwStyle, tagRECT* rect, CWnd* pParentWnd, int nID)
   {
     return CreateManagedControl(e, typeof (tabMaterials), dwStyle, rect, pParentWnd, nID);
   }
 
-  internal static unsafe void PreSubclassMaterialListFormWindow(Microsoft.VisualC.MFC.er* e)
+  internal static unsafe void PreSubclassMaterialListFormWindow(Microsoft.VisualC.MFC.CWinFormsControlOfMaterialListForm* e)
   {
     brb((CWnd*)e);
   }
@@ -819,7 +819,7 @@ internal unsafe partial class Module1
 
   internal static unsafe CObjPropDlgControl* ConstructorCObjPropDlgControl(CObjPropDlgControl* e)
   {
-    AllocObjPropForm((es*)e);
+    AllocObjPropForm((GcrootOfObjPropForm*)e);
     return e;
   }
 
@@ -834,14 +834,14 @@ internal unsafe partial class Module1
   }
 
   [DebuggerStepThrough]
-  internal static unsafe es* AllocObjPropForm(es* e)
+  internal static unsafe GcrootOfObjPropForm* AllocObjPropForm(GcrootOfObjPropForm* e)
   {
     *(int*)e = (int)GCHandle.ToIntPtr(GCHandle.Alloc((object)null));
     return e;
   }
 
   [DebuggerStepThrough]
-  internal static unsafe es* SetObjPropForm(es* e, ObjPropForm t)
+  internal static unsafe GcrootOfObjPropForm* SetObjPropForm(GcrootOfObjPropForm* e, ObjPropForm t)
   {
     GCHandle handle = GCHandle.FromIntPtr(new System.IntPtr(*(int*)e));
     handle.Target = (object)t;

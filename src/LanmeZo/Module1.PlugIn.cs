@@ -114,16 +114,16 @@ internal unsafe partial class Module1
         PlugInDialog d = new PlugInDialog { Dlg = dlg, Doc = doc };
         OpenDialogs.Add(d);
         ArWinFormDlgOnInitDialog((CArWinFormDlg*)dlg);
-        dr* ctrl = (dr*)calloc(1u, (uint)sizeof(dr));
+        CWinFormsControlOfControlPanelForm* ctrl = (CWinFormsControlOfControlPanelForm*)calloc(1u, (uint)sizeof(CWinFormsControlOfControlPanelForm));
         d.Ctrl = (CWnd*)ctrl;
         tagRECT rect;
         WndGetClientRect((CWnd*)dlg, &rect);
         CreateManagedControl(ctrl, HostWindows.WS_CHILD | HostWindows.WS_VISIBLE, &rect, (CWnd*)dlg, 1000);
         ControlPanelForm form = GetHostedControlPanelForm(ctrl);
-        SetControlPanelForm((dp*)((nint)dlg + 116), form);
+        SetControlPanelForm((GcrootOfControlPanelForm*)((nint)dlg + 116), form);
         d.Form = form;
         d.Input = (CCPInput*)calloc(1u, (uint)sizeof(CCPInput));
-        SetControlPanelForm(AllocControlPanelForm((dp*)((nint)d.Input + 4)), form);
+        SetControlPanelForm(AllocControlPanelForm((GcrootOfControlPanelForm*)((nint)d.Input + 4)), form);
         form.m_pHost = doc.Services;
         form.m_pInput = d.Input;
         Control window = HostWindows.FromWnd((CWnd*)dlg);
@@ -187,10 +187,10 @@ internal unsafe partial class Module1
             {
                 CLightsDlg* dlg = (CLightsDlg*)NewDialog(d, sizeof(CLightsDlg), pParent);
                 DoInitLightsDlg(dlg);
-                en* ctrl = (en*)InitPane(d, sizeof(en));
+                CWinFormsControlOfLightsForm* ctrl = (CWinFormsControlOfLightsForm*)InitPane(d, sizeof(CWinFormsControlOfLightsForm));
                 CreateManagedControl(ctrl, HostWindows.WS_CHILD | HostWindows.WS_VISIBLE, null, (CWnd*)dlg, 1001);
                 LightsForm form = GetHostedLightsForm(ctrl);
-                SetLightsForm((em*)((nint)dlg + 680), form);
+                SetLightsForm((GcrootOfLightsForm*)((nint)dlg + 680), form);
                 form.m_pLightsDlg = dlg;
                 d.Form = form;
                 ResetLightsDlg(dlg);
@@ -211,10 +211,10 @@ internal unsafe partial class Module1
             {
                 CLayerDlg* dlg = (CLayerDlg*)NewDialog(d, sizeof(CLayerDlg), pParent);
                 DoInitLayerDlg(dlg);
-                ej* ctrl = (ej*)InitPane(d, sizeof(ej));
+                CWinFormsControlOfLayerForm* ctrl = (CWinFormsControlOfLayerForm*)InitPane(d, sizeof(CWinFormsControlOfLayerForm));
                 CreateManagedControl(ctrl, HostWindows.WS_CHILD | HostWindows.WS_VISIBLE, null, (CWnd*)dlg, 1002);
                 tabMaterials form = GetHostedLayerForm(ctrl);
-                SetLayerForm((ei*)((nint)dlg + 120), form);
+                SetLayerForm((GcrootOfLayerForm*)((nint)dlg + 120), form);
                 form.m_pHost = doc.Services;
                 d.Form = form;
                 form.ResetLayers();
@@ -225,10 +225,10 @@ internal unsafe partial class Module1
             {
                 CMaterialListDlg* dlg = (CMaterialListDlg*)NewDialog(d, sizeof(CMaterialListDlg), pParent);
                 DoInitMaterialListDlg(dlg);
-                er* ctrl = (er*)InitPane(d, sizeof(er));
+                CWinFormsControlOfMaterialListForm* ctrl = (CWinFormsControlOfMaterialListForm*)InitPane(d, sizeof(CWinFormsControlOfMaterialListForm));
                 CreateManagedControl(ctrl, HostWindows.WS_CHILD | HostWindows.WS_VISIBLE, null, (CWnd*)dlg, 1003);
                 tabMaterials form = GetHostedMaterialListForm(ctrl);
-                SetMaterialListForm((eq*)((nint)dlg + 120), form);
+                SetMaterialListForm((GcrootOfMaterialListForm*)((nint)dlg + 120), form);
                 form.m_pHost = doc.Services;
                 d.Form = form;
                 Action fill = () =>
@@ -250,7 +250,7 @@ internal unsafe partial class Module1
                 ObjPropFormControl* ctrl = (ObjPropFormControl*)InitPane(d, sizeof(ObjPropFormControl));
                 Create(ctrl, HostWindows.WS_CHILD | HostWindows.WS_VISIBLE, null, (CWnd*)dlg, 1004);
                 ObjPropForm form = gFormObj(ctrl);
-                SetObjPropForm((es*)((nint)dlg + 144), form);
+                SetObjPropForm((GcrootOfObjPropForm*)((nint)dlg + 144), form);
                 form.Init(dlg);
                 ReadObjPropDlg(dlg);
                 UpdateObjPropDlg(dlg);
@@ -303,10 +303,10 @@ internal unsafe partial class Module1
             {
                 CHdrDlg* dlg = (CHdrDlg*)NewDialog(d, sizeof(CHdrDlg), pParent);
                 DoInitHdrDlg(dlg);
-                eg* ctrl = (eg*)InitPane(d, sizeof(eg));
+                CWinFormsControlOfHdrSkyForm* ctrl = (CWinFormsControlOfHdrSkyForm*)InitPane(d, sizeof(CWinFormsControlOfHdrSkyForm));
                 CreateManagedControl(ctrl, HostWindows.WS_CHILD | HostWindows.WS_VISIBLE, null, (CWnd*)dlg, 1007);
                 HdrSkyForm form = GetHostedHdrSkyForm(ctrl);
-                SetHdrSkyForm((ef*)((nint)dlg + 120), form);
+                SetHdrSkyForm((GcrootOfHdrSkyForm*)((nint)dlg + 120), form);
                 form.m_pHost = doc.Services;
                 d.Form = form;
                 ResetHdrDlg(dlg);
@@ -317,10 +317,10 @@ internal unsafe partial class Module1
             {
                 CAmbientDlg* dlg = (CAmbientDlg*)NewDialog(d, sizeof(CAmbientDlg), pParent);
                 ConstructorCAmbientDlg(dlg);
-                cm* ctrl = (cm*)InitPane(d, sizeof(cm));
+                CWinFormsControlOfAmbientForm* ctrl = (CWinFormsControlOfAmbientForm*)InitPane(d, sizeof(CWinFormsControlOfAmbientForm));
                 CreateManagedControl(ctrl, HostWindows.WS_CHILD | HostWindows.WS_VISIBLE, null, (CWnd*)dlg, 1008);
                 AmbientForm form = GetHostedAmbientForm(ctrl);
-                SetAmbientForm(*(cl**)((nint)dlg + 120), form);
+                SetAmbientForm(*(GcrootOfAmbientForm**)((nint)dlg + 120), form);
                 form.m_pHost = doc.Services;
                 d.Form = form;
                 AmbientDlgReset(dlg);
@@ -331,10 +331,10 @@ internal unsafe partial class Module1
             {
                 CBackgroundDlg* dlg = (CBackgroundDlg*)NewDialog(d, sizeof(CBackgroundDlg), pParent);
                 ConstructorCBackgroundDlg(dlg);
-                cw* ctrl = (cw*)InitPane(d, sizeof(cw));
+                CWinFormsControlOfBackgroundForm* ctrl = (CWinFormsControlOfBackgroundForm*)InitPane(d, sizeof(CWinFormsControlOfBackgroundForm));
                 CreateManagedControl(ctrl, HostWindows.WS_CHILD | HostWindows.WS_VISIBLE, null, (CWnd*)dlg, 1009);
                 BackgroundForm form = GetHostedBackgroundForm(ctrl);
-                SetBackgroundForm(*(cv**)((nint)dlg + 120), form);
+                SetBackgroundForm(*(GcrootOfBackgroundForm**)((nint)dlg + 120), form);
                 form.Init(dlg);
                 d.Form = form;
                 BackgroundDlgReset(dlg);
