@@ -8,32 +8,27 @@ internal partial class Module1
 {
 	internal static unsafe uint GetTempFileName(char* lpPathName, char* lpPrefixString, uint uUnique, char* lpTempFileName)
 	{
-		uint result = GetTempFileNameW(lpPathName, lpPrefixString, uUnique, lpTempFileName);
-		return result;
+		return GetTempFileNameW(lpPathName, lpPrefixString, uUnique, lpTempFileName);
 	}
 
 	internal static unsafe int DeleteFile(char* lpFileName)
 	{
-		int result = DeleteFileW(lpFileName);
-		return result;
+		return DeleteFileW(lpFileName);
 	}
 
 	internal static float floorf(float _X)
 	{
-		float result = (float)Math.Floor(_X);
-		return result;
+		return (float)Math.Floor(_X);
 	}
 
 	internal static float floor(float _X)
 	{
-		float result = floorf(_X);
-		return result;
+		return floorf(_X);
 	}
 
 	internal static unsafe sbyte* LogicErrorWhat(std.logic_error* _Arg)
 	{
-		sbyte* result = ExceptionWhat((std.exception*)((nint)_Arg + 12));
-		return result;
+		return ExceptionWhat((std.exception*)((nint)_Arg + 12));
 	}
 
 	internal static unsafe void* DestructorCMaterialPreview(CMaterialPreview* pThis, uint flags)
@@ -183,8 +178,7 @@ internal partial class Module1
 
 	internal unsafe static void* OperatorNew(uint nSize)
 	{
-		void* result = @new(nSize);
-		return result;
+		return @new(nSize);
 	}
 
 	internal unsafe static void ObjectAssertValid(CObject* pThis)
@@ -216,8 +210,7 @@ internal partial class Module1
 
 	internal unsafe static int CreateDialogFromTemplate(CDialog* pThis, uint nIDTemplate, CWnd* pParentWnd)
 	{
-		int result = CreateDialogFromTemplate(pThis, (ushort)nIDTemplate, pParentWnd);
-		return result;
+		return CreateDialogFromTemplate(pThis, (ushort)nIDTemplate, pParentWnd);
 	}
 
 	internal unsafe static void ControlCreationInfoExInit(CControlCreationInfoEx* pThis, object p, CControlCreationInfo.HandleKind hk)
@@ -276,8 +269,7 @@ internal partial class Module1
 
 	internal unsafe static CRuntimeClass* AmbientDlgGetBaseClass()
 	{
-		CRuntimeClass* result = GetThisClass();
-		return result;
+		return GetThisClass();
 	}
 
 	internal unsafe static void* DestructorCAmbientDlgControl(CAmbientDlgControl* pThis, uint flags)
@@ -306,8 +298,7 @@ internal partial class Module1
 
 	internal unsafe static AFX_MSGMAP* AmbientDlgGetMessageMap(CAmbientDlg* pThis)
 	{
-		AFX_MSGMAP* result = GetAmbientDlgThisMessageMap();
-		return result;
+		return GetAmbientDlgThisMessageMap();
 	}
 
 	internal unsafe static CAmbientDlgControl* ConstructorCAmbientDlgControl(CAmbientDlgControl* pThis)
@@ -318,14 +309,12 @@ internal partial class Module1
 
 	internal unsafe static CWinFormsEventsHelper GetEventsHelper(GcrootOfCWinFormsEventsHelper* pThis)
 	{
-		CWinFormsEventsHelper result = (CWinFormsEventsHelper)(((GCHandle)new IntPtr(*(int*)pThis)).Target);
-		return result;
+		return (CWinFormsEventsHelper)(((GCHandle)new IntPtr(*(int*)pThis)).Target);
 	}
 
 	internal unsafe static CWinFormsEventsHelper ReadEventsHelper(GcrootOfCWinFormsEventsHelper* pThis)
 	{
-		CWinFormsEventsHelper result = (CWinFormsEventsHelper)(((GCHandle)new IntPtr(*(int*)pThis)).Target);
-		return result;
+		return (CWinFormsEventsHelper)(((GCHandle)new IntPtr(*(int*)pThis)).Target);
 	}
 
 	[DebuggerStepThrough]
@@ -358,8 +347,7 @@ internal partial class Module1
 
 	internal unsafe static LanmeZo.AmbientForm GetAmbientForm(GcrootOfAmbientForm* pThis)
 	{
-		LanmeZo.AmbientForm result = (LanmeZo.AmbientForm)(((GCHandle)new IntPtr(*(int*)pThis)).Target);
-		return result;
+		return (LanmeZo.AmbientForm)(((GCHandle)new IntPtr(*(int*)pThis)).Target);
 	}
 
 	internal unsafe static LanmeZo.AmbientForm GetHostedAmbientForm(Microsoft.VisualC.MFC.CWinFormsControlOfAmbientForm* pThis)
@@ -376,8 +364,7 @@ internal partial class Module1
 
 	internal unsafe static int CreateManagedControl(Microsoft.VisualC.MFC.CWinFormsControlOfAmbientForm* pThis, uint dwStyle, tagRECT* rect, CWnd* pParentWnd, int nID)
 	{
-		int result = CreateManagedControl(pThis, typeof(LanmeZo.AmbientForm), dwStyle, rect, pParentWnd, nID);
-		return result;
+		return CreateManagedControl(pThis, typeof(LanmeZo.AmbientForm), dwStyle, rect, pParentWnd, nID);
 	}
 
 	internal unsafe static void PreSubclassAmbientFormControl(Microsoft.VisualC.MFC.CWinFormsControlOfAmbientForm* pThis)
@@ -399,8 +386,7 @@ internal partial class Module1
 
 	internal unsafe static CRuntimeClass* aup()
 	{
-		CRuntimeClass* result = WndRuntimeClass();
-		return result;
+		return WndRuntimeClass();
 	}
 
 	internal unsafe static void ArWinFormDlgDoDataExchange(CArWinFormDlg* pThis, CDataExchange* pDX)
@@ -410,8 +396,7 @@ internal partial class Module1
 
 	internal unsafe static AFX_MSGMAP* ArWinFormDlgGetMessageMap(CArWinFormDlg* pThis)
 	{
-		AFX_MSGMAP* result = GetArWinFormDlgThisMessageMap();
-		return result;
+		return GetArWinFormDlgThisMessageMap();
 	}
 
 	internal unsafe static int ArWinFormDlgOnInitDialog(CArWinFormDlg* pThis)
@@ -435,26 +420,22 @@ internal partial class Module1
 
 	internal static float cosf(float _X)
 	{
-		float result = (float)Math.Cos(_X);
-		return result;
+		return (float)Math.Cos(_X);
 	}
 
 	internal static float sinf(float _X)
 	{
-		float result = (float)Math.Sin(_X);
-		return result;
+		return (float)Math.Sin(_X);
 	}
 
 	internal static float cos(float _X)
 	{
-		float result = cosf(_X);
-		return result;
+		return cosf(_X);
 	}
 
 	internal static float sin(float _X)
 	{
-		float result = sinf(_X);
-		return result;
+		return sinf(_X);
 	}
 
 	internal unsafe static void ConstructorCBackgroundDlg(CBackgroundDlg* pThis)
@@ -464,8 +445,7 @@ internal partial class Module1
 
 	internal unsafe static CRuntimeClass* BackgroundDlgGetBaseClass()
 	{
-		CRuntimeClass* result = GetThisClass();
-		return result;
+		return GetThisClass();
 	}
 
 	internal unsafe static void BackgroundDlgDoDataExchange(CBackgroundDlg* pThis, CDataExchange* pDX)
@@ -475,8 +455,7 @@ internal partial class Module1
 
 	internal unsafe static AFX_MSGMAP* BackgroundDlgGetMessageMap(CBackgroundDlg* pThis)
 	{
-		AFX_MSGMAP* result = GetBackgroundDlgThisMessageMap();
-		return result;
+		return GetBackgroundDlgThisMessageMap();
 	}
 
 	internal unsafe static CBackgroundDlgControl* ConstructorCBackgroundDlgControl(CBackgroundDlgControl* pThis)
@@ -517,14 +496,12 @@ internal partial class Module1
 
 	internal unsafe static LanmeZo.BackgroundForm GetBackgroundForm(GcrootOfBackgroundForm* pThis)
 	{
-		LanmeZo.BackgroundForm result = (LanmeZo.BackgroundForm)(((GCHandle)new IntPtr(*(int*)pThis)).Target);
-		return result;
+		return (LanmeZo.BackgroundForm)(((GCHandle)new IntPtr(*(int*)pThis)).Target);
 	}
 
 	internal unsafe static LanmeZo.BackgroundForm ReadBackgroundForm(GcrootOfBackgroundForm* pThis)
 	{
-		LanmeZo.BackgroundForm result = (LanmeZo.BackgroundForm)(((GCHandle)new IntPtr(*(int*)pThis)).Target);
-		return result;
+		return (LanmeZo.BackgroundForm)(((GCHandle)new IntPtr(*(int*)pThis)).Target);
 	}
 
 	internal unsafe static LanmeZo.BackgroundForm GetHostedBackgroundForm(Microsoft.VisualC.MFC.CWinFormsControlOfBackgroundForm* pThis)
@@ -541,8 +518,7 @@ internal partial class Module1
 
 	internal unsafe static int CreateManagedControl(Microsoft.VisualC.MFC.CWinFormsControlOfBackgroundForm* pThis, uint dwStyle, tagRECT* rect, CWnd* pParentWnd, int nID)
 	{
-		int result = CreateManagedControl(pThis, typeof(LanmeZo.BackgroundForm), dwStyle, rect, pParentWnd, nID);
-		return result;
+		return CreateManagedControl(pThis, typeof(LanmeZo.BackgroundForm), dwStyle, rect, pParentWnd, nID);
 	}
 
 	internal unsafe static void PreSubclassBackgroundFormControl(Microsoft.VisualC.MFC.CWinFormsControlOfBackgroundForm* pThis)
@@ -552,14 +528,12 @@ internal partial class Module1
 
 	internal static float atan2f(float _X, float _Y)
 	{
-		float result = (float)Math.Atan2(_X, _Y);
-		return result;
+		return (float)Math.Atan2(_X, _Y);
 	}
 
 	internal static float atan2(float _Y, float _X)
 	{
-		float result = atan2f(_Y, _X);
-		return result;
+		return atan2f(_Y, _X);
 	}
 
 	internal unsafe static CNavInfo* CopyNavInfo(CNavInfo* pThis, CNavInfo* pOther)
@@ -675,8 +649,7 @@ internal partial class Module1
 
 	internal unsafe static int CopyWidePath(a.WideBuffer260* _Dest, char* _Source)
 	{
-		int result = wcscpy_s((char*)_Dest, 260u, _Source);
-		return result;
+		return wcscpy_s((char*)_Dest, 260u, _Source);
 	}
 
 	internal unsafe static void ConstructorCColorPickerDlg(CColorPickerDlg* pThis)
@@ -686,8 +659,7 @@ internal partial class Module1
 
 	internal unsafe static CRuntimeClass* ColorPickerDlgGetBaseClass()
 	{
-		CRuntimeClass* result = GetThisClass();
-		return result;
+		return GetThisClass();
 	}
 
 	internal unsafe static void* DestructorCColorPickerDlgControl(CColorPickerDlgControl* pThis, uint flags)
@@ -707,8 +679,7 @@ internal partial class Module1
 
 	internal unsafe static AFX_MSGMAP* ColorPickerDlgGetMessageMap(CColorPickerDlg* pThis)
 	{
-		AFX_MSGMAP* result = GetColorPickerDlgThisMessageMap();
-		return result;
+		return GetColorPickerDlgThisMessageMap();
 	}
 
 	internal unsafe static CColorPickerDlgControl* ConstructorCColorPickerDlgControl(CColorPickerDlgControl* pThis)
@@ -772,8 +743,7 @@ internal partial class Module1
 
 	internal unsafe static int CreateManagedControl(Microsoft.VisualC.MFC.CWinFormsControlOfColorPicker* pThis, uint dwStyle, tagRECT* rect, CWnd* pParentWnd, int nID)
 	{
-		int result = CreateManagedControl(pThis, typeof(LanmeZo.ColorPicker), dwStyle, rect, pParentWnd, nID);
-		return result;
+		return CreateManagedControl(pThis, typeof(LanmeZo.ColorPicker), dwStyle, rect, pParentWnd, nID);
 	}
 
 	internal unsafe static void PreSubclassColorPickerControl(Microsoft.VisualC.MFC.CWinFormsControlOfColorPicker* pThis)
@@ -801,26 +771,22 @@ internal partial class Module1
 
 	internal static float fabsf(float _X)
 	{
-		float result = (float)Math.Abs(_X);
-		return result;
+		return (float)Math.Abs(_X);
 	}
 
 	internal static float tanf(float _X)
 	{
-		float result = (float)Math.Tan(_X);
-		return result;
+		return (float)Math.Tan(_X);
 	}
 
 	internal static float fabs(float _X)
 	{
-		float result = fabsf(_X);
-		return result;
+		return fabsf(_X);
 	}
 
 	internal static float tan(float _X)
 	{
-		float result = tanf(_X);
-		return result;
+		return tanf(_X);
 	}
 
 	internal unsafe static void ConstructorCControlPanelDlg(CControlPanelDlg* pThis)
@@ -908,8 +874,7 @@ internal partial class Module1
 
 	internal unsafe static CRuntimeClass* ControlPanelDlgGetBaseClass()
 	{
-		CRuntimeClass* result = GetThisClass();
-		return result;
+		return GetThisClass();
 	}
 
 	internal unsafe static void ControlPanelDlgDoDataExchange(CControlPanelDlg* pThis, CDataExchange* pDX)
@@ -928,8 +893,7 @@ internal partial class Module1
 
 	internal unsafe static AFX_MSGMAP* ControlPanelDlgGetMessageMap(CControlPanelDlg* pThis)
 	{
-		AFX_MSGMAP* result = GetControlPanelDlgThisMessageMap();
-		return result;
+		return GetControlPanelDlgThisMessageMap();
 	}
 
 	internal unsafe static CControlPanelPtr* ConstructorCControlPanelPtr(CControlPanelPtr* pThis)

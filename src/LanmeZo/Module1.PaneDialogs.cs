@@ -13,10 +13,8 @@ internal unsafe partial class Module1
     WndOnSize((CWnd*)e, nType, cx, cy);
     if (*(int*)((nint)e + 116) != 0 && ReadControlPanelForm((GcrootOfControlPanelForm*)((nint)e + 116)) != null && IsWindow(*(HWND__**)((nint)e + 32)) != 0)
     {
-      System.Drawing.Point k = new System.Drawing.Point(0, 0);
-      GetControlPanelForm((GcrootOfControlPanelForm*)((nint)e + 116)).Location = k;
-      System.Drawing.Size m = new System.Drawing.Size(cx, cy);
-      GetControlPanelForm((GcrootOfControlPanelForm*)((nint)e + 116)).Size = m;
+      GetControlPanelForm((GcrootOfControlPanelForm*)((nint)e + 116)).Location = new System.Drawing.Point(0, 0);
+      GetControlPanelForm((GcrootOfControlPanelForm*)((nint)e + 116)).Size = new System.Drawing.Size(cx, cy);
     }
   }
 

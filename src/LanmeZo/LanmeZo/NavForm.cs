@@ -114,8 +114,7 @@ namespace LanmeZo
             openFileDialog1.FilterIndex = 1;
             openFileDialog1.RestoreDirectory = true;
 
-            DialogResult ret = openFileDialog1.ShowDialog();
-            return ret;
+            return openFileDialog1.ShowDialog();
         }
 
         // Height over width of the image the window renders.

@@ -137,8 +137,7 @@ namespace MitaLia {
          float* pfHSV = this.m_pNative->GetHSV();
          // Rounds the hue and caps it at 359, the HueEdit maximum, so a hue near 360 is not
          // rejected by the box; e.g. 359.7 rounds to 360 and becomes 359.
-         int num = ((359 < ((int)(((double)((float)pfHSV[0])) + 0.5))) ? 359 : ((int)(((double)((float)pfHSV[0])) + 0.5)));
-         this.HueEdit.Value = num;
+         this.HueEdit.Value = ((359 < ((int)(((double)((float)pfHSV[0])) + 0.5))) ? 359 : ((int)(((double)((float)pfHSV[0])) + 0.5)));
          // Saturation and value are 0..1 fractions shown as percentages, e.g. 0.25 gives 25.5,
          // truncated to 25, within the box's default 0..100 range.
          this.SaturationEdit.Value = (int)(((double)((float)pfHSV[1]) * 100) + 0.5);
