@@ -20,9 +20,9 @@ internal partial class Module1
         MaterialPreviewDestroy(preview);
         if ((flags & 1u) != 0u)
         {
-            delete((void*)preview);
+            delete(preview);
         }
-        return (void*)preview;
+        return preview;
     }
 
     internal static float atan(float _X)
@@ -35,9 +35,9 @@ internal partial class Module1
         ClearSpinlock(spinlock);
         if ((flags & 1u) != 0u)
         {
-            ReleaseMemory((void*)spinlock);
+            ReleaseMemory(spinlock);
         }
-        return (void*)spinlock;
+        return spinlock;
     }
 
     internal static unsafe void* DestroyTransferMaterial(CTransferMaterial* material, uint flags)
@@ -45,9 +45,9 @@ internal partial class Module1
         MaterialDestroy((CArMaterial*)material);
         if ((flags & 1u) != 0u)
         {
-            delete((void*)material);
+            delete(material);
         }
-        return (void*)material;
+        return material;
     }
 
     internal static unsafe CSize* AsSize(CSize* size)
@@ -122,9 +122,9 @@ internal partial class Module1
         ReleaseAmbientDlgControl(control);
         if ((flags & 1u) != 0u)
         {
-            delete((void*)control);
+            delete(control);
         }
-        return (void*)control;
+        return control;
     }
 
     internal static unsafe void InitAmbientDlg(CAmbientDlg* dialog)
@@ -357,9 +357,9 @@ internal partial class Module1
         ReleaseColorPickerDlgControl(control);
         if ((flags & 1u) != 0u)
         {
-            delete((void*)control);
+            delete(control);
         }
-        return (void*)control;
+        return control;
     }
 
     internal static unsafe void ExchangeColorPickerDlgData(CColorPickerDlg* dialog, CDataExchange* pDX)
@@ -466,9 +466,9 @@ internal partial class Module1
         LegacyLibDestroy(library);
         if ((flags & 1u) != 0u)
         {
-            ReleaseMemory((void*)library);
+            ReleaseMemory(library);
         }
-        return (void*)library;
+        return library;
     }
 
     internal static unsafe void* DestroyCCPInput(CCPInput* input, uint flags)
@@ -476,9 +476,9 @@ internal partial class Module1
         ReleaseCCPInput(input);
         if ((flags & 1u) != 0u)
         {
-            delete((void*)input);
+            delete(input);
         }
-        return (void*)input;
+        return input;
     }
 
     internal static unsafe CRuntimeClass* GetPanelRuntimeClass()
@@ -495,9 +495,9 @@ internal partial class Module1
         ReleaseControlPanelPtr(panelPtr);
         if ((flags & 1u) != 0u)
         {
-            delete((void*)panelPtr);
+            delete(panelPtr);
         }
-        return (void*)panelPtr;
+        return panelPtr;
     }
 
     internal static unsafe AFX_MSGMAP* GetControlPanelMessageMap(CControlPanelDlg* dialog)
@@ -639,9 +639,9 @@ internal partial class Module1
         ReleaseHdrDlgControl(control);
         if ((flags & 1u) != 0u)
         {
-            delete((void*)control);
+            delete(control);
         }
-        return (void*)control;
+        return control;
     }
 
     internal static unsafe void ReleaseHdrDlgControl(CHdrDlgControl* control)
@@ -733,9 +733,9 @@ internal partial class Module1
         ReleaseLayerDlgControl(control);
         if ((flags & 1u) != 0u)
         {
-            delete((void*)control);
+            delete(control);
         }
-        return (void*)control;
+        return control;
     }
 
     internal static unsafe void ExchangeLayerDlgData(CLayerDlg* dialog, CDataExchange* pDX)
@@ -812,9 +812,9 @@ internal partial class Module1
         ReleaseLightsDlgControl(control);
         if ((flags & 1u) != 0u)
         {
-            delete((void*)control);
+            delete(control);
         }
-        return (void*)control;
+        return control;
     }
 
     internal static unsafe void ExchangeLightsDlgData(CLightsDlg* dialog, CDataExchange* pDX)
@@ -886,9 +886,9 @@ internal partial class Module1
         ReleaseMaterialListDlgControl(control);
         if ((flags & 1u) != 0u)
         {
-            delete((void*)control);
+            delete(control);
         }
-        return (void*)control;
+        return control;
     }
 
     internal static unsafe void ExchangeMaterialListDlgData(CMaterialListDlg* dialog, CDataExchange* pDX)
@@ -1002,9 +1002,9 @@ internal partial class Module1
         ReleasePresetsControl(control);
         if ((flags & 1u) != 0u)
         {
-            delete((void*)control);
+            delete(control);
         }
-        return (void*)control;
+        return control;
     }
 
     internal static unsafe void ReleasePresetsControl(CPresetsDlgControl* control)
@@ -1065,9 +1065,9 @@ internal partial class Module1
         DestroyRaytraceFormPtr(formPtr);
         if ((flags & 1u) != 0u)
         {
-            delete((void*)formPtr);
+            delete(formPtr);
         }
-        return (void*)formPtr;
+        return formPtr;
     }
 
     [DebuggerStepThrough]
@@ -1108,9 +1108,9 @@ internal partial class Module1
         DestroyRenderDlgControl(control);
         if ((flags & 1u) != 0u)
         {
-            delete((void*)control);
+            delete(control);
         }
-        return (void*)control;
+        return control;
     }
 
     internal static unsafe void ExchangeRenderDlgData(CRenderDlg* dialog, CDataExchange* pDX)
@@ -1205,9 +1205,9 @@ internal partial class Module1
         DestroyRenderSettingsDlgControl(control);
         if ((flags & 1u) != 0u)
         {
-            delete((void*)control);
+            delete(control);
         }
-        return (void*)control;
+        return control;
     }
 
     internal static unsafe void ExchangeRenderSettingsDlgData(CRenderSettingsDlg* dialog, CDataExchange* pDX)
@@ -1277,9 +1277,9 @@ internal partial class Module1
         DestroyRTFormPtr(formPtr);
         if ((flags & 1u) != 0u)
         {
-            delete((void*)formPtr);
+            delete(formPtr);
         }
-        return (void*)formPtr;
+        return formPtr;
     }
 
     internal static unsafe AFX_MSGMAP* GetRTDlgMessageMap(CRTDlg* dialog)
@@ -1354,9 +1354,9 @@ internal partial class Module1
         ReleaseSunDlgControl(control);
         if ((flags & 1u) != 0u)
         {
-            delete((void*)control);
+            delete(control);
         }
-        return (void*)control;
+        return control;
     }
 
     internal static unsafe void ReleaseSunDlgControl(CSunDlgControl* control)

@@ -110,7 +110,7 @@ internal unsafe partial class Module1
   [DebuggerStepThrough]
   internal static unsafe GcrootOfForm* AllocGenericForm(GcrootOfForm* e)
   {
-    *(int*)e = (int)GCHandle.ToIntPtr(GCHandle.Alloc((object)null));
+    *(int*)e = (int)GCHandle.ToIntPtr(GCHandle.Alloc(null));
     return e;
   }
 
@@ -118,14 +118,14 @@ internal unsafe partial class Module1
   internal static unsafe GcrootOfForm* SetGenericForm(GcrootOfForm* e, Form t)
   {
     GCHandle handle = GCHandle.FromIntPtr(new System.IntPtr(*(int*)e));
-    handle.Target = (object)t;
+    handle.Target = t;
     return e;
   }
 
   [DebuggerStepThrough]
   internal static unsafe GcrootOfControlPanelForm* AllocControlPanelForm(GcrootOfControlPanelForm* e)
   {
-    *(int*)e = (int)GCHandle.ToIntPtr(GCHandle.Alloc((object)null));
+    *(int*)e = (int)GCHandle.ToIntPtr(GCHandle.Alloc(null));
     return e;
   }
 
@@ -141,7 +141,7 @@ internal unsafe partial class Module1
   internal static unsafe GcrootOfControlPanelForm* SetControlPanelForm(GcrootOfControlPanelForm* e, ControlPanelForm t)
   {
     GCHandle handle = GCHandle.FromIntPtr(new System.IntPtr(*(int*)e));
-    handle.Target = (object)t;
+    handle.Target = t;
     return e;
   }
 
@@ -167,9 +167,9 @@ internal unsafe partial class Module1
 
   internal static unsafe ControlPanelForm GetHostedControlPanelForm(Microsoft.VisualC.MFC.CWinFormsControlOfControlPanelForm* e)
   {
-    ControlPanelForm controlPanelForm = (ControlPanelForm)null;
+    ControlPanelForm controlPanelForm = null;
     Microsoft.VisualC.MFC.CWinFormsControlSite* controlSite = *(Microsoft.VisualC.MFC.CWinFormsControlSite**)((nint)e + 80);
-    controlPanelForm = (ControlPanelForm)null;
+    controlPanelForm = null;
     if (controlSite != null)
     {
       controlPanelForm = (ControlPanelForm)ControlSiteGetControl(controlSite);
@@ -275,9 +275,9 @@ internal unsafe partial class Module1
     FreeHdrDlgControl(e);
     if ((i & 1) != 0)
     {
-      delete((void*)e);
+      delete(e);
     }
-    return (void*)e;
+    return e;
   }
 
   internal static unsafe void FreeHdrDlgControl(CHdrDlgControl* e)
@@ -324,7 +324,7 @@ internal unsafe partial class Module1
   [DebuggerStepThrough]
   internal static unsafe GcrootOfHdrSkyForm* AllocHdrSkyForm(GcrootOfHdrSkyForm* e)
   {
-    *(int*)e = (int)GCHandle.ToIntPtr(GCHandle.Alloc((object)null));
+    *(int*)e = (int)GCHandle.ToIntPtr(GCHandle.Alloc(null));
     return e;
   }
 
@@ -340,7 +340,7 @@ internal unsafe partial class Module1
   internal static unsafe GcrootOfHdrSkyForm* SetHdrSkyForm(GcrootOfHdrSkyForm* e, HdrSkyForm t)
   {
     GCHandle handle = GCHandle.FromIntPtr(new System.IntPtr(*(int*)e));
-    handle.Target = (object)t;
+    handle.Target = t;
     return e;
   }
 
@@ -351,9 +351,9 @@ internal unsafe partial class Module1
 
   internal static unsafe HdrSkyForm GetHostedHdrSkyForm(Microsoft.VisualC.MFC.CWinFormsControlOfHdrSkyForm* e)
   {
-    HdrSkyForm hdrForm = (HdrSkyForm)null;
+    HdrSkyForm hdrForm = null;
     Microsoft.VisualC.MFC.CWinFormsControlSite* controlSite = *(Microsoft.VisualC.MFC.CWinFormsControlSite**)((nint)e + 80);
-    hdrForm = (HdrSkyForm)null;
+    hdrForm = null;
     if (controlSite != null)
     {
       hdrForm = (HdrSkyForm)ControlSiteGetControl(controlSite);
@@ -386,9 +386,9 @@ internal unsafe partial class Module1
     ReleaseLayerDlgControl(e);
     if ((i & 1) != 0)
     {
-      delete((void*)e);
+      delete(e);
     }
-    return (void*)e;
+    return e;
   }
 
   internal static unsafe void DoDataExchangeOfLayerDlg(CLayerDlg* e, CDataExchange* pDX)
@@ -420,7 +420,7 @@ internal unsafe partial class Module1
   [DebuggerStepThrough]
   internal static unsafe GcrootOfLayerForm* AllocLayerForm(GcrootOfLayerForm* e)
   {
-    *(int*)e = (int)GCHandle.ToIntPtr(GCHandle.Alloc((object)null));
+    *(int*)e = (int)GCHandle.ToIntPtr(GCHandle.Alloc(null));
     return e;
   }
 
@@ -436,7 +436,7 @@ internal unsafe partial class Module1
   internal static unsafe GcrootOfLayerForm* SetLayerForm(GcrootOfLayerForm* e, tabMaterials t)
   {
     GCHandle handle = GCHandle.FromIntPtr(new System.IntPtr(*(int*)e));
-    handle.Target = (object)t;
+    handle.Target = t;
     return e;
   }
 
@@ -447,9 +447,9 @@ internal unsafe partial class Module1
 
   internal static unsafe tabMaterials GetHostedLayerForm(Microsoft.VisualC.MFC.CWinFormsControlOfLayerForm* e)
   {
-    tabMaterials layerForm = (tabMaterials)null;
+    tabMaterials layerForm = null;
     Microsoft.VisualC.MFC.CWinFormsControlSite* controlSite = *(Microsoft.VisualC.MFC.CWinFormsControlSite**)((nint)e + 80);
-    layerForm = (tabMaterials)null;
+    layerForm = null;
     if (controlSite != null)
     {
       layerForm = (tabMaterials)ControlSiteGetControl(controlSite);
@@ -510,9 +510,9 @@ internal unsafe partial class Module1
     ReleaseLightsDlgControl(e);
     if ((i & 1) != 0)
     {
-      delete((void*)e);
+      delete(e);
     }
-    return (void*)e;
+    return e;
   }
 
   internal static unsafe void DoDataExchangeOfLightsDlg(CLightsDlg* e, CDataExchange* pDX)
@@ -538,8 +538,8 @@ internal unsafe partial class Module1
 
   internal static unsafe int SelectLightsDlgLight(CLightsDlg* e, int m_Id, int bDeselect)
   {
-    System.Windows.Forms.ListViewItem listViewItem = (System.Windows.Forms.ListViewItem)null;
-    System.Windows.Forms.ListView listView = (System.Windows.Forms.ListView)null;
+    System.Windows.Forms.ListViewItem listViewItem = null;
+    System.Windows.Forms.ListView listView = null;
     int index = GetLightListIndex(e, m_Id);
     int num;
     if (index < 0)
@@ -575,7 +575,7 @@ internal unsafe partial class Module1
   [DebuggerStepThrough]
   internal static unsafe GcrootOfLightsForm* AllocLightsForm(GcrootOfLightsForm* e)
   {
-    *(int*)e = (int)GCHandle.ToIntPtr(GCHandle.Alloc((object)null));
+    *(int*)e = (int)GCHandle.ToIntPtr(GCHandle.Alloc(null));
     return e;
   }
 
@@ -591,7 +591,7 @@ internal unsafe partial class Module1
   internal static unsafe GcrootOfLightsForm* SetLightsForm(GcrootOfLightsForm* e, LightsForm t)
   {
     GCHandle handle = GCHandle.FromIntPtr(new System.IntPtr(*(int*)e));
-    handle.Target = (object)t;
+    handle.Target = t;
     return e;
   }
 
@@ -602,9 +602,9 @@ internal unsafe partial class Module1
 
   internal static unsafe LightsForm GetHostedLightsForm(Microsoft.VisualC.MFC.CWinFormsControlOfLightsForm* e)
   {
-    LightsForm lightsForm = (LightsForm)null;
+    LightsForm lightsForm = null;
     Microsoft.VisualC.MFC.CWinFormsControlSite* controlSite = *(Microsoft.VisualC.MFC.CWinFormsControlSite**)((nint)e + 80);
-    lightsForm = (LightsForm)null;
+    lightsForm = null;
     if (controlSite != null)
     {
       lightsForm = (LightsForm)ControlSiteGetControl(controlSite);
@@ -642,9 +642,9 @@ internal unsafe partial class Module1
     ReleaseMaterialListDlgControl(e);
     if ((i & 1) != 0)
     {
-      delete((void*)e);
+      delete(e);
     }
-    return (void*)e;
+    return e;
   }
 
   internal static unsafe void DoDataExchangeOfMaterialListDlg(CMaterialListDlg* e, CDataExchange* pDX)
@@ -665,9 +665,9 @@ internal unsafe partial class Module1
 
   internal static unsafe int AddMaterialListDlgItem(CMaterialListDlg* e, char* pName, CArMaterial* pMat, int bSelected)
   {
-    System.Windows.Forms.ListView listView = (System.Windows.Forms.ListView)null;
-    System.Windows.Forms.ListViewItem listViewItem = (System.Windows.Forms.ListViewItem)null;
-    System.Drawing.Image image = (System.Drawing.Image)null;
+    System.Windows.Forms.ListView listView = null;
+    System.Windows.Forms.ListViewItem listViewItem = null;
+    System.Drawing.Image image = null;
     listView = GetMaterialListForm((GcrootOfMaterialListForm*)((nint)e + 120)).materialList;
     listViewItem = listView.Items.Add(new string(pName));
     int num;
@@ -682,7 +682,7 @@ internal unsafe partial class Module1
     }
     else
     {
-      image = GetMaterialListForm((GcrootOfMaterialListForm*)((nint)e + 120)).GetMaterialThumbnail((CArMaterial*)pMat);
+      image = GetMaterialListForm((GcrootOfMaterialListForm*)((nint)e + 120)).GetMaterialThumbnail(pMat);
       if (image != null)
       {
         listView.LargeImageList.Images.Add(image);
@@ -697,7 +697,7 @@ internal unsafe partial class Module1
   {
     System.Drawing.Size size;
     GetMaterialListForm((GcrootOfMaterialListForm*)((nint)e + 120)).materialList.Clear();
-    GetMaterialListForm((GcrootOfMaterialListForm*)((nint)e + 120)).materialList.LargeImageList = (System.Windows.Forms.ImageList)null;
+    GetMaterialListForm((GcrootOfMaterialListForm*)((nint)e + 120)).materialList.LargeImageList = null;
     GetMaterialListForm((GcrootOfMaterialListForm*)((nint)e + 120)).materialList.LargeImageList = new System.Windows.Forms.ImageList();
     size = new System.Drawing.Size(50, 50);
     GetMaterialListForm((GcrootOfMaterialListForm*)((nint)e + 120)).materialList.LargeImageList.ImageSize = size;
@@ -707,7 +707,7 @@ internal unsafe partial class Module1
   [DebuggerStepThrough]
   internal static unsafe GcrootOfMaterialListForm* AllocMaterialListForm(GcrootOfMaterialListForm* e)
   {
-    *(int*)e = (int)GCHandle.ToIntPtr(GCHandle.Alloc((object)null));
+    *(int*)e = (int)GCHandle.ToIntPtr(GCHandle.Alloc(null));
     return e;
   }
 
@@ -723,7 +723,7 @@ internal unsafe partial class Module1
   internal static unsafe GcrootOfMaterialListForm* SetMaterialListForm(GcrootOfMaterialListForm* e, tabMaterials t)
   {
     GCHandle handle = GCHandle.FromIntPtr(new System.IntPtr(*(int*)e));
-    handle.Target = (object)t;
+    handle.Target = t;
     return e;
   }
 
@@ -734,9 +734,9 @@ internal unsafe partial class Module1
 
   internal static unsafe tabMaterials GetHostedMaterialListForm(Microsoft.VisualC.MFC.CWinFormsControlOfMaterialListForm* e)
   {
-    tabMaterials materialListForm = (tabMaterials)null;
+    tabMaterials materialListForm = null;
     Microsoft.VisualC.MFC.CWinFormsControlSite* controlSite = *(Microsoft.VisualC.MFC.CWinFormsControlSite**)((nint)e + 80);
-    materialListForm = (tabMaterials)null;
+    materialListForm = null;
     if (controlSite != null)
     {
       materialListForm = (tabMaterials)ControlSiteGetControl(controlSite);
@@ -756,7 +756,7 @@ internal unsafe partial class Module1
 
   internal static unsafe int gLaunchNagForm(CCPServices* pHost)
   {
-    NagForm nagForm = (NagForm)null;
+    NagForm nagForm = null;
     int num;
     try
     {
@@ -787,27 +787,27 @@ internal unsafe partial class Module1
 
   internal static unsafe void AddSelectViewName(CSelectViewCB* e, char* pName)
   {
-    ((SelectViewForm)GCHandle.FromIntPtr(new System.IntPtr(*(int*)((nint)e + 4))).Target).listBox1.Items.Add((object)new string(pName));
+    ((SelectViewForm)GCHandle.FromIntPtr(new System.IntPtr(*(int*)((nint)e + 4))).Target).listBox1.Items.Add(new string(pName));
   }
 
   internal static unsafe void AddSelectSlideName(CSelectSlideCB* e, char* pName)
   {
-    ((SlideShowForm)GCHandle.FromIntPtr(new System.IntPtr(*(int*)((nint)e + 4))).Target).listBox1.Items.Add((object)new string(pName));
+    ((SlideShowForm)GCHandle.FromIntPtr(new System.IntPtr(*(int*)((nint)e + 4))).Target).listBox1.Items.Add(new string(pName));
   }
 
   internal static unsafe void AddSlideShowName(CGetSlidesCB* e, char* pName)
   {
-    ((SlideShowForm)GCHandle.FromIntPtr(new System.IntPtr(*(int*)((nint)e + 4))).Target).SlideShowList.Items.Add((object)new string(pName));
+    ((SlideShowForm)GCHandle.FromIntPtr(new System.IntPtr(*(int*)((nint)e + 4))).Target).SlideShowList.Items.Add(new string(pName));
   }
 
   internal static unsafe void AddSunStudyName(CGetSunStudiesCB* e, char* pName)
   {
-    ((SunStudy)GCHandle.FromIntPtr(new System.IntPtr(*(int*)((nint)e + 4))).Target).SunStudyList.Items.Add((object)new string(pName));
+    ((SunStudy)GCHandle.FromIntPtr(new System.IntPtr(*(int*)((nint)e + 4))).Target).SunStudyList.Items.Add(new string(pName));
   }
 
   internal static unsafe void AddBatchJobName(CGetBatchJobCB* e, char* pName)
   {
-    ((BatchForm)GCHandle.FromIntPtr(new System.IntPtr(*(int*)((nint)e + 4))).Target).BatchList.Items.Add((object)new string(pName));
+    ((BatchForm)GCHandle.FromIntPtr(new System.IntPtr(*(int*)((nint)e + 4))).Target).BatchList.Items.Add(new string(pName));
   }
 
   internal static unsafe CRuntimeClass* GetRuntimeClassOfObjPropDlg()
@@ -834,7 +834,7 @@ internal unsafe partial class Module1
   [DebuggerStepThrough]
   internal static unsafe GcrootOfObjPropForm* AllocObjPropForm(GcrootOfObjPropForm* e)
   {
-    *(int*)e = (int)GCHandle.ToIntPtr(GCHandle.Alloc((object)null));
+    *(int*)e = (int)GCHandle.ToIntPtr(GCHandle.Alloc(null));
     return e;
   }
 
@@ -842,7 +842,7 @@ internal unsafe partial class Module1
   internal static unsafe GcrootOfObjPropForm* SetObjPropForm(GcrootOfObjPropForm* e, ObjPropForm t)
   {
     GCHandle handle = GCHandle.FromIntPtr(new System.IntPtr(*(int*)e));
-    handle.Target = (object)t;
+    handle.Target = t;
     return e;
   }
 }

@@ -70,10 +70,10 @@ internal unsafe partial class Module1
         DestroyPresetsDlgControl(e);
         if ((i & 1u) != 0u)
         {
-            delete((void*)e);
+            delete(e);
         }
         void* return_type;
-        return_type = (void*)e;
+        return_type = e;
         return return_type;
     }
     internal static void DestroyPresetsDlgControl(CPresetsDlgControl* e)
@@ -201,10 +201,10 @@ internal unsafe partial class Module1
         DestroyRaytraceFormPtr(e);
         if ((i & 1u) != 0u)
         {
-            delete((void*)e);
+            delete(e);
         }
         void* return_type;
-        return_type = (void*)e;
+        return_type = e;
         return return_type;
     }
     internal static CRaytraceFormPtr* ConstructRaytraceFormPtr(CRaytraceFormPtr* e)
@@ -264,10 +264,10 @@ internal unsafe partial class Module1
         DestroyRenderDlgControl(e);
         if ((i & 1u) != 0u)
         {
-            delete((void*)e);
+            delete(e);
         }
         void* return_type;
-        return_type = (void*)e;
+        return_type = e;
         return return_type;
     }
     internal static void DoDataExchange(CRenderDlg* e, CDataExchange* pDX)
@@ -432,10 +432,10 @@ internal unsafe partial class Module1
         DestroyRenderSettingsDlgControl(e);
         if ((i & 1u) != 0u)
         {
-            delete((void*)e);
+            delete(e);
         }
         void* return_type;
-        return_type = (void*)e;
+        return_type = e;
         return return_type;
     }
     internal static void DoDataExchange(CRenderSettingsDlg* e, CDataExchange* pDX)
@@ -538,10 +538,10 @@ internal unsafe partial class Module1
         DestroyRTFormPtr(e);
         if ((i & 1u) != 0u)
         {
-            delete((void*)e);
+            delete(e);
         }
         void* return_type;
-        return_type = (void*)e;
+        return_type = e;
         return return_type;
     }
     internal static AFX_MSGMAP* OnGetMessageMap(CRTDlg* e)
@@ -661,10 +661,10 @@ internal unsafe partial class Module1
         DestroySunDlgControl(e);
         if ((i & 1u) != 0u)
         {
-            delete((void*)e);
+            delete(e);
         }
         void* return_type;
-        return_type = (void*)e;
+        return_type = e;
         return return_type;
     }
     internal static void DestroySunDlgControl(CSunDlgControl* e)
