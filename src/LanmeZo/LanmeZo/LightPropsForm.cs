@@ -566,8 +566,7 @@ namespace LanmeZo
 			this.Strength.ForeColor = System.Drawing.Color.FromKnownColor(KnownColor.WindowText);
 			for(int i=0; i<m_nLights; i++)
 			{
-				decimal val = this.Strength.Value;
-				m_pLight[i].m_Brightness = decimal.ToSingle(val);
+				m_pLight[i].m_Brightness = decimal.ToSingle(this.Strength.Value);
 			}
 		}
 		

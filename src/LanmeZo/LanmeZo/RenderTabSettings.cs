@@ -365,8 +365,7 @@ namespace LanmeZo
                 if (C == null)
                     return;
 
-                Point cLoc = this.AutoScrollPosition;
-                C.Location = new Point(4 ,YOffset + cLoc.Y);  
+                C.Location = new Point(4 ,YOffset + this.AutoScrollPosition.Y);  
          
                 C.Width = C.Parent.Width - 8 ;
                 // position where next control begins
@@ -472,8 +471,7 @@ namespace LanmeZo
 
         private void DownMouse(object sender, MouseEventArgs e) {
             int nX = e.Location.X;
-            int nY = e.Location.Y;
-            this.overButton = (nY < 24) ? true : false;
+            this.overButton = (e.Location.Y < 24) ? true : false;
         }
 
         private void LeaveMouse(object sender, System.EventArgs e) {

@@ -490,8 +490,7 @@ namespace LanmeZo
             if (e.Button == MouseButtons.Left)
             {
                 int dx, dy;
-                System.Drawing.Rectangle rect = m_pAzimuthDisplay.ClientRectangle;
-                int center = rect.Width >> 1;
+                int center = m_pAzimuthDisplay.ClientRectangle.Width >> 1;
                 dx = e.X - center;
                 dy = center - e.Y;
                 Azimuth.Value = new decimal(Module1.atan2(dx, dy) * 180d / 3.141593);
@@ -503,8 +502,7 @@ namespace LanmeZo
             if (e.Button == MouseButtons.Left)
             {
                 int dx, dy;
-                System.Drawing.Rectangle rect = m_pAzimuthDisplay.ClientRectangle;
-                int center = rect.Width >> 1;
+                int center = m_pAzimuthDisplay.ClientRectangle.Width >> 1;
                 dx = e.X - center;
                 dy = center - e.Y;
                 Azimuth.Value = new decimal(Module1.atan2(dx, dy) * 180d / 3.141593);
@@ -516,8 +514,7 @@ namespace LanmeZo
             if (e.Button == MouseButtons.Left)
             {
                 int dx, dy;
-                System.Drawing.Rectangle rect = m_pNorthDisplay.ClientRectangle;
-                int center = rect.Width >> 1;
+                int center = m_pNorthDisplay.ClientRectangle.Width >> 1;
                 dx = e.X - center;
                 dy = center - e.Y;
                 North.Value = new decimal(Module1.atan2(dx, dy) * 180d / 3.141593);
@@ -529,8 +526,7 @@ namespace LanmeZo
             if (e.Button == MouseButtons.Left)
             {
                 int dx, dy;
-                System.Drawing.Rectangle rect = m_pNorthDisplay.ClientRectangle;
-                int center = rect.Width >> 1;
+                int center = m_pNorthDisplay.ClientRectangle.Width >> 1;
                 dx = e.X - center;
                 dy = center - e.Y;
                 North.Value = new decimal(Module1.atan2(dx, dy) * 180d / 3.141593);

@@ -61,8 +61,7 @@ namespace LanmeZo
 				// Delegate.Combine adds this handler alongside any already on the delegate instead
 				// of replacing them, and it also works when the field is still null.
 				this.m_pPreview.m_PreviewGeometryChanged = (_MEPreview.PreviewGeometryChangedHandler)System.Delegate.Combine(this.m_pPreview.m_PreviewGeometryChanged, new _MEPreview.PreviewGeometryChangedHandler(this.PreviewGeometryChanged));
-				Control.ControlCollection controls = this.Controls;
-				controls.Add(this.m_pPreview);
+				this.Controls.Add(this.m_pPreview);
 				flag = true;
 			}
             finally
@@ -83,8 +82,7 @@ namespace LanmeZo
                 {
 					if (this.components != null)
 					{
-						IDisposable disposable = this.components;
-						disposable.Dispose();
+						this.components.Dispose();
 					}
                 }
                 finally

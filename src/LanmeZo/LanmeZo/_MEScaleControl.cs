@@ -309,12 +309,9 @@ namespace LanmeZo
 		/// </summary>
 		public unsafe void GetScale(float* pScale)
 		{
-			decimal value = this.scaleX.Value;
-			*pScale = (float) ((double) ((float) value) * this.m_ToMeters);
-			decimal value2 = this.scaleY.Value;
-			*(pScale + 1) = (float) ((double) ((float) value2) * this.m_ToMeters);
-			decimal value3 = this.scaleZ.Value;
-			*(pScale + 2) = (float) ((double) ((float) value3) * this.m_ToMeters);
+			*pScale = (float) ((double) ((float) this.scaleX.Value) * this.m_ToMeters);
+			*(pScale + 1) = (float) ((double) ((float) this.scaleY.Value) * this.m_ToMeters);
+			*(pScale + 2) = (float) ((double) ((float) this.scaleZ.Value) * this.m_ToMeters);
 		}
 
 		/// <summary>
@@ -432,10 +429,8 @@ namespace LanmeZo
 				this.m_bIgnore = 1;
 				try
 				{
-					decimal value = this.scaleX.Value;
-					this.scaleY.Value = num * value;
-					decimal value3 = this.scaleX.Value;
-					this.scaleZ.Value = num3 * value3;
+					this.scaleY.Value = num * this.scaleX.Value;
+					this.scaleZ.Value = num3 * this.scaleX.Value;
 				}
 				finally
 				{
@@ -482,10 +477,8 @@ namespace LanmeZo
 				this.m_bIgnore = 1;
 				try
 				{
-					decimal value = this.scaleY.Value;
-					this.scaleX.Value = num * value;
-					decimal value3 = this.scaleY.Value;
-					this.scaleZ.Value = num3 * value3;
+					this.scaleX.Value = num * this.scaleY.Value;
+					this.scaleZ.Value = num3 * this.scaleY.Value;
 				}
 				finally
 				{
@@ -530,10 +523,8 @@ namespace LanmeZo
 				this.m_bIgnore = 1;
 				try
 				{
-					decimal value = this.scaleZ.Value;
-					this.scaleY.Value = num * value;
-					decimal value3 = this.scaleZ.Value;
-					this.scaleX.Value = num3 * value3;
+					this.scaleY.Value = num * this.scaleZ.Value;
+					this.scaleX.Value = num3 * this.scaleZ.Value;
 				}
 				finally
 				{

@@ -239,10 +239,8 @@ namespace LanmeZo
 		/// </summary>
 		public unsafe void GetScale(float* pScale)
 		{
-			decimal value = this.scaleX.Value;
-			*pScale = (float) ((double) ((float) value) * this.m_ToMeters);
-			decimal value2 = this.scaleY.Value;
-			*(pScale + 1) = (float) ((double) ((float) value2) * this.m_ToMeters);
+			*pScale = (float) ((double) ((float) this.scaleX.Value) * this.m_ToMeters);
+			*(pScale + 1) = (float) ((double) ((float) this.scaleY.Value) * this.m_ToMeters);
 		}
 
 		/// <summary>
@@ -325,8 +323,7 @@ namespace LanmeZo
 				this.m_bIgnore = 1;
 				try
 				{
-					decimal value = this.scaleX.Value;
-					this.scaleY.Value = num * value;
+					this.scaleY.Value = num * this.scaleX.Value;
 				}
 				finally
 				{
@@ -361,8 +358,7 @@ namespace LanmeZo
 				this.m_bIgnore = 1;
 				try
 				{
-					decimal value = this.scaleY.Value;
-					this.scaleX.Value = num * value;
+					this.scaleX.Value = num * this.scaleY.Value;
 				}
 				finally
 				{

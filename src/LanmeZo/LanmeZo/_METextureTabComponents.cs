@@ -54,8 +54,7 @@ namespace LanmeZo
                 {
 					if (this.components != null)
 					{
-						IDisposable disposable = this.components;
-						disposable.Dispose();
+						this.components.Dispose();
 					}
                 }
                 finally

@@ -90,8 +90,7 @@ namespace LanmeZo
 				Size size = this.PreviewPlaceHolder.Size;
 				this.m_pPreview.Size = size;
 				this.m_pPreview.m_PreviewGeometryChanged = (_MEPreview.PreviewGeometryChangedHandler)System.Delegate.Combine(this.m_pPreview.m_PreviewGeometryChanged, new _MEPreview.PreviewGeometryChangedHandler(this.PreviewGeometryChanged));
-				Control.ControlCollection controls = this.Controls;
-				controls.Add(this.m_pPreview);
+				this.Controls.Add(this.m_pPreview);
                 this.texTileSize = new _MEScaleControl2d();
 				location = this.texTileSizeHolder.Location;
 				this.texTileSize.Location = location;
@@ -99,8 +98,7 @@ namespace LanmeZo
 				this.texTileSize.Size = size;
 				this.texTileSize.m_ScaleChanged = (_MEScaleControl2d.ScaleChangedHandler)Delegate.Combine(this.texTileSize.m_ScaleChanged, new _MEScaleControl2d.ScaleChangedHandler(this.texTileSizeChanged));
 				this.texTileSize.Locked = true;
-                Control.ControlCollection controls2 = base.Controls;
-				controls2.Add(this.texTileSize);
+				base.Controls.Add(this.texTileSize);
 				// texTileSize was not yet on the form when the form was localized above, so it
 				// gets its own call.
 				WinFormsLocalizer.m_pLocalizer.LocalizeForm(this.texTileSize);
@@ -124,8 +122,7 @@ namespace LanmeZo
                 {
 					if (this.components != null)
 					{
-						IDisposable disposable = this.components;
-						disposable.Dispose();
+						this.components.Dispose();
 					}
                 }
                 finally
