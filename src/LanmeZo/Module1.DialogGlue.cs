@@ -611,7 +611,7 @@ internal partial class Module1
 
     internal static unsafe void ConstructObjPropDlg(CObjPropDlg* dialog)
     {
-        ConstructArWinFormDlgWithParent((CArWinFormDlg*)dialog, 0);
+        ConstructorCArWinFormDlg((CArWinFormDlg*)dialog);
     }
 
     internal static unsafe void ConstructSunDlg(CSunDlg* dialog)

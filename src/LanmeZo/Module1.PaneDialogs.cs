@@ -247,7 +247,7 @@ internal unsafe partial class Module1
 
   internal static unsafe void DoInitObjPropDlg(CObjPropDlg* e)
   {
-    ConstructArWinFormDlgWithParent((CArWinFormDlg*)e, 0);
+    ConstructorCArWinFormDlg((CArWinFormDlg*)e);
   }
 
   internal static unsafe void DoInitSunDlg(CSunDlg* e)
