@@ -3,7 +3,7 @@ using System.Diagnostics;
 
 namespace MitaLia
 {
-	unsafe class ColorBar : Control
+	unsafe partial class ColorBar
 	{
 		float* rgb;
 		CColorPickerNative* pNative;

@@ -10,7 +10,7 @@ namespace MitaLia
 	/// <summary>
 	/// Color selection button.
 	/// </summary>
-	public class ColorBar : System.Windows.Forms.Button
+	public partial class ColorBar : System.Windows.Forms.Button
 	{
 		public int m_Type;
 		public int m_Index;
